@@ -1,0 +1,7 @@
+namespace Session
+{
+    /// <summary>
+    /// Handler signature for import failures, receiving the InportErrorEvent text.
+    /// </summary>
+    public delegate void InportErrorEventHadler(object sender, InportErrorEvent e);
+}

@@ -1,0 +1,11 @@
+namespace ExamManager.UserM
+{
+    public delegate void EditPartUserSuccessHanlder(object sender, EditPartUserSuccessEvent e);
+    public class EditPartUserSuccessEvent: System.EventArgs
+    {
+        /// <summary>
+        /// Login details of the staff user account whose edit just succeeded.
+        /// </summary>
+        public TeacherManager.UserLoginStruct SuccessPartInfo;
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace MSSQLProgram.Index
+{
+    internal struct IndexByteInfo
+    {
+        public byte[] DataByte;
+    }
+}
