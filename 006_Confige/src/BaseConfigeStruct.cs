@@ -6,12 +6,12 @@ namespace Confige
     /// </summary>
     public struct BaseConfigeStruct
     {
-        public string InfoDatabaseConnectionString;
-        public string QuestionDatabaseConnectionString;
+        public string InfoConnString;
+        public string QuesConnString;
         /// <summary>
         /// Shared by both databases rather than kept per database.
         /// </summary>
-        public string ConnectionString_DataSource;
+        public string ConnString_DataSource;
         public string ConnectionString_Value;
         public string InfoDatabase_Name;
         public string InfoDatabase_UserName;
