@@ -145,7 +145,7 @@ namespace ExamManager.PlanM
                 this.qtClass.CurrentTeacher = Program._ULSInfo.ID;
                 // Admin rights in the tree follow the same AdminID comparison used for purview
                 // filtering.
-                this.qtClass.AdminUser = Program._ULSInfo.ID.Equals(Individuation.ProductRef.Current.AdminID);
+                this.qtClass.AdminUser = Program._ULSInfo.ID.Equals(TeacherManager.UserLoginManager.AdminID);
                 this.qtClass.FullBaseClass(typeSelect.SelectedQuestionGroupType);
             }
         }
@@ -249,7 +249,7 @@ namespace ExamManager.PlanM
             sr.GetVS(ref XmlContent);
             // Subject is read only for non-admins. For the admin it stays unused, because the
             // admin test in the loop lets every subject through.
-            if (!Individuation.ProductRef.Current.AdminID.Equals(Program._ULSInfo.ID))
+            if (!TeacherManager.UserLoginManager.AdminID.Equals(Program._ULSInfo.ID))
             {
                 XmlDocument doc = new XmlDocument();
                 doc.LoadXml(Program._ULSInfo.Content);
@@ -270,7 +270,7 @@ namespace ExamManager.PlanM
                 Question.QuestionGroupType QGType = (Question.QuestionGroupType)Enum.Parse(typeof(Question.QuestionGroupType), node1_1.Attributes["no"].Value);
                 // The custom-subject entry always passes this test; its subjects are then filtered
                 // one by one by CSI_Index.
-                if ( Individuation.ProductRef.Current.AdminID.Equals(Program._ULSInfo.ID) ||  Subject.IndexOf("<" + QGType + ">") >= 0 || QGType == Question.QuestionGroupType.CustomSubject)
+                if ( TeacherManager.UserLoginManager.AdminID.Equals(Program._ULSInfo.ID) ||  Subject.IndexOf("<" + QGType + ">") >= 0 || QGType == Question.QuestionGroupType.CustomSubject)
                 {
                     if (QGType == Question.QuestionGroupType.CustomSubject)
                     {
@@ -281,7 +281,7 @@ namespace ExamManager.PlanM
 
                         foreach (Question.CustomSubjectInfo CSI in CSIList)
                         {
-                            if (!Individuation.ProductRef.Current.AdminID.Equals(Program._ULSInfo.ID))
+                            if (!TeacherManager.UserLoginManager.AdminID.Equals(Program._ULSInfo.ID))
                             {
                                 // Non-admins see a custom subject only when "<" + CSI_Index + ">"
                                 // appears in their purview.
