@@ -6,7 +6,7 @@ namespace DataAccessLayer
 {
     /// <summary>
     /// 进度窗口: the small "please wait" window that SqlData and SQLiteData show while they work.
-    /// It is shown without blocking and painted at once, since the caller keeps its thread busy.
+    /// It is shown without blocking the caller.
     /// </summary>
     internal class ProcessUI : Form
     {
@@ -52,7 +52,8 @@ namespace DataAccessLayer
             {
                 ui.Show();
             }
-            ui.Refresh();
+            // The caller keeps its thread busy, so the window is painted now.
+            Application.DoEvents();
         }
 
         /// <summary>
