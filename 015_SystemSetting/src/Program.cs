@@ -145,6 +145,10 @@ namespace SystemSetting
                             {
                                 ((Button)ct).Enabled = !(sv.ValueStatus);
                             }
+                            else if (ct is Label)
+                            {
+                                ((Label)ct).Text = sv.PropValue;
+                            }
                         }
                     }
                     // Recurses into every child, so controls nested in panels or tabs are matched

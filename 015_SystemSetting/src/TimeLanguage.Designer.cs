@@ -1911,6 +1911,7 @@ namespace SystemSetting
             this.cbRegionFormat.Name = "cbRegionFormat";
             this.cbRegionFormat.Size = new System.Drawing.Size(438, 29);
             this.cbRegionFormat.TabIndex = 6;
+            this.cbRegionFormat.SelectedIndexChanged += new System.EventHandler(this.cbMiddleContentComBox_SelectedIndexChanged);
             // 
             // panel11
             // 
