@@ -8,8 +8,6 @@ using System.Drawing.Drawing2D;
 using Microsoft.Win32;
 using System.Security.Principal;
 using System.Security.AccessControl;
-using ETW_Desktop;
-using Microsoft.Win32.TaskScheduler;
 
 namespace SystemSetting
 {
@@ -534,6 +532,7 @@ namespace SystemSetting
             this.cbAlowReloadWebInIE.Name = "cbAlowReloadWebInIE";
             this.cbAlowReloadWebInIE.Size = new Size(89, 29);
             this.cbAlowReloadWebInIE.TabIndex = 3;
+            this.cbAlowReloadWebInIE.SelectedIndexChanged += new EventHandler(cbMiddleContentComBox_SelectedIndexChanged);
             // 
             // label15
             // 
@@ -635,6 +634,7 @@ namespace SystemSetting
             this.cbIEWebOpenInEdge.Name = "cbIEWebOpenInEdge";
             this.cbIEWebOpenInEdge.Size = new Size(191, 29);
             this.cbIEWebOpenInEdge.TabIndex = 3;
+            this.cbIEWebOpenInEdge.SelectedIndexChanged += new EventHandler(cbMiddleContentComBox_SelectedIndexChanged);
             // 
             // label12
             // 
@@ -1299,6 +1299,7 @@ namespace SystemSetting
             this.cbPageZoomPercent.Name = "cbPageZoomPercent";
             this.cbPageZoomPercent.Size = new Size(89, 29);
             this.cbPageZoomPercent.TabIndex = 3;
+            this.cbPageZoomPercent.SelectedIndexChanged += new EventHandler(cbMiddleContentComBox_SelectedIndexChanged);
             // 
             // linkLabel6
             // 

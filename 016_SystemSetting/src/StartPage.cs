@@ -516,7 +516,7 @@ namespace SystemSetting
                     // throw. That exception is caught, and the label and button keep their
                     // designer state.
                     lblDefaultBrower.Text = (bool.Parse(sv.PropValue)) ? "Microsoft Edge 是默认浏览器" : "将 Microsoft Edge 设为默认浏览器";
-                    btnEdgeIsDefaultWebBrower.Enabled = bool.Parse(sv.PropValue);
+                    btnEdgeIsDefaultWebBrower.Enabled = !bool.Parse(sv.PropValue);
                 }
                 catch (System.Exception ex) { }
             }
