@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DataAccessLayer;
 using DevComponents.AdvTree;
-using DevComponents.DotNetBar.Rendering;
 using Encryption;
 
 namespace Question

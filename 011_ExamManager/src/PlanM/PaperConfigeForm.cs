@@ -3,8 +3,6 @@ namespace ExamManager.PlanM
     using BriraVia;
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Controls;
-    using DevComponents.DotNetBar.Rendering;
-    using DevComponents.DotNetBar.SuperGrid;
     using ExamManager;
     using ExamManager.Properties;
     using ExamManager.QuestionM;

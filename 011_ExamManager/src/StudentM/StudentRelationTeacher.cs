@@ -7,7 +7,6 @@ using TeacherManager;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.AdvTree;
-using DevComponents.DotNetBar.Rendering;
 namespace ExamManager.StudentM
 {
     public partial class StudentRelationTeacher : DevComponents.DotNetBar.Metro.MetroForm

@@ -166,7 +166,7 @@ namespace BriraVia.Edit
         private System.Windows.Forms.ToolStripButton tsbDeleteAnswer;
         private System.Windows.Forms.ImageList imlIcon;
         private System.Windows.Forms.Panel pnlTianKong;
-        private Metro.MetroToolbar mtTop;
+        private DevComponents.DotNetBar.Metro.MetroToolbar mtTop;
         private ButtonItem biCreateAnswer;
         private ButtonItem biDeleteAnswer;
         private CheckBoxItem cbIgnoreSort;
