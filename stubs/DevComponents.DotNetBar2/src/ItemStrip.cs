@@ -57,6 +57,8 @@ namespace DevComponents.DotNetBar
 
         /// <summary>The panel an item shows when selected; none for plain buttons.</summary>
         internal virtual Control PanelOf(BaseItem item) => null;
+        /// <summary>Tab hosts: the controls added to them are the tabs' panels.</summary>
+        internal virtual bool HasPanels => false;
 
         internal BaseItem SelectedItem => selected;
         internal int SelectedIndexCore
@@ -97,7 +99,7 @@ namespace DevComponents.DotNetBar
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);
-            if (e.Control != Strip) { e.Control.Visible = PanelShown(e.Control); e.Control.BringToFront(); }
+            if (e.Control != Strip && HasPanels) { e.Control.Visible = PanelShown(e.Control); e.Control.BringToFront(); }
         }
         bool PanelShown(Control c) => selected != null && PanelOf(selected) == c;
 

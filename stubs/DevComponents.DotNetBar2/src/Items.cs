@@ -182,12 +182,6 @@ namespace DevComponents.DotNetBar
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public ElementStyle TitleStyle { get; } = new ElementStyle();
         public ElementStyle TitleMouseOverStyle { get; } = new ElementStyle();
-        internal override ToolStripItem CreateView(bool inMenu)
-        {
-            var d = new ToolStripDropDownButton();
-            AddSubViews(d);
-            return d;
-        }
     }
 
     public class QatCustomizeItem : BaseItem

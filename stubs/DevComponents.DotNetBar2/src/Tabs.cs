@@ -29,6 +29,7 @@ namespace DevComponents.DotNetBar
     public class SuperTabControl : ItemStripControl
     {
         public SubItemsCollection Tabs => StripItems;
+        internal override bool HasPanels => true;
         internal override Control PanelOf(BaseItem item) => (item as SuperTabItem)?.AttachedControl;
         public SuperTabItem SelectedTab { get => SelectedItem as SuperTabItem; set => SelectItem(value); }
         public int SelectedTabIndex { get => SelectedIndexCore; set => SelectedIndexCore = value; }
@@ -71,6 +72,7 @@ namespace DevComponents.DotNetBar
     public class TabControl : ItemStripControl
     {
         public SubItemsCollection Tabs => StripItems;
+        internal override bool HasPanels => true;
         internal override Control PanelOf(BaseItem item) => (item as TabItem)?.AttachedControl;
         public TabItem SelectedTab { get => SelectedItem as TabItem; set => SelectItem(value); }
         public int SelectedTabIndex { get => SelectedIndexCore; set => SelectedIndexCore = value; }
@@ -119,6 +121,7 @@ namespace DevComponents.DotNetBar.Metro
         public SubItemsCollection Items => StripItems;
         public SubItemsCollection QuickToolbarItems { get; }
         public MetroShell() { QuickToolbarItems = new SubItemsCollection(this); }
+        internal override bool HasPanels => true;
         internal override Control PanelOf(BaseItem item) => (item as MetroTabItem)?.Panel;
         public bool CaptionVisible { get; set; }
         public string HelpButtonText { get; set; }
@@ -146,6 +149,7 @@ namespace DevComponents.DotNetBar.Controls
     {
         public SideNav() { SetVertical(true); }
         public SubItemsCollection Items => StripItems;
+        internal override bool HasPanels => true;
         internal override Control PanelOf(BaseItem item) => (item as SideNavItem)?.Panel;
         public bool EnableClose { get; set; }
         public bool EnableMaximize { get; set; }
