@@ -98,15 +98,12 @@ namespace DevComponents.AdvTree
     public class Node : TreeNode
     {
         public Node() { Cells = new CellCollection(this); Cells.Add(new Cell()); NodesColumns = new ColumnHeaderCollection(null); }
-        public Node(string text) : this() { Text = text; }
-        public new string Text { get => base.Text; set { base.Text = value; } }
         public new NodeCollection Nodes => new NodeCollection(base.Nodes);
         public new Node Parent => base.Parent as Node;
         public CellCollection Cells { get; }
         public ColumnHeaderCollection NodesColumns { get; }
         public bool NodesColumnsHeaderVisible { get; set; }
         public bool Expanded { get => IsExpanded; set { if (value) Expand(); else Collapse(); } }
-        public new bool Checked { get => base.Checked; set => base.Checked = value; }
         public CheckState CheckState { get => Checked ? CheckState.Checked : CheckState.Unchecked; set => Checked = value != CheckState.Unchecked; }
         public bool CheckBoxVisible { get => checkBoxVisible; set { checkBoxVisible = value; if (TreeView != null) TreeView.CheckBoxes |= value; } }
         bool checkBoxVisible;
@@ -173,7 +170,6 @@ namespace DevComponents.AdvTree
     public class ColumnWidth
     {
         public int Absolute { get; set; } = 100;
-        public int Relative { get; set; }
     }
 
     public class ColumnHeaderCollection : List<ColumnHeader>

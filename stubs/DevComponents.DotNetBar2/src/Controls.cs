@@ -51,7 +51,6 @@ namespace DevComponents.DotNetBar
     public class ItemStyle
     {
         public StringAlignment Alignment { get; set; }
-        public StringAlignment LineAlignment { get; set; }
         public ColorEx BackColor1 { get; set; } = new ColorEx();
         public ColorEx BackColor2 { get; set; } = new ColorEx();
         public ColorEx ForeColor { get; set; } = new ColorEx();
@@ -59,14 +58,10 @@ namespace DevComponents.DotNetBar
         public int GradientAngle { get; set; }
         public eBorderType Border { get; set; }
         public eBorderSide BorderSide { get; set; }
-        public int BorderWidth { get; set; }
         public System.Drawing.Drawing2D.DashStyle BorderDashStyle { get; set; }
         public int CornerDiameter { get; set; }
         public eCornerType CornerType { get; set; }
         public Font Font { get; set; }
-        public bool WordWrap { get; set; }
-        public StringTrimming TextTrimming { get; set; }
-        public Image BackgroundImage { get; set; }
     }
 
     public class ColorEx
@@ -96,10 +91,8 @@ namespace DevComponents.DotNetBar
                 if (!value) { ExpandedBounds = Bounds; if (CollapseDirection == eCollapseDirection.LeftToRight || CollapseDirection == eCollapseDirection.RightToLeft) Width = titleHeight; else Height = titleHeight; }
                 else if (ExpandedBounds.Width > 0) Size = ExpandedBounds.Size;
                 if (HideControlsWhenCollapsed) foreach (Control c in Controls) if (c != title) c.Visible = value;
-                ExpandedChanged?.Invoke(this, new ExpandedChangeEventArgs(eEventSource.Mouse, value));
             }
         }
-        public event ExpandChangeEventHandler ExpandedChanged;
         public Rectangle ExpandedBounds { get; set; }
         public bool ExpandButtonVisible { get; set; } = true;
         public bool HideControlsWhenCollapsed { get; set; }
@@ -112,20 +105,9 @@ namespace DevComponents.DotNetBar
         protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (e.Control != title) e.Control.BringToFront(); }
     }
 
-    public class ExpandedChangeEventArgs : EventArgs
-    {
-        public ExpandedChangeEventArgs(eEventSource source, bool expanded) { EventSource = source; NewExpandedValue = expanded; }
-        public eEventSource EventSource { get; }
-        public bool NewExpandedValue { get; }
-    }
-    public delegate void ExpandChangeEventHandler(object sender, ExpandedChangeEventArgs e);
-
     /// <summary>A splitter; its colours are plain properties.</summary>
     public class ExpandableSplitter : Splitter
     {
-        public Control ExpandableControl { get; set; }
-        public bool Expandable { get; set; }
-        public bool Expanded { get; set; } = true;
         public eSplitterStyle Style { get; set; }
         public Color BackColor2 { get; set; }
         public eColorSchemePart BackColor2SchemePart { get; set; }

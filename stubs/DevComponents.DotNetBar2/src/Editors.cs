@@ -10,9 +10,6 @@ namespace DevComponents.Editors
     /// <summary>An item of a ComboBoxEx; the combo shows its Text.</summary>
     public class ComboItem
     {
-        public ComboItem() { }
-        public ComboItem(string text) { Text = text; }
-        public ComboItem(string text, object value) { Text = text; Value = value; }
         public string Text { get; set; }
         public object Value { get; set; }
         public object Tag { get; set; }

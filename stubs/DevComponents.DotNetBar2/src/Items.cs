@@ -14,8 +14,6 @@ namespace DevComponents.DotNetBar
         readonly object owner;
         internal SubItemsCollection(object owner) { this.owner = owner; }
         public void AddRange(BaseItem[] items) { foreach (BaseItem i in items) Add(i); }
-        public BaseItem this[string name] { get { foreach (BaseItem i in this) if (i.Name == name) return i; return null; } }
-        public bool Contains(string name) => this[name] != null;
         protected override void InsertItem(int index, BaseItem item) { base.InsertItem(index, item); item.Owner = owner; Changed(); }
         protected override void SetItem(int index, BaseItem item) { base.SetItem(index, item); item.Owner = owner; Changed(); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); Changed(); }
@@ -36,8 +34,6 @@ namespace DevComponents.DotNetBar
         internal ToolStripItem View;
 
         public BaseItem() { SubItems = new SubItemsCollection(this); }
-        public BaseItem(string name) : this() { Name = name; }
-        public BaseItem(string name, string text) : this(name) { Text = text; }
 
         public string Name { get; set; }
         public virtual string Text { get => text; set { text = value ?? ""; UpdateView(); } }
@@ -47,14 +43,13 @@ namespace DevComponents.DotNetBar
         public string Tooltip { get; set; }
         public SubItemsCollection SubItems { get; }
         public BaseItem Parent => Owner as BaseItem;
-        public Control ContainerControl { get { object o = Owner; while (o is BaseItem b) o = b.Owner; return o as Control; } }
         public eItemAlignment ItemAlignment { get; set; }
         public bool GlobalItem { get; set; }
         public bool BeginGroup { get; set; }
         public Cursor Cursor { get; set; }
 
         public event EventHandler Click;
-        public void RaiseClick() => OnClick(EventArgs.Empty);
+        internal void RaiseClick() => OnClick(EventArgs.Empty);
         protected virtual void OnClick(EventArgs e) => Click?.Invoke(this, e);
 
         /// <summary>A tab's panel was set: its strip shows it.</summary>
@@ -100,11 +95,7 @@ namespace DevComponents.DotNetBar
     public class ButtonItem : BaseItem
     {
         bool isChecked;
-        public ButtonItem() { }
-        public ButtonItem(string name) : base(name) { }
-        public ButtonItem(string name, string text) : base(name, text) { }
         public bool Checked { get => isChecked; set { isChecked = value; UpdateView(); if (value && Owner is ItemStripControl host) host.SelectItem(this); } }
-        public bool AutoCheckOnClick { get; set; }
         public bool AutoCollapseOnClick { get; set; } = true;
         public bool AutoExpandOnClick { get; set; }
         public bool ShowSubItems { get; set; } = true;
@@ -125,12 +116,6 @@ namespace DevComponents.DotNetBar
         public int ImagePaddingHorizontal { get; set; }
         public int ImagePaddingVertical { get; set; }
         public bool CanCustomize { get; set; }
-        public ShortcutsCollection Shortcuts { get; } = new ShortcutsCollection();
-        protected override void OnClick(EventArgs e)
-        {
-            if (AutoCheckOnClick) Checked = !Checked;
-            base.OnClick(e);
-        }
         internal override void UpdateView()
         {
             base.UpdateView();
@@ -141,12 +126,8 @@ namespace DevComponents.DotNetBar
         }
     }
 
-    public class ShortcutsCollection : Collection<eShortcut> { }
-
     public class LabelItem : BaseItem
     {
-        public LabelItem() { }
-        public LabelItem(string name, string text) : base(name, text) { }
         public Font Font { get; set; }
         public bool FontBold { get; set; }
         public Color ForeColor { get; set; }

@@ -26,7 +26,7 @@ namespace DevComponents.DotNetBar
             Controls.Add(header);
             Controls.Add(footer);
             WizardPages = new WizardPageCollection(this);
-            back.Click += (s, e) => Move(-1, BackButtonClick);
+            back.Click += (s, e) => Move(-1, null);
             next.Click += (s, e) => Move(1, NextButtonClick);
             finish.Click += (s, e) => FinishButtonClick?.Invoke(this, new CancelEventArgs());
             cancel.Click += (s, e) => CancelButtonClick?.Invoke(this, new CancelEventArgs());
@@ -53,17 +53,13 @@ namespace DevComponents.DotNetBar
             back.Enabled = index > 0 && p.BackButtonEnabled != eWizardButtonState.False;
             next.Enabled = index < WizardPages.Count - 1 && p.NextButtonEnabled != eWizardButtonState.False;
             finish.Enabled = p.FinishButtonEnabled != eWizardButtonState.False;
-            WizardPageChanged?.Invoke(this, EventArgs.Empty);
         }
 
         public WizardPageCollection WizardPages { get; }
         public WizardPage SelectedPage { get => current < 0 ? null : WizardPages[current]; set => ShowPage(WizardPages.IndexOf(value)); }
-        public int SelectedPageIndex { get => current; set => ShowPage(value); }
-        public event CancelEventHandler BackButtonClick;
         public event CancelEventHandler NextButtonClick;
         public event CancelEventHandler FinishButtonClick;
         public event CancelEventHandler CancelButtonClick;
-        public event EventHandler WizardPageChanged;
         public string BackButtonText { get => back.Text; set => back.Text = value; }
         public string NextButtonText { get => next.Text; set => next.Text = value; }
         public string FinishButtonText { get => finish.Text; set => finish.Text = value; }
@@ -95,7 +91,7 @@ namespace DevComponents.DotNetBar
         public new void AddRange(IEnumerable<WizardPage> pages)
         {
             foreach (WizardPage p in pages) { base.Add(p); if (p.Parent != owner) owner.Controls.Add(p); }
-            if (owner.SelectedPageIndex < 0) owner.ShowPage(0);
+            if (owner.SelectedPage == null) owner.ShowPage(0);
         }
     }
 

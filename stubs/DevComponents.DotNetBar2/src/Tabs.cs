@@ -85,8 +85,6 @@ namespace DevComponents.DotNetBar
 
     public class TabColorScheme
     {
-        public TabColorScheme() { }
-        public TabColorScheme(eTabStripStyle style) { }
         public Color TabBackground { get; set; }
         public Color TabItemBackground { get; set; }
         public Color TabItemBackground2 { get; set; }
