@@ -268,8 +268,8 @@ namespace SystemSetting
         {
             // This walks the whole control tree under C and pushes each matching entry into its
             // control. A null C does nothing. The field list is fetched again for every child
-            // control, so the cost grows with controls times fields. Labels are matched but left
-            // unchanged, since only combo boxes, picture boxes and buttons are handled.
+            // control, so the cost grows with controls times fields. Combo boxes, picture boxes,
+            // buttons and labels are handled.
             if (C != null)
             {
                 foreach (Control con in C.Controls)
@@ -309,6 +309,11 @@ namespace SystemSetting
                             if (con is Button)
                             {
                                 ((Button)con).Enabled = !Value.ValueStatus;
+                            }
+                            // A label shows the saved text (the volume, the computer name).
+                            if (con is Label)
+                            {
+                                ((Label)con).Text = Value.PropValue;
                             }
                         }
                     }
@@ -467,7 +472,7 @@ namespace SystemSetting
         }
         /// <summary>
         /// Unlike the other setters, this one takes the field name as a string. That lets it update
-        /// entries whose control is a Label, which SetCtrlValue does not fill.
+        /// entries whose control is a Label, or an entry named after a slider's label.
         /// </summary>
         public static void SetStaticLabelValue(string keyName,string keyValue)
         {
@@ -559,7 +564,7 @@ namespace SystemSetting
             lblVolume.CtrlName = "lblVolume";
             lblVolume.PropName = "Text";
             // Within this class, only SetStaticLabelValue changes a label entry after this reset,
-            // and SetCtrlValue never writes label text. The default text kept here is "16".
+            // and SetCtrlValue writes it back into the label. The default text kept here is "16".
             lblVolume.PropValue = "16";
             //声音-输出 疑难解答
             btnOutputTroubleShoot.Location = "系统->声音-输出";
@@ -765,6 +770,14 @@ namespace SystemSetting
             cbBatteryTimeQuantum.PropValue = "";
             cbBatteryTimeQuantum.ValueIndex = -1;
             #endregion 系统-电池
+            #region 系统-储存
+            pbStorageSense.Location = "系统->储存";
+            pbStorageSense.Description = "储存感知";
+            pbStorageSense.CtrlName = "pbStorageSense";
+            pbStorageSense.PropName = "Checked";
+            pbStorageSense.PropValue = "关";
+            pbStorageSense.ValueStatus = false;
+            #endregion 系统-储存
             #region 系统-平板电脑
             //当我登录时
             cbTabletPCWhenLogin.Location = "系统->平板电脑";

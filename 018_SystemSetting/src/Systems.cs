@@ -12,6 +12,22 @@ namespace SystemSetting
 
 	public partial class Systems : Form
 	{
+		private int clickIndex;
+		private PictureBox currentPB;
+		private Button currentBtn;
+		private ComboBox currentCB;
+		private TrackBar currentTB;
+		private Control[] controlBoxArr;
+		private bool switchStatus;
+
+		private XmlNode ParentNode;
+		private FieldInfo[] myFieldInfo;
+		private Type myType;
+		private XmlNode subNode;
+		private FieldInfo[] mySub;
+		private XmlAttribute att;
+		private object tempo;
+
 		public Systems()
 		{
 			this.InitializeComponent();
