@@ -149,10 +149,11 @@ namespace SystemSetting
                         ProgValue.SetStaticTextBoxValue(tb);
                     }
                 }
-                else if (ctrl is ComboBox)
+                else if (ctrl is Panel && ctrl.Controls.Count == 1 && ctrl.Controls[0] is ComboBox)
                 {
-                    ComboBox cb = (ComboBox)ctrl;
-                    // Only a combo box with an item selected is written.
+                    // Each combo box sits alone in a bordered panel. Only a combo box with an item
+                    // selected is written.
+                    ComboBox cb = (ComboBox)ctrl.Controls[0];
                     if (cb.SelectedIndex > -1)
                     {
                         ProgValue.SetStaticComboBoxValue(cb);

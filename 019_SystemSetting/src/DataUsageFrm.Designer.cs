@@ -302,6 +302,7 @@ namespace SystemSetting
             this.btnNetworkFlowStatistics.TabIndex = 47;
             this.btnNetworkFlowStatistics.Text = "重置使用率统计信息";
             this.btnNetworkFlowStatistics.UseVisualStyleBackColor = true;
+            this.btnNetworkFlowStatistics.Click += new System.EventHandler(this.btnContentButtonClicked_Click);
             // 
             // pIPSet
             // 

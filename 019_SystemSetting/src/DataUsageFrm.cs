@@ -178,6 +178,15 @@ namespace SystemSetting
         #endregion
         #region 个性化设置界面
 
+        private void btnContentButtonClicked_Click(object sender, EventArgs e)
+        {
+            Button currentBtn = (Button)sender;
+            // 重置使用率统计信息 acts once: it is marked and disabled before it is recorded.
+            currentBtn.Tag = true;
+            currentBtn.Enabled = false;
+            ProgValue.SetStaticButtonValue(currentBtn);
+        }
+
         private void cbPersonalizeComBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             currentCB = (ComboBox)sender;

@@ -95,6 +95,8 @@ namespace SystemSetting
         {
             // The form is designed at 920 pixels high; it is shrunk to 860 once it is shown.
             this.Height = 860;
+            // pStatus starts hidden in the designer, as in DataUsageFrm.
+            pStatus.Visible = true;
         }
 
         private void Personalize_Load(object sender, EventArgs e)
