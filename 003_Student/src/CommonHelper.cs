@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Com.Lanrinia.DataAccess;
-using Spc;
 
 namespace Student
 {

@@ -2120,6 +2120,267 @@ namespace Student
             return result;
         }
 
+        /// <summary>
+        /// 将考生成绩信息导出CSV
+        /// </summary>
+        /// <param name="infoDataTable">考生信息数据表</param>
+        /// <param name="columns">考生列名集合</param>
+        /// <param name="CsvFile">CSV文件路径</param>
+        /// <param name="ps">平时成绩所占比例</param>
+        /// <param name="js">机试成绩所占比例</param>
+        /// <param name="sss">二次计算总成绩的设置</param>
+        public void ExportStudentCsvInfo(DataTable infoDataTable, ref Dictionary<string, string> columns, string CsvFile, Guid solutionID, bool usePSS, bool scoreIsSum, float ps, float js, SumScoreSet sss
+            , CustomSumScore css)
+        {
+            int n = 0;
+            StreamWriter sw = new StreamWriter(new FileStream(CsvFile, FileMode.OpenOrCreate, FileAccess.Write), Encoding.Default);
+            sw.Flush();
+            sw.BaseStream.Seek(0, SeekOrigin.Begin);
+            BeforeExport(infoDataTable.Rows.Count);
+            try
+            {
+                List<string> classNameList = new List<string>();
+                List<string> qtypeList = new List<string>();
+                string excelColumns = "";
+                string excelCreateColuns = "";
+                GetColumnsString(solutionID, ref columns, ref excelColumns, ref excelCreateColuns, usePSS, ref qtypeList);
+
+                sw.WriteLine(excelColumns);
+
+                Dictionary<string, float> qtypeScoreValuePair;
+                foreach (DataRow dr in infoDataTable.Select())
+                {
+                    List<float> scoreList = new List<float>();
+                    qtypeScoreValuePair = new Dictionary<string, float>();
+                    foreach (string qType in qtypeList)
+                    {
+                        qtypeScoreValuePair.Add(qType, 0);
+                    }
+
+                    SqlData sqlData = new SqlData();
+                    sqlData.CustomConnecionString = m_InfoDatabaseConString;
+                    string tSql = string.Format("SELECT b.GRIDREPORT,b.HANDLEREPORT,a.STATE FROM SESSION a inner join [{0}] b on a.ID=b.ID WHERE b.ID='{1}'",
+                        solutionID.ToString().ToUpper(), dr["ID"].ToString().Replace("'", "''"));
+                    DataTable gridReportDataTable = sqlData.ExecuteTSqlDataTable(tSql);
+                    if (gridReportDataTable.Rows.Count > 0 && gridReportDataTable.Rows[0]["STATE"].ToString() == "2")
+                    {
+                        string GridReport;
+                        try
+                        {
+                            GridReport = Encryption.Compress.ZipComress.DeCompressString(gridReportDataTable.Rows[0]["GridReport"].ToString());
+                        }
+                        catch
+                        {
+                            GridReport = gridReportDataTable.Rows[0]["GridReport"].ToString();
+                        }
+                        //因为调整后台通过新编辑器考试后导致的报告顺序问题
+                        GridReport = SortedByTypeValue(GridReport);
+                        XmlDocument xdoc = new XmlDocument();
+                        xdoc.LoadXml(GridReport);
+                        string HandleReport = gridReportDataTable.Rows[0]["HandleReport"].ToString();
+                        XmlDocument hdoc = new XmlDocument();
+                        if (HandleReport != "")
+                        {
+                            hdoc.LoadXml(HandleReport);
+                        }
+                        string PrepType = "";
+                        float score = 0;
+                        foreach (XmlNode qNode in xdoc.SelectSingleNode("answerpaper").ChildNodes)
+                        {
+
+                            if (PrepType == "")
+                            {
+                                PrepType = qNode.Attributes["qTypeValue"].Value;
+                            }
+                            else if (!PrepType.Equals(qNode.Attributes["qTypeValue"].Value))
+                            {
+                                if (qtypeScoreValuePair.ContainsKey(PrepType))
+                                {
+                                    qtypeScoreValuePair[PrepType] = score;
+                                }
+                                scoreList.Add(score);
+                                score = 0;
+                                PrepType = qNode.Attributes["qTypeValue"].Value;
+                            }
+                            if (HandleReport != "")
+                            {
+                                string XhID = qNode.Name.Substring(2, 36);
+                                XmlNode hNode = hdoc.SelectSingleNode(string.Format("handlereport/q[@id='{0}']", XhID));
+                                if (hNode != null)
+                                {
+                                    score += float.Parse(hNode.Attributes["handlescore"].Value);
+                                }
+                                else
+                                {
+                                    score += float.Parse(qNode.InnerText);
+                                }
+                            }
+                            else
+                            {
+                                score += float.Parse(qNode.InnerText);
+                            }
+                        }
+                        scoreList.Add(score);
+                        if (qtypeScoreValuePair.ContainsKey(PrepType))
+                        {
+                            qtypeScoreValuePair[PrepType] = score;
+                        }
+                    }
+                    gridReportDataTable.Dispose();
+                    sqlData.Close();
+                    string sqlStr = "";
+                    string dataValues = "";
+                    foreach (string columnName in columns.Keys)
+                    {
+                        if (columnName.ToUpper().Equals("PSSCORE"))
+                        {
+                            if (dr[columnName].ToString() == "-1")
+                            {
+                                dataValues = dataValues + "0" + ",";
+                            }
+                            else
+                            {
+                                dataValues = dataValues + dr[columnName].ToString() + ",";
+                            }
+                        }
+                        else
+                        {
+                            dataValues = dataValues + dr[columnName].ToString() + ",";
+                        }
+                    }
+                    if (scoreList.Count > 0)
+                    {
+                        int key = excelColumns.Split(',').Length - columns.Count - 1;
+                        if (key.ToString().Equals(scoreList.Count.ToString()))
+                        {
+                            foreach (KeyValuePair<string, float> item in qtypeScoreValuePair)
+                            {
+                                dataValues = dataValues + "'" + item.Value.ToString("0.0") + "'" + ",";
+                            }
+                        }
+                        else
+                        {
+                            int i = 0;
+                            foreach (KeyValuePair<string, float> item in qtypeScoreValuePair)
+                            {
+                                dataValues = dataValues + "'" + item.Value.ToString("0.0") + "'" + ",";
+                                i++;
+                                if (i == key)
+                                {
+                                    break;
+                                }
+                            }
+                        }
+                    }
+                    else
+                    {
+                        int key = excelColumns.Split(',').Length;
+                        int columncount = columns.Count;
+                        foreach (KeyValuePair<string, float> item in qtypeScoreValuePair)
+                        {
+                            dataValues = dataValues + "'0.0'" + ",";
+                        }
+                    }
+                    float TotalScore = 0;
+                    foreach (KeyValuePair<string, float> item in qtypeScoreValuePair)
+                    {
+                        TotalScore = TotalScore + item.Value;
+                    }
+                    float targetScore = 0;
+                    float ps_TargetScore = float.Parse(dr["PSSCORE"].ToString());
+                    float js_TargetScore = float.Parse(dr["CZSCORE"].ToString());
+                    float js_AutoScore = TotalScore;
+                    float hd_ArtifScore = float.Parse(dr["HANDLESCORE"].ToString());
+                    if (gridReportDataTable.Rows[0]["STATE"].ToString() == "2" && usePSS)
+                    {
+                        if (ps_TargetScore == -1 && js_TargetScore == -1)
+                        {
+                            ps_TargetScore = 0;
+                            targetScore = js_AutoScore;
+                        }
+                        else if (css.SumScore) //自定义总成绩计算
+                        {
+                            targetScore = ps_TargetScore * css.psScale / 100 + js_TargetScore * css.czScale / 100 + js_AutoScore * css.jkScale / 100;
+                        }
+                        else if (sss.Used) //二次计算
+                        {
+                            float psps = sss.PSPassScore;
+                            float jsps = sss.JSPassScore;
+                            float ssps = sss.SecondScore;
+
+                            if (dr["REMARK"].ToString().IndexOf("重修") > -1)
+                            {
+                                targetScore = js_AutoScore;
+                            }
+                            else if (ps_TargetScore < psps)
+                            {
+                                if (ps_TargetScore == 0)
+                                {
+                                    targetScore = 0;
+                                }
+                                else
+                                {
+                                    targetScore = ssps;
+                                }
+                            }
+                            else if (js_AutoScore < jsps)
+                            {
+                                targetScore = js_AutoScore;
+                            }
+                            else
+                            {
+                                targetScore = js_AutoScore * js + ps_TargetScore * ps;
+                            }
+                        }
+                        else
+                        {
+                            targetScore = js_AutoScore * js + ps_TargetScore * ps;
+                        }
+
+                        if (sss.Used == true)
+                        {
+                            dataValues = dataValues + Math.Round(targetScore, MidpointRounding.AwayFromZero).ToString() + ",";
+                        }
+                        else
+                        {
+                            dataValues = dataValues + targetScore.ToString("0.00") + ",";
+                        }
+                    }
+                    else
+                    {
+                        targetScore = js_AutoScore;
+                        dataValues = dataValues + targetScore.ToString("0.00") + ",";
+                    }
+
+                    dataValues = dataValues.Substring(0, dataValues.Length - 1);
+                    sqlStr += dataValues;
+                    try
+                    {
+                        sw.WriteLine(sqlStr);
+                    }
+                    catch
+                    {
+                        continue;
+                    }
+                    n++;
+                    if (Exporting != null)
+                    {
+                        Exporting(n);
+                    }
+                }
+                ExportOver(n);
+            }
+            catch (Exception e)
+            {
+                ExportError(e.Message);
+            }
+            finally
+            {
+                sw.Flush();
+                sw.Close();
+            }
+        }
+
         public void ExportStuExamPackage(string examConnString, string folderPath, string DirName, ref DataTable sDT,
             string solutionName, bool PaperTitleScore, bool PaperQuestionScore, bool TLogOption, bool byclass, ExportPackageClassStyle epcs, bool UnRar, Guid solutionID, bool exportPaper, bool exportExamDir)
         {
@@ -2726,7 +2987,7 @@ namespace Student
                                     tempRtb1.SelectedRtf = tempRtb.Rtf;
                                     tempRtb.Text = "";
 
-                                    if (qii.QII_ItemShowType == QuestionItemShowType.QIS_SELECT)
+                                    if (qii.QII_ItemShowType == QuestionItemShowType.QIST_RADIO)
                                     {
                                         int an = 65;
 

@@ -512,7 +512,7 @@ namespace Question
 
                         // Only option-type items query their options. Every other item keeps an
                         // empty option list.
-                        if ((short)int.Parse(reader["iShowType"].ToString()) == (short)QuestionItemShowType.QIST_OPTION)
+                        if ((short)int.Parse(reader["iShowType"].ToString()) == (short)QuestionItemShowType.QIST_RADIO)
                         {
                             // Runs a separate query on its own connection for each option item
                             // while this reader is still open.
@@ -621,7 +621,7 @@ namespace Question
 
                         string answerString = "";
 
-                        if ((short)int.Parse(reader["iShowType"].ToString()) == (short)QuestionItemShowType.QIST_OPTION)
+                        if ((short)int.Parse(reader["iShowType"].ToString()) == (short)QuestionItemShowType.QIST_RADIO)
                         {
                             // Each option item triggers its own procedure call and connection
                             // while this reader stays open.

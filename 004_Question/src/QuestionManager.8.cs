@@ -546,10 +546,10 @@ namespace Question
         {
             switch (v)
             {
-                case (int)QuestionContentType.QCT_BASIC: { return "基础题"; }
-                case (int)QuestionContentType.QCT_COMPRE: { return "综合题"; }
-                case (int)QuestionContentType.QCT_TOP: { return "提高题"; }
-                // Unknown codes fall back to the basic-question text, the same text QCT_BASIC
+                case (int)QuestionContentType.QCT_BASE: { return "基础题"; }
+                case (int)QuestionContentType.QCT_COMPREHENSIVE: { return "综合题"; }
+                case (int)QuestionContentType.QCT_ENHANCE: { return "提高题"; }
+                // Unknown codes fall back to the basic-question text, the same text QCT_BASE
                 // gets.
                 default: { return "基础题"; }
             }

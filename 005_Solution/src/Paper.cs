@@ -328,7 +328,7 @@ namespace Solution
                                     QuestionSql.EditParameter("@qType", SqlDbType.SmallInt, ParameterDirection.Input, singlePR.qType);
                                     // For combined questions (组合题) the bank is queried by cqgType
                                     // as the group; all other rules use qgType.
-                                    if (singlePR.qgType == Question.QuestionGroupType.组合题)
+                                    if (singlePR.qgType == Question.QuestionGroupType.QGT_CUSTOM)
                                         QuestionSql.EditParameter("@qGroup", SqlDbType.SmallInt, ParameterDirection.Input, singlePR.cqgType);
                                     else
                                         QuestionSql.EditParameter("@qGroup", SqlDbType.SmallInt, ParameterDirection.Input, singlePR.qgType);
@@ -532,7 +532,7 @@ namespace Solution
                 SQL.AddParameter("@classID", SqlDbType.UniqueIdentifier, ParameterDirection.Input, classID);
                 // Combined questions are counted by their cqgGroup, other types by the group type
                 // itself.
-                if (qgp == Question.QuestionGroupType.组合题)
+                if (qgp == Question.QuestionGroupType.QGT_CUSTOM)
                     SQL.AddParameter("@group", SqlDbType.SmallInt, ParameterDirection.Input, cqgGroup);
                 else
                     SQL.AddParameter("@group", SqlDbType.SmallInt, ParameterDirection.Input, qgp);
@@ -564,7 +564,7 @@ namespace Solution
                 SQL.CustomConnecionString = this.m_QuestionDataBaseConnectionString;
                 SQL.CreateCommandText("SELECT pID,contentText FROM PAPERCONTENT WHERE cID=@classID AND qGroup=@group");
                 SQL.AddParameter("@classID", SqlDbType.UniqueIdentifier, ParameterDirection.Input, classID);
-                if (qgp == Question.QuestionGroupType.组合题)
+                if (qgp == Question.QuestionGroupType.QGT_CUSTOM)
                     SQL.AddParameter("@group", SqlDbType.SmallInt, ParameterDirection.Input, cqgGroup);
                 else
                     SQL.AddParameter("@group", SqlDbType.SmallInt, ParameterDirection.Input, qgp);
@@ -597,7 +597,7 @@ namespace Solution
                 SQL.CustomConnecionString = this.m_QuestionDataBaseConnectionString;
                 SQL.CreateCommand("PaperListToPaper_GetAll");
                 SQL.AddParameter("@qGroup", SqlDbType.SmallInt, ParameterDirection.Input, 0);
-                if (qgp == Question.QuestionGroupType.组合题)
+                if (qgp == Question.QuestionGroupType.QGT_CUSTOM)
                     SQL.EditParameter("@qGroup", SqlDbType.SmallInt, ParameterDirection.Input, cqgGroup);
                 else
                     SQL.EditParameter("@qGroup", SqlDbType.SmallInt, ParameterDirection.Input, qgp);
@@ -704,7 +704,7 @@ namespace Solution
                                 if (pList != null)
                                 {
                                     QuestionSql.EditParameter("@qType", SqlDbType.SmallInt, ParameterDirection.Input, singlePR.qType);
-                                    if (singlePR.qgType == Question.QuestionGroupType.组合题)
+                                    if (singlePR.qgType == Question.QuestionGroupType.QGT_CUSTOM)
                                         QuestionSql.EditParameter("@qGroup", SqlDbType.SmallInt, ParameterDirection.Input, singlePR.cqgType);
                                     else
                                         QuestionSql.EditParameter("@qGroup", SqlDbType.SmallInt, ParameterDirection.Input, singlePR.qgType);
@@ -873,7 +873,7 @@ namespace Solution
                                 if (pList != null)
                                 {
                                     QuestionSql.EditParameter("@qType", SqlDbType.SmallInt, ParameterDirection.Input, singlePR.qType);
-                                    if (singlePR.qgType == Question.QuestionGroupType.组合题)
+                                    if (singlePR.qgType == Question.QuestionGroupType.QGT_CUSTOM)
                                         QuestionSql.EditParameter("@qGroup", SqlDbType.SmallInt, ParameterDirection.Input, singlePR.cqgType);
                                     else
                                         QuestionSql.EditParameter("@qGroup", SqlDbType.SmallInt, ParameterDirection.Input, singlePR.qgType);
@@ -1842,7 +1842,7 @@ namespace Solution
         /// </summary>
         /// <param name="paperIDDict"></param>
         /// <param name="PaperDataDict"></param>
-        public void GetPaperNumAndData(Dictionary<int, Guid> paperIDDict, out Dictionary<int, string> PaperDataDict)
+        public void GetPaperNumAndData(Dictionary<int, Guid> paperIDDict, ref Dictionary<int, string> PaperDataDict)
         {
             string paperIDs = "";
             foreach (KeyValuePair<int, System.Guid> KVP in paperIDDict)
@@ -1989,7 +1989,7 @@ namespace Solution
         /// <summary>
         /// 删除指定的试卷
         /// </summary>
-        public void DeletePaper(Guid solutionID, System.Windows.Forms.DataGridViewSelectedRowCollection Rows, out string delLog, out string papernumlist)
+        public void DeletePaper(Guid solutionID, System.Windows.Forms.DataGridViewSelectedRowCollection Rows, ref string delLog, ref string papernumlist)
         {
             SqlData SQL = new SqlData();
             System.Text.StringBuilder sbd = new System.Text.StringBuilder();
@@ -2073,7 +2073,7 @@ namespace Solution
         /// <summary>
         /// 更新试卷是否被锁定
         /// </summary>
-        public void UpdatePaperLocked(System.Windows.Forms.DataGridViewSelectedRowCollection Rows, bool locked, out string paperlist)
+        public void UpdatePaperLocked(System.Windows.Forms.DataGridViewSelectedRowCollection Rows, bool locked, ref string paperlist)
         {
             SqlData SQL = new SqlData();
             paperlist = "";

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using DataAccessLayer.DataManager;
 using System.ComponentModel;
 
 namespace Solution

@@ -595,6 +595,7 @@ namespace Solution
                     case "MSSQLEXAMPLE": sao.MSSQLExample = xn.InnerText; break;//MSSQL实例名
                     case "MSSQLPORT": sao.MSSQLPort = xn.InnerText; break;//MSSQL实例端口
                     case "VBNETCONDITION": sao.VbNetCondition = (SolutionVBNETCondition)Enum.Parse(typeof(SolutionVBNETCondition), xn.InnerText); break;//VBNETCONDITION
+                    case "FRONTPAGEIDE": sao.FrontPageIDE = (SolutionFrontPageIDE)Enum.Parse(typeof(SolutionFrontPageIDE), xn.InnerText); break;//FrontPage IDE
                     case "DREAMWEAVERIDE": sao.DreamweaverIDE = (SolutionDreamweaverIDE)Enum.Parse(typeof(SolutionDreamweaverIDE), xn.InnerText); break;//SolutionDreamweaverIDE
                     case "ALLOWPYENV": sao.AllowPyEnv = bool.Parse(xn.InnerText); break;//考试python环境
                     case "TYPENOERRORCHAR": sao.TypeNoErrorChar = bool.Parse(xn.InnerText); break;//键盘输入不允许有错字                        
@@ -822,7 +823,7 @@ namespace Solution
         /// <param name="solutionID"></param>
         /// <param name="sessionCount"></param>
         /// <param name="finalCount"></param>
-        public void GetSolutionSessionCount(Guid solutionID, out long sessionCount, out long examCount, out long finalCount)
+        public void GetSolutionSessionCount(Guid solutionID, ref long sessionCount, ref long examCount, ref long finalCount)
         {
             SqlData ssd = new SqlData();
             sessionCount = examCount = finalCount = 0;
