@@ -124,16 +124,16 @@ namespace AutoUpdate
             switch (UpdateType)
             {
                 case 0:
-                    ConfigeFile = "ECConfige.xml";
+                    ConfigeFile = "ECConfige.XML";
                     break;
                 case 1:
-                    ConfigeFile = "EMConfige.xml";
+                    ConfigeFile = "EMConfige.XML";
                     break;
                 case 2:
-                    ConfigeFile = "SRConfige.xml";
+                    ConfigeFile = "SRConfige.XML";
                     break;
                 case 3:
-                    ConfigeFile = "HGConfige.xml";
+                    ConfigeFile = "HGConfige.XML";
                     break;
             }
             if (File.Exists(Application.StartupPath + "\\" + ConfigeFile))

@@ -28,7 +28,7 @@ namespace AutoUpdate
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message, "升级失败，原因：", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("升级失败，原因：\r\n" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             Close();
         }

@@ -50,14 +50,21 @@ namespace Microsoft.Reporting.WinForms
                     }
                     DataTable dt = rds.ToTable();
                     sb.Append("\r\n[").Append(name).Append("]\r\n");
-                    for (int i = 0; i < dt.Columns.Count; i++)
+                    // each column padded to its longest value
+                    string[][] cells = new string[dt.Rows.Count + 1][];
+                    cells[0] = dt.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToArray();
+                    for (int i = 0; i < dt.Rows.Count; i++)
                     {
-                        sb.Append(dt.Columns[i].ColumnName).Append('\t');
+                        cells[i + 1] = Array.ConvertAll(dt.Rows[i].ItemArray, o => Convert.ToString(o));
                     }
-                    sb.Append("\r\n");
-                    foreach (DataRow dr in dt.Rows)
+                    for (int c = 0; c < dt.Columns.Count; c++)
                     {
-                        sb.Append(string.Join("\t", Array.ConvertAll(dr.ItemArray, o => Convert.ToString(o)))).Append("\r\n");
+                        int width = cells.Max(r => r[c].Length) + 2;
+                        Array.ForEach(cells, r => r[c] = r[c].PadRight(width));
+                    }
+                    foreach (string[] r in cells)
+                    {
+                        sb.Append(string.Concat(r).TrimEnd()).Append("\r\n");
                     }
                 }
             }
@@ -66,6 +73,7 @@ namespace Microsoft.Reporting.WinForms
                 sb.Append("\r\n").Append(ex.Message);
             }
             txtReport.Text = sb.ToString();
+            txtReport.Select(0, 0);
         }
     }
 }
