@@ -8,7 +8,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Question;
 using Solution;
-using WordApi;
 using TeacherManager;
 using DAL;
 

@@ -1,6 +1,5 @@
 using RALVIRIACommonControl.ControlsCommon;
 using DevComponents.DotNetBar;
-using ExcelApi;
 using Microsoft.VisualBasic;
 using Question;
 using System;
