@@ -800,6 +800,11 @@ namespace Question
                     qi.Answer = "";
                     ImportUnitFillQuestion(ref dt, qi, FEa, tv);
                     break;
+                case QuestionType.QT_PEIDUICHECK:
+                case QuestionType.QT_PEIDUIRADIO:
+                    //导入配对题
+                    ImportUnitPeiduiQuestion(ref dt, qi, tv);
+                    break;
                 case QuestionType.QT_TYPING:
                 case QuestionType.QT_C_TYPING:
                 case QuestionType.QT_CE_TYPING:
