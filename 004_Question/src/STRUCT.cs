@@ -338,7 +338,18 @@ namespace Question
         /// <summary>
         /// 通讯原理
         /// </summary>
-        QGT_COMMUNICATION_THEORY = 161
+        QGT_COMMUNICATION_THEORY = 161,
+        /// <summary>
+        /// Subjects the 011 screens (question type selection, statistics) use and no member above
+        /// stands for.
+        /// </summary>
+        TypingCheck = 162, // also TypingOperation
+        ProgramDesign = 163,
+        Pascal = 164,
+        VisualBasicForm = 165,
+        Vue = 166,
+        SciencePhysicsChemistryBiology = 167,
+        ArtsPoliticsHistoryGeology = 168
     }
 
 
@@ -865,6 +876,48 @@ namespace Question
         /// 更新和安全
         /// </summary>
         QT_WIN_UPDATESECURITY = 199,
+        /// <summary>
+        /// Types the 011 screens (question type selection, statistics, import) use and no member
+        /// above stands for.
+        /// </summary>
+        ExtendOne = 200, // also UnfixedChoice
+        OperationDemo = 201, // also Combination
+        FillBlanks = 202, // also E_WordSpellingChoice
+        FillAllBlanks = 203, // also E_WordPhraseChoice
+        FillInTheBlank = 204, // also E_DictationMeaning
+        WordChoice = 205, // also E_WordCompletion
+        ComponentParagraph = 206, // also E_WritingSentenceChoice
+        Application = 207, // also E_WritingSentenceChoice_Adj
+        PRestartersOperation = 208, // also E_ListenAndTick
+        DbStoryTheme = 209, // also E_LookAndWrite
+        PlayWithLanguageTheme = 210, // also E_ReadAndWrite
+        MyBooksTheme = 211, // also E_LookAndAnswer
+        FamilyTheme = 212, // also E_ListenAndFill
+        AnalysisOperation = 213, // also BankerTextBasic
+        PretreatmentOperation = 214, // also BankerDrawBasic
+        CreatedOperation = 215, // also BankerUrlBasic
+        DesignOperation = 216, // also BankerPlayback
+        CustomProgram = 217, // also SubjectComprehensive
+        BankerListenBasic = 218,
+        PascalSyntax = 219, // also ProgramJumbledCode
+        BasicData = 220, // also ProgramBeginEndLine
+        Recursion = 221,
+        PascalProgram = 222,
+        BasicOperationAddCode = 223,
+        PaintOperation = 224,
+        EditorOperation = 225,
+        ControlPanelOperation = 226,
+        QT_SYNTHESIS_FILL_ANSWER = 227, // also QT_TESTSYNTHESIS_FILL_ANSWER
+        SciencePhysics = 228,
+        ScienceChemistry = 229,
+        ScienceBiology = 230,
+        SciencePhysicsChemistryBiology = 231,
+        ScienceMathsPhysicsChemistry = 232,
+        ScienceMathsPhysicsChemistryBiology = 233,
+        ScienceMathsPhysicsChemistryBiologyEvaluation = 234,
+        ArtsPoliticsHistoryGeology = 235,
+        ArtsChineseMathsEngPoliticsHistoryGeology = 236,
+        ArtsChineseMathsEngPoliticsHistoryGeologyNew = 237,
 
     }
 

@@ -42,55 +42,33 @@ namespace ExamManager.QuestionM
 
                 switch (value)
                 {
-                    case  QuestionType.MultiChoice:
-                    case  QuestionType.MultiChoiceEx://多选
+                    case  QuestionType.QT_CHECK://多选
                         this.picMo.Image = Properties.Resources.MB_Check;
                         break;
-                    case  QuestionType.Fill:
-                    case  QuestionType.CFill://填空
+                    case  QuestionType.QT_FILL://填空
                         this.picMo.Image = Properties.Resources.MB_Fill;
                         break;
-                    case  QuestionType.Single://单选
+                    case  QuestionType.QT_RADIO://单选
                         this.picMo.Image = Properties.Resources.MB_Option;
                         break;
-                    case  QuestionType.YesOrNo://判断
+                    case  QuestionType.QT_YESNO://判断
                         this.picMo.Image = Properties.Resources.MB_YN;
                         break;
-                    case  QuestionType.SelectMatch:
-                    case  QuestionType.MatchEx://配对
+                    case  QuestionType.QT_PEIDUICHECK:
+                    case  QuestionType.QT_PEIDUIRADIO://配对
                         this.picMo.Image = Properties.Resources.MB_Peidui;
                         break;
-                    case  QuestionType.KeyboardEx:
-                    case  QuestionType.SingleChoiceEx:
-                    case  QuestionType.SortEx:
-                    case  QuestionType.BuildCurveChartExFour:
-                    case  QuestionType.BuildCurveChartExOne:
-                    case  QuestionType.BuildCurveChartExThree:
-                    case  QuestionType.BuildCurveChartExTwo:
-                    case  QuestionType.KbWordWritingEx:
-                    case  QuestionType.SingleClick:
-                    case  QuestionType.ChoiceLogo:
-                    case  QuestionType.KeyboardExTwo: //个性化
+                    case  QuestionType.QT_CUSTOM_OPERCTIVE: //个性化
                         this.picMo.Image = Properties.Resources.MB_CustomOperate;
                         break;
-                    case  QuestionType.Typing:
-                    case  QuestionType.TypingUpper:
-                    case  QuestionType.TypingEx:
+                    case  QuestionType.QT_C_ANALYZE:
                         this.picMo.Image = Properties.Resources.MB_Typing;
                         break;
-                    case  QuestionType.VariableFill:
-                    case  QuestionType.VariableCFill: //变色填空
-                        this.picMo.Image = Properties.Resources.MB_Fill;
-                        break;
-                    case  QuestionType.Office:
-                    case  QuestionType.WordEx:
-                    case  QuestionType.WordExTwo:
-                    case  QuestionType.PowerPointExOne:
-                    case  QuestionType.PowerPointExTwo:
-                    case  QuestionType.ExcelExOne:
-                    case  QuestionType.ExcelExTwo:
-                    case  QuestionType.AcessExOne:
-                    case  QuestionType.AcessExTwo://Office操作题
+                    case  QuestionType.QT_OFFICE_OPERCTIVE:
+                    case  QuestionType.QT_WORD_OPERCTIVE:
+                    case  QuestionType.QT_PPT_OPERCTIVE:
+                    case  QuestionType.QT_EXCEL_OPERCTIVE:
+                    case  QuestionType.QT_ACCESS_OPERCTIVE://Office操作题
                         this.picMo.Image = Properties.Resources.MB_Office;
                         break;
                     default:
@@ -103,15 +81,15 @@ namespace ExamManager.QuestionM
                 // SelectedQuestionGroupType must be set before SelectedQuestionType. Otherwise the
                 // prefix comes from whatever group was set earlier, or from the enum default.
                 // Group Word, for example, puts "Word" in front of the type name.
-                if (_SelectedQuestionType == Question.QuestionType.Office)
+                if (_SelectedQuestionType == Question.QuestionType.QT_OFFICE_OPERCTIVE)
                 {
                     string sType = "";
                     switch (_SelectedQuestionGroupType)
                     {
-                        case QuestionGroupType.Word: sType = "Word"; break;
-                        case QuestionGroupType.Excel: sType = "Excel"; break;
-                        case QuestionGroupType.PowerPoint: sType = "PowerPoint"; break;
-                        case QuestionGroupType.Access: sType = "Acess"; break;
+                        case QuestionGroupType.QGT_OFFICE_WORD: sType = "Word"; break;
+                        case QuestionGroupType.QGT_OFFICE_EXCEL: sType = "Excel"; break;
+                        case QuestionGroupType.QGT_OFFICE_POWERPOINT: sType = "PowerPoint"; break;
+                        case QuestionGroupType.QGT_OFFICE_ACCESS: sType = "Acess"; break;
                         default:
                             break;
                     }
@@ -200,7 +178,7 @@ namespace ExamManager.QuestionM
         private BriraVia.Edit.FillAnswer fillAnswer2;
         private BriraVia.Edit.FillAnswer fillAnswer1;
         private ExpandablePanel expandablePanel3;
-        private BKYCommonControl.BloomClass blClass;
+        private RALVIRIACommonControl.BloomClass blClass;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label lblETime;
         private System.Windows.Forms.CheckBox chkShield;
@@ -247,7 +225,7 @@ namespace ExamManager.QuestionM
             this.label8 = new System.Windows.Forms.Label();
             this.gFillChar = new System.Windows.Forms.GroupBox();
             this.cboChar = new System.Windows.Forms.ComboBox();
-            this.blClass = new BKYCommonControl.BloomClass();
+            this.blClass = new RALVIRIACommonControl.BloomClass();
             this.label4 = new System.Windows.Forms.Label();
             this.btnStartImport = new DevComponents.DotNetBar.ButtonX();
             this.lblETime = new System.Windows.Forms.Label();
@@ -946,10 +924,10 @@ namespace ExamManager.QuestionM
             this.lblCTime.Text = System.DateTime.Now.ToString("yyyy年MM月dd日 hh:mm:ss");
             this.lblETime.Text = System.DateTime.Now.ToString("yyyy年MM月dd日 hh:mm:ss");
 
-            if (_SelectedQuestionType == QuestionType.Fill ||
-                _SelectedQuestionType == QuestionType.CFill ||
-                _SelectedQuestionType == QuestionType.VariableCFill || 
-                _SelectedQuestionType == QuestionType.VariableFill )
+            if (_SelectedQuestionType == QuestionType.QT_FILL ||
+                _SelectedQuestionType == QuestionType.QT_FILL ||
+                _SelectedQuestionType == QuestionType.QT_FILL || 
+                _SelectedQuestionType == QuestionType.QT_FILL )
             {
                 this.gFillChar.Visible = true;
             }
@@ -961,53 +939,33 @@ namespace ExamManager.QuestionM
             // Types not listed here keep that earlier image.
             switch (_SelectedQuestionType)
             {
-                case QuestionType.Single:
-                case QuestionType.MultiChoiceEx:
+                case QuestionType.QT_RADIO:
                     this.picMo.Image = Properties.Resources.MB_Option;
                     break;
-                case QuestionType.MultiChoice:
+                case QuestionType.QT_CHECK:
                     this.picMo.Image  = Properties.Resources.MB_Check;
                     break;
-                case QuestionType.YesOrNo:
+                case QuestionType.QT_YESNO:
                     this.picMo.Image = Properties.Resources.MB_YN;
                     break;
-                case QuestionType.Office:
-                case QuestionType.PowerPointExOne:
-                case QuestionType.PowerPointExTwo:
-                case QuestionType.WordEx:
-                case QuestionType.WordExTwo:
-                case QuestionType.ExcelExOne:
-                case QuestionType.ExcelExTwo:
-                case QuestionType.AcessExOne:
-                case QuestionType.AcessExTwo:
+                case QuestionType.QT_OFFICE_OPERCTIVE:
+                case QuestionType.QT_PPT_OPERCTIVE:
+                case QuestionType.QT_WORD_OPERCTIVE:
+                case QuestionType.QT_EXCEL_OPERCTIVE:
+                case QuestionType.QT_ACCESS_OPERCTIVE:
                     this.picMo.Image = Properties.Resources. MB_Office;
                     break;
-                case QuestionType.Typing:
-                case QuestionType.TypingUpper:
-                case QuestionType.TypingEx:
+                case QuestionType.QT_C_ANALYZE:
                     this.picMo.Image = Properties.Resources.MB_Typing;
                     break;
-                case QuestionType.Fill:
-                case QuestionType.VariableFill:
-                case QuestionType.CFill:
-                case QuestionType.VariableCFill:
+                case QuestionType.QT_FILL:
                     this.picMo.Image = Properties.Resources.MB_Fill;
                     break;
-                case QuestionType.SingleChoiceEx:
-                case QuestionType.SortEx:
-                case QuestionType.BuildCurveChartExFour:
-                case QuestionType.BuildCurveChartExOne:
-                case QuestionType.BuildCurveChartExThree:
-                case QuestionType.BuildCurveChartExTwo:
-                case QuestionType.ChoiceLogo:
-                case QuestionType.KeyboardEx:
-                case QuestionType.KeyboardExTwo:
-                case QuestionType.KbWordWritingEx:
-                case QuestionType.SingleClick:
+                case QuestionType.QT_CUSTOM_OPERCTIVE:
                     this.picMo.Image = Properties.Resources.MB_CustomOperate;
                     break;
-                case QuestionType.SelectMatch:
-                case QuestionType.MatchEx:
+                case QuestionType.QT_PEIDUICHECK:
+                case QuestionType.QT_PEIDUIRADIO:
                     this.picMo.Image = Properties.Resources.MB_Peidui ;
                     break;
 
@@ -1033,10 +991,10 @@ namespace ExamManager.QuestionM
 
             // These are the same four fill types that show the separator box in the Shown handler;
             // only they need a separator.
-            if (_SelectedQuestionType == QuestionType.Fill ||
-                _SelectedQuestionType == QuestionType.CFill ||
-                _SelectedQuestionType == QuestionType.VariableCFill ||
-                _SelectedQuestionType == QuestionType.VariableFill)
+            if (_SelectedQuestionType == QuestionType.QT_FILL ||
+                _SelectedQuestionType == QuestionType.QT_FILL ||
+                _SelectedQuestionType == QuestionType.QT_FILL ||
+                _SelectedQuestionType == QuestionType.QT_FILL)
             {
                 if (this.cboChar.Text == "")
                 {
@@ -1089,10 +1047,10 @@ namespace ExamManager.QuestionM
                 qm.InportOver +=new InportQuestionOverEventHandle(qm_InportOver);
 
                 qm.FindDNAQuestion += new FindDNAQuestionEventHandle(qm_FindDNAQuestion);
-                if (_SelectedQuestionType  == QuestionType.Fill
-                    || _SelectedQuestionType ==  QuestionType.CFill 
-                    || _SelectedQuestionType ==  QuestionType.VariableFill
-                    || _SelectedQuestionType == QuestionType.VariableCFill)
+                if (_SelectedQuestionType  == QuestionType.QT_FILL
+                    || _SelectedQuestionType ==  QuestionType.QT_FILL 
+                    || _SelectedQuestionType ==  QuestionType.QT_FILL
+                    || _SelectedQuestionType == QuestionType.QT_FILL)
                 {
                     // For fill types the Answer field of the shared template carries the
                     // separator, not an answer. Only the first character after trimming is kept,
@@ -1211,13 +1169,12 @@ namespace ExamManager.QuestionM
                     // they still go to ImportQuestion.
                     Color bgColor = Color.Red;
 
-                    // Types with no case here, such as SelectMatch and MatchEx, get no row
+                    // Types with no case here, such as QT_PEIDUICHECK and QT_PEIDUIRADIO, get no row
                     // highlighting.
                     switch (_SelectedQuestionType)
                     {
-                        case Question.QuestionType.Single:
-                        case Question.QuestionType.MultiChoiceEx:
-                        case Question.QuestionType.MultiChoice:
+                        case Question.QuestionType.QT_RADIO:
+                        case Question.QuestionType.QT_CHECK:
                             // Choice types need the stem, options A and B, and the answer. A blank
                             // Excel cell arrives as DBNull, whose ToString is empty, so it counts
                             // as blank. A missing column throws from the name indexer and lands in
@@ -1245,21 +1202,9 @@ namespace ExamManager.QuestionM
                             }
 
                             break;
-                        case Question.QuestionType.YesOrNo:
-                        case Question.QuestionType.Typing:
-                        case Question.QuestionType.TypingUpper:
-                        case Question.QuestionType.TypingEx:
-                        case Question.QuestionType.KeyboardEx:
-                        case Question.QuestionType.SingleChoiceEx:
-                        case Question.QuestionType.SortEx:
-                        case Question.QuestionType.BuildCurveChartExFour:
-                        case Question.QuestionType.BuildCurveChartExOne:
-                        case Question.QuestionType.BuildCurveChartExThree:
-                        case Question.QuestionType.BuildCurveChartExTwo:
-                        case Question.QuestionType.KbWordWritingEx:
-                        case Question.QuestionType.SingleClick:
-                        case Question.QuestionType.ChoiceLogo:
-                        case Question.QuestionType.KeyboardExTwo:
+                        case Question.QuestionType.QT_YESNO:
+                        case Question.QuestionType.QT_C_ANALYZE:
+                        case Question.QuestionType.QT_CUSTOM_OPERCTIVE:
                             foreach (System.Windows.Forms.DataGridViewRow dr in this.dgvQuestionList.Rows)
                             {
                                 if (dr.Cells["题干"].Value.ToString().Trim() == "")
@@ -1274,10 +1219,7 @@ namespace ExamManager.QuestionM
 
                             }
                             break;
-                        case Question.QuestionType.Fill:
-                        case Question.QuestionType.CFill:
-                        case Question.QuestionType.VariableFill:
-                        case Question.QuestionType.VariableCFill:
+                        case Question.QuestionType.QT_FILL:
                             foreach (System.Windows.Forms.DataGridViewRow dr in this.dgvQuestionList.Rows)
                             {
                                 if (dr.Cells["题干"].Value.ToString().Trim() == "")
@@ -1292,15 +1234,11 @@ namespace ExamManager.QuestionM
 
                             }
                             break;
-                        case Question.QuestionType.Office:
-                        case Question.QuestionType.WordEx:
-                        case Question.QuestionType.WordExTwo:
-                        case Question.QuestionType.PowerPointExOne:
-                        case Question.QuestionType.PowerPointExTwo:
-                        case Question.QuestionType.ExcelExOne:
-                        case Question.QuestionType.ExcelExTwo:
-                        case Question.QuestionType.AcessExOne:
-                        case Question.QuestionType.AcessExTwo:
+                        case Question.QuestionType.QT_OFFICE_OPERCTIVE:
+                        case Question.QuestionType.QT_WORD_OPERCTIVE:
+                        case Question.QuestionType.QT_PPT_OPERCTIVE:
+                        case Question.QuestionType.QT_EXCEL_OPERCTIVE:
+                        case Question.QuestionType.QT_ACCESS_OPERCTIVE:
                             foreach (System.Windows.Forms.DataGridViewRow dr in this.dgvQuestionList.Rows)
                             {
                                 if (dr.Cells["题干"].Value.ToString().Trim() == "")
@@ -1389,49 +1327,31 @@ namespace ExamManager.QuestionM
             // Several types share one template file. Types without a case leave sName empty.
             switch (_SelectedQuestionType)
             {
-                case Question.QuestionType.MultiChoice:
-                case Question.QuestionType.MultiChoiceEx:
+                case Question.QuestionType.QT_CHECK:
                     sName = "多选题导入模板";
                     break;
-                case Question.QuestionType.Fill:
-                case Question.QuestionType.CFill:
+                case Question.QuestionType.QT_FILL:
                     sName = "填空题导入模板";
                     break;
-                case Question.QuestionType.Single:
+                case Question.QuestionType.QT_RADIO:
                     sName = "单选题导入模板";
                     break;
-                case Question.QuestionType.YesOrNo:
+                case Question.QuestionType.QT_YESNO:
                     sName = "判断题导入模板";
                     break;
-                case Question.QuestionType.SelectMatch:
-                case Question.QuestionType.MatchEx:
+                case Question.QuestionType.QT_PEIDUICHECK:
+                case Question.QuestionType.QT_PEIDUIRADIO:
                     sName = "配对题导入模板";
                     break;
-                case Question.QuestionType.Typing:
-                case Question.QuestionType.TypingUpper:
-                case Question.QuestionType.TypingEx:
-                case Question.QuestionType.KeyboardEx:
-                case Question.QuestionType.SingleChoiceEx:
-                case Question.QuestionType.SortEx:
-                case Question.QuestionType.BuildCurveChartExFour:
-                case Question.QuestionType.BuildCurveChartExOne:
-                case Question.QuestionType.BuildCurveChartExThree:
-                case Question.QuestionType.BuildCurveChartExTwo:
-                case Question.QuestionType.KbWordWritingEx:
-                case Question.QuestionType.SingleClick:
-                case Question.QuestionType.ChoiceLogo:
-                case Question.QuestionType.KeyboardExTwo:
+                case Question.QuestionType.QT_C_ANALYZE:
+                case Question.QuestionType.QT_CUSTOM_OPERCTIVE:
                     sName = "简答类导入模板";
                     break;
-                case Question.QuestionType.Office:
-                case Question.QuestionType.WordEx:
-                case Question.QuestionType.WordExTwo:
-                case Question.QuestionType.PowerPointExOne:
-                case Question.QuestionType.PowerPointExTwo:
-                case Question.QuestionType.ExcelExOne:
-                case Question.QuestionType.ExcelExTwo:
-                case Question.QuestionType.AcessExOne:
-                case Question.QuestionType.AcessExTwo:
+                case Question.QuestionType.QT_OFFICE_OPERCTIVE:
+                case Question.QuestionType.QT_WORD_OPERCTIVE:
+                case Question.QuestionType.QT_PPT_OPERCTIVE:
+                case Question.QuestionType.QT_EXCEL_OPERCTIVE:
+                case Question.QuestionType.QT_ACCESS_OPERCTIVE:
                     sName = "Office操作题导入模板";
                     break;
             }

@@ -74,18 +74,16 @@ namespace ExamManager.QuestionM
             set
             {
                 // SelectedQuestionGroupType must be assigned before this property. The title below
-                // reads _SelectedQuestionGroupType for QT_GRAPH, and setting the group afterwards
+                // reads _SelectedQuestionGroupType for QT_OFFICE_OPERCTIVE, and setting the group afterwards
                 // does not rebuild the title.
                 _SelectedQuestionType = value;
                 switch (value)
                 {
-                    case Question.QuestionType.QT_MULITCHOICE:
-                    case Question.QuestionType.QT_MULITCHOICE_PLUS:
+                    case Question.QuestionType.QT_CHECK:
                         picMo.Image = Properties.Resources.UnitCheck;
                         break;
 
-                    case Question.QuestionType.QT_FILLANSWER:
-                    case Question.QuestionType.QT_TESTFILL:
+                    case Question.QuestionType.QT_FILL:
                         picMo.Image = Properties.Resources.UnitFill;
                         break;
 
@@ -93,65 +91,55 @@ namespace ExamManager.QuestionM
                         picMo.Image = Properties.Resources.UnitRadio;
                         break;
 
-                    case Question.QuestionType.QT_TRUEORFALSE:
+                    case Question.QuestionType.QT_YESNO:
                         picMo.Image = Properties.Resources.UnitYN;
                         break;
 
-                    case Question.QuestionType.QT_SHORTANSWER:
+                    case Question.QuestionType.QT_M_SHORTANSWER:
                     case Question.QuestionType.QT_PROGRAM:
-                    case Question.QuestionType.QT_TESTPROGRAM:
-                    case Question.QuestionType.QT_HTML:
-                    case Question.QuestionType.QT_XML:
-                    case Question.QuestionType.QT_JAVASCRIPT:
-                    case Question.QuestionType.QT_OTHER:
+                    case Question.QuestionType.QT_HTML_OPERCTIVE:
+                    case Question.QuestionType.QT_CUSTOM_OPERCTIVE:
                         picMo.Image = Properties.Resources.UnitOp;
                         break;
 
-                    case Question.QuestionType.QT_STHOOSE:
-                    case Question.QuestionType.QT_TEXTEANSWER:
-                    case Question.QuestionType.QT_POWERPOINT:
+                    case Question.QuestionType.QT_C_ANALYZE:
                         picMo.Image = Properties.Resources.UnitTyping;
                         break;
 
                     case Question.QuestionType.QT_SYNTHESIS_FILL_ANSWER:
-                    case Question.QuestionType.QT_TESTSYNTHESIS_FILL_ANSWER:
                         picMo.Image = Properties.Resources.UnitFill;
                         break;
 
-                    case Question.QuestionType.QT_GRAPH:
-                    case Question.QuestionType.QT_OFFICE_POWERPOINT:
-                    case Question.QuestionType.QT_OFFICE_EXCEL:
-                    case Question.QuestionType.QT_OFFICE_WORD:
-                    case Question.QuestionType.QT_TESTGRAPH:
-                    case Question.QuestionType.QT_OFFICE_ACCESS:
-                    case Question.QuestionType.QT_OFFICE_EXCEL_DIY:
-                    case Question.QuestionType.QT_OFFICE_POWERPOINT_DIY:
-                    case Question.QuestionType.QT_OFFICE_WORD_DIY:
+                    case Question.QuestionType.QT_OFFICE_OPERCTIVE:
+                    case Question.QuestionType.QT_PPT_OPERCTIVE:
+                    case Question.QuestionType.QT_EXCEL_OPERCTIVE:
+                    case Question.QuestionType.QT_WORD_OPERCTIVE:
+                    case Question.QuestionType.QT_ACCESS_OPERCTIVE:
                         picMo.Image = Properties.Resources.UnitOffice;
                         break;
                 }
 
                 string f_TypeName="";
-                if (_SelectedQuestionType == Question.QuestionType.QT_GRAPH)
+                if (_SelectedQuestionType == Question.QuestionType.QT_OFFICE_OPERCTIVE)
                 {
                     string f_OTName = "";
                     switch (_SelectedQuestionGroupType)
                     {
-                        case Question.QuestionGroupType.WORD_QT_GRAPH:
+                        case Question.QuestionGroupType.QGT_OFFICE_WORD:
                             f_OTName = "Word";
                             break;
-                        case Question.QuestionGroupType.EXCEL_QT_GRAPH:
+                        case Question.QuestionGroupType.QGT_OFFICE_EXCEL:
                             f_OTName = "Excel";
                             break;
-                        case Question.QuestionGroupType.POWERPOINT_QT_GRAPH:
+                        case Question.QuestionGroupType.QGT_OFFICE_POWERPOINT:
                             f_OTName = "PowerPoint";
                             break;
-                        case Question.QuestionGroupType.Acess_QT_GRAPH:
+                        case Question.QuestionGroupType.QGT_OFFICE_ACCESS:
                             f_OTName = "Acess";
                             break;
 
                     }
-                    // For example, WORD_QT_GRAPH gives "Word" followed by the type name. A group
+                    // For example, QGT_OFFICE_WORD gives "Word" followed by the type name. A group
                     // not listed leaves the prefix empty.
                     f_TypeName = f_OTName + Question.QuestionTypeManager.GetQuestionTypeName(_SelectedQuestionType);
                 }
@@ -223,9 +211,9 @@ namespace ExamManager.QuestionM
             lblETime.Text = DateTime.Now.ToString("yyyy年MM月dd日 hh:mm:ss");
             // The separator group is shown only for the four fill types that btnStartImport checks
             // for a separator.
-            if (_SelectedQuestionType == Question.QuestionType.QT_FILLANSWER
-                || _SelectedQuestionType == Question.QuestionType.QT_TESTFILL
-                || _SelectedQuestionType == Question.QuestionType.QT_TESTSYNTHESIS_FILL_ANSWER
+            if (_SelectedQuestionType == Question.QuestionType.QT_FILL
+                || _SelectedQuestionType == Question.QuestionType.QT_FILL
+                || _SelectedQuestionType == Question.QuestionType.QT_SYNTHESIS_FILL_ANSWER
                 || _SelectedQuestionType == Question.QuestionType.QT_SYNTHESIS_FILL_ANSWER)
             {
                 gFillChar.Visible = true;
@@ -236,13 +224,11 @@ namespace ExamManager.QuestionM
             }
             switch (_SelectedQuestionType)
             {
-                case Question.QuestionType.QT_MULITCHOICE:
-                case Question.QuestionType.QT_MULITCHOICE_PLUS:
+                case Question.QuestionType.QT_CHECK:
                     picMo.Image = Properties.Resources.UnitCheck;
                     break;
 
-                case Question.QuestionType.QT_FILLANSWER:
-                case Question.QuestionType.QT_TESTFILL:
+                case Question.QuestionType.QT_FILL:
                     picMo.Image = Properties.Resources.UnitFill;
                     break;
 
@@ -250,40 +236,30 @@ namespace ExamManager.QuestionM
                     picMo.Image = Properties.Resources.UnitRadio;
                     break;
 
-                case Question.QuestionType.QT_TRUEORFALSE:
+                case Question.QuestionType.QT_YESNO:
                     picMo.Image = Properties.Resources.UnitYN;
                     break;
 
-                case Question.QuestionType.QT_SHORTANSWER:
+                case Question.QuestionType.QT_M_SHORTANSWER:
                 case Question.QuestionType.QT_PROGRAM:
-                case Question.QuestionType.QT_TESTPROGRAM:
-                case Question.QuestionType.QT_HTML:
-                case Question.QuestionType.QT_XML:
-                case Question.QuestionType.QT_JAVASCRIPT:
-                case Question.QuestionType.QT_OTHER:
+                case Question.QuestionType.QT_HTML_OPERCTIVE:
+                case Question.QuestionType.QT_CUSTOM_OPERCTIVE:
                     picMo.Image = Properties.Resources.UnitOp;
                     break;
 
-                case Question.QuestionType.QT_STHOOSE:
-                case Question.QuestionType.QT_TEXTEANSWER:
-                case Question.QuestionType.QT_POWERPOINT:
+                case Question.QuestionType.QT_C_ANALYZE:
                     picMo.Image = Properties.Resources.UnitTyping;
                     break;
 
                 case Question.QuestionType.QT_SYNTHESIS_FILL_ANSWER:
-                case Question.QuestionType.QT_TESTSYNTHESIS_FILL_ANSWER:
                     picMo.Image = Properties.Resources.UnitFill;
                     break;
 
-                case Question.QuestionType.QT_GRAPH:
-                case Question.QuestionType.QT_OFFICE_POWERPOINT:
-                case Question.QuestionType.QT_OFFICE_EXCEL:
-                case Question.QuestionType.QT_OFFICE_WORD:
-                case Question.QuestionType.QT_TESTGRAPH:
-                case Question.QuestionType.QT_OFFICE_ACCESS:
-                case Question.QuestionType.QT_OFFICE_EXCEL_DIY:
-                case Question.QuestionType.QT_OFFICE_POWERPOINT_DIY:
-                case Question.QuestionType.QT_OFFICE_WORD_DIY:
+                case Question.QuestionType.QT_OFFICE_OPERCTIVE:
+                case Question.QuestionType.QT_PPT_OPERCTIVE:
+                case Question.QuestionType.QT_EXCEL_OPERCTIVE:
+                case Question.QuestionType.QT_WORD_OPERCTIVE:
+                case Question.QuestionType.QT_ACCESS_OPERCTIVE:
                     picMo.Image = Properties.Resources.UnitOffice;
                     break;
             }
@@ -302,9 +278,9 @@ namespace ExamManager.QuestionM
                 DevComponents.DotNetBar.ToastNotification.Show(this, "没有从文件中读取任何试题信息,导入过程无法开始!", Properties.Resources.ToastTip, 6000, eToastGlowColor.Red, eToastPosition.BottomCenter);
                 return;
             }
-            if (_SelectedQuestionType == Question.QuestionType.QT_FILLANSWER
-                || _SelectedQuestionType == Question.QuestionType.QT_TESTSYNTHESIS_FILL_ANSWER 
-                || _SelectedQuestionType == Question.QuestionType.QT_TESTFILL
+            if (_SelectedQuestionType == Question.QuestionType.QT_FILL
+                || _SelectedQuestionType == Question.QuestionType.QT_SYNTHESIS_FILL_ANSWER 
+                || _SelectedQuestionType == Question.QuestionType.QT_FILL
                 || _SelectedQuestionType == Question.QuestionType.QT_SYNTHESIS_FILL_ANSWER)
             {
                 // Only the four fill types need a separator, and an empty box stops the import
@@ -356,9 +332,9 @@ namespace ExamManager.QuestionM
                 f_QN.FindDNAQuestion += new Question.FindDNAQuestionEventHandle(qm_FindDNAQuestion);
                
                 //填空题全部答案
-                if (_SelectedQuestionType == Question.QuestionType.QT_FILLANSWER
-                   || _SelectedQuestionType == Question.QuestionType.QT_TESTSYNTHESIS_FILL_ANSWER 
-                    || _SelectedQuestionType == Question.QuestionType.QT_TESTFILL
+                if (_SelectedQuestionType == Question.QuestionType.QT_FILL
+                   || _SelectedQuestionType == Question.QuestionType.QT_SYNTHESIS_FILL_ANSWER 
+                    || _SelectedQuestionType == Question.QuestionType.QT_FILL
                     || _SelectedQuestionType == Question.QuestionType.QT_SYNTHESIS_FILL_ANSWER)
                 {
                     // The separator is the first character after trimming. cboChar.MaxLength only
@@ -469,11 +445,10 @@ namespace ExamManager.QuestionM
                         this.dgvQuestionList.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
                     }
                     Color f_Color = Color.Red;
-                    // Types with no case here, such as QT_MATCH, get no row marking at all.
+                    // Types with no case here, such as QT_PEIDUICHECK, get no row marking at all.
                     switch (_SelectedQuestionType)
                     {
-                        case Question.QuestionType.QT_MULITCHOICE:
-                        case Question.QuestionType.QT_MULITCHOICE_PLUS:
+                        case Question.QuestionType.QT_CHECK:
                         case Question.QuestionType.QT_RADIO:
                             // A row is marked red at its first blank required field and the rest
                             // of its checks are skipped. Marking does not remove the row or stop
@@ -513,17 +488,12 @@ namespace ExamManager.QuestionM
                                 }
                             }
                             break;
-                        case Question.QuestionType.QT_TRUEORFALSE:
-                        case Question.QuestionType.QT_STHOOSE:
-                        case Question.QuestionType.QT_TEXTEANSWER:
-                        case Question.QuestionType.QT_POWERPOINT:
-                        case Question.QuestionType.QT_SHORTANSWER:
+                        case Question.QuestionType.QT_YESNO:
+                        case Question.QuestionType.QT_C_ANALYZE:
+                        case Question.QuestionType.QT_M_SHORTANSWER:
                         case Question.QuestionType.QT_PROGRAM:
-                        case Question.QuestionType.QT_TESTPROGRAM:
-                        case Question.QuestionType.QT_HTML:
-                        case Question.QuestionType.QT_XML:
-                        case Question.QuestionType.QT_JAVASCRIPT:
-                        case Question.QuestionType.QT_OTHER:
+                        case Question.QuestionType.QT_HTML_OPERCTIVE:
+                        case Question.QuestionType.QT_CUSTOM_OPERCTIVE:
                             foreach (DataGridViewRow item in dgvQuestionList.Rows)
                             {
                                 //试题所属章节
@@ -547,11 +517,9 @@ namespace ExamManager.QuestionM
                                 }
                             }
                             break;
-                        case Question.QuestionType.QT_FILLANSWER:
+                        case Question.QuestionType.QT_FILL:
 
                         case Question.QuestionType.QT_SYNTHESIS_FILL_ANSWER:
-                        case Question.QuestionType.QT_TESTFILL:
-                        case Question.QuestionType.QT_TESTSYNTHESIS_FILL_ANSWER:
                             foreach (DataGridViewRow item in dgvQuestionList.Rows)
                             {
                                 //试题所属章节
@@ -575,15 +543,11 @@ namespace ExamManager.QuestionM
                             }
                             break;
 
-                        case Question.QuestionType.QT_GRAPH:
-                        case Question.QuestionType.QT_OFFICE_POWERPOINT:
-                        case Question.QuestionType.QT_OFFICE_EXCEL:
-                        case Question.QuestionType.QT_OFFICE_WORD:
-                        case Question.QuestionType.QT_TESTGRAPH:
-                        case Question.QuestionType.QT_OFFICE_ACCESS:
-                        case Question.QuestionType.QT_OFFICE_EXCEL_DIY:
-                        case Question.QuestionType.QT_OFFICE_POWERPOINT_DIY:
-                        case Question.QuestionType.QT_OFFICE_WORD_DIY:
+                        case Question.QuestionType.QT_OFFICE_OPERCTIVE:
+                        case Question.QuestionType.QT_PPT_OPERCTIVE:
+                        case Question.QuestionType.QT_EXCEL_OPERCTIVE:
+                        case Question.QuestionType.QT_WORD_OPERCTIVE:
+                        case Question.QuestionType.QT_ACCESS_OPERCTIVE:
                             foreach (DataGridViewRow item in dgvQuestionList.Rows)
                             {
                                 //试题所属章节
@@ -684,12 +648,10 @@ namespace ExamManager.QuestionM
             // below.
             switch (this._SelectedQuestionType)
             {
-                case Question.QuestionType.QT_MULITCHOICE:
-                case Question.QuestionType.QT_MULITCHOICE_PLUS:
+                case Question.QuestionType.QT_CHECK:
                     f_QMC = "多选题按章节导入模板";
                     break;
-                case Question.QuestionType.QT_FILLANSWER:
-                case Question.QuestionType.QT_TESTFILL:
+                case Question.QuestionType.QT_FILL:
                     f_QMC = "填空题按章节导入模板";
                     break;
 
@@ -697,40 +659,31 @@ namespace ExamManager.QuestionM
                     f_QMC = "单选题按章节导入模板";
                     break;
 
-                case Question.QuestionType.QT_TRUEORFALSE:
+                case Question.QuestionType.QT_YESNO:
                     f_QMC = "判断题按章节导入模板";
                     break;
 
-                case Question.QuestionType.QT_MATCH:
-                case Question.QuestionType.QT_MATCH_SINGLE:
+                case Question.QuestionType.QT_PEIDUICHECK:
+                case Question.QuestionType.QT_PEIDUIRADIO:
                     f_QMC = "配对题按章节导入模板";
                     break;
 
-                case Question.QuestionType.QT_SHORTANSWER:
+                case Question.QuestionType.QT_M_SHORTANSWER:
                 case Question.QuestionType.QT_PROGRAM:
-                case Question.QuestionType.QT_TESTPROGRAM:
-                case Question.QuestionType.QT_HTML:
-                case Question.QuestionType.QT_XML:
-                case Question.QuestionType.QT_JAVASCRIPT:
-                case Question.QuestionType.QT_OTHER:
+                case Question.QuestionType.QT_HTML_OPERCTIVE:
+                case Question.QuestionType.QT_CUSTOM_OPERCTIVE:
                     f_QMC = "简答类按章节导入模板";
                     break;
 
-                case Question.QuestionType.QT_STHOOSE:
-                case Question.QuestionType.QT_TEXTEANSWER:
-                case Question.QuestionType.QT_POWERPOINT:
+                case Question.QuestionType.QT_C_ANALYZE:
                     f_QMC = "简答类按章节导入模板"; 
                     break;
 
-                case Question.QuestionType.QT_GRAPH:
-                case Question.QuestionType.QT_OFFICE_POWERPOINT:
-                case Question.QuestionType.QT_OFFICE_EXCEL:
-                case Question.QuestionType.QT_OFFICE_WORD:
-                case Question.QuestionType.QT_TESTGRAPH:
-                case Question.QuestionType.QT_OFFICE_ACCESS:
-                case Question.QuestionType.QT_OFFICE_EXCEL_DIY:
-                case Question.QuestionType.QT_OFFICE_POWERPOINT_DIY:
-                case Question.QuestionType.QT_OFFICE_WORD_DIY:
+                case Question.QuestionType.QT_OFFICE_OPERCTIVE:
+                case Question.QuestionType.QT_PPT_OPERCTIVE:
+                case Question.QuestionType.QT_EXCEL_OPERCTIVE:
+                case Question.QuestionType.QT_WORD_OPERCTIVE:
+                case Question.QuestionType.QT_ACCESS_OPERCTIVE:
                     f_QMC = "Office操作题导入模板";
                     break;
             }

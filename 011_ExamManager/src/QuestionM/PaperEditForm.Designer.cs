@@ -96,12 +96,12 @@ namespace ExamManager.QuestionM {
             // 
             this.PaperEDIT.CustomQuestionGroup = ((short)(0));
             this.PaperEDIT.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.PaperEDIT.EditState = BriraVia.BriraViaEditState.Unknown;
+            this.PaperEDIT.EditState = BriraVia.BriraViaEditState.BKYQCES_ADD;
             this.PaperEDIT.ExamDataConnectionString = null;
             this.PaperEDIT.Location = new System.Drawing.Point(0, 30);
             this.PaperEDIT.Name = "QuestionEDIT";
             this.PaperEDIT.QuestionLocation = 1;
-            this.PaperEDIT.SelectedQuestionGroupType = Question.QuestionGroupType.Common;
+            this.PaperEDIT.SelectedQuestionGroupType = Question.QuestionGroupType.QGT_OFFICE_WORD;
             this.PaperEDIT.ShowPaperList = ((System.Collections.Generic.Dictionary<int, BriraVia.PaperMark>)(resources.GetObject("PaperEDIT.ShowPaperList")));
             this.PaperEDIT.Size = new System.Drawing.Size(1054, 588);
             this.PaperEDIT.TabIndex = 1;

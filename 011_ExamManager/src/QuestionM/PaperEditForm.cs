@@ -53,9 +53,9 @@ namespace ExamManager.QuestionM
             this.biNext.Enabled = CanUse;
             this.biPrevious.Enabled = CanUse;
 
-            // This check runs after the blanket setting. So in Query state the save button follows
+            // This check runs after the blanket setting. So in BKYQCES_EDIT state the save button follows
             // only the admin-or-author test, even when CanUse is false.
-            if (this.PaperEDIT.EditState == BriraVia.BriraViaEditState.Query)
+            if (this.PaperEDIT.EditState == BriraVia.BriraViaEditState.BKYQCES_EDIT)
             {
                 if (Program._ULSInfo.ID.Equals(TeacherManager.UserLoginManager.AdminID) || Program._ULSInfo.Name.Equals(PaperUser.Trim()))
                 {
@@ -70,7 +70,7 @@ namespace ExamManager.QuestionM
 
         /// <summary>
         /// Pushes the connection string, the current user and pNumber into PaperEDIT before its own
-        /// Initialize. Previous and next are shown only in Query state.
+        /// Initialize. Previous and next are shown only in BKYQCES_EDIT state.
         /// </summary>
         public void Initialize()
         {
@@ -80,7 +80,7 @@ namespace ExamManager.QuestionM
             this.PaperEDIT.Initialize();
 
 
-            if (this.PaperEDIT.EditState == BriraVia.BriraViaEditState.Query)
+            if (this.PaperEDIT.EditState == BriraVia.BriraViaEditState.BKYQCES_EDIT)
             {
                 biPrevious.Visible = true;
                 biNext.Visible = true;
@@ -105,7 +105,7 @@ namespace ExamManager.QuestionM
             try
             {
                 // Recording the current user as PaperUser before CtrlCmd lets the author test
-                // match them. In Query state, save stays enabled after their own save.
+                // match them. In BKYQCES_EDIT state, save stays enabled after their own save.
                 PaperUser = Program._ULSInfo.Name;
                 CtrlCmd(false);
                 this.PaperEDIT.Save();

@@ -96,13 +96,13 @@ namespace ExamManager.QuestionM {
             // 
             this.QuestionEDIT.CustomQuestionGroup = ((short)(0));
             this.QuestionEDIT.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.QuestionEDIT.EditState = BriraVia.BriraViaEditState.Unknown;
+            this.QuestionEDIT.EditState = BriraVia.BriraViaEditState.BKYQCES_ADD;
             this.QuestionEDIT.ExamDataConnectionString = null;
             this.QuestionEDIT.Location = new System.Drawing.Point(0, 30);
             this.QuestionEDIT.Name = "QuestionEDIT";
             this.QuestionEDIT.QuestionLocation = 1;
-            this.QuestionEDIT.SelectedQuestionGroupType = Question.QuestionGroupType.Common;
-            this.QuestionEDIT.SelectedQuestionType = Question.QuestionType.Unknown;
+            this.QuestionEDIT.SelectedQuestionGroupType = Question.QuestionGroupType.QGT_OFFICE_WORD;
+            this.QuestionEDIT.SelectedQuestionType = Question.QuestionType.QT_FILL;
             this.QuestionEDIT.ShowQuestionList = ((System.Collections.Generic.Dictionary<int, BriraVia.QuestionMark>)(resources.GetObject("QuestionEDIT.ShowQuestionList")));
             this.QuestionEDIT.Size = new System.Drawing.Size(1054, 588);
             this.QuestionEDIT.TabIndex = 1;

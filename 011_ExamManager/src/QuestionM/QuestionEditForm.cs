@@ -51,9 +51,9 @@ namespace ExamManager.QuestionM
             this.biNext.Enabled = CanUse;
             this.biPrevious.Enabled = CanUse;
 
-            // This check runs after the blanket setting. So in Query state the save button follows
+            // This check runs after the blanket setting. So in BKYQCES_EDIT state the save button follows
             // only the admin-or-author test, even when CanUse is false.
-            if (this.QuestionEDIT.EditState == BriraVia.BriraViaEditState.Query)
+            if (this.QuestionEDIT.EditState == BriraVia.BriraViaEditState.BKYQCES_EDIT)
             {
                 if (Program._ULSInfo.ID.Equals(TeacherManager.UserLoginManager.AdminID) || Program._ULSInfo.Name.Equals(QuestionUser.Trim()))
                 {
@@ -68,7 +68,7 @@ namespace ExamManager.QuestionM
 
         /// <summary>
         /// Pushes the connection string, the current user and qNumber into QuestionEDIT before its
-        /// own Initialize. Previous and next are shown only in Query state.
+        /// own Initialize. Previous and next are shown only in BKYQCES_EDIT state.
         /// </summary>
         public void Initialize()
         {
@@ -78,7 +78,7 @@ namespace ExamManager.QuestionM
             this.QuestionEDIT.Initialize();
 
 
-            if (this.QuestionEDIT.EditState == BriraVia.BriraViaEditState.Query)
+            if (this.QuestionEDIT.EditState == BriraVia.BriraViaEditState.BKYQCES_EDIT)
             {
                 biPrevious.Visible = true;
                 biNext.Visible = true;
@@ -103,7 +103,7 @@ namespace ExamManager.QuestionM
             try
             {
                 // Recording the current user as QuestionUser before CtrlCmd lets the author test
-                // match them. In Query state, save stays enabled after their own save.
+                // match them. In BKYQCES_EDIT state, save stays enabled after their own save.
                 QuestionUser = Program._ULSInfo.Name;
                 CtrlCmd(false);
                 this.QuestionEDIT.Save();

@@ -86,8 +86,8 @@ namespace ExamManager.QuestionM
             // LoadSingleBaseQuestionType.
             ListViewItem lvi = new ListViewItem();
             //单选
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
-            lvi.Tag = (QuestionType)(QuestionType.SingleChoice);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
+            lvi.Tag = (QuestionType)(QuestionType.QT_RADIO);
             lvi.Group = group;
             // An ImageKey must equal a key set on imlType in the designer; the match ignores case.
             // A key with no match shows no icon and raises no error. Here the key is the text
@@ -96,42 +96,42 @@ namespace ExamManager.QuestionM
             lsvType.Items.Add(lvi);
 
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.JudgeChoice);
-            lvi.Tag = (QuestionType)(QuestionType.JudgeChoice);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_YESNO);
+            lvi.Tag = (QuestionType)(QuestionType.QT_YESNO);
             lvi.Group = group;
             lvi.ImageKey = lvi.Text;
             lsvType.Items.Add(lvi);
 
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.FillBlank);
-            lvi.Tag = (QuestionType)(QuestionType.FillBlank);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_FILL);
+            lvi.Tag = (QuestionType)(QuestionType.QT_FILL);
             lvi.Group = group;
             lvi.ImageKey = lvi.Text;
             lsvType.Items.Add(lvi);
 
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.Typing);
-            lvi.Tag = (QuestionType)(QuestionType.Typing);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_C_ANALYZE);
+            lvi.Tag = (QuestionType)(QuestionType.QT_C_ANALYZE);
             lvi.Group = group;
             lvi.ImageKey = lvi.Text;
             lsvType.Items.Add(lvi);
 
             //多选
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.MultiChoice);
-            lvi.Tag = (QuestionType)(QuestionType.MultiChoice);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_CHECK);
+            lvi.Tag = (QuestionType)(QuestionType.QT_CHECK);
             lvi.Group = group;
             // Multiple choice borrows the single-choice icon, keyed by that type's name.
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
 
             //不定项
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.UnfixedChoice);
-            lvi.Tag = (QuestionType)(QuestionType.UnfixedChoice);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.ExtendOne);
+            lvi.Tag = (QuestionType)(QuestionType.ExtendOne);
             lvi.Group = group;
             // Unfixed choice borrows the judge icon, keyed by that type's name.
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.JudgeChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_YESNO);
             lsvType.Items.Add(lvi);
             #endregion
         }
@@ -146,31 +146,31 @@ namespace ExamManager.QuestionM
             // choice. Used for the Office, WPS and Windows 10 subjects, which skip the full set.
             ListViewItem lvi = new ListViewItem();
             //单选
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
-            lvi.Tag = (QuestionType)(QuestionType.SingleChoice);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
+            lvi.Tag = (QuestionType)(QuestionType.QT_RADIO);
             lvi.Group = group;
             lvi.ImageKey = lvi.Text;
             lsvType.Items.Add(lvi);
 
             //判断
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.JudgeChoice);
-            lvi.Tag = (QuestionType)(QuestionType.JudgeChoice);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_YESNO);
+            lvi.Tag = (QuestionType)(QuestionType.QT_YESNO);
             lvi.Group = group;
             lvi.ImageKey = lvi.Text;
             lsvType.Items.Add(lvi);
 
             //填空
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.FillBlank);
-            lvi.Tag = (QuestionType)(QuestionType.FillBlank);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_FILL);
+            lvi.Tag = (QuestionType)(QuestionType.QT_FILL);
             lvi.Group = group;
             lvi.ImageKey = lvi.Text;
             lsvType.Items.Add(lvi);
 
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.Typing);
-            lvi.Tag = (QuestionType)(QuestionType.Typing);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_C_ANALYZE);
+            lvi.Tag = (QuestionType)(QuestionType.QT_C_ANALYZE);
             lvi.Group = group;
             lvi.ImageKey = lvi.Text;
             lsvType.Items.Add(lvi);
@@ -188,8 +188,8 @@ namespace ExamManager.QuestionM
             // pass exactly these.
             ListViewItem lvi = new ListViewItem();
             //操作题-Office
-            lvi.Text = name + QuestionTypeManager.GetQuestionTypeName(QuestionType.OfficeOp);
-            lvi.Tag = (QuestionType)(QuestionType.OfficeOp);
+            lvi.Text = name + QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_OFFICE_OPERCTIVE);
+            lvi.Tag = (QuestionType)(QuestionType.QT_OFFICE_OPERCTIVE);
             lvi.Group = group;
             lvi.ImageKey = name;
             lsvType.Items.Add(lvi);
@@ -201,32 +201,32 @@ namespace ExamManager.QuestionM
             // with Access where that method has Custom.
             ListViewItem lvi = new ListViewItem();
             //操作题-Word
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.OfficeWord);
-            lvi.Tag = (QuestionType)(QuestionType.OfficeWord);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_WORD_OPERCTIVE);
+            lvi.Tag = (QuestionType)(QuestionType.QT_WORD_OPERCTIVE);
             lvi.Group = group;
             lvi.ImageKey = "Word";
             lsvType.Items.Add(lvi);
 
             //操作题-Excel
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.OfficeExcel);
-            lvi.Tag = (QuestionType)(QuestionType.OfficeExcel);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_EXCEL_OPERCTIVE);
+            lvi.Tag = (QuestionType)(QuestionType.QT_EXCEL_OPERCTIVE);
             lvi.Group = group;
             lvi.ImageKey = "Excel";
             lsvType.Items.Add(lvi);
 
             //操作题-PowerPoint
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.OfficePPT);
-            lvi.Tag = (QuestionType)(QuestionType.OfficePPT);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_PPT_OPERCTIVE);
+            lvi.Tag = (QuestionType)(QuestionType.QT_PPT_OPERCTIVE);
             lvi.Group = group;
             lvi.ImageKey = "PowerPoint";
             lsvType.Items.Add(lvi);
 
             //操作题-Access
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.OfficeAccess);
-            lvi.Tag = (QuestionType)(QuestionType.OfficeAccess);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_ACCESS_OPERCTIVE);
+            lvi.Tag = (QuestionType)(QuestionType.QT_ACCESS_OPERCTIVE);
             lvi.Group = group;
             lvi.ImageKey = "Access";
             lsvType.Items.Add(lvi);
@@ -234,36 +234,36 @@ namespace ExamManager.QuestionM
 
         private void LoadOfficeLevelTwoQuestionType(System.Windows.Forms.ListViewGroup group, string name)
         {
-            // Used for OfficeCheck after the four-item base set. The last item is the general
+            // Used for QGT_OFFICELEVELTWO after the four-item base set. The last item is the general
             // Custom type with its own icon.
             ListViewItem lvi = new ListViewItem();
             //操作题-Word
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.OfficeWord);
-            lvi.Tag = (QuestionType)(QuestionType.OfficeWord);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_WORD_OPERCTIVE);
+            lvi.Tag = (QuestionType)(QuestionType.QT_WORD_OPERCTIVE);
             lvi.Group = group;
             lvi.ImageKey = "Word";
             lsvType.Items.Add(lvi);
 
             //操作题-Excel
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.OfficeExcel);
-            lvi.Tag = (QuestionType)(QuestionType.OfficeExcel);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_EXCEL_OPERCTIVE);
+            lvi.Tag = (QuestionType)(QuestionType.QT_EXCEL_OPERCTIVE);
             lvi.Group = group;
             lvi.ImageKey = "Excel";
             lsvType.Items.Add(lvi);
 
             //操作题-PowerPoint
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.OfficePPT);
-            lvi.Tag = (QuestionType)(QuestionType.OfficePPT);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_PPT_OPERCTIVE);
+            lvi.Tag = (QuestionType)(QuestionType.QT_PPT_OPERCTIVE);
             lvi.Group = group;
             lvi.ImageKey = "PowerPoint";
             lsvType.Items.Add(lvi);
 
             //操作题-Custom
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.Custom);
-            lvi.Tag = (QuestionType)(QuestionType.Custom);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_CUSTOM_OPERCTIVE);
+            lvi.Tag = (QuestionType)(QuestionType.QT_CUSTOM_OPERCTIVE);
             lvi.Group = group;
             lvi.ImageKey = "Custom";
             lsvType.Items.Add(lvi);
@@ -274,32 +274,32 @@ namespace ExamManager.QuestionM
             // WPS types reuse the Office icons, keyed by application name.
             ListViewItem lvi = new ListViewItem();
             //操作题-Word
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.WPSOfficeWord);
-            lvi.Tag = (QuestionType)(QuestionType.WPSOfficeWord);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_WPSWORD);
+            lvi.Tag = (QuestionType)(QuestionType.QT_WPSWORD);
             lvi.Group = group;
             lvi.ImageKey = "Word";
             lsvType.Items.Add(lvi);
 
             //操作题-Excel
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.WPSOfficeExcel);
-            lvi.Tag = (QuestionType)(QuestionType.WPSOfficeExcel);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_WPSEXCEL);
+            lvi.Tag = (QuestionType)(QuestionType.QT_WPSEXCEL);
             lvi.Group = group;
             lvi.ImageKey = "Excel";
             lsvType.Items.Add(lvi);
 
             //操作题-PowerPoint
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.WPSOfficePPT);
-            lvi.Tag = (QuestionType)(QuestionType.WPSOfficePPT);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_WPSPPT);
+            lvi.Tag = (QuestionType)(QuestionType.QT_WPSPPT);
             lvi.Group = group;
             lvi.ImageKey = "PowerPoint";
             lsvType.Items.Add(lvi);
 
             //操作题-Custom
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.Custom);
-            lvi.Tag = (QuestionType)(QuestionType.Custom);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_CUSTOM_OPERCTIVE);
+            lvi.Tag = (QuestionType)(QuestionType.QT_CUSTOM_OPERCTIVE);
             lvi.Group = group;
             lvi.ImageKey = "Custom";
             lsvType.Items.Add(lvi);
@@ -314,56 +314,56 @@ namespace ExamManager.QuestionM
             // program-install items show the plain type name. Both loaders pass "Windows".
             ListViewItem lvi = new ListViewItem();
             //操作题-文件
-            lvi.Text = name + QuestionTypeManager.GetQuestionTypeName(QuestionType.WindowsFile);
-            lvi.Tag = (QuestionType)(QuestionType.WindowsFile);
+            lvi.Text = name + QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_WINDOWS_FILE);
+            lvi.Tag = (QuestionType)(QuestionType.QT_WINDOWS_FILE);
             lvi.Group = group;
             lvi.ImageKey = "WindowsFile";
             lsvType.Items.Add(lvi);
 
             //操作题-显示设置
             lvi = new ListViewItem();
-            lvi.Text = name + QuestionTypeManager.GetQuestionTypeName(QuestionType.WindowsMonitorParam);
-            lvi.Tag = (QuestionType)(QuestionType.WindowsMonitorParam);
+            lvi.Text = name + QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_WINDOWS_DISPLAY_SETTING);
+            lvi.Tag = (QuestionType)(QuestionType.QT_WINDOWS_DISPLAY_SETTING);
             lvi.Group = group;
             lvi.ImageKey = "显示设置";
             lsvType.Items.Add(lvi);
 
             //操作题-任务栏设置
             lvi = new ListViewItem();
-            lvi.Text = name + QuestionTypeManager.GetQuestionTypeName(QuestionType.WindowsTaskBarParam);
-            lvi.Tag = (QuestionType)(QuestionType.WindowsTaskBarParam);
+            lvi.Text = name + QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_WINDOWS_TASK_BAR);
+            lvi.Tag = (QuestionType)(QuestionType.QT_WINDOWS_TASK_BAR);
             lvi.Group = group;
             lvi.ImageKey = "任务栏";
             lsvType.Items.Add(lvi);
 
             //操作题-输入法设置
             lvi = new ListViewItem();
-            lvi.Text = name + QuestionTypeManager.GetQuestionTypeName(QuestionType.WindowsTouchMobilityParam);
-            lvi.Tag = (QuestionType)(QuestionType.WindowsTouchMobilityParam);
+            lvi.Text = name + QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_WINDOWS_IME_SETTING);
+            lvi.Tag = (QuestionType)(QuestionType.QT_WINDOWS_IME_SETTING);
             lvi.Group = group;
             lvi.ImageKey = "输入法";
             lsvType.Items.Add(lvi);
 
             //操作题-区域和语言选项
             lvi = new ListViewItem();
-            lvi.Text = name + QuestionTypeManager.GetQuestionTypeName(QuestionType.WindowsRegionAndLanguageParam);
-            lvi.Tag = (QuestionType)(QuestionType.WindowsRegionAndLanguageParam);
+            lvi.Text = name + QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_WINDOWS_AREA_LANGUAGE);
+            lvi.Tag = (QuestionType)(QuestionType.QT_WINDOWS_AREA_LANGUAGE);
             lvi.Group = group;
             lvi.ImageKey = "区域和语言选项";
             lsvType.Items.Add(lvi);
 
             //操作题-打印机设置
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.WindowsPrintParam);
-            lvi.Tag = (QuestionType)(QuestionType.WindowsPrintParam);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_WINDOWS_PRINTER_SETTING);
+            lvi.Tag = (QuestionType)(QuestionType.QT_WINDOWS_PRINTER_SETTING);
             lvi.Group = group;
             lvi.ImageKey = "打印机设置";
             lsvType.Items.Add(lvi);
 
             //操作题-程序安装
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.WindowsProgramInstall);
-            lvi.Tag = (QuestionType)(QuestionType.WindowsProgramInstall);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_WINDOWS_PROGRAM_FUNCTION);
+            lvi.Tag = (QuestionType)(QuestionType.QT_WINDOWS_PROGRAM_FUNCTION);
             lvi.Group = group;
             lvi.ImageKey = "程序和功能";
             lsvType.Items.Add(lvi);
@@ -378,80 +378,80 @@ namespace ExamManager.QuestionM
             // prefix at all. Every key used here has a matching entry in imlType.
             ListViewItem lvi = new ListViewItem();
             //操作题-Win10常规操作
-            lvi.Text = name + QuestionTypeManager.GetQuestionTypeName(QuestionType.WindowsFile);
-            lvi.Tag = (QuestionType)(QuestionType.WindowsFile);
+            lvi.Text = name + QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_WINDOWS_FILE);
+            lvi.Tag = (QuestionType)(QuestionType.QT_WINDOWS_FILE);
             lvi.Group = group;
             lvi.ImageKey = "WindowsFile";
             lsvType.Items.Add(lvi);
 
             //操作题-WindowsSystem
             lvi = new ListViewItem();
-            lvi.Text = name + QuestionTypeManager.GetQuestionTypeName(QuestionType.WindowsSystem);
-            lvi.Tag = (QuestionType)(QuestionType.WindowsSystem);
+            lvi.Text = name + QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_WIN_SYSTEM);
+            lvi.Tag = (QuestionType)(QuestionType.QT_WIN_SYSTEM);
             lvi.Group = group;
             lvi.ImageKey = "WinSystem";
             lsvType.Items.Add(lvi);
 
             //操作题-WindowsDevice
             lvi = new ListViewItem();
-            lvi.Text = name + QuestionTypeManager.GetQuestionTypeName(QuestionType.WindowsDevice);
-            lvi.Tag = (QuestionType)(QuestionType.WindowsDevice);
+            lvi.Text = name + QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_WIN_DEVICE);
+            lvi.Tag = (QuestionType)(QuestionType.QT_WIN_DEVICE);
             lvi.Group = group;
             lvi.ImageKey = "WinDevice";
             lsvType.Items.Add(lvi);
 
             //操作题-WindowsNetwork
             lvi = new ListViewItem();
-            lvi.Text = name + QuestionTypeManager.GetQuestionTypeName(QuestionType.WindowsNetwork);
-            lvi.Tag = (QuestionType)(QuestionType.WindowsNetwork);
+            lvi.Text = name + QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_WIN_NETWORK);
+            lvi.Tag = (QuestionType)(QuestionType.QT_WIN_NETWORK);
             lvi.Group = group;
             lvi.ImageKey = "WinNetwork";
             lsvType.Items.Add(lvi);
 
             //操作题-WindowsPersonalize
             lvi = new ListViewItem();
-            lvi.Text = name + QuestionTypeManager.GetQuestionTypeName(QuestionType.WindowsPersonalize);
-            lvi.Tag = (QuestionType)(QuestionType.WindowsPersonalize);
+            lvi.Text = name + QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_WIN_PERSONALIZE);
+            lvi.Tag = (QuestionType)(QuestionType.QT_WIN_PERSONALIZE);
             lvi.Group = group;
             lvi.ImageKey = "WinPersonalize";
             lsvType.Items.Add(lvi);
 
             //操作题-WindowsApplication
             lvi = new ListViewItem();
-            lvi.Text = name + QuestionTypeManager.GetQuestionTypeName(QuestionType.WindowsApplication);
-            lvi.Tag = (QuestionType)(QuestionType.WindowsApplication);
+            lvi.Text = name + QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_WIN_APPLICATION);
+            lvi.Tag = (QuestionType)(QuestionType.QT_WIN_APPLICATION);
             lvi.Group = group;
             lvi.ImageKey = "WinApplication";
             lsvType.Items.Add(lvi);
 
             //操作题-WindowsTimeLanguage
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.WindowsTimeLanguage);
-            lvi.Tag = (QuestionType)(QuestionType.WindowsTimeLanguage);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_WIN_TIMELANGUAGE);
+            lvi.Tag = (QuestionType)(QuestionType.QT_WIN_TIMELANGUAGE);
             lvi.Group = group;
             lvi.ImageKey = "WinTimeLanguage";
             lsvType.Items.Add(lvi);
 
             //操作题-WindowsEasyUse
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.WindowsEasyUse);
-            lvi.Tag = (QuestionType)(QuestionType.WindowsEasyUse);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_WIN_EASYTOUSE);
+            lvi.Tag = (QuestionType)(QuestionType.QT_WIN_EASYTOUSE);
             lvi.Group = group;
             lvi.ImageKey = "WinEasyUse";
             lsvType.Items.Add(lvi);
 
             //操作题-WindowsPrivacy
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.WindowsPrivacy);
-            lvi.Tag = (QuestionType)(QuestionType.WindowsPrivacy);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_WIN_PRIVACY);
+            lvi.Tag = (QuestionType)(QuestionType.QT_WIN_PRIVACY);
             lvi.Group = group;
             lvi.ImageKey = "WinPrivacy";
             lsvType.Items.Add(lvi);
 
             //操作题-WindowsUpdate
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.WindowsUpdate);
-            lvi.Tag = (QuestionType)(QuestionType.WindowsUpdate);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_WIN_UPDATESECURITY);
+            lvi.Tag = (QuestionType)(QuestionType.QT_WIN_UPDATESECURITY);
             lvi.Group = group;
             lvi.ImageKey = "WinUpdate";
             lsvType.Items.Add(lvi);
@@ -462,35 +462,35 @@ namespace ExamManager.QuestionM
         /// </summary>
         private void LoadNetQuestionType(System.Windows.Forms.ListViewGroup group, string name)
         {
-            // InternetBrowser's key is its own type name; the other three use fixed keys.
+            // QT_INTERNET_EXPLORER's key is its own type name; the other three use fixed keys.
             ListViewItem lvi = new ListViewItem();
             //操作题-本地连接
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.InternetLocalNetwork);
-            lvi.Tag = (QuestionType)(QuestionType.InternetLocalNetwork);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_WINDOWS_LOCAL_CONNECTION);
+            lvi.Tag = (QuestionType)(QuestionType.QT_WINDOWS_LOCAL_CONNECTION);
             lvi.Group = group;
             lvi.ImageKey = "本地连接";
             lsvType.Items.Add(lvi);
 
             //操作题-IE浏览器
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.InternetBrowser);
-            lvi.Tag = (QuestionType)(QuestionType.InternetBrowser);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_INTERNET_EXPLORER);
+            lvi.Tag = (QuestionType)(QuestionType.QT_INTERNET_EXPLORER);
             lvi.Group = group;
             lvi.ImageKey = lvi.Text;
             lsvType.Items.Add(lvi);
 
             //操作题-OutLook
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.OutLook);
-            lvi.Tag = (QuestionType)(QuestionType.OutLook);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_OUTLOOK);
+            lvi.Tag = (QuestionType)(QuestionType.QT_OUTLOOK);
             lvi.Group = group;
             lvi.ImageKey = "OutLook";
             lsvType.Items.Add(lvi);
 
             //操作题-IE网页操作
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.InternetBrowserOperation);
-            lvi.Tag = (QuestionType)(QuestionType.InternetBrowserOperation);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_IE_WEB_OPERATION);
+            lvi.Tag = (QuestionType)(QuestionType.QT_IE_WEB_OPERATION);
             lvi.Group = group;
             lvi.ImageKey = "IE网页操作";
             lsvType.Items.Add(lvi);
@@ -505,22 +505,22 @@ namespace ExamManager.QuestionM
             // returning text that matches the imlType keys.
             ListViewItem lvi = new ListViewItem();
             //英文打字
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.TypingEnglish);
-            lvi.Tag = (QuestionType)(QuestionType.TypingEnglish);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_TYPING);
+            lvi.Tag = (QuestionType)(QuestionType.QT_TYPING);
             lvi.Group = group;
             lvi.ImageKey = lvi.Text;
             lsvType.Items.Add(lvi);
             //中文打字
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.TypingChinese);
-            lvi.Tag = (QuestionType)(QuestionType.TypingChinese);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_C_TYPING);
+            lvi.Tag = (QuestionType)(QuestionType.QT_C_TYPING);
             lvi.Group = group;
             lvi.ImageKey = lvi.Text;
             lsvType.Items.Add(lvi);
             //中英文打字
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.TypingEngChn);
-            lvi.Tag = (QuestionType)(QuestionType.TypingEngChn);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_CE_TYPING);
+            lvi.Tag = (QuestionType)(QuestionType.QT_CE_TYPING);
             lvi.Group = group;
             lvi.ImageKey = lvi.Text;
             lsvType.Items.Add(lvi);
@@ -531,19 +531,19 @@ namespace ExamManager.QuestionM
         /// </summary>
         private void LoadFUHEQuestionType(System.Windows.Forms.ListViewGroup group, string name)
         {
-            // Appends Combination and Custom after a subject's own types. Combination borrows the
+            // Appends OperationDemo and Custom after a subject's own types. OperationDemo borrows the
             // single-choice icon.
             ListViewItem lvi = new ListViewItem();
             //组合题
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.Combination);
-            lvi.Tag = (QuestionType)(QuestionType.Combination);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.OperationDemo);
+            lvi.Tag = (QuestionType)(QuestionType.OperationDemo);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
             //自定义
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.Custom);
-            lvi.Tag = (QuestionType)(QuestionType.Custom);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_CUSTOM_OPERCTIVE);
+            lvi.Tag = (QuestionType)(QuestionType.QT_CUSTOM_OPERCTIVE);
             lvi.Group = group;
             lvi.ImageKey = "Custom";
             lsvType.Items.Add(lvi);
@@ -567,68 +567,68 @@ namespace ExamManager.QuestionM
                 lvi.Group = group;
                 switch ((QuestionType)qt)
                 {
-                    case QuestionType.WindowsFile:
+                    case QuestionType.QT_WINDOWS_FILE:
                         lvi.ImageKey = "WindowsFile";
                         break;
-                    case QuestionType.WindowsMonitorParam:
+                    case QuestionType.QT_WINDOWS_DISPLAY_SETTING:
                         lvi.ImageKey = "显示设置";
                         break;
-                    case QuestionType.WindowsTaskBarParam:
+                    case QuestionType.QT_WINDOWS_TASK_BAR:
                         lvi.ImageKey = "任务栏";
                         break;
-                    case QuestionType.WindowsTouchMobilityParam:
+                    case QuestionType.QT_WINDOWS_IME_SETTING:
                         lvi.ImageKey = "输入法";
                         break;
-                    case QuestionType.WindowsRegionAndLanguageParam:
+                    case QuestionType.QT_WINDOWS_AREA_LANGUAGE:
                         lvi.ImageKey = "区域和语言选项";
                         break;
-                    case QuestionType.WindowsPrintParam:
+                    case QuestionType.QT_WINDOWS_PRINTER_SETTING:
                         lvi.ImageKey = "打印机设置";
                         break;
-                    case QuestionType.WindowsProgramInstall:
+                    case QuestionType.QT_WINDOWS_PROGRAM_FUNCTION:
                         lvi.ImageKey = "程序和功能";
                         break;
-                    case QuestionType.InternetLocalNetwork:
+                    case QuestionType.QT_WINDOWS_LOCAL_CONNECTION:
                         lvi.ImageKey = "本地连接";
                         break;
-                    case QuestionType.OutLook:
+                    case QuestionType.QT_OUTLOOK:
                         lvi.ImageKey = "OutLook";
                         break;
-                    case QuestionType.InternetBrowserOperation:
+                    case QuestionType.QT_IE_WEB_OPERATION:
                         lvi.ImageKey = "IE网页操作";
                         break;
-                    case QuestionType.OfficeWord:
+                    case QuestionType.QT_WORD_OPERCTIVE:
                         lvi.ImageKey = "Word";
                         break;
-                    case QuestionType.OfficeExcel:
+                    case QuestionType.QT_EXCEL_OPERCTIVE:
                         lvi.ImageKey = "Excel";
                         break;
-                    case QuestionType.OfficePPT:
+                    case QuestionType.QT_PPT_OPERCTIVE:
                         lvi.ImageKey = "PowerPoint";
                         break;
-                    case QuestionType.OfficeAccess:
+                    case QuestionType.QT_ACCESS_OPERCTIVE:
                         lvi.ImageKey = "Access";
                         break;
-                    case QuestionType.Combination:
-                        lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+                    case QuestionType.OperationDemo:
+                        lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
                         break;
-                    case QuestionType.Custom:
+                    case QuestionType.QT_CUSTOM_OPERCTIVE:
                         lvi.ImageKey = "Custom";
                         break;
-                    case QuestionType.ProgramJumbledCode:
+                    case QuestionType.PascalSyntax:
                         lvi.ImageKey = "PythonProgram";
                         break;
-                    case QuestionType.ProgramBeginEndLine:
+                    case QuestionType.BasicData:
                         lvi.ImageKey = "PythonProgram";
                         break;
-                    case QuestionType.BasicOperation:
+                    case QuestionType.QT_PROCEDURE:
                     case QuestionType.BasicOperationAddCode:
                         lvi.ImageKey = "CProgram";
                         break;
-                    case QuestionType.BasicOperationFill:
+                    case QuestionType.QT_PROCEDURE_FILL:
                         lvi.ImageKey = "CError";
                         break;
-                    case QuestionType.BasicOperationDebug:
+                    case QuestionType.QT_PROCEDURE_ERROR:
                         lvi.ImageKey = "CFull";
                         break;
                     default:
@@ -649,8 +649,8 @@ namespace ExamManager.QuestionM
             // type shows different icons in different groups.
             ListViewItem lvi = new ListViewItem();
             //操作题-Program
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.BasicOperation);
-            lvi.Tag = (QuestionType)(QuestionType.BasicOperation);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_PROCEDURE);
+            lvi.Tag = (QuestionType)(QuestionType.QT_PROCEDURE);
             lvi.Group = group;
             // group.Tag is unboxed as QuestionGroupType, so only groups of built-in subjects may
             // be passed in; a CustomSubjectInfo tag throws InvalidCastException. VF and VF9 get an
@@ -658,20 +658,20 @@ namespace ExamManager.QuestionM
             // empty ImageKey. Java uses the same key for all four items.
             switch ((QuestionGroupType)group.Tag)
             {
-                case QuestionGroupType.ProgramVB:
+                case QuestionGroupType.QGT_VISUALBASIC6:
                     lvi.ImageKey = "VBProgram";
                     break;
-                case QuestionGroupType.ProgramC:
+                case QuestionGroupType.QGT_C:
                     lvi.ImageKey = "CProgram";
                     break;
-                case QuestionGroupType.ProgramCpp:
+                case QuestionGroupType.QGT_CPLUS:
                     lvi.ImageKey = "CPPProgram";
                     break;
-                case QuestionGroupType.ProgramVF:
-                case QuestionGroupType.ProgramVF9:
+                case QuestionGroupType.QGT_VISUALFOXPRO6:
+                case QuestionGroupType.QGT_VISUALFOXPRO9:
                     lvi.ImageKey = "";
                     break;
-                case QuestionGroupType.ProgramJava:
+                case QuestionGroupType.QGT_JAVA:
                     lvi.ImageKey = "Java";
                     break;
             }
@@ -679,25 +679,25 @@ namespace ExamManager.QuestionM
 
             lvi = new ListViewItem();
             //操作题-Program-Fill
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.BasicOperationFill);
-            lvi.Tag = (QuestionType)(QuestionType.BasicOperationFill);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_PROCEDURE_FILL);
+            lvi.Tag = (QuestionType)(QuestionType.QT_PROCEDURE_FILL);
             lvi.Group = group;
             switch ((QuestionGroupType)group.Tag)
             {
-                case QuestionGroupType.ProgramVB:
+                case QuestionGroupType.QGT_VISUALBASIC6:
                     lvi.ImageKey = "VBError";
                     break;
-                case QuestionGroupType.ProgramC:
+                case QuestionGroupType.QGT_C:
                     lvi.ImageKey = "CError";
                     break;
-                case QuestionGroupType.ProgramCpp:
+                case QuestionGroupType.QGT_CPLUS:
                     lvi.ImageKey = "CPPError";
                     break;
-                case QuestionGroupType.ProgramVF:
-                case QuestionGroupType.ProgramVF9:
+                case QuestionGroupType.QGT_VISUALFOXPRO6:
+                case QuestionGroupType.QGT_VISUALFOXPRO9:
                     lvi.ImageKey = "";
                     break;
-                case QuestionGroupType.ProgramJava:
+                case QuestionGroupType.QGT_JAVA:
                     lvi.ImageKey = "Java";
                     break;
             }
@@ -705,25 +705,25 @@ namespace ExamManager.QuestionM
 
             lvi = new ListViewItem();
             //操作题-Program-Debug
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.BasicOperationDebug);
-            lvi.Tag = (QuestionType)(QuestionType.BasicOperationDebug);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_PROCEDURE_ERROR);
+            lvi.Tag = (QuestionType)(QuestionType.QT_PROCEDURE_ERROR);
             lvi.Group = group;
             switch ((QuestionGroupType)group.Tag)
             {
-                case QuestionGroupType.ProgramVB:
+                case QuestionGroupType.QGT_VISUALBASIC6:
                     lvi.ImageKey = "VBFull";
                     break;
-                case QuestionGroupType.ProgramC:
+                case QuestionGroupType.QGT_C:
                     lvi.ImageKey = "CFull";
                     break;
-                case QuestionGroupType.ProgramCpp:
+                case QuestionGroupType.QGT_CPLUS:
                     lvi.ImageKey = "CPPFull";
                     break;
-                case QuestionGroupType.ProgramVF:
-                case QuestionGroupType.ProgramVF9:
+                case QuestionGroupType.QGT_VISUALFOXPRO6:
+                case QuestionGroupType.QGT_VISUALFOXPRO9:
                     lvi.ImageKey = "";
                     break;
-                case QuestionGroupType.ProgramJava:
+                case QuestionGroupType.QGT_JAVA:
                     lvi.ImageKey = "Java";
                     break;
             }
@@ -731,25 +731,25 @@ namespace ExamManager.QuestionM
 
             //操作题-程序题-自定义
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.BasicProgramCustom);
-            lvi.Tag = (QuestionType)(QuestionType.BasicProgramCustom);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_CPLUS_APPLY);
+            lvi.Tag = (QuestionType)(QuestionType.QT_CPLUS_APPLY);
             lvi.Group = group;
             switch ((QuestionGroupType)group.Tag)
             {
-                case QuestionGroupType.ProgramVB:
+                case QuestionGroupType.QGT_VISUALBASIC6:
                     lvi.ImageKey = "VBFull";
                     break;
-                case QuestionGroupType.ProgramC:
+                case QuestionGroupType.QGT_C:
                     lvi.ImageKey = "CFull";
                     break;
-                case QuestionGroupType.ProgramCpp:
+                case QuestionGroupType.QGT_CPLUS:
                     lvi.ImageKey = "CPPFull";
                     break;
-                case QuestionGroupType.ProgramVF:
-                case QuestionGroupType.ProgramVF9:
+                case QuestionGroupType.QGT_VISUALFOXPRO6:
+                case QuestionGroupType.QGT_VISUALFOXPRO9:
                     lvi.ImageKey = "";
                     break;
-                case QuestionGroupType.ProgramJava:
+                case QuestionGroupType.QGT_JAVA:
                     lvi.ImageKey = "Java";
                     break;
             }
@@ -766,40 +766,40 @@ namespace ExamManager.QuestionM
             // Uses fixed VB icons whatever the group, so any group tag works here.
             ListViewItem lvi = new ListViewItem();
             //操作题-Program
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.BasicOperationNewVB);
-            lvi.Tag = (QuestionType)(QuestionType.BasicOperationNewVB);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_VBNET_PROCEDURE);
+            lvi.Tag = (QuestionType)(QuestionType.QT_VBNET_PROCEDURE);
             lvi.Group = group;
             lvi.ImageKey = "VBProgram";
             lsvType.Items.Add(lvi);
 
             lvi = new ListViewItem();
             //操作题-Program-Fill
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.BasicOperationNewVBFill);
-            lvi.Tag = (QuestionType)(QuestionType.BasicOperationNewVBFill);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_VBNET_FILL);
+            lvi.Tag = (QuestionType)(QuestionType.QT_VBNET_FILL);
             lvi.Group = group;
             lvi.ImageKey = "VBError";
             lsvType.Items.Add(lvi);
 
             lvi = new ListViewItem();
             //操作题-Program-Debug
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.BasicOperationNewVBDebug);
-            lvi.Tag = (QuestionType)(QuestionType.BasicOperationNewVBDebug);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_VBNET_ERROR);
+            lvi.Tag = (QuestionType)(QuestionType.QT_VBNET_ERROR);
             lvi.Group = group;
             lvi.ImageKey = "VBFull";
             lsvType.Items.Add(lvi);
 
             //操作题-程序题-自定义
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.BasicNewVBCustom);
-            lvi.Tag = (QuestionType)(QuestionType.BasicNewVBCustom);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_VBNET_APPLY);
+            lvi.Tag = (QuestionType)(QuestionType.QT_VBNET_APPLY);
             lvi.Group = group;
             lvi.ImageKey = "VBFull";
             lsvType.Items.Add(lvi);
 
             //vb.net窗体设置
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.BasicVBNETFormSetting);
-            lvi.Tag = (QuestionType)(QuestionType.BasicVBNETFormSetting);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_VBNET_FORM_LAYOUT);
+            lvi.Tag = (QuestionType)(QuestionType.QT_VBNET_FORM_LAYOUT);
             lvi.Group = group;
             lvi.ImageKey = "FormSetting";
             lsvType.Items.Add(lvi);
@@ -812,17 +812,17 @@ namespace ExamManager.QuestionM
         {
             ListViewItem lvi = new ListViewItem();
             //操作题-Program
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.BasicOperation);
-            lvi.Tag = (QuestionType)(QuestionType.BasicOperation);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_PROCEDURE);
+            lvi.Tag = (QuestionType)(QuestionType.QT_PROCEDURE);
             lvi.Group = group;
-            // Only the ProgramC and ProgramCpp groups call this method, so only those two arms
+            // Only the QGT_C and QGT_CPLUS groups call this method, so only those two arms
             // pick an icon. Any other group would leave the first two items without one.
             switch ((QuestionGroupType)group.Tag)
             {
-                case QuestionGroupType.ProgramC:
+                case QuestionGroupType.QGT_C:
                     lvi.ImageKey = "CProgram";
                     break;
-                case QuestionGroupType.ProgramCpp:
+                case QuestionGroupType.QGT_CPLUS:
                     lvi.ImageKey = "CPPProgram";
                     break;
             }
@@ -835,10 +835,10 @@ namespace ExamManager.QuestionM
             lvi.Group = group;
             switch ((QuestionGroupType)group.Tag)
             {
-                case QuestionGroupType.ProgramC:
+                case QuestionGroupType.QGT_C:
                     lvi.ImageKey = "CProgram";
                     break;
-                case QuestionGroupType.ProgramCpp:
+                case QuestionGroupType.QGT_CPLUS:
                     lvi.ImageKey = "CPPProgram";
                     break;
             }
@@ -846,25 +846,25 @@ namespace ExamManager.QuestionM
 
             lvi = new ListViewItem();
             //操作题-Program-Fill
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.BasicOperationFill);
-            lvi.Tag = (QuestionType)(QuestionType.BasicOperationFill);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_PROCEDURE_FILL);
+            lvi.Tag = (QuestionType)(QuestionType.QT_PROCEDURE_FILL);
             lvi.Group = group;
             switch ((QuestionGroupType)group.Tag)
             {
-                case QuestionGroupType.ProgramVB:
+                case QuestionGroupType.QGT_VISUALBASIC6:
                     lvi.ImageKey = "VBError";
                     break;
-                case QuestionGroupType.ProgramC:
+                case QuestionGroupType.QGT_C:
                     lvi.ImageKey = "CError";
                     break;
-                case QuestionGroupType.ProgramCpp:
+                case QuestionGroupType.QGT_CPLUS:
                     lvi.ImageKey = "CPPError";
                     break;
-                case QuestionGroupType.ProgramVF:
-                case QuestionGroupType.ProgramVF9:
+                case QuestionGroupType.QGT_VISUALFOXPRO6:
+                case QuestionGroupType.QGT_VISUALFOXPRO9:
                     lvi.ImageKey = "";
                     break;
-                case QuestionGroupType.ProgramJava:
+                case QuestionGroupType.QGT_JAVA:
                     lvi.ImageKey = "Java";
                     break;
             }
@@ -872,25 +872,25 @@ namespace ExamManager.QuestionM
 
             lvi = new ListViewItem();
             //操作题-Program-Debug
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.BasicOperationDebug);
-            lvi.Tag = (QuestionType)(QuestionType.BasicOperationDebug);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_PROCEDURE_ERROR);
+            lvi.Tag = (QuestionType)(QuestionType.QT_PROCEDURE_ERROR);
             lvi.Group = group;
             switch ((QuestionGroupType)group.Tag)
             {
-                case QuestionGroupType.ProgramVB:
+                case QuestionGroupType.QGT_VISUALBASIC6:
                     lvi.ImageKey = "VBFull";
                     break;
-                case QuestionGroupType.ProgramC:
+                case QuestionGroupType.QGT_C:
                     lvi.ImageKey = "CFull";
                     break;
-                case QuestionGroupType.ProgramCpp:
+                case QuestionGroupType.QGT_CPLUS:
                     lvi.ImageKey = "CPPFull";
                     break;
-                case QuestionGroupType.ProgramVF:
-                case QuestionGroupType.ProgramVF9:
+                case QuestionGroupType.QGT_VISUALFOXPRO6:
+                case QuestionGroupType.QGT_VISUALFOXPRO9:
                     lvi.ImageKey = "";
                     break;
-                case QuestionGroupType.ProgramJava:
+                case QuestionGroupType.QGT_JAVA:
                     lvi.ImageKey = "Java";
                     break;
             }
@@ -898,25 +898,25 @@ namespace ExamManager.QuestionM
 
             //操作题-程序题-自定义
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.BasicProgramCustom);
-            lvi.Tag = (QuestionType)(QuestionType.BasicProgramCustom);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_CPLUS_APPLY);
+            lvi.Tag = (QuestionType)(QuestionType.QT_CPLUS_APPLY);
             lvi.Group = group;
             switch ((QuestionGroupType)group.Tag)
             {
-                case QuestionGroupType.ProgramVB:
+                case QuestionGroupType.QGT_VISUALBASIC6:
                     lvi.ImageKey = "VBFull";
                     break;
-                case QuestionGroupType.ProgramC:
+                case QuestionGroupType.QGT_C:
                     lvi.ImageKey = "CFull";
                     break;
-                case QuestionGroupType.ProgramCpp:
+                case QuestionGroupType.QGT_CPLUS:
                     lvi.ImageKey = "CPPFull";
                     break;
-                case QuestionGroupType.ProgramVF:
-                case QuestionGroupType.ProgramVF9:
+                case QuestionGroupType.QGT_VISUALFOXPRO6:
+                case QuestionGroupType.QGT_VISUALFOXPRO9:
                     lvi.ImageKey = "";
                     break;
-                case QuestionGroupType.ProgramJava:
+                case QuestionGroupType.QGT_JAVA:
                     lvi.ImageKey = "Java";
                     break;
             }
@@ -931,40 +931,40 @@ namespace ExamManager.QuestionM
             // All four Python types share one icon, followed by the general Custom type.
             ListViewItem lvi = new ListViewItem();
             //BKY单行代码
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.ProgramJumbledCode);
-            lvi.Tag = (QuestionType)(QuestionType.ProgramJumbledCode);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.PascalSyntax);
+            lvi.Tag = (QuestionType)(QuestionType.PascalSyntax);
             lvi.Group = group;
             lvi.ImageKey = "PythonProgram";
             lsvType.Items.Add(lvi);
 
             //BKY首尾代码
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.ProgramBeginEndLine);
-            lvi.Tag = (QuestionType)(QuestionType.ProgramBeginEndLine);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.BasicData);
+            lvi.Tag = (QuestionType)(QuestionType.BasicData);
             lvi.Group = group;
             lvi.ImageKey = "PythonProgram";
             lsvType.Items.Add(lvi);
 
             //BKY填写缺失代码
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.ProgramWriteMissingCode);
-            lvi.Tag = (QuestionType)(QuestionType.ProgramWriteMissingCode);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_PY_FILL);
+            lvi.Tag = (QuestionType)(QuestionType.QT_PY_FILL);
             lvi.Group = group;
             lvi.ImageKey = "PythonProgram";
             lsvType.Items.Add(lvi);
 
             //BKY操作Turtle软件
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.ProgramWriteCodeWithSoftware);
-            lvi.Tag = (QuestionType)(QuestionType.ProgramWriteCodeWithSoftware);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_PROGRAMING);
+            lvi.Tag = (QuestionType)(QuestionType.QT_PROGRAMING);
             lvi.Group = group;
             lvi.ImageKey = "PythonProgram";
             lsvType.Items.Add(lvi);
 
             //自定义
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.Custom);
-            lvi.Tag = (QuestionType)(QuestionType.Custom);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_CUSTOM_OPERCTIVE);
+            lvi.Tag = (QuestionType)(QuestionType.QT_CUSTOM_OPERCTIVE);
             lvi.Group = group;
             lvi.ImageKey = "Custom";
             lsvType.Items.Add(lvi);
@@ -977,16 +977,16 @@ namespace ExamManager.QuestionM
         {
             ListViewItem lvi = new ListViewItem();
             //SQLServer操作
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.OperationOfTheMicrosoftSQLServer);
-            lvi.Tag = (QuestionType)(QuestionType.OperationOfTheMicrosoftSQLServer);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_MSSQL_APPLY);
+            lvi.Tag = (QuestionType)(QuestionType.QT_MSSQL_APPLY);
             lvi.Group = group;
             lvi.ImageKey = "SQLServer";
             lsvType.Items.Add(lvi);
 
             //自定义
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.Custom);
-            lvi.Tag = (QuestionType)(QuestionType.Custom);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_CUSTOM_OPERCTIVE);
+            lvi.Tag = (QuestionType)(QuestionType.QT_CUSTOM_OPERCTIVE);
             lvi.Group = group;
             lvi.ImageKey = "Custom";
             lsvType.Items.Add(lvi);
@@ -997,12 +997,12 @@ namespace ExamManager.QuestionM
         /// </summary>
         private void LoadProgramFormQuestionType(System.Windows.Forms.ListViewGroup group, string name)
         {
-            // Added for ProgramVB between its program types and the shared Combination/Custom
+            // Added for QGT_VISUALBASIC6 between its program types and the shared OperationDemo/Custom
             // pair.
             ListViewItem lvi = new ListViewItem();
             //操作题-Program
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.BasicOperationProgramForm);
-            lvi.Tag = (QuestionType)(QuestionType.BasicOperationProgramForm);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_PROCEDURE_FORM_LAYOUT);
+            lvi.Tag = (QuestionType)(QuestionType.QT_PROCEDURE_FORM_LAYOUT);
             lvi.Group = group;
             lvi.ImageKey = "FormSetting";
             lsvType.Items.Add(lvi);
@@ -1016,17 +1016,17 @@ namespace ExamManager.QuestionM
             ListViewItem lvi = new ListViewItem();
             //操作题-Program
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.BasicVFForm);
-            lvi.Tag = (QuestionType)(QuestionType.BasicVFForm);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_PROCEDURE_APPLY);
+            lvi.Tag = (QuestionType)(QuestionType.QT_PROCEDURE_APPLY);
             lvi.Group = group;
-            // Only ProgramVF and ProgramVF9 get an icon here. The Tag is unboxed as
+            // Only QGT_VISUALFOXPRO6 and QGT_VISUALFOXPRO9 get an icon here. The Tag is unboxed as
             // QuestionGroupType, so the group must carry a built-in subject.
             switch ((QuestionGroupType)group.Tag)
             {
-                case QuestionGroupType.ProgramVF:
+                case QuestionGroupType.QGT_VISUALFOXPRO6:
                     lvi.ImageKey = "VF6";
                     break;
-                case QuestionGroupType.ProgramVF9:
+                case QuestionGroupType.QGT_VISUALFOXPRO9:
                     lvi.ImageKey = "VF9";
                     break;
             }
@@ -1041,8 +1041,8 @@ namespace ExamManager.QuestionM
             ListViewItem lvi = new ListViewItem();
 
             //操作题-Run
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.BasicOperationHTMLSource);
-            lvi.Tag = (QuestionType)(QuestionType.BasicOperationHTMLSource);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_HTML_OPERCTIVE);
+            lvi.Tag = (QuestionType)(QuestionType.QT_HTML_OPERCTIVE);
             lvi.Group = group;
             // The icon is chosen by the group's header text, which LoadQuestionGroup sets from
             // GetQuestionGroupName. A header that matches neither string gives the item no icon
@@ -1071,21 +1071,21 @@ namespace ExamManager.QuestionM
             lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.SciencePhysics);
             lvi.Tag = (QuestionType)(QuestionType.SciencePhysics);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
             //化学
             lvi = new ListViewItem();
             lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.ScienceChemistry);
             lvi.Tag = (QuestionType)(QuestionType.ScienceChemistry);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.FillBlank);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_FILL);
             lsvType.Items.Add(lvi);
             //生物
             lvi = new ListViewItem();
             lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.ScienceBiology);
             lvi.Tag = (QuestionType)(QuestionType.ScienceBiology);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.Typing);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_C_ANALYZE);
             lsvType.Items.Add(lvi);
             //理化生
             lvi = new ListViewItem();
@@ -1128,14 +1128,14 @@ namespace ExamManager.QuestionM
             lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.ScienceChemistry);
             lvi.Tag = (QuestionType)(QuestionType.ScienceChemistry);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
 
             lvi = new ListViewItem();
             lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.ScienceBiology);
             lvi.Tag = (QuestionType)(QuestionType.ScienceBiology);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
             //文综
             lvi = new ListViewItem();
@@ -1174,84 +1174,84 @@ namespace ExamManager.QuestionM
         {
             #region 单词
             // Every English type borrows the single-choice icon, so a missing single-choice key
-            // leaves the whole group without icons. Combination sits between the word types and
+            // leaves the whole group without icons. OperationDemo sits between the word types and
             // the writing types, and add order is display order.
             ListViewItem lvi = new ListViewItem();
             //单词1
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.E_WordSpellingChoice);
-            lvi.Tag = (QuestionType)(QuestionType.E_WordSpellingChoice);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.FillBlanks);
+            lvi.Tag = (QuestionType)(QuestionType.FillBlanks);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
             //单词2
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.E_WordSpellingMemorize);
-            lvi.Tag = (QuestionType)(QuestionType.E_WordSpellingMemorize);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_E_XCTK);
+            lvi.Tag = (QuestionType)(QuestionType.QT_E_XCTK);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
             //单词3
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.E_WordSpellingRead);
-            lvi.Tag = (QuestionType)(QuestionType.E_WordSpellingRead);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_E_WORDS);
+            lvi.Tag = (QuestionType)(QuestionType.QT_E_WORDS);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
             //单词4
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.E_WordPhraseChoice);
-            lvi.Tag = (QuestionType)(QuestionType.E_WordPhraseChoice);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.FillAllBlanks);
+            lvi.Tag = (QuestionType)(QuestionType.FillAllBlanks);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
             //单词5
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.E_DictationMeaning);
-            lvi.Tag = (QuestionType)(QuestionType.E_DictationMeaning);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.FillInTheBlank);
+            lvi.Tag = (QuestionType)(QuestionType.FillInTheBlank);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
             //单词6
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.E_WordCompletion);
-            lvi.Tag = (QuestionType)(QuestionType.E_WordCompletion);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.WordChoice);
+            lvi.Tag = (QuestionType)(QuestionType.WordChoice);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
             //组合题
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.Combination);
-            lvi.Tag = (QuestionType)(QuestionType.Combination);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.OperationDemo);
+            lvi.Tag = (QuestionType)(QuestionType.OperationDemo);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
             //写作/完形/听力
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.E_WritingSentenceChoice);
-            lvi.Tag = (QuestionType)(QuestionType.E_WritingSentenceChoice);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.ComponentParagraph);
+            lvi.Tag = (QuestionType)(QuestionType.ComponentParagraph);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
             //写作/完形/听力
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.E_WritingSentenceChoice_Noun);
-            lvi.Tag = (QuestionType)(QuestionType.E_WritingSentenceChoice_Noun);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_E_CLOZE);
+            lvi.Tag = (QuestionType)(QuestionType.QT_E_CLOZE);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
             //写作/完形/听力
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.E_WritingSentenceChoice_Verb);
-            lvi.Tag = (QuestionType)(QuestionType.E_WritingSentenceChoice_Verb);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_E_READCOMPREHENSION);
+            lvi.Tag = (QuestionType)(QuestionType.QT_E_READCOMPREHENSION);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
             //写作/完形/听力
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.E_WritingSentenceChoice_Adj);
-            lvi.Tag = (QuestionType)(QuestionType.E_WritingSentenceChoice_Adj);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.Application);
+            lvi.Tag = (QuestionType)(QuestionType.Application);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
             #endregion
         }
@@ -1264,52 +1264,52 @@ namespace ExamManager.QuestionM
             // ListenAndChoose, ReadAndChoose and Writing also appear in the New Horizon group. Tag
             // alone does not tell which group an item belongs to; the item's Group does.
             ListViewItem lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.E_ListenAndTick);
-            lvi.Tag = (QuestionType)(QuestionType.E_ListenAndTick);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.PRestartersOperation);
+            lvi.Tag = (QuestionType)(QuestionType.PRestartersOperation);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
 
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.E_ListenAndChoose);
-            lvi.Tag = (QuestionType)(QuestionType.E_ListenAndChoose);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_E_LISTEN);
+            lvi.Tag = (QuestionType)(QuestionType.QT_E_LISTEN);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
 
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.E_ReadAndChoose);
-            lvi.Tag = (QuestionType)(QuestionType.E_ReadAndChoose);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_E_READCHOOSE);
+            lvi.Tag = (QuestionType)(QuestionType.QT_E_READCHOOSE);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
 
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.E_LookAndWrite);
-            lvi.Tag = (QuestionType)(QuestionType.E_LookAndWrite);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.DbStoryTheme);
+            lvi.Tag = (QuestionType)(QuestionType.DbStoryTheme);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
 
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.E_ReadAndWrite);
-            lvi.Tag = (QuestionType)(QuestionType.E_ReadAndWrite);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.PlayWithLanguageTheme);
+            lvi.Tag = (QuestionType)(QuestionType.PlayWithLanguageTheme);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
 
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.E_LookAndAnswer);
-            lvi.Tag = (QuestionType)(QuestionType.E_LookAndAnswer);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.MyBooksTheme);
+            lvi.Tag = (QuestionType)(QuestionType.MyBooksTheme);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
 
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.E_Writing);
-            lvi.Tag = (QuestionType)(QuestionType.E_Writing);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_E_WRITING);
+            lvi.Tag = (QuestionType)(QuestionType.QT_E_WRITING);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
         }
 
@@ -1320,52 +1320,52 @@ namespace ExamManager.QuestionM
         {
             // Shares three types with the Prestarters group, all with the single-choice icon.
             ListViewItem lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.E_ListenAndChoose);
-            lvi.Tag = (QuestionType)(QuestionType.E_ListenAndChoose);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_E_LISTEN);
+            lvi.Tag = (QuestionType)(QuestionType.QT_E_LISTEN);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
 
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.E_ReadAndChoose);
-            lvi.Tag = (QuestionType)(QuestionType.E_ReadAndChoose);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_E_READCHOOSE);
+            lvi.Tag = (QuestionType)(QuestionType.QT_E_READCHOOSE);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
 
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.E_ListenAndFill);
-            lvi.Tag = (QuestionType)(QuestionType.E_ListenAndFill);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.FamilyTheme);
+            lvi.Tag = (QuestionType)(QuestionType.FamilyTheme);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
 
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.E_ClozeTest);
-            lvi.Tag = (QuestionType)(QuestionType.E_ClozeTest);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_E_CLOZE);
+            lvi.Tag = (QuestionType)(QuestionType.QT_E_CLOZE);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
 
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.E_ReadingComprehension);
-            lvi.Tag = (QuestionType)(QuestionType.E_ReadingComprehension);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_E_READCOMPREHENSION);
+            lvi.Tag = (QuestionType)(QuestionType.QT_E_READCOMPREHENSION);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
 
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.E_SentenceTranslation);
-            lvi.Tag = (QuestionType)(QuestionType.E_SentenceTranslation);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_E_PHRASETRANSTOENG);
+            lvi.Tag = (QuestionType)(QuestionType.QT_E_PHRASETRANSTOENG);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
 
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.E_Writing);
-            lvi.Tag = (QuestionType)(QuestionType.E_Writing);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_E_WRITING);
+            lvi.Tag = (QuestionType)(QuestionType.QT_E_WRITING);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
         }
 
@@ -1378,16 +1378,16 @@ namespace ExamManager.QuestionM
             ListViewItem lvi = new ListViewItem();
 
             //常用短语翻译
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.BankerCommonPhraseTranslation);
-            lvi.Tag = (QuestionType)(QuestionType.BankerCommonPhraseTranslation);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_BI_INSIDECLASS);
+            lvi.Tag = (QuestionType)(QuestionType.QT_BI_INSIDECLASS);
             lvi.Group = group;
             lvi.ImageKey = "Custom";
             lsvType.Items.Add(lvi);
 
             //常用句子翻译 
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.BankerCommonSentenceTranslation);
-            lvi.Tag = (QuestionType)(QuestionType.BankerCommonSentenceTranslation);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_BI_OUTSIDECLASS);
+            lvi.Tag = (QuestionType)(QuestionType.QT_BI_OUTSIDECLASS);
             lvi.Group = group;
             lvi.ImageKey = "Custom";
             lsvType.Items.Add(lvi);
@@ -1411,107 +1411,107 @@ namespace ExamManager.QuestionM
             lsvType.Items.Add(lvi);
             #region 英语题型
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.E_WordSpellingChoice);
-            lvi.Tag = (QuestionType)(QuestionType.E_WordSpellingChoice);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.FillBlanks);
+            lvi.Tag = (QuestionType)(QuestionType.FillBlanks);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
 
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.E_WordSpellingMemorize);
-            lvi.Tag = (QuestionType)(QuestionType.E_WordSpellingMemorize);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_E_XCTK);
+            lvi.Tag = (QuestionType)(QuestionType.QT_E_XCTK);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
 
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.E_DictationMeaning);
-            lvi.Tag = (QuestionType)(QuestionType.E_DictationMeaning);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.FillInTheBlank);
+            lvi.Tag = (QuestionType)(QuestionType.FillInTheBlank);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
 
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.E_WordSpellingRead);
-            lvi.Tag = (QuestionType)(QuestionType.E_WordSpellingRead);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_E_WORDS);
+            lvi.Tag = (QuestionType)(QuestionType.QT_E_WORDS);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
 
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.E_WordPhraseChoice);
-            lvi.Tag = (QuestionType)(QuestionType.E_WordPhraseChoice);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.FillAllBlanks);
+            lvi.Tag = (QuestionType)(QuestionType.FillAllBlanks);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
 
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.E_WordCompletion);
-            lvi.Tag = (QuestionType)(QuestionType.E_WordCompletion);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.WordChoice);
+            lvi.Tag = (QuestionType)(QuestionType.WordChoice);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
 
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.E_WritingSentenceChoice_Noun);
-            lvi.Tag = (QuestionType)(QuestionType.E_WritingSentenceChoice_Noun);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_E_CLOZE);
+            lvi.Tag = (QuestionType)(QuestionType.QT_E_CLOZE);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
             //材料组合题
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.Combination);
-            lvi.Tag = (QuestionType)(QuestionType.Combination);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.OperationDemo);
+            lvi.Tag = (QuestionType)(QuestionType.OperationDemo);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
 
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.E_WritingSentenceChoice_Adj);
-            lvi.Tag = (QuestionType)(QuestionType.E_WritingSentenceChoice_Adj);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.Application);
+            lvi.Tag = (QuestionType)(QuestionType.Application);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.SingleChoice);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
             lsvType.Items.Add(lvi);
             #endregion
             //文本题 
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.BankerTextBasic);
-            lvi.Tag = (QuestionType)(QuestionType.BankerTextBasic);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.AnalysisOperation);
+            lvi.Tag = (QuestionType)(QuestionType.AnalysisOperation);
             lvi.Group = group;
             lvi.ImageKey = "Custom";
             lsvType.Items.Add(lvi);
             //视频题 
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.BankerVideoBasic);
-            lvi.Tag = (QuestionType)(QuestionType.BankerVideoBasic);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_C_VIDEO);
+            lvi.Tag = (QuestionType)(QuestionType.QT_C_VIDEO);
             lvi.Group = group;
             lvi.ImageKey = "Custom";
             lsvType.Items.Add(lvi);
             //绘画题 
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.BankerDrawBasic);
-            lvi.Tag = (QuestionType)(QuestionType.BankerDrawBasic);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.PretreatmentOperation);
+            lvi.Tag = (QuestionType)(QuestionType.PretreatmentOperation);
             lvi.Group = group;
             lvi.ImageKey = "Custom";
             lsvType.Items.Add(lvi);
             //网址题 
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.BankerUrlBasic);
-            lvi.Tag = (QuestionType)(QuestionType.BankerUrlBasic);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.CreatedOperation);
+            lvi.Tag = (QuestionType)(QuestionType.CreatedOperation);
             lvi.Group = group;
             lvi.ImageKey = "Custom";
             lsvType.Items.Add(lvi);
             //播放题    
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.BankerPlayback);
-            lvi.Tag = (QuestionType)(QuestionType.BankerPlayback);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.DesignOperation);
+            lvi.Tag = (QuestionType)(QuestionType.DesignOperation);
             lvi.Group = group;
             lvi.ImageKey = "Custom";
             lsvType.Items.Add(lvi);
             //自定义
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.Custom);
-            lvi.Tag = (QuestionType)(QuestionType.Custom);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_CUSTOM_OPERCTIVE);
+            lvi.Tag = (QuestionType)(QuestionType.QT_CUSTOM_OPERCTIVE);
             lvi.Group = group;
             lvi.ImageKey = "Custom";
             lsvType.Items.Add(lvi);
@@ -1519,10 +1519,10 @@ namespace ExamManager.QuestionM
             lvi = new ListViewItem();
             // The last item shows the subject's own CSI_Show text instead of a type name. Every
             // custom subject can therefore label it differently while sharing the
-            // SubjectComprehensive tag. A null show leaves the label empty.
+            // CustomProgram tag. A null show leaves the label empty.
             lvi.Text = show;
             lvi.ImageKey = "Custom";
-            lvi.Tag = (QuestionType)(QuestionType.SubjectComprehensive);
+            lvi.Tag = (QuestionType)(QuestionType.CustomProgram);
             lvi.Group = group;
             lsvType.Items.Add(lvi);
         }
@@ -1598,9 +1598,9 @@ namespace ExamManager.QuestionM
                 // matching inside a longer one: "<Windows>" is not found in "<Windows10Chn>"
                 // because ">" must follow at once. Custom always passes here, because its subjects
                 // are filtered one by one below.
-                if (TeacherManager.UserLoginManager.AdminID.Equals(Program._ULSInfo.ID) == true || SLIST.IndexOf("<" + sub.ToString() + ">") >= 0 || sub == QuestionGroupType.Custom)
+                if (TeacherManager.UserLoginManager.AdminID.Equals(Program._ULSInfo.ID) == true || SLIST.IndexOf("<" + sub.ToString() + ">") >= 0 || sub == QuestionGroupType.QGT_CUSTOM)
                 {
-                    if (sub == QuestionGroupType.Custom)
+                    if (sub == QuestionGroupType.QGT_CUSTOM)
                     {
                         List<CustomSubjectInfo> _CSList = new List<CustomSubjectInfo>();
                         // The custom subjects are read through InfoConnString. The number of child
@@ -1683,13 +1683,13 @@ namespace ExamManager.QuestionM
                     // LoadTypeItemBySubject, and the two must stay the same.
                     switch ((QuestionGroupType)(lvg.Tag))
                     {
-                        case QuestionGroupType.OfficeCheck:
-                        case QuestionGroupType.WPSOfficeCheck:
-                        case QuestionGroupType.WPSOfficeCheckNew:
-                        case QuestionGroupType.Windows10Chn:
-                        case QuestionGroupType.PrestartersEng:
-                        case QuestionGroupType.NewHorizonEngExam:
-                        case QuestionGroupType.InterpretationTranslation:
+                        case QuestionGroupType.QGT_OFFICELEVELTWO:
+                        case QuestionGroupType.QGT_WPSOFFICE:
+                        case QuestionGroupType.QGT_WPSOFFICEHLEVEL:
+                        case QuestionGroupType.QGT_WINDOWS10:
+                        case QuestionGroupType.QGT_PRESTARTERS:
+                        case QuestionGroupType.QGT_NEWHORIZONENG:
+                        case QuestionGroupType.QGT_INTERPRETATION:
                         case QuestionGroupType.SciencePhysicsChemistryBiology:
                         case QuestionGroupType.ArtsPoliticsHistoryGeology:
                             break;
@@ -1708,40 +1708,40 @@ namespace ExamManager.QuestionM
                     switch ((QuestionGroupType)lvg.Tag)
                     {
                         //Office Check
-                        case QuestionGroupType.OfficeWord:
+                        case QuestionGroupType.QGT_OFFICE_WORD:
                             LoadOfficeQuestionType(lvg, "Word");
                             break;
-                        case QuestionGroupType.OfficeExcel:
+                        case QuestionGroupType.QGT_OFFICE_EXCEL:
                             LoadOfficeQuestionType(lvg, "Excel");
                             break;
-                        case QuestionGroupType.OfficePPT:
+                        case QuestionGroupType.QGT_OFFICE_POWERPOINT:
                             LoadOfficeQuestionType(lvg, "PowerPoint");
                             break;
-                        case QuestionGroupType.OfficeAccess:
+                        case QuestionGroupType.QGT_OFFICE_ACCESS:
                             LoadOfficeQuestionType(lvg, "Access");
                             break;
 
                         //HTML Check
-                        case QuestionGroupType.HTMLFrontPage:
+                        case QuestionGroupType.QGT_FRONTPAGE:
                             LoadHTMLQuestionType(lvg, "");
                             break;
-                        case QuestionGroupType.HTMLDreamweaver:
+                        case QuestionGroupType.QGT_DREAMWEAVER:
                             LoadHTMLQuestionType(lvg, "");
                             break;
 
                         //Windows Check
-                        case QuestionGroupType.Windows:
+                        case QuestionGroupType.QGT_WINDOWS_OPERCTIVE:
                             LoadWindowsQuestionType(lvg, "Windows");
                             break;
                         // Windows10Chn is in the skip list above, so it gets the four-item base
                         // set here.
-                        case QuestionGroupType.Windows10Chn:
+                        case QuestionGroupType.QGT_WINDOWS10:
                             LoadSingleBaseQuestionType(lvg);
                             LoadWindows10QuestionType(lvg, "");
                             break;
 
                         //Internet Check
-                        case QuestionGroupType.Internet:
+                        case QuestionGroupType.QGT_NET_OPERCTIVE:
                             LoadNetQuestionType(lvg, "Internet");
                             break;
 
@@ -1750,74 +1750,74 @@ namespace ExamManager.QuestionM
                             LoadTypingQuestionType(lvg, "");
                             LoadFUHEQuestionType(lvg, "");
                             break;
-                        // OfficeCheck is also in the skip list, so the reduced base set is added
+                        // QGT_OFFICELEVELTWO is also in the skip list, so the reduced base set is added
                         // before the Office items.
-                        case QuestionGroupType.OfficeCheck:
+                        case QuestionGroupType.QGT_OFFICELEVELTWO:
                             LoadSingleBaseQuestionType(lvg);
                             LoadOfficeLevelTwoQuestionType(lvg, "");
                             break;
                         // Both WPS subjects list the same types.
-                        case QuestionGroupType.WPSOfficeCheck:
-                        case QuestionGroupType.WPSOfficeCheckNew:
+                        case QuestionGroupType.QGT_WPSOFFICE:
+                        case QuestionGroupType.QGT_WPSOFFICEHLEVEL:
                             LoadSingleBaseQuestionType(lvg);
                             LoadWPSOfficeQuestionType(lvg, "");
                             break;
-                        case QuestionGroupType.ProgramC:
+                        case QuestionGroupType.QGT_C:
                             LoadProgramCPPQuestionType(lvg, "");
                             LoadFUHEQuestionType(lvg, "");
                             break;
-                        case QuestionGroupType.ProgramPython:
+                        case QuestionGroupType.QGT_PYTHON:
                             LoadProgramPwQuestionType(lvg, "");
                             break;
-                        case QuestionGroupType.ProgramCpp:
+                        case QuestionGroupType.QGT_CPLUS:
                             LoadProgramCPPQuestionType(lvg, "");
                             LoadFUHEQuestionType(lvg, "");
                             break;
-                        case QuestionGroupType.ProgramJava:
+                        case QuestionGroupType.QGT_JAVA:
                             LoadProgramQuestionType(lvg, "");
                             LoadFUHEQuestionType(lvg, "");
                             break;
 
 
-                        case QuestionGroupType.ProgramVB:
+                        case QuestionGroupType.QGT_VISUALBASIC6:
                             LoadProgramQuestionType(lvg, "");
                             LoadProgramFormQuestionType(lvg, "");
                             LoadFUHEQuestionType(lvg, "");
                             break;
                         // This subject uses the VB.NET types rather than LoadProgramQuestionType.
-                        case QuestionGroupType.ProgramVBRNET:
+                        case QuestionGroupType.QGT_VISUALBASIC_NET:
                             LoadVBNETQuestionType(lvg, "");
                             LoadFUHEQuestionType(lvg, "");
                             break;
-                        case QuestionGroupType.SQLServer:
+                        case QuestionGroupType.QGT_MSSQL:
                             LoadMSSQLQuestionType(lvg, "");
                             break;
-                        case QuestionGroupType.ProgramVF:
-                        case QuestionGroupType.ProgramVF9:
+                        case QuestionGroupType.QGT_VISUALFOXPRO6:
+                        case QuestionGroupType.QGT_VISUALFOXPRO9:
                             LoadVFProgramQuestionType(lvg, "");
                             break;
 
-                        case QuestionGroupType.PrestartersEng:
+                        case QuestionGroupType.QGT_PRESTARTERS:
                             LoadPrestartersQuestionType(lvg, "");
                             break;
-                        case QuestionGroupType.NewHorizonEngExam:
+                        case QuestionGroupType.QGT_NEWHORIZONENG:
                             LoadNewHorizonEngQuestionType(lvg, "");
                             break;
 
 
                         //英语题型解释
-                        case QuestionGroupType.InterpretationTranslation:
+                        case QuestionGroupType.QGT_INTERPRETATION:
                             LoadInterpretationQuestionType(lvg, "");
                             break;
 
                         // All English subjects share one type list.
-                        case QuestionGroupType.Eng_WordSpelling:
-                        case QuestionGroupType.Eng_WordChoice:
-                        case QuestionGroupType.Eng_WordDictation:
-                        case QuestionGroupType.Eng_WordPhrase:
-                        case QuestionGroupType.Eng_WordCompletion:
-                        case QuestionGroupType.Eng_Word_Writing_Cloze:
-                        case QuestionGroupType.Eng_W_Chapter:
+                        case QuestionGroupType.QGT_ENGLEVELONE:
+                        case QuestionGroupType.QGT_ENGLEVELTWO:
+                        case QuestionGroupType.QGT_ENGLEVELTHREE:
+                        case QuestionGroupType.QGT_ENGLEVELFOUR:
+                        case QuestionGroupType.QGT_ENGLEVELFIVE:
+                        case QuestionGroupType.QGT_ENGLEVELSIX:
+                        case QuestionGroupType.QGT_ENGLISTH:
                             LoadEnglishQuestionType(lvg, "");
                             break;
                         //理科
@@ -1866,13 +1866,13 @@ namespace ExamManager.QuestionM
             {
                 // This must match the skip list in LoadQuestionTypeItem, so that a subject shows
                 // the same base types whether it is listed alone or with all subjects.
-                case QuestionGroupType.OfficeCheck:
-                case QuestionGroupType.WPSOfficeCheck:
-                case QuestionGroupType.WPSOfficeCheckNew:
-                case QuestionGroupType.Windows10Chn:
-                case QuestionGroupType.PrestartersEng:
-                case QuestionGroupType.NewHorizonEngExam:
-                case QuestionGroupType.InterpretationTranslation:
+                case QuestionGroupType.QGT_OFFICELEVELTWO:
+                case QuestionGroupType.QGT_WPSOFFICE:
+                case QuestionGroupType.QGT_WPSOFFICEHLEVEL:
+                case QuestionGroupType.QGT_WINDOWS10:
+                case QuestionGroupType.QGT_PRESTARTERS:
+                case QuestionGroupType.QGT_NEWHORIZONENG:
+                case QuestionGroupType.QGT_INTERPRETATION:
                 case QuestionGroupType.SciencePhysicsChemistryBiology:
                 case QuestionGroupType.ArtsPoliticsHistoryGeology:
                     break;
@@ -1888,83 +1888,83 @@ namespace ExamManager.QuestionM
             // Subjects with no case here keep only the base types added above.
             switch ((QuestionGroupType)lvg.Tag)
             {
-                case QuestionGroupType.OfficeWord:
+                case QuestionGroupType.QGT_OFFICE_WORD:
                     LoadOfficeQuestionType(lvg, "Word");
                     break;
-                case QuestionGroupType.OfficeExcel:
+                case QuestionGroupType.QGT_OFFICE_EXCEL:
                     LoadOfficeQuestionType(lvg, "Excel");
                     break;
-                case QuestionGroupType.OfficePPT:
+                case QuestionGroupType.QGT_OFFICE_POWERPOINT:
                     LoadOfficeQuestionType(lvg, "PowerPoint");
                     break;
-                case QuestionGroupType.OfficeAccess:
+                case QuestionGroupType.QGT_OFFICE_ACCESS:
                     LoadOfficeQuestionType(lvg, "Access");
                     break;
-                case QuestionGroupType.HTMLFrontPage:
+                case QuestionGroupType.QGT_FRONTPAGE:
                     LoadHTMLQuestionType(lvg, "");
                     break;
-                case QuestionGroupType.HTMLDreamweaver:
+                case QuestionGroupType.QGT_DREAMWEAVER:
                     LoadHTMLQuestionType(lvg, "");
                     break;
-                case QuestionGroupType.Windows:
+                case QuestionGroupType.QGT_WINDOWS_OPERCTIVE:
                     LoadWindowsQuestionType(lvg, "Windows");
                     break;
-                case QuestionGroupType.Windows10Chn:
+                case QuestionGroupType.QGT_WINDOWS10:
                     LoadSingleBaseQuestionType(lvg);
                     LoadWindows10QuestionType(lvg, "");
                     break;
-                case QuestionGroupType.Internet:
+                case QuestionGroupType.QGT_NET_OPERCTIVE:
                     LoadNetQuestionType(lvg, "Internet");
                     break;
                 case QuestionGroupType.TypingCheck:
                     LoadTypingQuestionType(lvg, "");
                     LoadFUHEQuestionType(lvg, "");
                     break;
-                case QuestionGroupType.SQLServer:
+                case QuestionGroupType.QGT_MSSQL:
                     LoadMSSQLQuestionType(lvg, "");
                     break;
-                case QuestionGroupType.OfficeCheck:
+                case QuestionGroupType.QGT_OFFICELEVELTWO:
                     LoadSingleBaseQuestionType(lvg);
                     LoadOfficeLevelTwoQuestionType(lvg, "");
                     break;
-                case QuestionGroupType.WPSOfficeCheck:
-                case QuestionGroupType.WPSOfficeCheckNew:
+                case QuestionGroupType.QGT_WPSOFFICE:
+                case QuestionGroupType.QGT_WPSOFFICEHLEVEL:
                     LoadSingleBaseQuestionType(lvg);
                     LoadWPSOfficeQuestionType(lvg, "");
                     break;
-                case QuestionGroupType.ProgramPython:
+                case QuestionGroupType.QGT_PYTHON:
                     LoadProgramPwQuestionType(lvg, "");
                     break;
-                case QuestionGroupType.ProgramCpp:
+                case QuestionGroupType.QGT_CPLUS:
                     LoadProgramCPPQuestionType(lvg, "");
                     LoadFUHEQuestionType(lvg, "");
                     break;
 
-                case QuestionGroupType.PrestartersEng:
+                case QuestionGroupType.QGT_PRESTARTERS:
                     LoadPrestartersQuestionType(lvg, "");
                     break;
 
-                case QuestionGroupType.NewHorizonEngExam:
+                case QuestionGroupType.QGT_NEWHORIZONENG:
                     LoadNewHorizonEngQuestionType(lvg, "");
                     break;
-                case QuestionGroupType.ProgramJava:
+                case QuestionGroupType.QGT_JAVA:
                     LoadProgramQuestionType(lvg, "");
                     break;
 
-                case QuestionGroupType.ProgramVB:
+                case QuestionGroupType.QGT_VISUALBASIC6:
                     LoadProgramQuestionType(lvg, "");
                     LoadProgramFormQuestionType(lvg, "");
                     LoadFUHEQuestionType(lvg, "");
                     break;
-                case QuestionGroupType.ProgramVBRNET:
+                case QuestionGroupType.QGT_VISUALBASIC_NET:
                     LoadVBNETQuestionType(lvg, "");
                     LoadFUHEQuestionType(lvg, "");
                     break;
-                case QuestionGroupType.ProgramVF:
-                case QuestionGroupType.ProgramVF9:
+                case QuestionGroupType.QGT_VISUALFOXPRO6:
+                case QuestionGroupType.QGT_VISUALFOXPRO9:
                     LoadVFProgramQuestionType(lvg, "");
                     break;
-                case QuestionGroupType.ProgramC:
+                case QuestionGroupType.QGT_C:
                     LoadProgramCPPQuestionType(lvg, "");
                     LoadFUHEQuestionType(lvg, "");
                     break;
@@ -1974,16 +1974,16 @@ namespace ExamManager.QuestionM
                 case QuestionGroupType.ArtsPoliticsHistoryGeology:
                     LoadArtsQuestionType(lvg, "");
                     break;
-                case QuestionGroupType.Eng_WordSpelling:
-                case QuestionGroupType.Eng_WordDictation:
-                case QuestionGroupType.Eng_WordPhrase:
-                case QuestionGroupType.Eng_WordCompletion:
-                case QuestionGroupType.Eng_Word_Writing_Cloze:
-                case QuestionGroupType.Eng_WordChoice:
-                case QuestionGroupType.Eng_W_Chapter:
+                case QuestionGroupType.QGT_ENGLEVELONE:
+                case QuestionGroupType.QGT_ENGLEVELTHREE:
+                case QuestionGroupType.QGT_ENGLEVELFOUR:
+                case QuestionGroupType.QGT_ENGLEVELFIVE:
+                case QuestionGroupType.QGT_ENGLEVELSIX:
+                case QuestionGroupType.QGT_ENGLEVELTWO:
+                case QuestionGroupType.QGT_ENGLISTH:
                     LoadEnglishQuestionType(lvg, "");
                     break;
-                case QuestionGroupType.InterpretationTranslation:
+                case QuestionGroupType.QGT_INTERPRETATION:
                     LoadInterpretationQuestionType(lvg, "");
                     break;
                 default:

@@ -73,48 +73,48 @@ namespace ExamManager.QuestionM
         private void LoadBaseQuestionType(ref Statistics stat, int qgt, int allCount, ref List<string> resultList)
         {
             Question.QuestionManager qm = new Question.QuestionManager(Program._Confige.QuesConnString);
-            System.Int32 qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.SingleChoice));
+            System.Int32 qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_RADIO));
 
             // Each type adds one bar and one export entry. Keep the two calls paired and in the
             // same order, or the panel and the exported columns stop listing the same types.
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.SingleChoice),
-                    allCount, qc, qgt, (int)(QuestionType.SingleChoice));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_RADIO),
+                    allCount, qc, qgt, (int)(QuestionType.QT_RADIO));
             // The order of these entries sets the first columns of the subject's export row.
             resultList.Add(stringLink(
-                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.SingleChoice), qc));
+                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_RADIO), qc));
 
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.MultipleChoice));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_CHECK));
             stat.AddStatBar(
-                            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.MultipleChoice),
-                            allCount, qc, qgt, (int)(QuestionType.MultipleChoice));
+                            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CHECK),
+                            allCount, qc, qgt, (int)(QuestionType.QT_CHECK));
             resultList.Add(stringLink(
-                            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.MultipleChoice), qc));
+                            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CHECK), qc));
 
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.TrueOrFalse));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_YESNO));
             stat.AddStatBar(
-                            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.TrueOrFalse),
-                            allCount, qc, qgt, (int)(QuestionType.TrueOrFalse));
+                            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_YESNO),
+                            allCount, qc, qgt, (int)(QuestionType.QT_YESNO));
             resultList.Add(stringLink(
-                            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.TrueOrFalse), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.SimpleAnswer));
+                            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_YESNO), qc));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_C_ANALYZE));
             stat.AddStatBar(
-                            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.SimpleAnswer),
-                            allCount, qc, qgt, (int)(QuestionType.SimpleAnswer));
+                            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_C_ANALYZE),
+                            allCount, qc, qgt, (int)(QuestionType.QT_C_ANALYZE));
             resultList.Add(stringLink(
-                            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.SimpleAnswer), qc));
+                            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_C_ANALYZE), qc));
             qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.ExtendOne));
             stat.AddStatBar(
                             Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ExtendOne),
                             allCount, qc, qgt, (int)(QuestionType.ExtendOne));
             resultList.Add(stringLink(
                             Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ExtendOne), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.CompletionQuestion));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_FILL));
             stat.AddStatBar(
-                            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CompletionQuestion),
-                            allCount, qc, qgt, (int)(QuestionType.CompletionQuestion));
+                            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_FILL),
+                            allCount, qc, qgt, (int)(QuestionType.QT_FILL));
             resultList.Add(stringLink(
-                            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CompletionQuestion), qc));
+                            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_FILL), qc));
         }
 
         /// <summary>
@@ -146,30 +146,30 @@ namespace ExamManager.QuestionM
         {
             Question.QuestionManager qm = new Question.QuestionManager(Program._Confige.QuesConnString);
             // Covers the four Office applications in this order: Word, Excel, PowerPoint, Access.
-            System.Int32 qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.WordOperation));
+            System.Int32 qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_WORD_OPERCTIVE));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WordOperation),
-                    allCount, qc, qgt, (int)(QuestionType.WordOperation));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WORD_OPERCTIVE),
+                    allCount, qc, qgt, (int)(QuestionType.QT_WORD_OPERCTIVE));
             resultList.Add(stringLink(
-                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WordOperation), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.ExcelOperation));
+                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WORD_OPERCTIVE), qc));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_EXCEL_OPERCTIVE));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ExcelOperation),
-                    allCount, qc, qgt, (int)(QuestionType.ExcelOperation));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_EXCEL_OPERCTIVE),
+                    allCount, qc, qgt, (int)(QuestionType.QT_EXCEL_OPERCTIVE));
             resultList.Add(stringLink(
-                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ExcelOperation), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.PowerPointOperation));
+                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_EXCEL_OPERCTIVE), qc));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_PPT_OPERCTIVE));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.PowerPointOperation),
-                    allCount, qc, qgt, (int)(QuestionType.PowerPointOperation));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PPT_OPERCTIVE),
+                    allCount, qc, qgt, (int)(QuestionType.QT_PPT_OPERCTIVE));
             resultList.Add(stringLink(
-                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.PowerPointOperation), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.AccessOperation));
+                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PPT_OPERCTIVE), qc));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_ACCESS_OPERCTIVE));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.AccessOperation),
-                    allCount, qc, qgt, (int)(QuestionType.AccessOperation));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_ACCESS_OPERCTIVE),
+                    allCount, qc, qgt, (int)(QuestionType.QT_ACCESS_OPERCTIVE));
             resultList.Add(stringLink(
-                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.AccessOperation), qc));
+                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_ACCESS_OPERCTIVE), qc));
         }
 
         /// <summary>
@@ -181,31 +181,31 @@ namespace ExamManager.QuestionM
         private void LoadOfficeLevelTwoQuestionType(ref Statistics stat, int qgt, int allCount, ref List<string> resultList)
         {
             Question.QuestionManager qm = new Question.QuestionManager(Program._Confige.QuesConnString);
-            System.Int32 qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.WordOperation));
+            System.Int32 qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_WORD_OPERCTIVE));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WordOperation),
-                    allCount, qc, qgt, (int)(QuestionType.WordOperation));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WORD_OPERCTIVE),
+                    allCount, qc, qgt, (int)(QuestionType.QT_WORD_OPERCTIVE));
             resultList.Add(stringLink(
-                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WordOperation), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.ExcelOperation));
+                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WORD_OPERCTIVE), qc));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_EXCEL_OPERCTIVE));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ExcelOperation),
-                    allCount, qc, qgt, (int)(QuestionType.ExcelOperation));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_EXCEL_OPERCTIVE),
+                    allCount, qc, qgt, (int)(QuestionType.QT_EXCEL_OPERCTIVE));
             resultList.Add(stringLink(
-                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ExcelOperation), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.PowerPointOperation));
+                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_EXCEL_OPERCTIVE), qc));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_PPT_OPERCTIVE));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.PowerPointOperation),
-                    allCount, qc, qgt, (int)(QuestionType.PowerPointOperation));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PPT_OPERCTIVE),
+                    allCount, qc, qgt, (int)(QuestionType.QT_PPT_OPERCTIVE));
             resultList.Add(stringLink(
-                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.PowerPointOperation), qc));
-            // CompleteProgram comes last for this group, after the three Office applications.
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.CompleteProgram));
+                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PPT_OPERCTIVE), qc));
+            // QT_CUSTOM_OPERCTIVE comes last for this group, after the three Office applications.
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_CUSTOM_OPERCTIVE));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CompleteProgram),
-                    allCount, qc, qgt, (int)(QuestionType.CompleteProgram));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CUSTOM_OPERCTIVE),
+                    allCount, qc, qgt, (int)(QuestionType.QT_CUSTOM_OPERCTIVE));
             resultList.Add(stringLink(
-                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CompleteProgram), qc));
+                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CUSTOM_OPERCTIVE), qc));
         }
 
         /// <summary>
@@ -217,31 +217,31 @@ namespace ExamManager.QuestionM
         private void LoadWPSOfficeQuestionType(ref Statistics stat, int qgt, int allCount, ref List<string> resultList)
         {
             Question.QuestionManager qm = new Question.QuestionManager(Program._Confige.QuesConnString);
-            System.Int32 qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.wpsWordOperation));
+            System.Int32 qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_WPSWORD));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.wpsWordOperation),
-                    allCount, qc, qgt, (int)(QuestionType.wpsWordOperation));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WPSWORD),
+                    allCount, qc, qgt, (int)(QuestionType.QT_WPSWORD));
             resultList.Add(stringLink(
-                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.wpsWordOperation), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.wpsExcelOperation));
+                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WPSWORD), qc));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_WPSEXCEL));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.wpsExcelOperation),
-                    allCount, qc, qgt, (int)(QuestionType.wpsExcelOperation));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WPSEXCEL),
+                    allCount, qc, qgt, (int)(QuestionType.QT_WPSEXCEL));
             resultList.Add(stringLink(
-                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.wpsExcelOperation), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.wpsPowerPointOperation));
+                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WPSEXCEL), qc));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_WPSPPT));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.wpsPowerPointOperation),
-                    allCount, qc, qgt, (int)(QuestionType.wpsPowerPointOperation));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WPSPPT),
+                    allCount, qc, qgt, (int)(QuestionType.QT_WPSPPT));
             resultList.Add(stringLink(
-                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.wpsPowerPointOperation), qc));
-            // CompleteProgram comes last, after the three WPS types.
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.CompleteProgram));
+                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WPSPPT), qc));
+            // QT_CUSTOM_OPERCTIVE comes last, after the three WPS types.
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_CUSTOM_OPERCTIVE));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CompleteProgram),
-                    allCount, qc, qgt, (int)(QuestionType.CompleteProgram));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CUSTOM_OPERCTIVE),
+                    allCount, qc, qgt, (int)(QuestionType.QT_CUSTOM_OPERCTIVE));
             resultList.Add(stringLink(
-                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CompleteProgram), qc));
+                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CUSTOM_OPERCTIVE), qc));
         }
         
         /// <summary>
@@ -253,7 +253,7 @@ namespace ExamManager.QuestionM
         private void LoadZHTQuestionType(ref Statistics stat, int qgt, int allCount, ref List<string> resultList)
         {
             Question.QuestionManager qm = new Question.QuestionManager(Program._Confige.QuesConnString);
-            // OperationDemo then CompleteProgram. This loader is appended after other loaders, so
+            // OperationDemo then QT_CUSTOM_OPERCTIVE. This loader is appended after other loaders, so
             // both types close the row.
             System.Int32 qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.OperationDemo));
             stat.AddStatBar(
@@ -261,12 +261,12 @@ namespace ExamManager.QuestionM
                             allCount, qc, qgt, (int)(QuestionType.OperationDemo));
             resultList.Add(stringLink(
                             Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.OperationDemo), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.CompleteProgram));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_CUSTOM_OPERCTIVE));
             stat.AddStatBar(
-                            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CompleteProgram),
-                            allCount, qc, qgt, (int)(QuestionType.CompleteProgram));
+                            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CUSTOM_OPERCTIVE),
+                            allCount, qc, qgt, (int)(QuestionType.QT_CUSTOM_OPERCTIVE));
             resultList.Add(stringLink(
-                            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CompleteProgram), qc));
+                            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CUSTOM_OPERCTIVE), qc));
         }
 
         /// <summary>
@@ -298,36 +298,36 @@ namespace ExamManager.QuestionM
         private void LoadWindowsQuestionType(ref Statistics stat, int qgt, int allCount, ref List<string> resultList)
         {
             Question.QuestionManager qm = new Question.QuestionManager(Program._Confige.QuesConnString);
-            System.Int32 qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.WindowsOperation));
+            System.Int32 qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_WINDOWS_OPERATION));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WindowsOperation),
-                    allCount, qc, qgt, (int)(QuestionType.WindowsOperation));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WINDOWS_OPERATION),
+                    allCount, qc, qgt, (int)(QuestionType.QT_WINDOWS_OPERATION));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WindowsOperation), qc));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WINDOWS_OPERATION), qc));
             qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.PaintOperation));
             stat.AddStatBar(
                     Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.PaintOperation),
                     allCount, qc, qgt, (int)(QuestionType.PaintOperation));
             resultList.Add(stringLink(
                     Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.PaintOperation), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.FolderOperation));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_WINDOWS_FILE));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.FolderOperation),
-                    allCount, qc, qgt, (int)(QuestionType.FolderOperation));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WINDOWS_FILE),
+                    allCount, qc, qgt, (int)(QuestionType.QT_WINDOWS_FILE));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.FolderOperation), qc));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WINDOWS_FILE), qc));
             qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.EditorOperation));
             stat.AddStatBar(
                     Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.EditorOperation),
                     allCount, qc, qgt, (int)(QuestionType.EditorOperation));
             resultList.Add(stringLink(
                     Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.EditorOperation), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.IEOperation));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_INTERNET_EXPLORER));
             stat.AddStatBar(
-                            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.IEOperation),
-                            allCount, qc, qgt, (int)(QuestionType.IEOperation));
+                            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_INTERNET_EXPLORER),
+                            allCount, qc, qgt, (int)(QuestionType.QT_INTERNET_EXPLORER));
             resultList.Add(stringLink(
-                            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.IEOperation), qc));
+                            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_INTERNET_EXPLORER), qc));
             qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.ControlPanelOperation));
             stat.AddStatBar(
                             Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ControlPanelOperation),
@@ -345,66 +345,66 @@ namespace ExamManager.QuestionM
         private void LoadWindows10QuestionType(ref Statistics stat, int qgt, int allCount, ref List<string> resultList)
         {
             Question.QuestionManager qm = new Question.QuestionManager(Program._Confige.QuesConnString);
-            System.Int32 qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.WindowsOperation));
+            System.Int32 qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_WINDOWS_OPERATION));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WindowsOperation),
-                    allCount, qc, qgt, (int)(QuestionType.WindowsOperation));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WINDOWS_OPERATION),
+                    allCount, qc, qgt, (int)(QuestionType.QT_WINDOWS_OPERATION));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WindowsOperation), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.Windows10ATypeOperation));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WINDOWS_OPERATION), qc));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_WIN_SYSTEM));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Windows10ATypeOperation),
-                    allCount, qc, qgt, (int)(QuestionType.Windows10ATypeOperation));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WIN_SYSTEM),
+                    allCount, qc, qgt, (int)(QuestionType.QT_WIN_SYSTEM));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Windows10ATypeOperation), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.Windows10BTypeOperation));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WIN_SYSTEM), qc));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_WIN_DEVICE));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Windows10BTypeOperation),
-                    allCount, qc, qgt, (int)(QuestionType.Windows10BTypeOperation));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WIN_DEVICE),
+                    allCount, qc, qgt, (int)(QuestionType.QT_WIN_DEVICE));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Windows10BTypeOperation), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.Windows10CTypeOperation));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WIN_DEVICE), qc));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_WIN_NETWORK));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Windows10CTypeOperation),
-                    allCount, qc, qgt, (int)(QuestionType.Windows10CTypeOperation));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WIN_NETWORK),
+                    allCount, qc, qgt, (int)(QuestionType.QT_WIN_NETWORK));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Windows10CTypeOperation), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.Windows10DTypeOperation));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WIN_NETWORK), qc));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_WIN_PERSONALIZE));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Windows10DTypeOperation),
-                    allCount, qc, qgt, (int)(QuestionType.Windows10DTypeOperation));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WIN_PERSONALIZE),
+                    allCount, qc, qgt, (int)(QuestionType.QT_WIN_PERSONALIZE));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Windows10DTypeOperation), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.Windows10ETypeOperation));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WIN_PERSONALIZE), qc));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_WIN_APPLICATION));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Windows10ETypeOperation),
-                    allCount, qc, qgt, (int)(QuestionType.Windows10ETypeOperation));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WIN_APPLICATION),
+                    allCount, qc, qgt, (int)(QuestionType.QT_WIN_APPLICATION));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Windows10ETypeOperation), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.Windows10FTypeOperation));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WIN_APPLICATION), qc));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_WIN_TIMELANGUAGE));
             stat.AddStatBar(
-                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Windows10FTypeOperation),
-                allCount, qc, qgt, (int)(QuestionType.Windows10FTypeOperation));
+                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WIN_TIMELANGUAGE),
+                allCount, qc, qgt, (int)(QuestionType.QT_WIN_TIMELANGUAGE));
             resultList.Add(stringLink(
-                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Windows10FTypeOperation), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.Windows10GTypeOperation));
+                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WIN_TIMELANGUAGE), qc));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_WIN_EASYTOUSE));
             stat.AddStatBar(
-                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Windows10GTypeOperation),
-                allCount, qc, qgt, (int)(QuestionType.Windows10GTypeOperation));
+                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WIN_EASYTOUSE),
+                allCount, qc, qgt, (int)(QuestionType.QT_WIN_EASYTOUSE));
             resultList.Add(stringLink(
-                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Windows10GTypeOperation), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.Windows10HTypeOperation));
+                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WIN_EASYTOUSE), qc));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_WIN_PRIVACY));
             stat.AddStatBar(
-                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Windows10HTypeOperation),
-                allCount, qc, qgt, (int)(QuestionType.Windows10HTypeOperation));
+                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WIN_PRIVACY),
+                allCount, qc, qgt, (int)(QuestionType.QT_WIN_PRIVACY));
             resultList.Add(stringLink(
-                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Windows10HTypeOperation), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.Windows10ITypeOperation));
+                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WIN_PRIVACY), qc));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_WIN_UPDATESECURITY));
             stat.AddStatBar(
-                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Windows10ITypeOperation),
-                allCount, qc, qgt, (int)(QuestionType.Windows10ITypeOperation));
+                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WIN_UPDATESECURITY),
+                allCount, qc, qgt, (int)(QuestionType.QT_WIN_UPDATESECURITY));
             resultList.Add(stringLink(
-                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Windows10ITypeOperation), qc));
+                Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WIN_UPDATESECURITY), qc));
         }
 
         /// <summary>
@@ -416,30 +416,30 @@ namespace ExamManager.QuestionM
         private void LoadNetQuestionType(ref Statistics stat, int qgt, int allCount, ref List<string> resultList)
         {
             Question.QuestionManager qm = new Question.QuestionManager(Program._Confige.QuesConnString);
-            System.Int32 qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.InternetOperation));
+            System.Int32 qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_WINDOWS_LOCAL_CONNECTION));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.InternetOperation),
-                    allCount, qc, qgt, (int)(QuestionType.InternetOperation));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WINDOWS_LOCAL_CONNECTION),
+                    allCount, qc, qgt, (int)(QuestionType.QT_WINDOWS_LOCAL_CONNECTION));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.InternetOperation), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.iebwOperation));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WINDOWS_LOCAL_CONNECTION), qc));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_INTERNET_EXPLORER));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.iebwOperation),
-                    allCount, qc, qgt, (int)(QuestionType.iebwOperation));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_INTERNET_EXPLORER),
+                    allCount, qc, qgt, (int)(QuestionType.QT_INTERNET_EXPLORER));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.iebwOperation), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.NetOperation));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_INTERNET_EXPLORER), qc));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_NETWORK_OPERATION));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.NetOperation),
-                    allCount, qc, qgt, (int)(QuestionType.NetOperation));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_NETWORK_OPERATION),
+                    allCount, qc, qgt, (int)(QuestionType.QT_NETWORK_OPERATION));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.NetOperation), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.EmailOperation));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_NETWORK_OPERATION), qc));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_OUTLOOK));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.EmailOperation),
-                    allCount, qc, qgt, (int)(QuestionType.EmailOperation));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_OUTLOOK),
+                    allCount, qc, qgt, (int)(QuestionType.QT_OUTLOOK));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.EmailOperation), qc));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_OUTLOOK), qc));
         }
 
         /// <summary>
@@ -451,24 +451,24 @@ namespace ExamManager.QuestionM
         private void LoadTypingQuestionType(ref Statistics stat, int qgt, int allCount, ref List<string> resultList)
         {
             Question.QuestionManager qm = new Question.QuestionManager(Program._Confige.QuesConnString);
-            System.Int32 qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.KeyTyping));
+            System.Int32 qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_TYPING));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.KeyTyping),
-                    allCount, qc, qgt, (int)(QuestionType.KeyTyping));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_TYPING),
+                    allCount, qc, qgt, (int)(QuestionType.QT_TYPING));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.KeyTyping), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.NumberTyping));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_TYPING), qc));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_C_TYPING));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.NumberTyping),
-                    allCount, qc, qgt, (int)(QuestionType.NumberTyping));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_C_TYPING),
+                    allCount, qc, qgt, (int)(QuestionType.QT_C_TYPING));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.NumberTyping), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.EnglishTyping));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_C_TYPING), qc));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_CE_TYPING));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.EnglishTyping),
-                    allCount, qc, qgt, (int)(QuestionType.EnglishTyping));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CE_TYPING),
+                    allCount, qc, qgt, (int)(QuestionType.QT_CE_TYPING));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.EnglishTyping), qc));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CE_TYPING), qc));
         }
 
         /// <summary>
@@ -486,24 +486,24 @@ namespace ExamManager.QuestionM
                     allCount, qc, qgt, (int)(QuestionType.PascalProgram));
             resultList.Add(stringLink(
                     Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.PascalProgram), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.VBProgram));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_VBPROCEDURE));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.VBProgram),
-                    allCount, qc, qgt, (int)(QuestionType.VBProgram));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_VBPROCEDURE),
+                    allCount, qc, qgt, (int)(QuestionType.QT_VBPROCEDURE));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.VBProgram), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.CProgram));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_VBPROCEDURE), qc));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_PROCEDURE));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CProgram),
-                    allCount, qc, qgt, (int)(QuestionType.CProgram));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PROCEDURE),
+                    allCount, qc, qgt, (int)(QuestionType.QT_PROCEDURE));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CProgram), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.ProgramCorrection));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PROCEDURE), qc));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_PROCEDURE_ERROR));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ProgramCorrection),
-                    allCount, qc, qgt, (int)(QuestionType.ProgramCorrection));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PROCEDURE_ERROR),
+                    allCount, qc, qgt, (int)(QuestionType.QT_PROCEDURE_ERROR));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ProgramCorrection), qc));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PROCEDURE_ERROR), qc));
         }
 
         /// <summary>
@@ -515,42 +515,42 @@ namespace ExamManager.QuestionM
         private void LoadVBNETQuestionType(ref Statistics stat, int qgt, int allCount, ref List<string> resultList)
         {
             Question.QuestionManager qm = new Question.QuestionManager(Program._Confige.QuesConnString);
-            System.Int32 qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.BasicSyntax));
+            System.Int32 qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_VBNET_PROCEDURE));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.BasicSyntax),
-                    allCount, qc, qgt, (int)(QuestionType.BasicSyntax));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_VBNET_PROCEDURE),
+                    allCount, qc, qgt, (int)(QuestionType.QT_VBNET_PROCEDURE));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.BasicSyntax), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.ProcedureControl));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_VBNET_PROCEDURE), qc));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_VBNET_FILL));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ProcedureControl),
-                    allCount, qc, qgt, (int)(QuestionType.ProcedureControl));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_VBNET_FILL),
+                    allCount, qc, qgt, (int)(QuestionType.QT_VBNET_FILL));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ProcedureControl), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.VBDataType));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_VBNET_FILL), qc));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_VBNET_ERROR));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.VBDataType),
-                    allCount, qc, qgt, (int)(QuestionType.VBDataType));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_VBNET_ERROR),
+                    allCount, qc, qgt, (int)(QuestionType.QT_VBNET_ERROR));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.VBDataType), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.Algorithm));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_VBNET_ERROR), qc));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_VBNET_APPLY));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Algorithm),
-                    allCount, qc, qgt, (int)(QuestionType.Algorithm));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_VBNET_APPLY),
+                    allCount, qc, qgt, (int)(QuestionType.QT_VBNET_APPLY));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Algorithm), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.HorizontalSort));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_VBNET_APPLY), qc));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_VBNET_FORM_LAYOUT));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.HorizontalSort),
-                    allCount, qc, qgt, (int)(QuestionType.HorizontalSort));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_VBNET_FORM_LAYOUT),
+                    allCount, qc, qgt, (int)(QuestionType.QT_VBNET_FORM_LAYOUT));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.HorizontalSort), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.CompleteProgram));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_VBNET_FORM_LAYOUT), qc));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_CUSTOM_OPERCTIVE));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CompleteProgram),
-                    allCount, qc, qgt, (int)(QuestionType.CompleteProgram));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CUSTOM_OPERCTIVE),
+                    allCount, qc, qgt, (int)(QuestionType.QT_CUSTOM_OPERCTIVE));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CompleteProgram), qc));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CUSTOM_OPERCTIVE), qc));
         }
 
         /// <summary>
@@ -574,30 +574,30 @@ namespace ExamManager.QuestionM
                     allCount, qc, qgt, (int)(QuestionType.BasicData));
             resultList.Add(stringLink(
                     Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.BasicData), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.Procedure));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_PY_FILL));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Procedure),
-                    allCount, qc, qgt, (int)(QuestionType.Procedure));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PY_FILL),
+                    allCount, qc, qgt, (int)(QuestionType.QT_PY_FILL));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Procedure), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.Function));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PY_FILL), qc));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_PROGRAMING));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Function),
-                    allCount, qc, qgt, (int)(QuestionType.Function));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PROGRAMING),
+                    allCount, qc, qgt, (int)(QuestionType.QT_PROGRAMING));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Function), qc));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PROGRAMING), qc));
             qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.Recursion));
             stat.AddStatBar(
                     Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Recursion),
                     allCount, qc, qgt, (int)(QuestionType.Recursion));
             resultList.Add(stringLink(
                     Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Recursion), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.CompleteProgram));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_CUSTOM_OPERCTIVE));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CompleteProgram),
-                    allCount, qc, qgt, (int)(QuestionType.CompleteProgram));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CUSTOM_OPERCTIVE),
+                    allCount, qc, qgt, (int)(QuestionType.QT_CUSTOM_OPERCTIVE));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CompleteProgram), qc));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CUSTOM_OPERCTIVE), qc));
         }
 
         /// <summary>
@@ -609,12 +609,12 @@ namespace ExamManager.QuestionM
         private void LoadProgramFormQuestionType(ref Statistics stat, int qgt, int allCount, ref List<string> resultList)
         {
             Question.QuestionManager qm = new Question.QuestionManager(Program._Confige.QuesConnString);
-            System.Int32 qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.FormDesign));
+            System.Int32 qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_PROCEDURE_FORM_LAYOUT));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.FormDesign),
-                    allCount, qc, qgt, (int)(QuestionType.FormDesign));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PROCEDURE_FORM_LAYOUT),
+                    allCount, qc, qgt, (int)(QuestionType.QT_PROCEDURE_FORM_LAYOUT));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.FormDesign), qc));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PROCEDURE_FORM_LAYOUT), qc));
         }
 
         /// <summary>
@@ -626,12 +626,12 @@ namespace ExamManager.QuestionM
         private void LoadVFProgramQuestionType(ref Statistics stat, int qgt, int allCount, ref List<string> resultList)
         {
             Question.QuestionManager qm = new Question.QuestionManager(Program._Confige.QuesConnString);
-            System.Int32 qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.VFPOperation));
+            System.Int32 qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_PROCEDURE_APPLY));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.VFPOperation),
-                    allCount, qc, qgt, (int)(QuestionType.VFPOperation));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PROCEDURE_APPLY),
+                    allCount, qc, qgt, (int)(QuestionType.QT_PROCEDURE_APPLY));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.VFPOperation), qc));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PROCEDURE_APPLY), qc));
         }
 
         /// <summary>
@@ -643,12 +643,12 @@ namespace ExamManager.QuestionM
         private void LoadHTMLQuestionType(ref Statistics stat, int qgt, int allCount, ref List<string> resultList)
         {
             Question.QuestionManager qm = new Question.QuestionManager(Program._Confige.QuesConnString);
-            System.Int32 qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.HTMLOperation));
+            System.Int32 qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_HTML_OPERCTIVE));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.HTMLOperation),
-                    allCount, qc, qgt, (int)(QuestionType.HTMLOperation));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_HTML_OPERCTIVE),
+                    allCount, qc, qgt, (int)(QuestionType.QT_HTML_OPERCTIVE));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.HTMLOperation), qc));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_HTML_OPERCTIVE), qc));
         }
 
         /// <summary>
@@ -666,10 +666,10 @@ namespace ExamManager.QuestionM
             // export has to be appended after this call, never before it.
             typeCountList = new List<string>();
 
-            // Base types are added for every group except these four. For PrestartersI and
-            // NewHorizonEng, the theme bars from their own loaders are the only ones shown.
-            if (qgt != (int)(QuestionGroupType.PrestartersI) && qgt != (int)(QuestionGroupType.NewHorizonEng)
-                && qgt != (int)(QuestionGroupType.CSharp) && qgt != (int)(QuestionGroupType.Vue))  //考试题组类型 除了口语、C#和Vue题都包括基础题型
+            // Base types are added for every group except these four. For QGT_PRESTARTERS and
+            // QGT_NEWHORIZONENG, the theme bars from their own loaders are the only ones shown.
+            if (qgt != (int)(QuestionGroupType.QGT_PRESTARTERS) && qgt != (int)(QuestionGroupType.QGT_NEWHORIZONENG)
+                && qgt != (int)(QuestionGroupType.QGT_CSHARP) && qgt != (int)(QuestionGroupType.Vue))  //考试题组类型 除了口语、C#和Vue题都包括基础题型
             {
                 LoadBaseQuestionType(ref stat, qgt, allCount, ref typeCountList);
             }
@@ -686,96 +686,96 @@ namespace ExamManager.QuestionM
                 // export. A group without a matching case shows only the base types.
                 switch (qgt)
                 {
-                    case (int)(QuestionGroupType.WordOperation):
-                        // All four Office groups count the same type, OfficeOperation; only the
+                    case (int)(QuestionGroupType.QGT_OFFICE_WORD):
+                        // All four Office groups count the same type, QT_OFFICE_OPERCTIVE; only the
                         // label passed in differs.
-                        LoadOfficeQuestionType(ref stat, qgt, (int)(QuestionType.OfficeOperation),
+                        LoadOfficeQuestionType(ref stat, qgt, (int)(QuestionType.QT_OFFICE_OPERCTIVE),
                                 allCount, "Word", ref typeCountList);
                         break;
-                    case (int)(QuestionGroupType.ExcelOperation):
-                        LoadOfficeQuestionType(ref stat, qgt, (int)(QuestionType.OfficeOperation),
+                    case (int)(QuestionGroupType.QGT_OFFICE_EXCEL):
+                        LoadOfficeQuestionType(ref stat, qgt, (int)(QuestionType.QT_OFFICE_OPERCTIVE),
                                 allCount, "Excel", ref typeCountList);
                         break;
-                    case (int)(QuestionGroupType.PowerPointOperation):
-                        LoadOfficeQuestionType(ref stat, qgt, (int)(QuestionType.OfficeOperation),
+                    case (int)(QuestionGroupType.QGT_OFFICE_POWERPOINT):
+                        LoadOfficeQuestionType(ref stat, qgt, (int)(QuestionType.QT_OFFICE_OPERCTIVE),
                                 allCount, "PowerPoint", ref typeCountList);
                         break;
-                    case (int)(QuestionGroupType.AccessOperation):
-                        LoadOfficeQuestionType(ref stat, qgt, (int)(QuestionType.OfficeOperation),
+                    case (int)(QuestionGroupType.QGT_OFFICE_ACCESS):
+                        LoadOfficeQuestionType(ref stat, qgt, (int)(QuestionType.QT_OFFICE_OPERCTIVE),
                                 allCount, "Access", ref typeCountList);
                         break;
-                    case (int)(QuestionGroupType.TypingOperation):
+                    case (int)(QuestionGroupType.TypingCheck):
                         LoadTypingQuestionType(ref stat, qgt, allCount, ref typeCountList);
-                        // The typing types come first, then OperationDemo and CompleteProgram, so
-                        // CompleteProgram is the last column for this group.
+                        // The typing types come first, then OperationDemo and QT_CUSTOM_OPERCTIVE, so
+                        // QT_CUSTOM_OPERCTIVE is the last column for this group.
                         LoadZHTQuestionType(ref stat, qgt, allCount, ref typeCountList);
                         break;
-                    case (int)QuestionGroupType.OfficeOperation:
+                    case (int)QuestionGroupType.QGT_OFFICELEVELTWO:
                         LoadOfficeLevelTwoQuestionType(ref stat, qgt, allCount, ref typeCountList);
                         break;
-                    case (int)(QuestionGroupType.WPSOfficeOperation):
+                    case (int)(QuestionGroupType.QGT_WPSOFFICE):
                         LoadWPSOfficeQuestionType(ref stat, qgt, allCount, ref typeCountList);
                         break;
                     case (int)(QuestionGroupType.ProgramDesign):
                         LoadProgramQuestionType(ref stat, qgt, allCount, ref typeCountList);
                         // Same pairing as for the Pascal, C and C++ groups below: program types
-                        // followed by OperationDemo and CompleteProgram.
+                        // followed by OperationDemo and QT_CUSTOM_OPERCTIVE.
                         LoadZHTQuestionType(ref stat, qgt, allCount, ref typeCountList);
                         break;
                     case (int)(QuestionGroupType.Pascal):
-                    case (int)(QuestionGroupType.CLanguage):
-                    case (int)(QuestionGroupType.CPlusPlus):
+                    case (int)(QuestionGroupType.QGT_C):
+                    case (int)(QuestionGroupType.QGT_CPLUS):
                         // These three groups share ProgramDesign's loaders and type order.
                         LoadProgramQuestionType(ref stat, qgt, allCount, ref typeCountList);
                         LoadZHTQuestionType(ref stat, qgt, allCount, ref typeCountList);
                         break;
-                    case (int)(QuestionGroupType.Basic):
+                    case (int)(QuestionGroupType.QGT_VISUALBASIC6):
                         LoadProgramQuestionType(ref stat, qgt, allCount, ref typeCountList);
-                        // Basic adds FormDesign after the four program types.
+                        // Basic adds QT_PROCEDURE_FORM_LAYOUT after the four program types.
                         LoadProgramFormQuestionType(ref stat, qgt, allCount, ref typeCountList);
                         break;
-                    case (int)(QuestionGroupType.VBNET):
+                    case (int)(QuestionGroupType.QGT_VISUALBASIC_NET):
                         LoadVBNETQuestionType(ref stat, qgt, allCount, ref typeCountList);
                         break;
                     case (int)(QuestionGroupType.VisualBasicForm):
-                    case (int)(QuestionGroupType.VisualFoxPro):
-                        // Both groups show only the VFPOperation bar after the base types.
+                    case (int)(QuestionGroupType.QGT_VISUALFOXPRO6):
+                        // Both groups show only the QT_PROCEDURE_APPLY bar after the base types.
                         LoadVFProgramQuestionType(ref stat, qgt, allCount, ref typeCountList);
                         break;
-                    case (int)(QuestionGroupType.HTML):
-                    case (int)(QuestionGroupType.HTML5):
-                        // HTML and HTML5 both count only HTMLOperation.
+                    case (int)(QuestionGroupType.QGT_FRONTPAGE):
+                    case (int)(QuestionGroupType.QGT_DREAMWEAVER):
+                        // HTML and HTML5 both count only QT_HTML_OPERCTIVE.
                         LoadHTMLQuestionType(ref stat, qgt, allCount, ref typeCountList);
                         break;
-                    case (int)(QuestionGroupType.WindowsOperation):
+                    case (int)(QuestionGroupType.QGT_WINDOWS_OPERCTIVE):
                         LoadWindowsQuestionType(ref stat, qgt, allCount, ref typeCountList);
                         break;
-                    case (int)(QuestionGroupType.Windows10Operation):
+                    case (int)(QuestionGroupType.QGT_WINDOWS10):
                         LoadWindows10QuestionType(ref stat, qgt, allCount, ref typeCountList);
                         break;
-                    case (int)(QuestionGroupType.NetOperation):
+                    case (int)(QuestionGroupType.QGT_NET_OPERCTIVE):
                         LoadNetQuestionType(ref stat, qgt, allCount, ref typeCountList);
                         break;
-                    case (int)(QuestionGroupType.PascalPw):
+                    case (int)(QuestionGroupType.QGT_PYTHON):
                         LoadProgramPwQuestionType(ref stat, qgt, allCount, ref typeCountList);
                         break;
                     #region 口语J单独加载
                     // These two groups skip the base types, so their theme bars are the only ones
                     // shown.
-                    case (int)Question.QuestionGroupType.PrestartersI:
+                    case (int)Question.QuestionGroupType.QGT_PRESTARTERS:
                         LoadPrestartersQuestionType(ref stat, qgt, allCount, ref typeCountList);
                         break;
-                    case (int)Question.QuestionGroupType.NewHorizonEng:
+                    case (int)Question.QuestionGroupType.QGT_NEWHORIZONENG:
                         LoadNewHorizonEngQuestionType(ref stat, qgt, allCount, ref typeCountList);
                         break;
                     #endregion
-                    case (int)(QuestionGroupType.EnglishOne)://其他英语J口语，K听题类型
-                    case (int)(QuestionGroupType.EnglishTwo):
-                    case (int)(QuestionGroupType.EnglishThree):
-                    case (int)(QuestionGroupType.EnglishFour):
-                    case (int)(QuestionGroupType.EnglishFive):
-                    case (int)(QuestionGroupType.EnglishSix):
-                    case (int)(QuestionGroupType.EnglishSeven):
+                    case (int)(QuestionGroupType.QGT_ENGLEVELONE)://其他英语J口语，K听题类型
+                    case (int)(QuestionGroupType.QGT_ENGLEVELTWO):
+                    case (int)(QuestionGroupType.QGT_ENGLEVELTHREE):
+                    case (int)(QuestionGroupType.QGT_ENGLEVELFOUR):
+                    case (int)(QuestionGroupType.QGT_ENGLEVELFIVE):
+                    case (int)(QuestionGroupType.QGT_ENGLEVELSIX):
+                    case (int)(QuestionGroupType.QGT_ENGLISTH):
                         // All seven English groups share one type list and one order.
                         LoadEnglishQuestionType(ref stat, qgt, allCount, ref typeCountList);
                         break;
@@ -794,7 +794,7 @@ namespace ExamManager.QuestionM
         private void LoadPrestartersQuestionType(ref Statistics stat, int qgt, int allCount, ref List<string> resultList)
         {
             Question.QuestionManager qm = new Question.QuestionManager(Program._Confige.QuesConnString);
-            // PRestartersOperation leads this group. The themes follow, ending with SportTheme.
+            // PRestartersOperation leads this group. The themes follow, ending with QT_E_WRITING.
             System.Int32 qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.PRestartersOperation));
             stat.AddStatBar(
                     Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.PRestartersOperation),
@@ -802,19 +802,19 @@ namespace ExamManager.QuestionM
             resultList.Add(stringLink(
                     Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.PRestartersOperation), qc));
 
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.SongTheme));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_E_LISTEN));
             stat.AddStatBar(
-            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.SongTheme),
-            allCount, qc, qgt, (int)(QuestionType.SongTheme));
+            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_LISTEN),
+            allCount, qc, qgt, (int)(QuestionType.QT_E_LISTEN));
             resultList.Add(stringLink(
-            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.SongTheme), qc));
+            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_LISTEN), qc));
 
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.StoryTheme));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_E_READCHOOSE));
             stat.AddStatBar(
-            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.StoryTheme),
-            allCount, qc, qgt, (int)(QuestionType.StoryTheme));
+            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_READCHOOSE),
+            allCount, qc, qgt, (int)(QuestionType.QT_E_READCHOOSE));
             resultList.Add(stringLink(
-            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.StoryTheme), qc));
+            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_READCHOOSE), qc));
 
             qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.DbStoryTheme));
             stat.AddStatBar(
@@ -837,17 +837,17 @@ namespace ExamManager.QuestionM
             resultList.Add(stringLink(
             Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.MyBooksTheme), qc));
 
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.SportTheme));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_E_WRITING));
             stat.AddStatBar(
-            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.SportTheme),
-            allCount, qc, qgt, (int)(QuestionType.SportTheme));
+            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_WRITING),
+            allCount, qc, qgt, (int)(QuestionType.QT_E_WRITING));
             resultList.Add(stringLink(
-            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.SportTheme), qc));
+            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_WRITING), qc));
         }
 
         /// <summary>
         /// 加载新概念英语（青少版）统计结果
-        /// NewHorizonEng
+        /// QGT_NEWHORIZONENG
         /// </summary>
         /// <param name="stat"></param>
         /// <param name="qgt"></param>
@@ -856,21 +856,21 @@ namespace ExamManager.QuestionM
         private void LoadNewHorizonEngQuestionType(ref Statistics stat, int qgt, int allCount, ref List<string> resultList)
         {
             Question.QuestionManager qm = new Question.QuestionManager(Program._Confige.QuesConnString);
-            // Shares SongTheme, StoryTheme and SportTheme with the Prestarters list but adds its
-            // own themes. SportTheme is last in both lists.
-            System.Int32 qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.SongTheme));
+            // Shares QT_E_LISTEN, QT_E_READCHOOSE and QT_E_WRITING with the Prestarters list but adds its
+            // own themes. QT_E_WRITING is last in both lists.
+            System.Int32 qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_E_LISTEN));
             stat.AddStatBar(
-            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.SongTheme),
-            allCount, qc, qgt, (int)(QuestionType.SongTheme));
+            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_LISTEN),
+            allCount, qc, qgt, (int)(QuestionType.QT_E_LISTEN));
             resultList.Add(stringLink(
-            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.SongTheme), qc));
+            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_LISTEN), qc));
 
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.StoryTheme));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_E_READCHOOSE));
             stat.AddStatBar(
-            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.StoryTheme),
-            allCount, qc, qgt, (int)(QuestionType.StoryTheme));
+            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_READCHOOSE),
+            allCount, qc, qgt, (int)(QuestionType.QT_E_READCHOOSE));
             resultList.Add(stringLink(
-            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.StoryTheme), qc));
+            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_READCHOOSE), qc));
 
             qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.FamilyTheme));
             stat.AddStatBar(
@@ -879,33 +879,33 @@ namespace ExamManager.QuestionM
             resultList.Add(stringLink(
             Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.FamilyTheme), qc));
 
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.SchoolTheme));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_E_CLOZE));
             stat.AddStatBar(
-            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.SchoolTheme),
-            allCount, qc, qgt, (int)(QuestionType.SchoolTheme));
+            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_CLOZE),
+            allCount, qc, qgt, (int)(QuestionType.QT_E_CLOZE));
             resultList.Add(stringLink(
-            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.SchoolTheme), qc));
+            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_CLOZE), qc));
 
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.FoodTheme));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_E_READCOMPREHENSION));
             stat.AddStatBar(
-            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.FoodTheme),
-            allCount, qc, qgt, (int)(QuestionType.FoodTheme));
+            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_READCOMPREHENSION),
+            allCount, qc, qgt, (int)(QuestionType.QT_E_READCOMPREHENSION));
             resultList.Add(stringLink(
-            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.FoodTheme), qc));
+            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_READCOMPREHENSION), qc));
 
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.AnimalTheme));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_E_PHRASETRANSTOENG));
             stat.AddStatBar(
-            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.AnimalTheme),
-            allCount, qc, qgt, (int)(QuestionType.AnimalTheme));
+            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_PHRASETRANSTOENG),
+            allCount, qc, qgt, (int)(QuestionType.QT_E_PHRASETRANSTOENG));
             resultList.Add(stringLink(
-            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.AnimalTheme), qc));
+            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_PHRASETRANSTOENG), qc));
 
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.SportTheme));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_E_WRITING));
             stat.AddStatBar(
-            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.SportTheme),
-            allCount, qc, qgt, (int)(QuestionType.SportTheme));
+            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_WRITING),
+            allCount, qc, qgt, (int)(QuestionType.QT_E_WRITING));
             resultList.Add(stringLink(
-            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.SportTheme), qc));
+            Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_WRITING), qc));
         }
 
         /// <summary>
@@ -974,13 +974,13 @@ namespace ExamManager.QuestionM
                 Question.QuestionGroupType qgtype = (Question.QuestionGroupType)Enum.Parse(typeof(Question.QuestionGroupType), subNode.Attributes["no"].Value);
                 // Access rule: the administrator sees every licensed subject. Other users see a
                 // subject only if its enum name appears as a tagged token in their Subject text,
-                // e.g. "<WordOperation>", found by plain substring search. Custom always passes
+                // e.g. "<QGT_OFFICE_WORD>", found by plain substring search. Custom always passes
                 // this test and is filtered per custom subject inside.
                 if (TeacherManager.UserLoginManager.AdminID.Equals(Program._ULSInfo.ID) ||
-                    subject.IndexOf("<" + qgtype.ToString() + ">") >= 0 || qgtype == QuestionGroupType.Custom)
+                    subject.IndexOf("<" + qgtype.ToString() + ">") >= 0 || qgtype == QuestionGroupType.QGT_CUSTOM)
                 {
                     #region 自定义分类处理
-                    if (qgtype == Question.QuestionGroupType.Custom)
+                    if (qgtype == Question.QuestionGroupType.QGT_CUSTOM)
                     {
                         List<CustomSubjectInfo> csiList = new List<CustomSubjectInfo>();
                         // The number of child nodes under the licensed Custom entry is passed as
@@ -1153,7 +1153,7 @@ namespace ExamManager.QuestionM
         private void LoadEnglishQuestionType(ref Statistics stat, int qgt, int allCount, ref List<string> resultList)
         {
             Question.QuestionManager qm = new Question.QuestionManager(Program._Confige.QuesConnString);
-            // The English list ends with ReadingComprehension and Application.
+            // The English list ends with QT_E_READCOMPREHENSION and Application.
             System.Int32 qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.FillBlanks));
             stat.AddStatBar(
                     Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.FillBlanks),
@@ -1161,19 +1161,19 @@ namespace ExamManager.QuestionM
             resultList.Add(stringLink(
                     Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.FillBlanks), qc));
 
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.SelectBlanks));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_E_XCTK));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.SelectBlanks),
-                    allCount, qc, qgt, (int)(QuestionType.SelectBlanks));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_XCTK),
+                    allCount, qc, qgt, (int)(QuestionType.QT_E_XCTK));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.SelectBlanks), qc));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_XCTK), qc));
 
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.Words));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_E_WORDS));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Words),
-                    allCount, qc, qgt, (int)(QuestionType.Words));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_WORDS),
+                    allCount, qc, qgt, (int)(QuestionType.QT_E_WORDS));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Words), qc));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_WORDS), qc));
 
             qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.FillAllBlanks));
             stat.AddStatBar(
@@ -1210,19 +1210,19 @@ namespace ExamManager.QuestionM
             resultList.Add(stringLink(
                     Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ComponentParagraph), qc));
 
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.Cloze));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_E_CLOZE));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Cloze),
-                    allCount, qc, qgt, (int)(QuestionType.Cloze));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_CLOZE),
+                    allCount, qc, qgt, (int)(QuestionType.QT_E_CLOZE));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Cloze), qc));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_CLOZE), qc));
 
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.ReadingComprehension));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_E_READCOMPREHENSION));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ReadingComprehension),
-                    allCount, qc, qgt, (int)(QuestionType.ReadingComprehension));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_READCOMPREHENSION),
+                    allCount, qc, qgt, (int)(QuestionType.QT_E_READCOMPREHENSION));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ReadingComprehension), qc));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_READCOMPREHENSION), qc));
 
             qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.Application));
             stat.AddStatBar(
@@ -1249,12 +1249,12 @@ namespace ExamManager.QuestionM
             resultList.Add(stringLink(
                     Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.FillBlanks), qc));
 
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.SelectBlanks));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_E_XCTK));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.SelectBlanks),
-                    allCount, qc, qgt, (int)(QuestionType.SelectBlanks));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_XCTK),
+                    allCount, qc, qgt, (int)(QuestionType.QT_E_XCTK));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.SelectBlanks), qc));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_XCTK), qc));
 
             qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.FillInTheBlank));
             stat.AddStatBar(
@@ -1263,12 +1263,12 @@ namespace ExamManager.QuestionM
             resultList.Add(stringLink(
                     Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.FillInTheBlank), qc));
 
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.Words));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_E_WORDS));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Words),
-                    allCount, qc, qgt, (int)(QuestionType.Words));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_WORDS),
+                    allCount, qc, qgt, (int)(QuestionType.QT_E_WORDS));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Words), qc));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_WORDS), qc));
 
             qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.FillAllBlanks));
             stat.AddStatBar(
@@ -1284,12 +1284,12 @@ namespace ExamManager.QuestionM
             resultList.Add(stringLink(
                     Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WordChoice), qc));
 
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.Cloze));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_E_CLOZE));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Cloze),
-                    allCount, qc, qgt, (int)(QuestionType.Cloze));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_CLOZE),
+                    allCount, qc, qgt, (int)(QuestionType.QT_E_CLOZE));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Cloze), qc));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_CLOZE), qc));
 
             qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.OperationDemo));
             stat.AddStatBar(
@@ -1312,12 +1312,12 @@ namespace ExamManager.QuestionM
             resultList.Add(stringLink(
                     Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.AnalysisOperation), qc));
 
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.ImportanceOperation));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_C_VIDEO));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ImportanceOperation),
-                    allCount, qc, qgt, (int)(QuestionType.ImportanceOperation));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_C_VIDEO),
+                    allCount, qc, qgt, (int)(QuestionType.QT_C_VIDEO));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ImportanceOperation), qc));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_C_VIDEO), qc));
             qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.PretreatmentOperation));
             stat.AddStatBar(
                     Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.PretreatmentOperation),
@@ -1336,12 +1336,12 @@ namespace ExamManager.QuestionM
                     allCount, qc, qgt, (int)(QuestionType.DesignOperation));
             resultList.Add(stringLink(
                     Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.DesignOperation), qc));
-            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.CompleteProgram));
+            qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.QT_CUSTOM_OPERCTIVE));
             stat.AddStatBar(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CompleteProgram),
-                    allCount, qc, qgt, (int)(QuestionType.CompleteProgram));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CUSTOM_OPERCTIVE),
+                    allCount, qc, qgt, (int)(QuestionType.QT_CUSTOM_OPERCTIVE));
             resultList.Add(stringLink(
-                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CompleteProgram), qc));
+                    Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CUSTOM_OPERCTIVE), qc));
             qc = qm.GetSubjectQuestionCount(qgt, (int)(QuestionType.CustomProgram));
             // The bar caption is TypeName, the custom subject's CSI_Show. The export entry uses
             // the standard name for CustomProgram, so the panel and the workbook can label this
