@@ -918,6 +918,19 @@ namespace Question
         ArtsPoliticsHistoryGeology = 235,
         ArtsChineseMathsEngPoliticsHistoryGeology = 236,
         ArtsChineseMathsEngPoliticsHistoryGeologyNew = 237,
+        /// <summary>
+        /// 综合应用题(BriraVia QuestionEdit: 附件 + 小题答案列表): no other member has this editor
+        /// and answer form. Word, Excel and PowerPoint show the file list.
+        /// </summary>
+        BKYQT_WORD = 238,
+        BKYQT_EXCEL = 239,
+        BKYQT_POWERPOINT = 240,
+        BKYQT_POWER = 241,
+        BKYQT_NETWAVE = 242,
+        BKYQT_FLASH = 243,
+        BKYQT_COMPUTER = 244,
+        BKYQT_NETDOWNLOAD = 245,
+        BKYQT_MUSIC = 246,
 
     }
 

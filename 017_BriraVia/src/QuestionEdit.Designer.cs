@@ -521,7 +521,7 @@ namespace BriraVia
             this.otfSource.Location = new System.Drawing.Point(0, 0);
             this.otfSource.MainFileFilter = null;
             this.otfSource.Name = "otfSource";
-            this.otfSource.SelectedQuestionType = Question.QuestionType.BKYQT_FILL;
+            this.otfSource.SelectedQuestionType = Question.QuestionType.QT_FILL;
             this.otfSource.Size = new System.Drawing.Size(848, 732);
             this.otfSource.TabIndex = 0;
             this.otfSource.FileUpdateEvent += new BriraVia.Edit.OtherFile.FileUpdateEventHandler(this.otfSource_FileUpdateEvent);
@@ -609,8 +609,8 @@ namespace BriraVia
             this.ofAnswer.GridCode = "<GridCode Score=\"30\"></GridCode>";
             this.ofAnswer.Location = new System.Drawing.Point(0, 0);
             this.ofAnswer.Name = "ofAnswer";
-            this.ofAnswer.SelectedQuestionGroupType = Question.QuestionGroupType.BKYQGT_OFFICE;
-            this.ofAnswer.SelectedQuestionType = Question.QuestionType.BKYQT_FILL;
+            this.ofAnswer.SelectedQuestionGroupType = Question.QuestionGroupType.QGT_OFFICE_WORD;
+            this.ofAnswer.SelectedQuestionType = Question.QuestionType.QT_FILL;
             this.ofAnswer.Size = new System.Drawing.Size(845, 683);
             this.ofAnswer.TabIndex = 0;
             this.ofAnswer.TestQuestionExamFileEvent += new BriraVia.Edit.OfficeAnswer.TestQuestionExamFileEventHandler(this.ofAnswer_TestQuestionExamFileEvent);

@@ -189,7 +189,7 @@ namespace BriraVia
         /// </summary>
         private void InitializeFillUI()
         {
-            if (_SelectedQuestionType == QuestionType.BKYQT_FILL_CHECK)
+            if (_SelectedQuestionType == QuestionType.QT_C_SAQFILL)
             {
                 if (!sideFileSource.Visible)
                     sideFileSource.Visible = true;
@@ -240,27 +240,27 @@ namespace BriraVia
             ofAnswer.SelectedQuestionType = _SelectedQuestionType;
             // ShowOfficeBtn is only ever set to true here. Internet and e-mail types keep whatever
             // value the control already had.
-            if (_SelectedQuestionType.Equals(QuestionType.BKYQT_OFFICE_ALL) || _SelectedQuestionType.Equals(QuestionType.BKYQT_OFFICE) || _SelectedQuestionType.Equals(QuestionType.BKYQT_PPTOFFICE) || _SelectedQuestionType.Equals(QuestionType.BKYQT_EXCELOFFICE) || _SelectedQuestionType.Equals(QuestionType.BKYQT_ACCESSOFFICE) || _SelectedQuestionType.Equals(QuestionType.BKYQT_WPS_OFFICE) || _SelectedQuestionType.Equals(QuestionType.BKYQT_WPSPPTOFFICE) || _SelectedQuestionType.Equals(QuestionType.BKYQT_WPSEXCELOFFICE))
+            if (_SelectedQuestionType.Equals(QuestionType.QT_OFFICE_OPERCTIVE) || _SelectedQuestionType.Equals(QuestionType.QT_WORD_OPERCTIVE) || _SelectedQuestionType.Equals(QuestionType.QT_PPT_OPERCTIVE) || _SelectedQuestionType.Equals(QuestionType.QT_EXCEL_OPERCTIVE) || _SelectedQuestionType.Equals(QuestionType.QT_ACCESS_OPERCTIVE) || _SelectedQuestionType.Equals(QuestionType.QT_WPSWORD) || _SelectedQuestionType.Equals(QuestionType.QT_WPSPPT) || _SelectedQuestionType.Equals(QuestionType.QT_WPSEXCEL))
             {
                 ofAnswer.ShowOfficeBtn = true;
             }
             switch (_SelectedQuestionGroupType)
             {
-                case Question.QuestionGroupType.BKYQGT_PPTOFFICE: otfSource.MainFileFilter = "PowerPoint文档(*.ppt;*.pptx)|*.ppt;*.pptx|Excel文档(*.xls;*.xlsx)|*.xls;*.xlsx|Word文档(*.doc;*.docx)|*.doc;*.docx|Access数据库|*.mdb;*.accdb"; break;
-                case Question.QuestionGroupType.BKYQGT_EXCELOFFICE: otfSource.MainFileFilter = "Excel文档(*.xls;*.xlsx)|*.xls;*.xlsx|Word文档(*.doc;*.docx)|*.doc;*.docx|PowerPoint文档(*.ppt;*.pptx)|*.ppt;*.pptx|Access数据库|*.mdb;*.accdb"; break;
-                case Question.QuestionGroupType.BKYQGT_ACCESSOFFICE: otfSource.MainFileFilter = "Access数据库|*.mdb;*.accdb|Word文档(*.doc;*.docx)|*.doc;*.docx|Excel文档(*.xls;*.xlsx)|*.xls;*.xlsx|PowerPoint文档(*.ppt;*.pptx)|*.ppt;*.pptx"; break;
-                case Question.QuestionGroupType.BKYQGT_OFFICE: otfSource.MainFileFilter = "Word文档(*.doc;*.docx)|*.doc;*.docx|Excel文档(*.xls;*.xlsx)|*.xls;*.xlsx|PowerPoint文档(*.ppt;*.pptx)|*.ppt;*.pptx|Access数据库|*.mdb;*.accdb"; break;
+                case Question.QuestionGroupType.QGT_OFFICE_POWERPOINT: otfSource.MainFileFilter = "PowerPoint文档(*.ppt;*.pptx)|*.ppt;*.pptx|Excel文档(*.xls;*.xlsx)|*.xls;*.xlsx|Word文档(*.doc;*.docx)|*.doc;*.docx|Access数据库|*.mdb;*.accdb"; break;
+                case Question.QuestionGroupType.QGT_OFFICE_EXCEL: otfSource.MainFileFilter = "Excel文档(*.xls;*.xlsx)|*.xls;*.xlsx|Word文档(*.doc;*.docx)|*.doc;*.docx|PowerPoint文档(*.ppt;*.pptx)|*.ppt;*.pptx|Access数据库|*.mdb;*.accdb"; break;
+                case Question.QuestionGroupType.QGT_OFFICE_ACCESS: otfSource.MainFileFilter = "Access数据库|*.mdb;*.accdb|Word文档(*.doc;*.docx)|*.doc;*.docx|Excel文档(*.xls;*.xlsx)|*.xls;*.xlsx|PowerPoint文档(*.ppt;*.pptx)|*.ppt;*.pptx"; break;
+                case Question.QuestionGroupType.QGT_OFFICE_WORD: otfSource.MainFileFilter = "Word文档(*.doc;*.docx)|*.doc;*.docx|Excel文档(*.xls;*.xlsx)|*.xls;*.xlsx|PowerPoint文档(*.ppt;*.pptx)|*.ppt;*.pptx|Access数据库|*.mdb;*.accdb"; break;
                 default: otfSource.MainFileFilter = "所有文件|*.*"; break;
             }
             switch (_SelectedQuestionType)
             {
-                case Question.QuestionType.BKYQT_WPS_OFFICE: otfSource.MainFileFilter = "WPS 文字(*.wps;*.doc;*.docx)|*.wps;*.doc;*.docx|WPS 表格(*.et;*.xls;*.xlsx)|*.et;*.xls;*.xlsx|WPS 演示(*.dps;*.ppt;*.pptx)|*.dps;*.ppt;*.pptx"; break;
-                case Question.QuestionType.BKYQT_WPSEXCELOFFICE: otfSource.MainFileFilter = "WPS 演示(*.dps;*.ppt;*.pptx)|*.dps;*.ppt;*.pptx|WPS 文字(*.doc;*.docx)|*.doc;*.docx|WPS 表格(*.et;*.xls;*.xlsx)|*.et;*.xls;*.xlsx"; break;
-                case Question.QuestionType.BKYQT_WPSPPTOFFICE: otfSource.MainFileFilter = "WPS 表格(*.et;*.xls;*.xlsx)|*.et;*.xls;*.xlsx|WPS 文字(*.wps;*.doc;*.docx)|*.wps;*.doc;*.docx|WPS 演示(*.dps;*.ppt;*.pptx)|*.dps;*.ppt;*.pptx"; break;
-                case Question.QuestionType.BKYQT_OFFICE: otfSource.MainFileFilter = "Word文档(*.doc;*.docx)|*.doc;*.docx|Excel文档(*.xls;*.xlsx)|*.xls;*.xlsx|PowerPoint文档(*.ppt;*.pptx)|*.ppt;*.pptx|Access数据库|*.mdb;*.accdb"; break;
-                case Question.QuestionType.BKYQT_PPTOFFICE: otfSource.MainFileFilter = "PowerPoint文档(*.ppt;*.pptx)|*.ppt;*.pptx|Excel文档(*.xls;*.xlsx)|*.xls;*.xlsx|Word文档(*.doc;*.docx)|*.doc;*.docx|Access数据库|*.mdb;*.accdb"; break;
-                case Question.QuestionType.BKYQT_EXCELOFFICE: otfSource.MainFileFilter = "Excel文档(*.xls;*.xlsx)|*.xls;*.xlsx|Word文档(*.doc;*.docx)|*.doc;*.docx|PowerPoint文档(*.ppt;*.pptx)|*.ppt;*.pptx|Access数据库|*.mdb;*.accdb"; break;
-                case Question.QuestionType.BKYQT_ACCESSOFFICE: otfSource.MainFileFilter = "Access数据库|*.mdb;*.accdb|Word文档(*.doc;*.docx)|*.doc;*.docx|Excel文档(*.xls;*.xlsx)|*.xls;*.xlsx|PowerPoint文档(*.ppt;*.pptx)|*.ppt;*.pptx"; break;
+                case Question.QuestionType.QT_WPSWORD: otfSource.MainFileFilter = "WPS 文字(*.wps;*.doc;*.docx)|*.wps;*.doc;*.docx|WPS 表格(*.et;*.xls;*.xlsx)|*.et;*.xls;*.xlsx|WPS 演示(*.dps;*.ppt;*.pptx)|*.dps;*.ppt;*.pptx"; break;
+                case Question.QuestionType.QT_WPSEXCEL: otfSource.MainFileFilter = "WPS 演示(*.dps;*.ppt;*.pptx)|*.dps;*.ppt;*.pptx|WPS 文字(*.doc;*.docx)|*.doc;*.docx|WPS 表格(*.et;*.xls;*.xlsx)|*.et;*.xls;*.xlsx"; break;
+                case Question.QuestionType.QT_WPSPPT: otfSource.MainFileFilter = "WPS 表格(*.et;*.xls;*.xlsx)|*.et;*.xls;*.xlsx|WPS 文字(*.wps;*.doc;*.docx)|*.wps;*.doc;*.docx|WPS 演示(*.dps;*.ppt;*.pptx)|*.dps;*.ppt;*.pptx"; break;
+                case Question.QuestionType.QT_WORD_OPERCTIVE: otfSource.MainFileFilter = "Word文档(*.doc;*.docx)|*.doc;*.docx|Excel文档(*.xls;*.xlsx)|*.xls;*.xlsx|PowerPoint文档(*.ppt;*.pptx)|*.ppt;*.pptx|Access数据库|*.mdb;*.accdb"; break;
+                case Question.QuestionType.QT_PPT_OPERCTIVE: otfSource.MainFileFilter = "PowerPoint文档(*.ppt;*.pptx)|*.ppt;*.pptx|Excel文档(*.xls;*.xlsx)|*.xls;*.xlsx|Word文档(*.doc;*.docx)|*.doc;*.docx|Access数据库|*.mdb;*.accdb"; break;
+                case Question.QuestionType.QT_EXCEL_OPERCTIVE: otfSource.MainFileFilter = "Excel文档(*.xls;*.xlsx)|*.xls;*.xlsx|Word文档(*.doc;*.docx)|*.doc;*.docx|PowerPoint文档(*.ppt;*.pptx)|*.ppt;*.pptx|Access数据库|*.mdb;*.accdb"; break;
+                case Question.QuestionType.QT_ACCESS_OPERCTIVE: otfSource.MainFileFilter = "Access数据库|*.mdb;*.accdb|Word文档(*.doc;*.docx)|*.doc;*.docx|Excel文档(*.xls;*.xlsx)|*.xls;*.xlsx|PowerPoint文档(*.ppt;*.pptx)|*.ppt;*.pptx"; break;
                 default: otfSource.MainFileFilter = "所有文件|*.*"; break;
             }
         }
@@ -517,7 +517,7 @@ namespace BriraVia
         private void InitializeEngUI()
         {
             // Only select-fill questions get the file list. The other types routed here have none.
-            if (_SelectedQuestionType == QuestionType.BKYQT_SELECTFILL)
+            if (_SelectedQuestionType == QuestionType.QT_E_READCHOOSE)
             {
                 if (!sideFileSource.Visible)
                     sideFileSource.Visible = true;
@@ -629,7 +629,7 @@ namespace BriraVia
             Question.QuestionInfo qi = new QuestionInfo();
             // Only select-fill questions have attached files. The other types are loaded without a
             // file list.
-            if (_SelectedQuestionType == QuestionType.BKYQT_SELECTFILL)
+            if (_SelectedQuestionType == QuestionType.QT_E_READCHOOSE)
             {
                 List<Question.QuestionFileInfo> lst = new List<QuestionFileInfo>();
                 List<ChangeQuestionAnswerInfo> lstChangeQuestionAnswer = new List<ChangeQuestionAnswerInfo>();
@@ -713,7 +713,7 @@ namespace BriraVia
             Question.QuestionInfo qi = new QuestionInfo();
             List<QuestionFileInfo> lst = new List<QuestionFileInfo>();
             //新填空题的加载题干附件
-            if (_SelectedQuestionType == QuestionType.BKYQT_FILL_CHECK || _SelectedQuestionType == QuestionType.BKYQT_FILL)
+            if (_SelectedQuestionType == QuestionType.QT_C_SAQFILL || _SelectedQuestionType == QuestionType.QT_FILL)
             {
                 // Fill and fill-check questions load their attachments. Yes/no and the typing
                 // types do not. Typing types need nothing beyond the base attributes, because Save
@@ -734,7 +734,7 @@ namespace BriraVia
             LoadBaseAttribute(ref qi);
             switch (_SelectedQuestionType)
             {
-                case QuestionType.BKYQT_YESNO:
+                case QuestionType.QT_YESNO:
                     {
                         otfSource.SetFileList(ref lst);
                         // Answer must hold a GUID string, since the Guid constructor throws on any
@@ -743,13 +743,13 @@ namespace BriraVia
                         arQuestionAnswer.SetYesNoQuestionAnswer(new Guid(qi.Answer));
                         break;
                     }
-                case QuestionType.BKYQT_FILL:
+                case QuestionType.QT_FILL:
                     {
                         otfSource.SetFileList(ref lst);
                         fanContent.SetAnswerXML(qi.Answer);
                         break;
                     }
-                case QuestionType.BKYQT_FILL_CHECK://改错题
+                case QuestionType.QT_C_SAQFILL://改错题
                     {
                         otfSource.SetFileList(ref lst);
                         fanContent.SetAnswerXML(qi.Answer);
@@ -964,26 +964,26 @@ namespace BriraVia
             // here keep only the base attributes and files.
             switch (_SelectedQuestionType)
             {
-                case QuestionType.BKYQT_PROGRAM:
-                case QuestionType.BKYQT_PROGRAM_TYPINGGAME:
+                case QuestionType.QT_PROCEDURE:
+                case QuestionType.QT_PROGRAM:
                     pgmAtt.SetGridXML(qi.Answer);
                     break;
-                case QuestionType.BKYQT_PROGRAM_FULL:
-                case QuestionType.BKYQT_PROGRAM_FULL_B://复杂填空题加载
-                case QuestionType.BKYQT_PROGRAM_ERROR:
-                case QuestionType.BKYQT_PROGRAM_ERROR_B:
-                case QuestionType.BKYQT_PROGRAM_FULL_C:
-                case QuestionType.BKYQT_PROGRAM_FULL_D:
-                case QuestionType.BKYQT_PROGRAM_ERROR_O:
-                case QuestionType.BKYQT_PROGRAM_FULL_O:
-                case QuestionType.BKYQT_PROGRAM_SYNTH_O:
+                case QuestionType.QT_CPLUS_APPLY:
+                case QuestionType.QT_VB_FILL://复杂填空题加载
+                case QuestionType.QT_PROCEDURE_ERROR:
+                case QuestionType.QT_VB_ERROR:
+                case QuestionType.QT_PROCEDURE_FILL:
+                case QuestionType.QT_VBNET_FILL:
+                case QuestionType.QT_CPP_ERROR:
+                case QuestionType.QT_CPP_FILL:
+                case QuestionType.QT_CPP_APPLY:
                     pfaAttribute.SetAnswerXML(qi.Answer);
                     pfaAttribute.NodeExpandAll();
                     break;
-                case QuestionType.BKYQT_PROGRAM_CPP:
+                case QuestionType.QT_CPPPROCEDURE:
                     proCPPAttribute.SetGridXML(qi.Answer);
                     break;
-                case QuestionType.BKYQT_PROGRAM_ERROR_CPP:
+                case QuestionType.QT_CPPPROGRAM_ERROR:
                     pfaErrorAttribute.SetAnswerXML(qi.Answer);
                     break;
                 default:
@@ -1233,7 +1233,7 @@ namespace BriraVia
                     m_QI.QuestionID = Guid.NewGuid();
                     // Only select-fill questions carry files. For the other types, fil and dFl are
                     // never passed to the bank, yet the delete list is still cleared below.
-                    if (_SelectedQuestionType == QuestionType.BKYQT_SELECTFILL)
+                    if (_SelectedQuestionType == QuestionType.QT_E_READCHOOSE)
                     {
                         //选择填空题
                         qm.CreateQuestion(ref m_QI, ref fil);
@@ -1247,7 +1247,7 @@ namespace BriraVia
                 else
                 {
                     m_QI.QuestionID = _EditQuestionID;
-                    if (_SelectedQuestionType == QuestionType.BKYQT_SELECTFILL)
+                    if (_SelectedQuestionType == QuestionType.QT_E_READCHOOSE)
                     {
                         //选择填空题
                         qm.UpdateQuestion(m_QI, fil,dFl);
@@ -1444,31 +1444,31 @@ namespace BriraVia
             int _FillAnswerCount = 0;
             switch (_SelectedQuestionType)
             {
-                case Question.QuestionType.BKYQT_FILL:
+                case Question.QuestionType.QT_FILL:
                     _FillAnswerCount = fanContent.GetFillCount();
                     break;
-                case Question.QuestionType.BKYQT_PROGRAM_FULL_B:
+                case Question.QuestionType.QT_VB_FILL:
                     {
                         switch (_SelectedQuestionGroupType)
                         {
-                            case QuestionGroupType.BKYQGT_SCORE_SELECT_CHECK: return true;
-                            case QuestionGroupType.BKYQGT_VFORM: return true;
+                            case QuestionGroupType.QGT_VISUALBASIC_NET: return true;
+                            case QuestionGroupType.QGT_VISUALBASIC6: return true;
                         }
                     }
                     break;
-                case Question.QuestionType.BKYQT_PROGRAM_ERROR://改执行结果题
+                case Question.QuestionType.QT_PROCEDURE_ERROR://改执行结果题
                     {
                         switch (_SelectedQuestionGroupType)
                         {
-                            case QuestionGroupType.BKYQGT_SCORE_SELECT_CHECK: return true;
-                            case QuestionGroupType.BKYQGT_VFORM: return true;
+                            case QuestionGroupType.QGT_VISUALBASIC_NET: return true;
+                            case QuestionGroupType.QGT_VISUALBASIC6: return true;
                         }
                     }
                     break;
             }
             if (_FillCount == 0)
             {
-                if (_SelectedQuestionType == Question.QuestionType.BKYQT_PROGRAM_ERROR)
+                if (_SelectedQuestionType == Question.QuestionType.QT_PROCEDURE_ERROR)
                 {
                     MessageBox.Show("改错类试题至少需要有一个错误可改", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
@@ -1482,7 +1482,7 @@ namespace BriraVia
             {
                 if (_FillCount != _FillAnswerCount)
                 {
-                    if (_SelectedQuestionType == Question.QuestionType.BKYQT_PROGRAM_ERROR)
+                    if (_SelectedQuestionType == Question.QuestionType.QT_PROCEDURE_ERROR)
                     {
                         MessageBox.Show("题干中的改错数量和答案中的改错数量不相符\r\n题干改错数量：" + _FillCount.ToString() + "\r\n答案改错数量：" + _FillAnswerCount.ToString(), "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
@@ -1534,111 +1534,101 @@ namespace BriraVia
             // side item hidden.
             switch (_SelectedQuestionType)
             {
-                case Question.QuestionType.BKYQT_FILL:
-                case Question.QuestionType.BKYQT_FILL_CHECK:
+                case Question.QuestionType.QT_FILL:
+                case Question.QuestionType.QT_C_SAQFILL:
                     InitializeFillUI();
                     break;
-                case Question.QuestionType.BKYQT_SINGLE_RADIO:
-                case Question.QuestionType.BKYQT_MULTI_CHECK:
-                case Question.QuestionType.BKYQT_YESNO:
-                case Question.QuestionType.BKYQT_CUSTOM:
-                case Question.QuestionType.BKYQT_CHOICE:
+                case Question.QuestionType.QT_RADIO:
+                case Question.QuestionType.QT_CHECK:
+                case Question.QuestionType.QT_YESNO:
+                case Question.QuestionType.QT_PEIDUIRADIO:
+                case Question.QuestionType.QT_PEIDUICHECK:
                     InitializeObjectiveUI();
                     break;
-                case Question.QuestionType.BKYQT_INTERNET:
-                case Question.QuestionType.BKYQT_OFFICE_ALL:
-                case Question.QuestionType.BKYQT_EMAIL:
-                case Question.QuestionType.BKYQT_OFFICE:
-                case Question.QuestionType.BKYQT_EXCELOFFICE:
-                case Question.QuestionType.BKYQT_PPTOFFICE:
-                case Question.QuestionType.BKYQT_ACCESSOFFICE:
-                case Question.QuestionType.BKYQT_WPS_OFFICE:
-                case Question.QuestionType.BKYQT_WPSPPTOFFICE:
-                case Question.QuestionType.BKYQT_WPSEXCELOFFICE:
+                case Question.QuestionType.QT_NETWORK_OPERATION:
+                case Question.QuestionType.QT_OFFICE_OPERCTIVE:
+                case Question.QuestionType.QT_OUTLOOK:
+                case Question.QuestionType.QT_WORD_OPERCTIVE:
+                case Question.QuestionType.QT_EXCEL_OPERCTIVE:
+                case Question.QuestionType.QT_PPT_OPERCTIVE:
+                case Question.QuestionType.QT_ACCESS_OPERCTIVE:
+                case Question.QuestionType.QT_WPSWORD:
+                case Question.QuestionType.QT_WPSPPT:
+                case Question.QuestionType.QT_WPSEXCEL:
                     InitializeOfficeUI();
                     break;
-                case Question.QuestionType.BKYQT_WINDOWS:
-                case Question.QuestionType.BKYQT_WINDOWS_CONTROL:
-                case Question.QuestionType.BKYQT_CONTROL_NARMAL:
-                case Question.QuestionType.BKYQT_CONTROL_NARMAL_MIND:
-                case Question.QuestionType.BKYQT_CONTROL_NARMAL_NEW:
-                case Question.QuestionType.BKYQT_CONTROL_WINDOWS_DESKTOP:
-                case Question.QuestionType.BKYQT_CONTROL_WINDOWS_SOFTWARE:
-                case Question.QuestionType.BKYQT_CONTROL_WINDOWS_NETWORK:
-                case Question.QuestionType.BKYQT_CONTROL_WINDOWS_SECURITY:
-                case Question.QuestionType.BKYQT_CONTROL_WINDOWS_ACCESSORY:
-                case Question.QuestionType.BKYQT_CONTROL_COMPUTER_ARCHITECTURE:
-                case Question.QuestionType.BKYQT_CONTROL_COMPUTER_HARDWARE:
-                case Question.QuestionType.BKYQT_CONTROL_COMPUTER_PROGRAM:
-                case Question.QuestionType.BKYQT_CONTROL_WINDOWS_FILE:
-                case Question.QuestionType.BKYQT_CONTROL_WINDOWS_CONTROLPANEL:
-                case Question.QuestionType.BKYQT_CONTROL_WINDOWS_DISK:
-                case Question.QuestionType.BKYQT_CONTROL_WINDOWS_SHELL:
-                case Question.QuestionType.BKYQT_CONTROL_WINDOWS_TRAY:
-                case Question.QuestionType.BKYQT_CONTROL_WINDOWS_STARTMENU:
+                case Question.QuestionType.QT_WINDOWS_OPERATION:
+                case Question.QuestionType.QT_WINDOWS_DISPLAY_SETTING:
+                case Question.QuestionType.QT_WINDOWS_PROGRAM_FUNCTION:
+                case Question.QuestionType.QT_WINDOWS_LOCAL_CONNECTION:
+                case Question.QuestionType.QT_WIN_UPDATESECURITY:
+                case Question.QuestionType.QT_WIN_DEVICE:
+                case Question.QuestionType.QT_WINDOWS_FILE:
+                case Question.QuestionType.QT_WIN_SYSTEM:
+                case Question.QuestionType.QT_WINDOWS_TASK_BAR:
                     InitializeWindowsControlUI();
                     break;
-                case Question.QuestionType.BKYQT_TYPING:
-                case Question.QuestionType.BKYQT_TYPING_CHINESE:
-                case Question.QuestionType.BKYQT_TYPING_ENGLISH:
+                case Question.QuestionType.QT_CE_TYPING:
+                case Question.QuestionType.QT_C_TYPING:
+                case Question.QuestionType.QT_TYPING:
                     InitializeTyping();
                     break;
-                case Question.QuestionType.BKYQT_HTML5:
+                case Question.QuestionType.QT_HTML_OPERCTIVE:
                     InitialzieHtmlUI();
                     break;
-                case Question.QuestionType.BKYQT_PROGRAM:
-                case Question.QuestionType.BKYQT_PROGRAM_TYPINGGAME:
+                case Question.QuestionType.QT_PROCEDURE:
+                case Question.QuestionType.QT_PROGRAM:
                     InitializeProgramUI();
                     break;
-                case Question.QuestionType.BKYQT_PROGRAM_CPP:
+                case Question.QuestionType.QT_CPPPROCEDURE:
                     InitializeProgramCPPUI();
                     break;
-                case Question.QuestionType.BKYQT_PROGRAM_PYTHON:
+                case Question.QuestionType.QT_PROGRAMING:
                     InitializePwProgramUI();
                     break;
-                case Question.QuestionType.BKYQT_PROGRAM_PYTHON_PTA:
+                case Question.QuestionType.QT_PYWPTA:
                     InitializePwPTAProgramUI();
                     break;
-                case Question.QuestionType.BKYQT_PROGRAM_FULL_B:
-                case Question.QuestionType.BKYQT_PROGRAM_FULL_C:
-                case Question.QuestionType.BKYQT_PROGRAM_FULL_O:
+                case Question.QuestionType.QT_VB_FILL:
+                case Question.QuestionType.QT_PROCEDURE_FILL:
+                case Question.QuestionType.QT_CPP_FILL:
                     InitializeProgramFullUI(true);
                     sideProgramFull.Text = "程序填空";
                     break;
-                case Question.QuestionType.BKYQT_PROGRAM_ERROR:
-                case Question.QuestionType.BKYQT_PROGRAM_ERROR_B:
+                case Question.QuestionType.QT_PROCEDURE_ERROR:
+                case Question.QuestionType.QT_VB_ERROR:
                     InitializeProgramFullUI(true);
                     sideProgramFull.Text = "程序改错";
                     break;
-                case Question.QuestionType.BKYQT_PROGRAM_ERROR_CPP:
-                case Question.QuestionType.BKYQT_PROGRAM_ERROR_O:
+                case Question.QuestionType.QT_CPPPROGRAM_ERROR:
+                case Question.QuestionType.QT_CPP_ERROR:
                     InitializeProErrorUI();
                     sideProgramFull.Text = "程序改错";
                     break;
-                case Question.QuestionType.BKYQT_PROGRAM_FULL:
-                case Question.QuestionType.BKYQT_PROGRAM_SYNTH_O:
+                case Question.QuestionType.QT_CPLUS_APPLY:
+                case Question.QuestionType.QT_CPP_APPLY:
                     InitializeProgramFullUI(true);
                     sideProgramFull.Text = "综合应用[填空、改错]";
                     break;
-                case Question.QuestionType.BKYQT_WINDOWS_FORM:
+                case Question.QuestionType.QT_PROCEDURE_FORM_LAYOUT:
                     InitializeVBFormSettingUI();
                     break;
-                case Question.QuestionType.BKYQT_VF:
+                case Question.QuestionType.QT_PROCEDURE_APPLY:
                     InitializeVFProgramUI();
                     break;
-                case Question.QuestionType.BKYQT_WINDOWS_APPLY:
+                case Question.QuestionType.QT_VBNET_FORM_LAYOUT:
                     InitializeVBNETFormUI();
                     break;
-                case Question.QuestionType.BKYQT_MATCH:
-                case Question.QuestionType.BKYQT_ENG_LISTEN:
-                case Question.QuestionType.BKYQT_ENG_READ:
-                case Question.QuestionType.BKYQT_ENG_CLOZE:
-                case Question.QuestionType.BKYQT_ENG_TRANSLATE:
-                case Question.QuestionType.BKYQT_ENG_WRITE:
-                case Question.QuestionType.BKYQT_SELECTFILL:
-                case Question.QuestionType.BKYQT_ENG_SPEAK:
-                case Question.QuestionType.BKYQT_ENG_DIALOG:
-                case Question.QuestionType.BKYQT_ENG_SORT:
+                case Question.QuestionType.QT_E_MATCHING:
+                case Question.QuestionType.QT_E_LISTEN:
+                case Question.QuestionType.QT_E_YDLJ:
+                case Question.QuestionType.QT_E_CLOZE:
+                case Question.QuestionType.QT_E_YYH:
+                case Question.QuestionType.QT_E_WRITE:
+                case Question.QuestionType.QT_E_READCHOOSE:
+                case Question.QuestionType.QT_BI_INSIDECLASS:
+                case Question.QuestionType.QT_E_LONGLISTEN:
+                case Question.QuestionType.QT_E_DLPP:
                     InitializeEngUI();
                     break;
                 case Question.QuestionType.BKYQT_WORD:
@@ -1652,28 +1642,17 @@ namespace BriraVia
                 case Question.QuestionType.BKYQT_MUSIC:
                     InitializeNewPreUI();
                     break;
-                case Question.QuestionType.BKYQT_NORMAL:
-                case Question.QuestionType.BKYQT_MIND:
-                case Question.QuestionType.BKYQT_NEW:
-                case Question.QuestionType.BKYQT_PHOTOSHOP:
-                case Question.QuestionType.BKYQT_AUDIO:
-                case Question.QuestionType.BKYQT_ANIMATION:
-                case Question.QuestionType.BKYQT_WEBDESIGN:
-                case Question.QuestionType.BKYQT_MINDMAP:
-                case Question.QuestionType.BKYQT_SCRATCH:
-                case Question.QuestionType.BKYQT_ROBOT:
-                case Question.QuestionType.BKYQT_VIRTUALEXPERIMENT:
-                case Question.QuestionType.BKYQT_VIRTUALEXPERIMENT_B:
+                case Question.QuestionType.QT_CUSTOM_OPERCTIVE:
                     InitializeCustomOperUI();
                     break;
-                case Question.QuestionType.BKYQT_VIDEO:
+                case Question.QuestionType.QT_C_VIDEO:
                     InitializeVideoUI();
                     break;
-                case Question.QuestionType.BKYQT_SCIENCE_ARTS:
-                case Question.QuestionType.BKYQT_PROGRAM_ART:
+                case Question.QuestionType.QT_MS_CALCULATION:
+                case Question.QuestionType.QT_MS_PROOF:
                     InitializeScienceArtsUI();
                     break;
-                case Question.QuestionType.BKYQT_MSSQL:
+                case Question.QuestionType.QT_MSSQL_APPLY:
                     InitializeMSSQLUI();
                     break;
             }
@@ -1689,8 +1668,8 @@ namespace BriraVia
             // the ones Initialize made visible.
             switch (_SelectedQuestionType)
             {
-                case Question.QuestionType.BKYQT_SINGLE_RADIO:
-                case Question.QuestionType.BKYQT_MULTI_CHECK:
+                case Question.QuestionType.QT_RADIO:
+                case Question.QuestionType.QT_CHECK:
                     LoadRadioCheckQuestion();
                     break;
                 case Question.QuestionType.BKYQT_WORD:
@@ -1704,132 +1683,111 @@ namespace BriraVia
                 case Question.QuestionType.BKYQT_MUSIC:
                     LoadNewPreQuestion();
                     break;
-                case Question.QuestionType.BKYQT_CUSTOM:
-                case Question.QuestionType.BKYQT_CHOICE:
-                case Question.QuestionType.BKYQT_MATCH:
-                case Question.QuestionType.BKYQT_ENG_LISTEN:
-                case Question.QuestionType.BKYQT_ENG_READ:
-                case Question.QuestionType.BKYQT_ENG_CLOZE:
-                case Question.QuestionType.BKYQT_ENG_TRANSLATE:
-                case Question.QuestionType.BKYQT_ENG_WRITE:
-                case Question.QuestionType.BKYQT_SELECTFILL:
-                case Question.QuestionType.BKYQT_ENG_SPEAK:
-                case Question.QuestionType.BKYQT_ENG_DIALOG:
-                case Question.QuestionType.BKYQT_ENG_SORT:
+                case Question.QuestionType.QT_PEIDUIRADIO:
+                case Question.QuestionType.QT_PEIDUICHECK:
+                case Question.QuestionType.QT_E_MATCHING:
+                case Question.QuestionType.QT_E_LISTEN:
+                case Question.QuestionType.QT_E_YDLJ:
+                case Question.QuestionType.QT_E_CLOZE:
+                case Question.QuestionType.QT_E_YYH:
+                case Question.QuestionType.QT_E_WRITE:
+                case Question.QuestionType.QT_E_READCHOOSE:
+                case Question.QuestionType.QT_BI_INSIDECLASS:
+                case Question.QuestionType.QT_E_LONGLISTEN:
+                case Question.QuestionType.QT_E_DLPP:
                     //配对题
                     LoadPeiDuiQuestion();
                     break;
-                case Question.QuestionType.BKYQT_FILL:
-                case Question.QuestionType.BKYQT_YESNO:
-                case Question.QuestionType.BKYQT_TYPING:
-                case Question.QuestionType.BKYQT_TYPING_CHINESE:
-                case Question.QuestionType.BKYQT_TYPING_ENGLISH:
-                case Question.QuestionType.BKYQT_FILL_CHECK://改错题
+                case Question.QuestionType.QT_FILL:
+                case Question.QuestionType.QT_YESNO:
+                case Question.QuestionType.QT_CE_TYPING:
+                case Question.QuestionType.QT_C_TYPING:
+                case Question.QuestionType.QT_TYPING:
+                case Question.QuestionType.QT_C_SAQFILL://改错题
                     LoadBaseQuestion();
                     break;
-                case Question.QuestionType.BKYQT_INTERNET:
-                case Question.QuestionType.BKYQT_OFFICE_ALL:
-                case Question.QuestionType.BKYQT_EMAIL:
-                case Question.QuestionType.BKYQT_OFFICE:
-                case Question.QuestionType.BKYQT_PPTOFFICE:
-                case Question.QuestionType.BKYQT_EXCELOFFICE:
-                case Question.QuestionType.BKYQT_ACCESSOFFICE:
-                case Question.QuestionType.BKYQT_WPS_OFFICE:
-                case Question.QuestionType.BKYQT_WPSPPTOFFICE:
-                case Question.QuestionType.BKYQT_WPSEXCELOFFICE:
+                case Question.QuestionType.QT_NETWORK_OPERATION:
+                case Question.QuestionType.QT_OFFICE_OPERCTIVE:
+                case Question.QuestionType.QT_OUTLOOK:
+                case Question.QuestionType.QT_WORD_OPERCTIVE:
+                case Question.QuestionType.QT_PPT_OPERCTIVE:
+                case Question.QuestionType.QT_EXCEL_OPERCTIVE:
+                case Question.QuestionType.QT_ACCESS_OPERCTIVE:
+                case Question.QuestionType.QT_WPSWORD:
+                case Question.QuestionType.QT_WPSPPT:
+                case Question.QuestionType.QT_WPSEXCEL:
                     LoadOfficeQuestion();
                     break;
-                case Question.QuestionType.BKYQT_PROGRAM:
-                case Question.QuestionType.BKYQT_PROGRAM_TYPINGGAME:
-                case Question.QuestionType.BKYQT_PROGRAM_FULL:
-                case Question.QuestionType.BKYQT_PROGRAM_FULL_B:
-                case Question.QuestionType.BKYQT_PROGRAM_CPP:
-                case Question.QuestionType.BKYQT_PROGRAM_ERROR:
-                case Question.QuestionType.BKYQT_PROGRAM_ERROR_CPP:
-                case Question.QuestionType.BKYQT_PROGRAM_ERROR_B:
-                case Question.QuestionType.BKYQT_PROGRAM_FULL_C:
-                case Question.QuestionType.BKYQT_PROGRAM_FULL_D:
-                case Question.QuestionType.BKYQT_PROGRAM_ERROR_O:
-                case Question.QuestionType.BKYQT_PROGRAM_FULL_O:
-                case Question.QuestionType.BKYQT_PROGRAM_SYNTH_O:
+                case Question.QuestionType.QT_PROCEDURE:
+                case Question.QuestionType.QT_PROGRAM:
+                case Question.QuestionType.QT_CPLUS_APPLY:
+                case Question.QuestionType.QT_VB_FILL:
+                case Question.QuestionType.QT_CPPPROCEDURE:
+                case Question.QuestionType.QT_PROCEDURE_ERROR:
+                case Question.QuestionType.QT_CPPPROGRAM_ERROR:
+                case Question.QuestionType.QT_VB_ERROR:
+                case Question.QuestionType.QT_PROCEDURE_FILL:
+                case Question.QuestionType.QT_VBNET_FILL:
+                case Question.QuestionType.QT_CPP_ERROR:
+                case Question.QuestionType.QT_CPP_FILL:
+                case Question.QuestionType.QT_CPP_APPLY:
                     //程序题界面加载
                     LoadProgramQuestion();
                     break;
-                case Question.QuestionType.BKYQT_PROGRAM_PYTHON:
+                case Question.QuestionType.QT_PROGRAMING:
                     //Python程序 
                     LoadPwProgramQuestion();
                     break;
-                case Question.QuestionType.BKYQT_PROGRAM_PYTHON_PTA:
+                case Question.QuestionType.QT_PYWPTA:
                     //Python程序 
                     LoadPwPTAProgramQuestion();
                     break;
-                case Question.QuestionType.BKYQT_WINDOWS_FORM:
+                case Question.QuestionType.QT_PROCEDURE_FORM_LAYOUT:
                     {
-                        // Only the VFORM group has a structure to load. YZBT and every other group
+                        // Only the QGT_VISUALBASIC6 group has a structure to load. Every other group
                         // load nothing, not even the base attributes.
                         switch (_SelectedQuestionGroupType)
                         {
-                            case Question.QuestionGroupType.BKYQGT_VFORM:
+                            case Question.QuestionGroupType.QGT_VISUALBASIC6:
                                 LoadVBFormSetting();
                                 break;
-                            case Question.QuestionGroupType.BKYQGT_YZBT:
+                            case Question.QuestionGroupType.QGT_VISUALBASIC_NET:
                             default:
                                 break;
                         }
                         break;
                     }
-                case Question.QuestionType.BKYQT_WINDOWS_APPLY:
+                case Question.QuestionType.QT_VBNET_FORM_LAYOUT:
                     LoadVBNetForm();
                     break;
-                case Question.QuestionType.BKYQT_VF:
+                case Question.QuestionType.QT_PROCEDURE_APPLY:
                     LoadVFFormSetting();
                     break;
-                case Question.QuestionType.BKYQT_MSSQL:
+                case Question.QuestionType.QT_MSSQL_APPLY:
                     LoadMSSQLSetting();
                     break;
-                case Question.QuestionType.BKYQT_HTML5:
+                case Question.QuestionType.QT_HTML_OPERCTIVE:
                     LoadHTMLSetting();
                     break;
-                case Question.QuestionType.BKYQT_WINDOWS:
-                case Question.QuestionType.BKYQT_WINDOWS_CONTROL:
-                case Question.QuestionType.BKYQT_CONTROL_NARMAL:
-                case Question.QuestionType.BKYQT_CONTROL_NARMAL_MIND:
-                case Question.QuestionType.BKYQT_CONTROL_NARMAL_NEW:
-                case Question.QuestionType.BKYQT_CONTROL_WINDOWS_DESKTOP:
-                case Question.QuestionType.BKYQT_CONTROL_WINDOWS_SOFTWARE:
-                case Question.QuestionType.BKYQT_CONTROL_WINDOWS_NETWORK:
-                case Question.QuestionType.BKYQT_CONTROL_WINDOWS_SECURITY:
-                case Question.QuestionType.BKYQT_CONTROL_WINDOWS_ACCESSORY:
-                case Question.QuestionType.BKYQT_CONTROL_COMPUTER_ARCHITECTURE:
-                case Question.QuestionType.BKYQT_CONTROL_COMPUTER_HARDWARE:
-                case Question.QuestionType.BKYQT_CONTROL_COMPUTER_PROGRAM:
-                case Question.QuestionType.BKYQT_CONTROL_WINDOWS_FILE:
-                case Question.QuestionType.BKYQT_CONTROL_WINDOWS_CONTROLPANEL:
-                case Question.QuestionType.BKYQT_CONTROL_WINDOWS_DISK:
-                case Question.QuestionType.BKYQT_CONTROL_WINDOWS_SHELL:
-                case Question.QuestionType.BKYQT_CONTROL_WINDOWS_TRAY:
-                case Question.QuestionType.BKYQT_CONTROL_WINDOWS_STARTMENU:
+                case Question.QuestionType.QT_WINDOWS_OPERATION:
+                case Question.QuestionType.QT_WINDOWS_DISPLAY_SETTING:
+                case Question.QuestionType.QT_WINDOWS_PROGRAM_FUNCTION:
+                case Question.QuestionType.QT_WINDOWS_LOCAL_CONNECTION:
+                case Question.QuestionType.QT_WIN_UPDATESECURITY:
+                case Question.QuestionType.QT_WIN_DEVICE:
+                case Question.QuestionType.QT_WINDOWS_FILE:
+                case Question.QuestionType.QT_WIN_SYSTEM:
+                case Question.QuestionType.QT_WINDOWS_TASK_BAR:
                     LoadWinQuestion();
                     break;
-                case Question.QuestionType.BKYQT_VIDEO:
+                case Question.QuestionType.QT_C_VIDEO:
                     LoadVideoQuestion();
                     break;
-                case Question.QuestionType.BKYQT_NORMAL:
-                case Question.QuestionType.BKYQT_MIND:
-                case Question.QuestionType.BKYQT_NEW:
-                case Question.QuestionType.BKYQT_PHOTOSHOP:
-                case Question.QuestionType.BKYQT_AUDIO:
-                case Question.QuestionType.BKYQT_ANIMATION:
-                case Question.QuestionType.BKYQT_WEBDESIGN:
-                case Question.QuestionType.BKYQT_MINDMAP:
-                case Question.QuestionType.BKYQT_SCRATCH:
-                case Question.QuestionType.BKYQT_ROBOT:
-                case Question.QuestionType.BKYQT_VIRTUALEXPERIMENT:
-                case Question.QuestionType.BKYQT_VIRTUALEXPERIMENT_B:
+                case Question.QuestionType.QT_CUSTOM_OPERCTIVE:
                     LoadCustomOperQuestion();
                     break;
-                case Question.QuestionType.BKYQT_SCIENCE_ARTS:
-                case Question.QuestionType.BKYQT_PROGRAM_ART:
+                case Question.QuestionType.QT_MS_CALCULATION:
+                case Question.QuestionType.QT_MS_PROOF:
                     LoadScienceArtsQuestion();
                     break;
             }
@@ -1844,8 +1802,8 @@ namespace BriraVia
             m_saveSuccess = false;
             switch (_SelectedQuestionType)
             {
-                case Question.QuestionType.BKYQT_SINGLE_RADIO:
-                case Question.QuestionType.BKYQT_MULTI_CHECK:
+                case Question.QuestionType.QT_RADIO:
+                case Question.QuestionType.QT_CHECK:
                     SaveQuestion();
                     break;
                 case Question.QuestionType.BKYQT_WORD:
@@ -1866,24 +1824,24 @@ namespace BriraVia
                     // clears DeleFileIDList only after the bank call has returned.
                     SaveNewPre(ref fil, ref dFl);
                     break;
-                case Question.QuestionType.BKYQT_CUSTOM:
-                case Question.QuestionType.BKYQT_CHOICE:
-                case Question.QuestionType.BKYQT_MATCH:
-                case Question.QuestionType.BKYQT_ENG_LISTEN:
-                case Question.QuestionType.BKYQT_ENG_READ:
-                case Question.QuestionType.BKYQT_ENG_CLOZE:
-                case Question.QuestionType.BKYQT_ENG_TRANSLATE:
-                case Question.QuestionType.BKYQT_ENG_WRITE:
-                case Question.QuestionType.BKYQT_SELECTFILL:
-                case Question.QuestionType.BKYQT_ENG_SPEAK:
-                case Question.QuestionType.BKYQT_ENG_DIALOG:
-                case Question.QuestionType.BKYQT_ENG_SORT:
+                case Question.QuestionType.QT_PEIDUIRADIO:
+                case Question.QuestionType.QT_PEIDUICHECK:
+                case Question.QuestionType.QT_E_MATCHING:
+                case Question.QuestionType.QT_E_LISTEN:
+                case Question.QuestionType.QT_E_YDLJ:
+                case Question.QuestionType.QT_E_CLOZE:
+                case Question.QuestionType.QT_E_YYH:
+                case Question.QuestionType.QT_E_WRITE:
+                case Question.QuestionType.QT_E_READCHOOSE:
+                case Question.QuestionType.QT_BI_INSIDECLASS:
+                case Question.QuestionType.QT_E_LONGLISTEN:
+                case Question.QuestionType.QT_E_DLPP:
                     List<QuestionFileInfo> fil3 = otfSource.GetNewFileList();
                     List<Guid> dFl3 = otfSource.DeleFileIDList;
                     SavePeiDui(ref fil3, ref dFl3);
                     //配对题
                     break;
-                case Question.QuestionType.BKYQT_YESNO:
+                case Question.QuestionType.QT_YESNO:
                     {
                         string RightCode = "";
                         List<QuestionFileInfo> fil2 = otfSource.GetNewFileList();
@@ -1892,91 +1850,80 @@ namespace BriraVia
                         SaveQuestion(ref fil2, ref dFl2, RightCode);
                         break;
                     }
-                case Question.QuestionType.BKYQT_FILL:
+                case Question.QuestionType.QT_FILL:
                     {
                         List<QuestionFileInfo> fil2 = otfSource.GetNewFileList();
                         List<Guid> dFl2 = otfSource.DeleFileIDList;
                         SaveQuestion(ref fil2, ref dFl2, fanContent.GetAnswerXML());
                         break;
                     }
-                case Question.QuestionType.BKYQT_FILL_CHECK://改错题
+                case Question.QuestionType.QT_C_SAQFILL://改错题
                     {
                         List<QuestionFileInfo> fil2 = otfSource.GetNewFileList();
                         List<Guid> dFl2 = otfSource.DeleFileIDList;
                         SaveQuestion(ref fil2, ref dFl2, fanContent.GetAnswerXML());
                         break;
                     }
-                case Question.QuestionType.BKYQT_OFFICE_ALL:
-                case Question.QuestionType.BKYQT_OFFICE:
-                case Question.QuestionType.BKYQT_PPTOFFICE:
-                case Question.QuestionType.BKYQT_EXCELOFFICE:
-                case Question.QuestionType.BKYQT_ACCESSOFFICE:
-                case Question.QuestionType.BKYQT_WPS_OFFICE:
-                case Question.QuestionType.BKYQT_WPSPPTOFFICE:
-                case Question.QuestionType.BKYQT_WPSEXCELOFFICE:
+                case Question.QuestionType.QT_OFFICE_OPERCTIVE:
+                case Question.QuestionType.QT_WORD_OPERCTIVE:
+                case Question.QuestionType.QT_PPT_OPERCTIVE:
+                case Question.QuestionType.QT_EXCEL_OPERCTIVE:
+                case Question.QuestionType.QT_ACCESS_OPERCTIVE:
+                case Question.QuestionType.QT_WPSWORD:
+                case Question.QuestionType.QT_WPSPPT:
+                case Question.QuestionType.QT_WPSEXCEL:
                     List<QuestionFileInfo> fil4 = otfSource.GetNewFileList();
                     List<Guid> dFl4 = otfSource.DeleFileIDList;
                     // The office and WPS types use SaveOfficeQuestion. Internet and e-mail use the
                     // generic helper, though both take their answer from ofAnswer.GridCode.
                     SaveOfficeQuestion(ref fil4, ref dFl4, ofAnswer.GridCode);
                     break;
-                case Question.QuestionType.BKYQT_INTERNET:
-                case Question.QuestionType.BKYQT_EMAIL:
+                case Question.QuestionType.QT_NETWORK_OPERATION:
+                case Question.QuestionType.QT_OUTLOOK:
                     List<QuestionFileInfo> fil4w = otfSource.GetNewFileList();
                     List<Guid> dFl4w = otfSource.DeleFileIDList;
                     SaveQuestion(ref fil4w, ref dFl4w, ofAnswer.GridCode);
                     break;
-                case Question.QuestionType.BKYQT_VIDEO:
+                case Question.QuestionType.QT_C_VIDEO:
                     List<Question.QuestionFileInfo> fil10V = otfSource.GetNewFileList();
                     List<Guid> dFl10V = otfSource.DeleFileIDList;
                     SaveVideo(ref fil10V, ref dFl10V);
                     break;
-                case Question.QuestionType.BKYQT_NORMAL:
-                case Question.QuestionType.BKYQT_MIND:
-                case Question.QuestionType.BKYQT_NEW:
-                case Question.QuestionType.BKYQT_PHOTOSHOP:
-                case Question.QuestionType.BKYQT_AUDIO:
-                case Question.QuestionType.BKYQT_ANIMATION:
-                case Question.QuestionType.BKYQT_WEBDESIGN:
-                case Question.QuestionType.BKYQT_MINDMAP:
-                case Question.QuestionType.BKYQT_SCRATCH:
-                case Question.QuestionType.BKYQT_ROBOT:
-                case Question.QuestionType.BKYQT_VIRTUALEXPERIMENT:
-                case Question.QuestionType.BKYQT_VIRTUALEXPERIMENT_B:
+                case Question.QuestionType.QT_CUSTOM_OPERCTIVE:
                     List<QuestionFileInfo> filAttach = otfSource.GetNewFileList();
                     List<Guid> dFlAttach = otfSource.DeleFileIDList;
                     // Attachment-type answers are stored as RTF taken from arQuestionAnswer.
                     SaveQuestion(ref filAttach, ref dFlAttach, arQuestionAnswer.AttachQuestionGetRTFAnswer());
                     break;
-                case Question.QuestionType.BKYQT_PROGRAM:
-                case Question.QuestionType.BKYQT_PROGRAM_TYPINGGAME:
+                case Question.QuestionType.QT_PROCEDURE:
+                case Question.QuestionType.QT_PROGRAM:
                     List<QuestionFileInfo> fil5 = otfSource.GetNewFileList();
                     List<Guid> dFl5 = otfSource.DeleFileIDList;
                     SaveQuestion(ref fil5, ref dFl5, pgmAtt.GetGridXML());
                     break;
-                case Question.QuestionType.BKYQT_PROGRAM_CPP:
+                case Question.QuestionType.QT_CPPPROCEDURE:
                     List<QuestionFileInfo> fil5CPP = otfSource.GetNewFileList();
                     List<Guid> dFl5CPP = otfSource.DeleFileIDList;
                     SaveQuestion(ref fil5CPP, ref dFl5CPP, proCPPAttribute.GetGridXML());
                     break;
-                case Question.QuestionType.BKYQT_PROGRAM_PYTHON:
+                case Question.QuestionType.QT_PROGRAMING:
                     List<QuestionFileInfo> fil6 = otfSource.GetNewFileList();
                     List<Guid> dFl6 = otfSource.DeleFileIDList;
                     SaveQuestion(ref fil6, ref dFl6, pAttPw.GetGridXML());
                     break;
-                case Question.QuestionType.BKYQT_PROGRAM_PYTHON_PTA:
+                case Question.QuestionType.QT_PYWPTA:
                     List<QuestionFileInfo> fil7 = otfSource.GetNewFileList();
                     List<Guid> dFl7 = otfSource.DeleFileIDList;
                     SaveQuestion(ref fil7, ref dFl7, pAttPywPTA.GetGridXML());
                     break;
-                case Question.QuestionType.BKYQT_WINDOWS_FORM:
+                case Question.QuestionType.QT_PROCEDURE_FORM_LAYOUT:
                     {
                         List<QuestionFileInfo> fil8 = otfSource.GetNewFileList();
                         List<Guid> dFl8 = otfSource.DeleFileIDList;
-                        // Only questions in the VFORM group are written to the bank.
+                        // Only questions in the QGT_VISUALBASIC6 group are written to the bank.
                         switch (_SelectedQuestionGroupType)
                         {
-                            case Question.QuestionGroupType.BKYQGT_VFORM:
+                            case Question.QuestionGroupType.QGT_VISUALBASIC6:
                                 SaveQuestion(ref fil8, ref dFl8, vbfsSetting.GridCode);
                                 break;
                             default: break;
@@ -1984,76 +1931,66 @@ namespace BriraVia
                         break;
 
                     }
-                case Question.QuestionType.BKYQT_WINDOWS_APPLY:
+                case Question.QuestionType.QT_VBNET_FORM_LAYOUT:
                     List<QuestionFileInfo> fil8n = otfSource.GetNewFileList();
                     List<Guid> dFl8n = otfSource.DeleFileIDList;
                     SaveQuestion(ref fil8n, ref dFl8n, vbnfSetting.GridCode);
                     break;
-                case Question.QuestionType.BKYQT_PROGRAM_FULL:
-                case Question.QuestionType.BKYQT_PROGRAM_FULL_B:
-                case Question.QuestionType.BKYQT_PROGRAM_ERROR:
-                case Question.QuestionType.BKYQT_PROGRAM_ERROR_B:
-                case Question.QuestionType.BKYQT_PROGRAM_FULL_C:
-                case Question.QuestionType.BKYQT_PROGRAM_FULL_D:
-                case Question.QuestionType.BKYQT_PROGRAM_ERROR_O:
-                case Question.QuestionType.BKYQT_PROGRAM_FULL_O:
-                case Question.QuestionType.BKYQT_PROGRAM_SYNTH_O:
+                case Question.QuestionType.QT_CPLUS_APPLY:
+                case Question.QuestionType.QT_VB_FILL:
+                case Question.QuestionType.QT_PROCEDURE_ERROR:
+                case Question.QuestionType.QT_VB_ERROR:
+                case Question.QuestionType.QT_PROCEDURE_FILL:
+                case Question.QuestionType.QT_VBNET_FILL:
+                case Question.QuestionType.QT_CPP_ERROR:
+                case Question.QuestionType.QT_CPP_FILL:
+                case Question.QuestionType.QT_CPP_APPLY:
                     List<QuestionFileInfo> fil9 = otfSource.GetNewFileList();
                     List<Guid> dFl9 = otfSource.DeleFileIDList;
                     SaveQuestion(ref fil9, ref dFl9, pfaAttribute.GetAnswerXML());
                     break;
-                case Question.QuestionType.BKYQT_PROGRAM_ERROR_CPP:
+                case Question.QuestionType.QT_CPPPROGRAM_ERROR:
                     List<QuestionFileInfo> fil9error = otfSource.GetNewFileList();
                     List<Guid> dFl9error = otfSource.DeleFileIDList;
                     SaveQuestion(ref fil9error, ref dFl9error, pfaErrorAttribute.GetAnswerXML());
                     break;
-                case Question.QuestionType.BKYQT_VF:
+                case Question.QuestionType.QT_PROCEDURE_APPLY:
                     List<QuestionFileInfo> fil9v = otfSource.GetNewFileList();
                     List<Guid> dFl9v = otfSource.DeleFileIDList;
                     SaveQuestion(ref fil9v, ref dFl9v, vfpSetting.GridCode);
                     break;
-                case Question.QuestionType.BKYQT_MSSQL:
+                case Question.QuestionType.QT_MSSQL_APPLY:
                     List<QuestionFileInfo> fil9q = otfSource.GetNewFileList();
                     List<Guid> dFl9q = otfSource.DeleFileIDList;
                     SaveQuestion(ref fil9q, ref dFl9q, MSSQLStruct.GridCode);
                     break;
-                case Question.QuestionType.BKYQT_HTML5:
+                case Question.QuestionType.QT_HTML_OPERCTIVE:
                     List<QuestionFileInfo> fil9h = otfSource.GetNewFileList();
                     List<Guid> dFl9h = otfSource.DeleFileIDList;
                     SaveQuestion(ref fil9h, ref dFl9h, htmlLanguage.GridCode);
                     break;
-                case Question.QuestionType.BKYQT_WINDOWS:
-                case Question.QuestionType.BKYQT_WINDOWS_CONTROL:
-                case Question.QuestionType.BKYQT_CONTROL_NARMAL://普通很多的考查
-                case Question.QuestionType.BKYQT_CONTROL_NARMAL_MIND://普通很多的考查思维
-                case Question.QuestionType.BKYQT_CONTROL_NARMAL_NEW://2016新版答题
-                case Question.QuestionType.BKYQT_CONTROL_WINDOWS_DESKTOP://桌面设置
-                case Question.QuestionType.BKYQT_CONTROL_WINDOWS_SOFTWARE://软件操作
-                case Question.QuestionType.BKYQT_CONTROL_WINDOWS_NETWORK:
-                case Question.QuestionType.BKYQT_CONTROL_WINDOWS_SECURITY:
-                case Question.QuestionType.BKYQT_CONTROL_WINDOWS_ACCESSORY:
-                case Question.QuestionType.BKYQT_CONTROL_COMPUTER_ARCHITECTURE://计算机系统组成
-                case Question.QuestionType.BKYQT_CONTROL_COMPUTER_HARDWARE://计算机硬件设置
-                case Question.QuestionType.BKYQT_CONTROL_COMPUTER_PROGRAM://计算机程序设计
-                case Question.QuestionType.BKYQT_CONTROL_WINDOWS_FILE://计算机文件管理
-                case Question.QuestionType.BKYQT_CONTROL_WINDOWS_CONTROLPANEL://控制面板
-                case Question.QuestionType.BKYQT_CONTROL_WINDOWS_DISK://磁盘管理
-                case Question.QuestionType.BKYQT_CONTROL_WINDOWS_SHELL://外壳
-                case Question.QuestionType.BKYQT_CONTROL_WINDOWS_TRAY://托盘区
-                case Question.QuestionType.BKYQT_CONTROL_WINDOWS_STARTMENU://开始菜单
+                case Question.QuestionType.QT_WINDOWS_OPERATION:
+                case Question.QuestionType.QT_WINDOWS_DISPLAY_SETTING://桌面设置
+                case Question.QuestionType.QT_WINDOWS_PROGRAM_FUNCTION://软件操作
+                case Question.QuestionType.QT_WINDOWS_LOCAL_CONNECTION:
+                case Question.QuestionType.QT_WIN_UPDATESECURITY:
+                case Question.QuestionType.QT_WIN_DEVICE://计算机硬件设置
+                case Question.QuestionType.QT_WINDOWS_FILE://计算机文件管理
+                case Question.QuestionType.QT_WIN_SYSTEM://控制面板
+                case Question.QuestionType.QT_WINDOWS_TASK_BAR://托盘区
                     // Windows settings are stored without any file lists.
                     SaveQuestion(WinControl.GetXMLstring());
                     break;
-                case Question.QuestionType.BKYQT_TYPING:
-                case Question.QuestionType.BKYQT_TYPING_CHINESE:
-                case Question.QuestionType.BKYQT_TYPING_ENGLISH:
+                case Question.QuestionType.QT_CE_TYPING:
+                case Question.QuestionType.QT_C_TYPING:
+                case Question.QuestionType.QT_TYPING:
                     // Typing questions store the plain topic text as their answer. Empty text
                     // skips the bank call.
                     if (!topicContentText.Text.Equals(""))
                         SaveQuestion(topicContentText.Text);
                     break;
-                case Question.QuestionType.BKYQT_SCIENCE_ARTS:
-                case Question.QuestionType.BKYQT_PROGRAM_ART:
+                case Question.QuestionType.QT_MS_CALCULATION:
+                case Question.QuestionType.QT_MS_PROOF:
                     SaveScienceQuestion();
                     break;
             }
@@ -2100,14 +2037,14 @@ namespace BriraVia
             // here.
             switch (_SelectedQuestionType)
             {
-                case Question.QuestionType.BKYQT_OFFICE_ALL:
-                case Question.QuestionType.BKYQT_OFFICE:
-                case Question.QuestionType.BKYQT_EXCELOFFICE:
-                case Question.QuestionType.BKYQT_WPS_OFFICE:
-                case Question.QuestionType.BKYQT_WPSEXCELOFFICE:
-                case Question.QuestionType.BKYQT_PPTOFFICE:
-                case Question.QuestionType.BKYQT_WPSPPTOFFICE:
-                case Question.QuestionType.BKYQT_ACCESSOFFICE:
+                case Question.QuestionType.QT_OFFICE_OPERCTIVE:
+                case Question.QuestionType.QT_WORD_OPERCTIVE:
+                case Question.QuestionType.QT_EXCEL_OPERCTIVE:
+                case Question.QuestionType.QT_WPSWORD:
+                case Question.QuestionType.QT_WPSEXCEL:
+                case Question.QuestionType.QT_PPT_OPERCTIVE:
+                case Question.QuestionType.QT_WPSPPT:
+                case Question.QuestionType.QT_ACCESS_OPERCTIVE:
                     ofAnswer.CloseOfficeGrid();
                     break;
                 default: break;
@@ -2125,7 +2062,7 @@ namespace BriraVia
         private void otfSource_FileUpdateEvent(string fileName, string safeName, FileCategory fc, MediaCategory mc)
         {
             //如果是归档文件，则实时刷新
-            if (fc == FileCategory.FC_OTHER || fc == FileCategory.FC_SOURCE_EXAM)
+            if (fc == FileCategory.FC_OTHERFILE || fc == FileCategory.FC_EXAMFILE)
             {
                 // Only other files and source exam files trigger a refresh, and nothing is
                 // refreshed without a result file. The [0] lookups below rely on this check.
@@ -2136,11 +2073,11 @@ namespace BriraVia
                 //处理结果文件
                 switch (_SelectedQuestionType)
                 {
-                    case Question.QuestionType.BKYQT_OFFICE_ALL:
-                    case Question.QuestionType.BKYQT_OFFICE:
-                    case Question.QuestionType.BKYQT_PPTOFFICE:
-                    case Question.QuestionType.BKYQT_EXCELOFFICE:
-                    case Question.QuestionType.BKYQT_ACCESSOFFICE:
+                    case Question.QuestionType.QT_OFFICE_OPERCTIVE:
+                    case Question.QuestionType.QT_WORD_OPERCTIVE:
+                    case Question.QuestionType.QT_PPT_OPERCTIVE:
+                    case Question.QuestionType.QT_EXCEL_OPERCTIVE:
+                    case Question.QuestionType.QT_ACCESS_OPERCTIVE:
                         //2015 5.13修改了OFFICE版本生成问题
                         ofAnswer.FilePath = otfSource.GetTempFilePath();
                         ofAnswer.FileName = otfSource.GetResultfileFile();
@@ -2148,27 +2085,27 @@ namespace BriraVia
                         ofAnswer.ClearCodeTree(false, true);
                         
                         break;
-                    case Question.QuestionType.BKYQT_WPS_OFFICE:
-                    case Question.QuestionType.BKYQT_WPSEXCELOFFICE:
-                    case Question.QuestionType.BKYQT_WPSPPTOFFICE:
+                    case Question.QuestionType.QT_WPSWORD:
+                    case Question.QuestionType.QT_WPSEXCEL:
+                    case Question.QuestionType.QT_WPSPPT:
                         ofAnswer.FilePath = otfSource.GetTempFilePath();
                         ofAnswer.FileName = otfSource.GetResultfileFile();
                         ofAnswer.ExamFileName = otfSource.GetExamFileName();
                         ofAnswer.ClearCodeTree(false,true);
                         break;
-                    case Question.QuestionType.BKYQT_INTERNET:
-                    case Question.QuestionType.BKYQT_EMAIL:
+                    case Question.QuestionType.QT_NETWORK_OPERATION:
+                    case Question.QuestionType.QT_OUTLOOK:
                         ofAnswer.FilePath = otfSource.GetTempFilePath();
                         ofAnswer.FileName = otfSource.GetResultfileFile();
                         ofAnswer.ExamFileName = otfSource.GetExamFileName();
                         ofAnswer.ClearCodeTree(false, true);
                         ofAnswer.Analysis();
                         break;
-                    case Question.QuestionType.BKYQT_WINDOWS_FORM:
+                    case Question.QuestionType.QT_PROCEDURE_FORM_LAYOUT:
                         {
                             switch (_SelectedQuestionGroupType)
                             {
-                                case QuestionGroupType.BKYQGT_VFORM:
+                                case QuestionGroupType.QGT_VISUALBASIC6:
                                     vbfsSetting.ProjectPath = otfSource.GetResultfileFile()[0];
                                     vbfsSetting.LoadVBStruct();
                                     break;
@@ -2176,21 +2113,21 @@ namespace BriraVia
                             }
                         }
                         break;
-                    case Question.QuestionType.BKYQT_WINDOWS_APPLY:
+                    case Question.QuestionType.QT_VBNET_FORM_LAYOUT:
                         vbnfSetting.SolutionPath = otfSource.GetResultfileFile()[0];
                         vbnfSetting.LoadVBStruct();
                         break;
-                    case Question.QuestionType.BKYQT_MSSQL:
+                    case Question.QuestionType.QT_MSSQL_APPLY:
                         MSSQLStruct.ResultPath = otfSource.GetResultfileFile()[0];
                         MSSQLStruct.LoadSQLStruct();
                         break;
-                    case Question.QuestionType.BKYQT_VF:
+                    case Question.QuestionType.QT_PROCEDURE_APPLY:
                         vfpSetting.ResultPath=otfSource.GetResultfileFile()[0];
                         vfpSetting.SourcePath = otfSource.GetTempFilePath() + "\\" + otfSource.GetExamFileName()[0];
                         vfpSetting.ClearOldInfo();
                         vfpSetting.LoadVFStruct();
                         break;
-                    case Question.QuestionType.BKYQT_HTML5:
+                    case Question.QuestionType.QT_HTML_OPERCTIVE:
                         htmlLanguage.ClearStruct();
                         htmlLanguage.LoadHTMLStruct(otfSource.GetResultfileFile()[0]);
                         break;

@@ -314,69 +314,69 @@ namespace BriraVia
                 _SelectedQuestionType = value;
                 // Import buttons are enabled by question type whenever the type is assigned. Types
                 // without an enum name are matched by their numeric value.
-                biImportExcel.Enabled = ((_SelectedQuestionType == QuestionType.M_CompletionQuestion)
-                                         || (_SelectedQuestionType == QuestionType.M_MultiChoice)
-                                         || (_SelectedQuestionType == QuestionType.M_AnswerQuestion)
-                                         || (_SelectedQuestionType == QuestionType.M_SingleChoice)
-                                         || (_SelectedQuestionType == QuestionType.M_DrawQuestion)
-                                         || (_SelectedQuestionType == QuestionType.M_DrawQuestionPen)
+                biImportExcel.Enabled = ((_SelectedQuestionType == QuestionType.QT_RADIO)
+                                         || (_SelectedQuestionType == QuestionType.QT_CHECK)
+                                         || (_SelectedQuestionType == QuestionType.QT_YESNO)
+                                         || (_SelectedQuestionType == QuestionType.QT_FILL)
+                                         || (_SelectedQuestionType == QuestionType.QT_E_WRITE)
+                                         || (_SelectedQuestionType == QuestionType.QT_E_WRITING)
                                          || (int)_SelectedQuestionType == 93
                                          || (int)_SelectedQuestionType == 94
                                          || (int)_SelectedQuestionType == 95
                                          || (int)_SelectedQuestionType == 96
                                          || (int)_SelectedQuestionType == 97
                                          || (int)_SelectedQuestionType == 98
-                                         || (_SelectedQuestionType == QuestionType.Comprehensive)
-                                         || (_SelectedQuestionType == QuestionType.Comprehensive_BS)
-                                         || (_SelectedQuestionType == QuestionType.Comprehensive_Windows)
-                                         || (_SelectedQuestionType == QuestionType.ComprehensiveSQL)
-                                         || (_SelectedQuestionType == QuestionType.ComprehensiveTCP)
-                                         || (_SelectedQuestionType == QuestionType.P_SoftWare_Other)
-                                         || (_SelectedQuestionType == QuestionType.P_SoftWare_Visual)
-                                         || (_SelectedQuestionType == QuestionType.VWF)
-                                         || (_SelectedQuestionType == QuestionType.Photoshop)
-                                         || (_SelectedQuestionType == QuestionType.DrawCAD)
-                                         || (_SelectedQuestionType == QuestionType.Web)
-                                         || (_SelectedQuestionType == QuestionType.Html)
-                                         || (_SelectedQuestionType == QuestionType.Css)
-                                         || (_SelectedQuestionType == QuestionType.JavaScript)
-                                         || (_SelectedQuestionType == QuestionType.Php)
-                                         || (_SelectedQuestionType == QuestionType.Office_Word)
-                                         || (_SelectedQuestionType == QuestionType.Office_Excel)
-                                         || (_SelectedQuestionType == QuestionType.Office_PowerPoint)
-                                         || (_SelectedQuestionType == QuestionType.Office_Access) || (int)_SelectedQuestionType == 181 || (int)_SelectedQuestionType == 182);//Excel导入试题
-                biImportFrom.Enabled = (_SelectedQuestionType == QuestionType.M_CompletionQuestion)
-                                         || (_SelectedQuestionType == QuestionType.M_MultiChoice)
-                                         || (_SelectedQuestionType == QuestionType.M_AnswerQuestion)
-                                         || (_SelectedQuestionType == QuestionType.M_SingleChoice)
+                                         || (_SelectedQuestionType == QuestionType.QT_CUSTOM_OPERCTIVE)
+                                         || (_SelectedQuestionType == QuestionType.QT_E_WORDS)
+                                         || (_SelectedQuestionType == QuestionType.QT_C_SAQFILL)
+                                         || (_SelectedQuestionType == QuestionType.QT_PEIDUICHECK)
+                                         || (_SelectedQuestionType == QuestionType.QT_PROCEDURE_ERROR)
+                                         || (_SelectedQuestionType == QuestionType.QT_PROCEDURE_FILL)
+                                         || (_SelectedQuestionType == QuestionType.QT_PEIDUIRADIO)
+                                         || (_SelectedQuestionType == QuestionType.QT_TYPING)
+                                         || (_SelectedQuestionType == QuestionType.QT_C_TYPING)
+                                         || (_SelectedQuestionType == QuestionType.QT_CE_TYPING)
+                                         || (_SelectedQuestionType == QuestionType.QT_E_PARAGRAPHTRANS)
+                                         || (_SelectedQuestionType == QuestionType.QT_OFFICE_OPERCTIVE)
+                                         || (_SelectedQuestionType == QuestionType.QT_WPSWORD)
+                                         || (_SelectedQuestionType == QuestionType.QT_WPSEXCEL)
+                                         || (_SelectedQuestionType == QuestionType.QT_WPSPPT)
+                                         || (_SelectedQuestionType == QuestionType.QT_WORD_OPERCTIVE)
+                                         || (_SelectedQuestionType == QuestionType.QT_EXCEL_OPERCTIVE)
+                                         || (_SelectedQuestionType == QuestionType.QT_PPT_OPERCTIVE)
+                                         || (_SelectedQuestionType == QuestionType.QT_ACCESS_OPERCTIVE) || (int)_SelectedQuestionType == 181 || (int)_SelectedQuestionType == 182);//Excel导入试题
+                biImportFrom.Enabled = (_SelectedQuestionType == QuestionType.QT_RADIO)
+                                         || (_SelectedQuestionType == QuestionType.QT_CHECK)
+                                         || (_SelectedQuestionType == QuestionType.QT_YESNO)
+                                         || (_SelectedQuestionType == QuestionType.QT_FILL)
                                          || (int)_SelectedQuestionType == 95
                                          || (int)_SelectedQuestionType == 96
                                          || (int)_SelectedQuestionType == 97
                                          || (int)_SelectedQuestionType == 98
-                                         || (_SelectedQuestionType == QuestionType.Comprehensive)
-                                         || (_SelectedQuestionType == QuestionType.Comprehensive_BS)
-                                         || (_SelectedQuestionType == QuestionType.Comprehensive_Windows)
-                                         || (_SelectedQuestionType == QuestionType.ComprehensiveSQL)
-                                         || (_SelectedQuestionType == QuestionType.ComprehensiveTCP)
-                                         || (_SelectedQuestionType == QuestionType.P_SoftWare_Other)
-                                         || (_SelectedQuestionType == QuestionType.P_SoftWare_Visual)
-                                         || (_SelectedQuestionType == QuestionType.VWF)
-                                         || (_SelectedQuestionType == QuestionType.Photoshop)
-                                         || (_SelectedQuestionType == QuestionType.DrawCAD)
-                                         || (_SelectedQuestionType == QuestionType.Web)
-                                         || (_SelectedQuestionType == QuestionType.Html)
-                                         || (_SelectedQuestionType == QuestionType.Css)
-                                         || (_SelectedQuestionType == QuestionType.JavaScript)
-                                         || (_SelectedQuestionType == QuestionType.Php)
-                                         || (_SelectedQuestionType == QuestionType.Office_Word)
-                                         || (_SelectedQuestionType == QuestionType.Office_Excel)
-                                         || (_SelectedQuestionType == QuestionType.Office_PowerPoint)
-                                         || (_SelectedQuestionType == QuestionType.Office_Access) || (int)_SelectedQuestionType == 181 || (int)_SelectedQuestionType == 182;//从无线端知识库添加试题
+                                         || (_SelectedQuestionType == QuestionType.QT_CUSTOM_OPERCTIVE)
+                                         || (_SelectedQuestionType == QuestionType.QT_E_WORDS)
+                                         || (_SelectedQuestionType == QuestionType.QT_C_SAQFILL)
+                                         || (_SelectedQuestionType == QuestionType.QT_PEIDUICHECK)
+                                         || (_SelectedQuestionType == QuestionType.QT_PROCEDURE_ERROR)
+                                         || (_SelectedQuestionType == QuestionType.QT_PROCEDURE_FILL)
+                                         || (_SelectedQuestionType == QuestionType.QT_PEIDUIRADIO)
+                                         || (_SelectedQuestionType == QuestionType.QT_TYPING)
+                                         || (_SelectedQuestionType == QuestionType.QT_C_TYPING)
+                                         || (_SelectedQuestionType == QuestionType.QT_CE_TYPING)
+                                         || (_SelectedQuestionType == QuestionType.QT_E_PARAGRAPHTRANS)
+                                         || (_SelectedQuestionType == QuestionType.QT_OFFICE_OPERCTIVE)
+                                         || (_SelectedQuestionType == QuestionType.QT_WPSWORD)
+                                         || (_SelectedQuestionType == QuestionType.QT_WPSEXCEL)
+                                         || (_SelectedQuestionType == QuestionType.QT_WPSPPT)
+                                         || (_SelectedQuestionType == QuestionType.QT_WORD_OPERCTIVE)
+                                         || (_SelectedQuestionType == QuestionType.QT_EXCEL_OPERCTIVE)
+                                         || (_SelectedQuestionType == QuestionType.QT_PPT_OPERCTIVE)
+                                         || (_SelectedQuestionType == QuestionType.QT_ACCESS_OPERCTIVE) || (int)_SelectedQuestionType == 181 || (int)_SelectedQuestionType == 182;//从无线端知识库添加试题
                 // QuestionCouldExportExcel also gates the selected-node export in ToolboxState.
                 biExportAllNodes.Enabled = QuestionCouldExportExcel(_SelectedQuestionType);
                 // LoginerIsAdmin has to be set before SelectedQuestionType. Otherwise this
                 // visibility uses the previous admin flag.
-                biProgramScale.Visible = _LoginerIsAdmin && (_SelectedQuestionType == QuestionType.P_SoftWare_VC);
+                biProgramScale.Visible = _LoginerIsAdmin && (_SelectedQuestionType == QuestionType.QT_PROCEDURE);
             }
         }
 
@@ -386,27 +386,27 @@ namespace BriraVia
         /// </summary>
         private bool QuestionCouldExportExcel(QuestionType qtype)
         {
-            return qtype == QuestionType.M_CompletionQuestion ||
-                qtype == QuestionType.M_MultiChoice ||
-                qtype == QuestionType.M_AnswerQuestion ||
-                qtype == QuestionType.M_SingleChoice ||
-                qtype == QuestionType.MultiInput ||
-                qtype == QuestionType.Drag ||
-                qtype == QuestionType.Html ||
-                qtype == QuestionType.Css ||
-                qtype == QuestionType.JavaScript ||
-                qtype == QuestionType.Php ||
-                qtype == QuestionType.Office_Word ||
-                qtype == QuestionType.Office_Excel ||
-                qtype == QuestionType.Office_PowerPoint ||
-                qtype == QuestionType.Office_Access ||
-                qtype == QuestionType.P_SoftWare_CSharp
+            return qtype == QuestionType.QT_RADIO ||
+                qtype == QuestionType.QT_CHECK ||
+                qtype == QuestionType.QT_YESNO ||
+                qtype == QuestionType.QT_FILL ||
+                qtype == QuestionType.QT_E_XCTK ||
+                qtype == QuestionType.QT_NETWORK_OPERATION ||
+                qtype == QuestionType.QT_OFFICE_OPERCTIVE ||
+                qtype == QuestionType.QT_WPSWORD ||
+                qtype == QuestionType.QT_WPSEXCEL ||
+                qtype == QuestionType.QT_WPSPPT ||
+                qtype == QuestionType.QT_WORD_OPERCTIVE ||
+                qtype == QuestionType.QT_EXCEL_OPERCTIVE ||
+                qtype == QuestionType.QT_PPT_OPERCTIVE ||
+                qtype == QuestionType.QT_ACCESS_OPERCTIVE ||
+                qtype == QuestionType.QT_VBNET_PROCEDURE
                 || (int)qtype == 94
                 || (int)qtype == 95
                 || (int)qtype == 96
                 || (int)qtype == 97
                 || (int)qtype == 98
-                || qtype == QuestionType.P_SoftWare_Other || (int)qtype == 181 || (int)qtype == 182;
+                || qtype == QuestionType.QT_PROCEDURE_FILL || (int)qtype == 181 || (int)qtype == 182;
         }
 
         public void FillTeahcer()
@@ -698,8 +698,8 @@ namespace BriraVia
                     bool isRepeat = false;
                     switch (_SelectedQuestionType)
                     {
-                        case QuestionType.M_CompletionQuestion:
-                        case QuestionType.M_MultiChoice://选择题
+                        case QuestionType.QT_RADIO:
+                        case QuestionType.QT_CHECK://选择题
                             for (int i = 0; i < dt.Rows.Count; i++)
                             {
                                 biExport.Text = string.Format("导出中{0}/{1}", i + 1, dt.Rows.Count);
@@ -808,7 +808,7 @@ namespace BriraVia
                                 xlSheet.Cells[i + 2, j + 6].Value = name;//新添加节点
                             }
                             break;
-                        case QuestionType.M_AnswerQuestion: //问答题
+                        case QuestionType.QT_YESNO: //问答题
                             xlSheet.Cells[1, 1].Value = "题号";
                             xlSheet.Cells[1, 2].Value = "题干";
                             xlSheet.Cells[1, 3].Value = "答案";
@@ -848,7 +848,7 @@ namespace BriraVia
                                 xlSheet.Cells[i + 2, 6].Value = name;//新添加节点
                             }
                             break;
-                        case QuestionType.M_SingleChoice:
+                        case QuestionType.QT_FILL:
                             for (int i = 0; i < dt.Rows.Count; i++)
                             {
                                 biExport.Text = string.Format("导出{0}/{1}", i + 1, dt.Rows.Count);
@@ -911,7 +911,7 @@ namespace BriraVia
                                     xlSheet.Cells[i + 2, j + 1].Value = content[j];
                             }
                             break;
-                        case QuestionType.MultiInput://选择题
+                        case QuestionType.QT_E_XCTK://选择题
                             for (int i = 0; i < dt.Rows.Count; i++)
                             {
                                 biExport.Text = string.Format("导出{0}/{1}", i + 1, dt.Rows.Count);
@@ -949,15 +949,15 @@ namespace BriraVia
                                 }
                             }
                             break;
-                        case QuestionType.Drag:
-                        case QuestionType.Html:
-                        case QuestionType.Office_Word:
-                        case QuestionType.Office_Excel:
-                        case QuestionType.Office_PowerPoint:
-                        case QuestionType.Office_Access:
-                        case QuestionType.Css:
-                        case QuestionType.JavaScript:
-                        case QuestionType.Php:
+                        case QuestionType.QT_NETWORK_OPERATION:
+                        case QuestionType.QT_OFFICE_OPERCTIVE:
+                        case QuestionType.QT_WORD_OPERCTIVE:
+                        case QuestionType.QT_EXCEL_OPERCTIVE:
+                        case QuestionType.QT_PPT_OPERCTIVE:
+                        case QuestionType.QT_ACCESS_OPERCTIVE:
+                        case QuestionType.QT_WPSWORD:
+                        case QuestionType.QT_WPSEXCEL:
+                        case QuestionType.QT_WPSPPT:
                             xlSheet.Cells[1, 1].Value = "题号";
                             xlSheet.Cells[1, 2].Value = "题干";
                             xlSheet.Cells[1, 3].Value = "考点列表";
@@ -1006,14 +1006,13 @@ namespace BriraVia
                                     xlSheet.Cells[i + 2, j + 1].Value = content[j];
                             }
                             break;
-                        case QuestionType.ComprehensiveTCP:
-                        case QuestionType.P_SoftWare_CSharp:
-                        case QuestionType.P_SoftWare_Java:
-                        case QuestionType.P_SoftWare_Python:
-                        case QuestionType.P_SoftWare_VB:
-                        case QuestionType.P_SoftWare_Cpp:
-                        case QuestionType.P_SoftWare_Scratch:
-                        case QuestionType.P_SoftWare_Other:
+                        case QuestionType.QT_PROCEDURE_ERROR:
+                        case QuestionType.QT_VBNET_PROCEDURE:
+                        case QuestionType.QT_JAVAPROCEDURE:
+                        case QuestionType.QT_PROGRAMING:
+                        case QuestionType.QT_VBPROCEDURE:
+                        case QuestionType.QT_CPPPROCEDURE:
+                        case QuestionType.QT_PROCEDURE_FILL:
                             {
                                 xlSheet.Cells[1, 1].Value = "题号";
                                 xlSheet.Cells[1, 2].Value = "题干";
@@ -1561,9 +1560,9 @@ namespace BriraVia
                             strMData = qResult.Answer;
                             ProgramGrid.CLanguage.CProgram cpro = new ProgramGrid.CLanguage.CProgram();
                             cpro.BuilderProgramFormat(qResult.Answer);
-                            // strMData starts as the stored answer and is rewritten with the
-                            // result, compile and code ratios before it is saved.
-                            cpro.BuilderProgramFormatXML(ref strMData, result, compile, code);
+                            // strMData is rebuilt from the parsed answer with the result,
+                            // compile and code ratios before it is saved.
+                            cpro.BuilderProgramFormatXML(out strMData, result, compile, code);
                             qMag.UpdateQuestionAnswer(qID, strMData);
                         }
                         MessageBox.Show(string.Format("选中试题评分各项比例修改为：结果（{0}）、编译（{1}）、代码（{2}）", result, compile, code));
@@ -1792,7 +1791,7 @@ namespace BriraVia
                     // of the question.
                     foreach (QuestionFileInfo qf in qFiles)
                     {
-                        if (qf.FileType == FileCategory.Attachment)
+                        if (qf.FileType == FileCategory.FC_INPUTFILE)
                         {
                             nameKS = nameKS + qf.FileName + "\t";
                         }

@@ -592,7 +592,7 @@ namespace BriraVia
             QuestionClassification qc = new QuestionClassification(_ExamDataConnectionString);
             List<ClassificationInfoStruct> allbase = new List<ClassificationInfoStruct>();
             // For Other, the custom group number is passed instead of the group type.
-            if (this._SelectedQuestionGroup == QuestionGroupType.Other)//如果是自定义分类？
+            if (this._SelectedQuestionGroup == QuestionGroupType.QGT_CUSTOM)//如果是自定义分类？
             {
                 qc.GetBaseClass(this._CustomQuestionGroup, this._CurrentCreater, this.isAdmin, this.classType, ref allbase);
             }

@@ -88,7 +88,7 @@ namespace BriraVia.Edit
         {
             switch (_SelectedQuestionType)
             {
-                case QuestionType.RALVIRIA_DANXUAN:
+                case QuestionType.QT_RADIO:
                     {
                         RadioButton rb = new RadioButton();
                         rb.Checked = cqai.AIS_ISRIGHT;
@@ -105,7 +105,7 @@ namespace BriraVia.Edit
                         AddOptionTopic(cqai);
                         break;
                     }
-                case QuestionType.RALVIRIA_DUOXUAN:
+                case QuestionType.QT_CHECK:
                     {
                         CheckBox cb = new CheckBox();
                         cb.Checked = cqai.AIS_ISRIGHT;
@@ -117,8 +117,8 @@ namespace BriraVia.Edit
                         AddOptionTopic(cqai);
                         break;
                     }
-                case QuestionType.RALVIRIA_PEIDUI:
-                case QuestionType.RALVIRIA_PEIDUI2:
+                case QuestionType.QT_PEIDUIRADIO:
+                case QuestionType.QT_PEIDUICHECK:
                     {
                         PeiDui pd = new PeiDui();
                         pd._questionType = _SelectedQuestionType;
@@ -299,8 +299,8 @@ namespace BriraVia.Edit
 
             switch (_SelectedQuestionType)
             {
-                case QuestionType.RALVIRIA_DANXUAN:
-                case QuestionType.RALVIRIA_DUOXUAN:
+                case QuestionType.QT_RADIO:
+                case QuestionType.QT_CHECK:
                     {
                         int index = -1;
                         foreach (Control c in pnlAnswerPanel.Controls)
@@ -321,28 +321,16 @@ namespace BriraVia.Edit
                         }
                         break;
                     }
-                case QuestionType.RALVIRIA_PEIDUI:
-                case QuestionType.RALVIRIA_PEIDUI2:
+                case QuestionType.QT_PEIDUIRADIO:
+                case QuestionType.QT_PEIDUICHECK:
                     RemoveHighlighted<PeiDui>();
                     break;
-                case QuestionType.RALVIRIA_YINGSHI_YXXL:
-                case QuestionType.RALVIRIA_YINGSHI_LCZW:
-                case QuestionType.RALVIRIA_YINGSHI_YLYJ:
-                case QuestionType.RALVIRIA_YINGSHI_YYYDNR:
-                case QuestionType.RALVIRIA_YINGSHI_CHANGWEN:
-                case QuestionType.RALVIRIA_YINGSHI_CW:
+                case QuestionType.QT_CUSTOM_OPERCTIVE:
+                case QuestionType.QT_E_WRITING:
                     RemoveHighlighted<Topic>();
                     break;
-                case QuestionType.RALVIRIA_YINGSHI_YLYZ:
-                case QuestionType.RALVIRIA_YINGSHI_YYHT:
-                case QuestionType.RALVIRIA_YINGSHI_YDSYTJ:
-                case QuestionType.RALVIRIA_YINGSHI_CKL:
-                case QuestionType.RALVIRIA_YINGSHI_SMFY:
-                case QuestionType.RALVIRIA_YINGSHI_SMSY:
-                case QuestionType.RALVIRIA_YINGSHI_CDHJDXT:
-                case QuestionType.RALVIRIA_YINGSHI_SMXZ:
-                case QuestionType.RALVIRIA_YINGSHI_SMTK:
-                case QuestionType.RALVIRIA_YINGSHI_SMPD:
+                case QuestionType.QT_MS_CALCULATION:
+                case QuestionType.QT_MS_PROOF:
                     RemoveHighlighted<QuestionItem>();
                     break;
                 default:
@@ -470,53 +458,37 @@ namespace BriraVia.Edit
         {
             switch (_SelectedQuestionType)
             {
-                case QuestionType.RALVIRIA_ZHENJIA:
+                case QuestionType.QT_YESNO:
                     InitializeYesNoUI();
                     break;
-                case QuestionType.RALVIRIA_DANXUAN:
-                case QuestionType.RALVIRIA_DUOXUAN:
-                case QuestionType.RALVIRIA_PEIDUI:
-                case QuestionType.RALVIRIA_PEIDUI2:
+                case QuestionType.QT_RADIO:
+                case QuestionType.QT_CHECK:
+                case QuestionType.QT_PEIDUIRADIO:
+                case QuestionType.QT_PEIDUICHECK:
                     InitializeRadioUI();
                     break;
-                case QuestionType.RALVIRIA_YINGSHI_WXZE:
-                case QuestionType.RALVIRIA_YINGSHI_TKZE:
-                case QuestionType.RALVIRIA_YINGSHI_TKTL:
-                case QuestionType.RALVIRIA_YINGSHI_SDXZ:
-                case QuestionType.RALVIRIA_YINGSHI_ZWYD:
-                case QuestionType.RALVIRIA_YINGSHI_GDDY:
-                case QuestionType.RALVIRIA_YINGSHI_FYTJ:
-                case QuestionType.RALVIRIA_YINGSHI_DYDJ:
-                case QuestionType.RALVIRIA_YINGSHI_PCXZ:
-                case QuestionType.RALVIRIA_YINGSHI_WYWTH:
-                case QuestionType.RALVIRIA_YINGSHI_WYWXZ:
-                case QuestionType.RALVIRIA_YINGSHI_CXKT:
-                case QuestionType.RALVIRIA_YINGSHI_PDTY:
-                case QuestionType.RALVIRIA_YINGSHI_SDBH:
-                case QuestionType.RALVIRIA_YINGSHI_YWBH:
-                case QuestionType.RALVIRIA_YINGSHI_YWLJ:
-                case QuestionType.RALVIRIA_YINGSHI_YWXZ:
-                case QuestionType.RALVIRIA_YINGSHI_HJBH:
-                case QuestionType.RALVIRIA_YINGSHI_CHENGXY:
-                case QuestionType.RALVIRIA_YINGSHI_YYYSB:
+                case QuestionType.QT_E_CLOZE:
+                case QuestionType.QT_E_XCTK:
+                case QuestionType.QT_E_LISTEN:
+                case QuestionType.QT_E_KSYD:
+                case QuestionType.QT_E_YDLJ:
+                case QuestionType.QT_E_WORDS:
+                case QuestionType.QT_E_YYH:
+                case QuestionType.QT_E_DLPP:
+                case QuestionType.QT_E_WRITE:
+                case QuestionType.QT_E_MATCHING:
+                case QuestionType.QT_E_READCOMPREHENSION:
+                case QuestionType.QT_E_READCHOOSE:
+                case QuestionType.QT_E_LONGLISTEN:
+                case QuestionType.QT_BI_INSIDECLASS:
                     InitializeEngUI();
                     break;
-                case QuestionType.RALVIRIA_SHIKONG:
-                case QuestionType.RALVIRIA_SHIKONG2:
-                case QuestionType.RALVIRIA_YINGSHI_SCBC:
-                case QuestionType.RALVIRIA_YINGSHI_YXXL:
-                case QuestionType.RALVIRIA_YINGSHI_LCZW:
-                case QuestionType.RALVIRIA_YINGSHI_YLYJ:
-                case QuestionType.RALVIRIA_YINGSHI_YYYDNR:
-                case QuestionType.RALVIRIA_YINGSHI_CHANGWEN:
-                case QuestionType.RALVIRIA_YINGSHI_CW:
-                case QuestionType.RALVIRIA_YINGSHI_CZY:
-                case QuestionType.RALVIRIA_YINGSHI_WYZJ:
-                case QuestionType.RALVIRIA_YINGSHI_WYZB:
+                case QuestionType.QT_CUSTOM_OPERCTIVE:
+                case QuestionType.QT_E_WRITING:
                     InitializeAttachUIAnswer(string.Empty);
                     break;
-                case QuestionType.RALVIRIA_YINGSHI_SMFY:
-                case QuestionType.RALVIRIA_YINGSHI_SMSY:
+                case QuestionType.QT_MS_CALCULATION:
+                case QuestionType.QT_MS_PROOF:
                     InitializeScienceAnswer(true, true, true, true);
                     break;
             }
@@ -574,8 +546,8 @@ namespace BriraVia.Edit
             {
                 switch (_SelectedQuestionType)
                 {
-                    case QuestionType.RALVIRIA_DANXUAN:
-                    case QuestionType.RALVIRIA_DUOXUAN:
+                    case QuestionType.QT_RADIO:
+                    case QuestionType.QT_CHECK:
                         IsChangeQuestionSetRightAnswer();
                         cqail = new List<ChangeQuestionAnswerInfo>();
                         foreach (Control c in pnlAnswerPanel.Controls)
@@ -583,8 +555,8 @@ namespace BriraVia.Edit
                             if (c is Topic) cqail.Add(ReadOptionTopic(c));
                         }
                         break;
-                    case QuestionType.RALVIRIA_PEIDUI:
-                    case QuestionType.RALVIRIA_PEIDUI2:
+                    case QuestionType.QT_PEIDUIRADIO:
+                    case QuestionType.QT_PEIDUICHECK:
                         peidui = "<list>";
                         foreach (Control c in pnlAnswerPanel.Controls)
                         {
@@ -592,27 +564,21 @@ namespace BriraVia.Edit
                         }
                         peidui += "</list>";
                         break;
-                    case QuestionType.RALVIRIA_YINGSHI_WXZE:
-                    case QuestionType.RALVIRIA_YINGSHI_TKZE:
-                    case QuestionType.RALVIRIA_YINGSHI_TKTL:
-                    case QuestionType.RALVIRIA_YINGSHI_SDXZ:
-                    case QuestionType.RALVIRIA_YINGSHI_ZWYD:
-                    case QuestionType.RALVIRIA_YINGSHI_GDDY:
-                    case QuestionType.RALVIRIA_YINGSHI_FYTJ:
-                    case QuestionType.RALVIRIA_YINGSHI_DYDJ:
-                    case QuestionType.RALVIRIA_YINGSHI_PCXZ:
-                    case QuestionType.RALVIRIA_YINGSHI_WYWTH:
-                    case QuestionType.RALVIRIA_YINGSHI_WYWXZ:
-                    case QuestionType.RALVIRIA_YINGSHI_CXKT:
-                    case QuestionType.RALVIRIA_YINGSHI_PDTY:
-                    case QuestionType.RALVIRIA_YINGSHI_SDBH:
-                    case QuestionType.RALVIRIA_YINGSHI_YWBH:
-                    case QuestionType.RALVIRIA_YINGSHI_YWLJ:
-                    case QuestionType.RALVIRIA_YINGSHI_YWXZ:
-                    case QuestionType.RALVIRIA_YINGSHI_HJBH:
-                    case QuestionType.RALVIRIA_SHIKONG2:
-                    case QuestionType.RALVIRIA_YINGSHI_CHENGXY:
-                    case QuestionType.RALVIRIA_YINGSHI_YYYSB:
+                    case QuestionType.QT_E_CLOZE:
+                    case QuestionType.QT_E_XCTK:
+                    case QuestionType.QT_E_LISTEN:
+                    case QuestionType.QT_E_KSYD:
+                    case QuestionType.QT_E_YDLJ:
+                    case QuestionType.QT_E_WORDS:
+                    case QuestionType.QT_E_YYH:
+                    case QuestionType.QT_E_DLPP:
+                    case QuestionType.QT_E_WRITE:
+                    case QuestionType.QT_E_MATCHING:
+                    case QuestionType.QT_E_READCOMPREHENSION:
+                    case QuestionType.QT_E_READCHOOSE:
+                    case QuestionType.QT_E_LONGLISTEN:
+                    case QuestionType.QT_CUSTOM_OPERCTIVE:
+                    case QuestionType.QT_BI_INSIDECLASS:
                         IsEngQuestionSetRightAnswer();
                         peidui = GetCustomAnswerList();
                         break;
@@ -638,16 +604,16 @@ namespace BriraVia.Edit
             bool isBring = _EditState == BriraViaEditState.BKYQCES_ADD;
             switch (_SelectedQuestionType)
             {
-                case QuestionType.RALVIRIA_DANXUAN:
-                case QuestionType.RALVIRIA_DUOXUAN:
+                case QuestionType.QT_RADIO:
+                case QuestionType.QT_CHECK:
                     pnlAnswerPanel.Controls.Clear();
                     foreach (ChangeQuestionAnswerInfo info in cqail)
                     {
                         CreateAnswer(info, "", isBring);
                     }
                     break;
-                case QuestionType.RALVIRIA_PEIDUI:
-                case QuestionType.RALVIRIA_PEIDUI2:
+                case QuestionType.QT_PEIDUIRADIO:
+                case QuestionType.QT_PEIDUICHECK:
                     {
                         pnlAnswerPanel.Controls.Clear();
                         XmlDocument doc = LoadAnswerXml(peidui);
@@ -678,7 +644,7 @@ namespace BriraVia.Edit
         {
             // Other question types return an empty list.
             qiil = new List<QuestionItemInfo>();
-            if (_SelectedQuestionType == QuestionType.RALVIRIA_YINGSHI_SMFY || _SelectedQuestionType == QuestionType.RALVIRIA_YINGSHI_SMSY)
+            if (_SelectedQuestionType == QuestionType.QT_MS_CALCULATION || _SelectedQuestionType == QuestionType.QT_MS_PROOF)
             {
                 IsScienceQuestionSetRightAnswer();
                 foreach (Control c in pnlAnswerPanel.Controls)
@@ -724,7 +690,7 @@ namespace BriraVia.Edit
             {
                 IsChangeQuestionSetRightAnswer();
                 rightAnswer = "";
-                if (_SelectedQuestionType == QuestionType.RALVIRIA_ZHENJIA)
+                if (_SelectedQuestionType == QuestionType.QT_YESNO)
                 {
                     foreach (Control c in pnlAnswerPanel.Controls)
                     {
@@ -755,22 +721,22 @@ namespace BriraVia.Edit
         #region ****************** 事件 ***********************
         private void biMRadio_Click(object sender, EventArgs e)
         {
-            CreateScienceAnswer(NewItemInfo(QuestionItemShowType.Radio), true);
+            CreateScienceAnswer(NewItemInfo(QuestionItemShowType.QIST_RADIO), true);
         }
 
         private void biMBlank_Click(object sender, EventArgs e)
         {
-            CreateScienceAnswer(NewItemInfo(QuestionItemShowType.Blank), true);
+            CreateScienceAnswer(NewItemInfo(QuestionItemShowType.QIST_FILLBLANK), true);
         }
 
         private void biMToF_Click(object sender, EventArgs e)
         {
-            CreateScienceAnswer(NewItemInfo(QuestionItemShowType.TrueFalse), true);
+            CreateScienceAnswer(NewItemInfo(QuestionItemShowType.QIST_TORF), true);
         }
 
         private void biMSArea_Click(object sender, EventArgs e)
         {
-            CreateScienceAnswer(NewItemInfo(QuestionItemShowType.Area), true);
+            CreateScienceAnswer(NewItemInfo(QuestionItemShowType.QIST_AREA), true);
         }
 
         private void biCreateAnswer_Click(object sender, EventArgs e)

@@ -139,7 +139,7 @@ namespace BriraVia.Edit
                 // otherwise. On an empty list this returns false.
                 foreach (ListViewItem lvi in lsvFilelist.Items)
                 {
-                    if (((Question.QuestionFileInfo)lvi.Tag).FileType == Question.FileCategory.Exam)
+                    if (((Question.QuestionFileInfo)lvi.Tag).FileType == Question.FileCategory.FC_EXAMFILE)
                     {
                         hasFile = true;
                         break;
@@ -158,7 +158,7 @@ namespace BriraVia.Edit
                 bool hasFile = false;
                 foreach (ListViewItem lvi in lsvFilelist.Items)
                 {
-                    if (((Question.QuestionFileInfo)lvi.Tag).FileType == Question.FileCategory.Result)
+                    if (((Question.QuestionFileInfo)lvi.Tag).FileType == Question.FileCategory.FC_RESULTFILE)
                     {
                         hasFile = true;
                         break;
@@ -194,20 +194,20 @@ namespace BriraVia.Edit
             OpenSelectedFile = true;
             switch (_SelectedQuestionType)
             {
-                case Question.QuestionType.T04_人机交互题:
-                case Question.QuestionType.T12_IE浏览器题:
-                case Question.QuestionType.T17_页面设置题:
-                case Question.QuestionType.T166_编程作品题:
+                case Question.QuestionType.QT_WINDOWS_FILE:
+                case Question.QuestionType.QT_INTERNET_EXPLORER:
+                case Question.QuestionType.QT_HTML_OPERCTIVE:
+                case Question.QuestionType.QT_MSSQL_APPLY:
                     OpenSelectedFile = false;
                     break;
             }
             switch (_SelectedQuestionGroupType)
             {
-                case Question.QuestionGroupType.T20_小键盘录入题:
-                case Question.QuestionGroupType.T21_汉字录入题:
-                case Question.QuestionGroupType.T30_IE浏览器题:
-                case Question.QuestionGroupType.T31_页面设置题:
-                case Question.QuestionGroupType.T55_编程作品题:
+                case Question.QuestionGroupType.QGT_VISUALBASIC6:
+                case Question.QuestionGroupType.QGT_VISUALBASIC_NET:
+                case Question.QuestionGroupType.QGT_VISUALFOXPRO6:
+                case Question.QuestionGroupType.QGT_VISUALFOXPRO9:
+                case Question.QuestionGroupType.QGT_MSSQL:
                     OpenSelectedFile = false;
                     break;
             }
@@ -261,34 +261,34 @@ namespace BriraVia.Edit
                 // Categories missing from this switch get an empty type name in the list.
                 switch (qfi.FileType)
                 {
-                    case Question.FileCategory.DEMO:
+                    case Question.FileCategory.FC_DEMOIMAGE:
                         typeName = "示例文件";
                         break;
-                    case Question.FileCategory.Exam:
+                    case Question.FileCategory.FC_EXAMFILE:
                         typeName = "考试文件";
                         break;
-                    case Question.FileCategory.Image:
+                    case Question.FileCategory.FC_IMAGEFILE:
                         typeName = "图像文件";
                         break;
-                    case Question.FileCategory.OTHER:
+                    case Question.FileCategory.FC_OTHERFILE:
                         typeName = "其他文件";
                         break;
-                    case Question.FileCategory.Result:
+                    case Question.FileCategory.FC_RESULTFILE:
                         typeName = "结果文件";
                         break;
-                    case Question.FileCategory.Voice:
+                    case Question.FileCategory.FC_AUDIOFILE:
                         typeName = "音频文件";
                         break;
-                    case Question.FileCategory.Video:
+                    case Question.FileCategory.FC_VIDEOFILE:
                         typeName = "视频文件";
                         break;
-                    case Question.FileCategory.Paper:
+                    case Question.FileCategory.FC_PAPERSOURCEFILE:
                         typeName = "试卷文件";
                         break;
-                    case Question.FileCategory.PaperWithAnswer:
+                    case Question.FileCategory.FC_PAPERWITHANSWERFILE:
                         typeName = "试卷文件_带答案";
                         break;
-                    case Question.FileCategory.PaperAnswerSheet:
+                    case Question.FileCategory.FC_PAPERANSWERSHEET:
                         typeName = "试卷答题卡文件";
                         break;
                 }
@@ -316,7 +316,7 @@ namespace BriraVia.Edit
             foreach (ListViewItem lvi in lsvFilelist.Items)
             {
                 Question.QuestionFileInfo info = (Question.QuestionFileInfo)lvi.Tag;
-                if (info.FileType == Question.FileCategory.Result)
+                if (info.FileType == Question.FileCategory.FC_RESULTFILE)
                 {
                     byte[] fileByte = null;
                     Encryption.Compress.ZipComress.DeCompressByteArray(ref info.FileContent, ref fileByte);
@@ -324,15 +324,15 @@ namespace BriraVia.Edit
                     // For these types, the stored content is a zip of a whole folder. It is
                     // written out as a temporary zip and unpacked into a folder named after
                     // FileName.
-                    if (_SelectedQuestionType == Question.QuestionType.T04_人机交互题
-                        || _SelectedQuestionType == Question.QuestionType.T12_IE浏览器题
-                        || _SelectedQuestionGroupType == Question.QuestionGroupType.T21_汉字录入题
-                        || _SelectedQuestionGroupType == Question.QuestionGroupType.T20_小键盘录入题
-                        || _SelectedQuestionGroupType == Question.QuestionGroupType.T30_IE浏览器题
-                        || _SelectedQuestionGroupType == Question.QuestionGroupType.T31_页面设置题
-                        || _SelectedQuestionGroupType == Question.QuestionGroupType.T40_OFFICE文件分析题
-                        || _SelectedQuestionGroupType == Question.QuestionGroupType.T41_OFFICE文件分析题
-                        || _SelectedQuestionGroupType == Question.QuestionGroupType.T55_编程作品题)
+                    if (_SelectedQuestionType == Question.QuestionType.QT_WINDOWS_FILE
+                        || _SelectedQuestionType == Question.QuestionType.QT_INTERNET_EXPLORER
+                        || _SelectedQuestionGroupType == Question.QuestionGroupType.QGT_VISUALBASIC_NET
+                        || _SelectedQuestionGroupType == Question.QuestionGroupType.QGT_VISUALBASIC6
+                        || _SelectedQuestionGroupType == Question.QuestionGroupType.QGT_VISUALFOXPRO6
+                        || _SelectedQuestionGroupType == Question.QuestionGroupType.QGT_VISUALFOXPRO9
+                        || _SelectedQuestionGroupType == Question.QuestionGroupType.QGT_FRONTPAGE
+                        || _SelectedQuestionGroupType == Question.QuestionGroupType.QGT_DREAMWEAVER
+                        || _SelectedQuestionGroupType == Question.QuestionGroupType.QGT_MSSQL)
                     {
                         Guid tmpG = Guid.NewGuid();
                         // A fresh Guid names the temporary zip so that it cannot collide with the
@@ -347,9 +347,9 @@ namespace BriraVia.Edit
                         }
                         Encryption.Compress.ZipComress.UNZipFile(strPath, strTmpFile, "ZIP_PASSWORD");
                         System.IO.File.Delete(strTmpFile);
-                        // T04 returns the bare name, while the other folder types return the full
+                        // QT_WINDOWS_FILE returns the bare name, while the other folder types return the full
                         // unpacked path. Single files always return the bare name.
-                        if (_SelectedQuestionType == Question.QuestionType.T04_人机交互题)
+                        if (_SelectedQuestionType == Question.QuestionType.QT_WINDOWS_FILE)
                         {
                             stb.Append(info.FileName);
                         }
@@ -368,19 +368,19 @@ namespace BriraVia.Edit
                 }
                 // OTHER files are only written to disk for the listed video types. They are never
                 // added to the returned names.
-                if (info.FileType == Question.FileCategory.OTHER)
+                if (info.FileType == Question.FileCategory.FC_OTHERFILE)
                 {
                     byte[] fileByte = null;
                     Encryption.Compress.ZipComress.DeCompressByteArray(ref info.FileContent, ref fileByte);
                     string strPath = GetTempFilePath() + "\\" + info.FileName;
-                    if (_SelectedQuestionType == Question.QuestionType.T10_视频讲解题
-                        || _SelectedQuestionType == Question.QuestionType.T100_音视频讲解题
-                        || _SelectedQuestionType == Question.QuestionType.T101_音视频讲解题
-                        || _SelectedQuestionType == Question.QuestionType.T102_音视频讲解题
-                        || _SelectedQuestionType == Question.QuestionType.T103_音视频讲解题
-                        || _SelectedQuestionType == Question.QuestionType.T106_音视频讲解题
-                        || _SelectedQuestionType == Question.QuestionType.T107_音视频讲解题
-                        || _SelectedQuestionType == Question.QuestionType.T108_音视频讲解题)
+                    if (_SelectedQuestionType == Question.QuestionType.QT_OFFICE_OPERCTIVE
+                        || _SelectedQuestionType == Question.QuestionType.QT_WORD_OPERCTIVE
+                        || _SelectedQuestionType == Question.QuestionType.QT_EXCEL_OPERCTIVE
+                        || _SelectedQuestionType == Question.QuestionType.QT_PPT_OPERCTIVE
+                        || _SelectedQuestionType == Question.QuestionType.QT_ACCESS_OPERCTIVE
+                        || _SelectedQuestionType == Question.QuestionType.QT_WPSWORD
+                        || _SelectedQuestionType == Question.QuestionType.QT_WPSEXCEL
+                        || _SelectedQuestionType == Question.QuestionType.QT_WPSPPT)
                     {
                         DiskIO.FileSystem.CreateFile(strPath, ref fileByte);
                     }
@@ -401,21 +401,21 @@ namespace BriraVia.Edit
             foreach (ListViewItem lvi in lsvFilelist.Items)
             {
                 Question.QuestionFileInfo info = (Question.QuestionFileInfo)lvi.Tag;
-                if (info.FileType == Question.FileCategory.Exam)
+                if (info.FileType == Question.FileCategory.FC_EXAMFILE)
                 {
                     byte[] fileByte = null;
                     Encryption.Compress.ZipComress.DeCompressByteArray(ref info.FileContent, ref fileByte);
                     string strPath = GetTempFilePath() + "\\" + info.FileName;
-                    // This list lacks the T40 and T41 group types that GetResultfileFile unpacks,
+                    // This list lacks the QGT_FRONTPAGE and QGT_DREAMWEAVER group types that GetResultfileFile unpacks,
                     // so for those types an exam file is written as a single file. Every branch
                     // here returns bare names.
-                    if (_SelectedQuestionType == Question.QuestionType.T04_人机交互题
-                        || _SelectedQuestionType == Question.QuestionType.T12_IE浏览器题
-                        || _SelectedQuestionGroupType == Question.QuestionGroupType.T21_汉字录入题
-                        || _SelectedQuestionGroupType == Question.QuestionGroupType.T20_小键盘录入题
-                        || _SelectedQuestionGroupType == Question.QuestionGroupType.T30_IE浏览器题
-                        || _SelectedQuestionGroupType == Question.QuestionGroupType.T31_页面设置题
-                        || _SelectedQuestionGroupType == Question.QuestionGroupType.T55_编程作品题)
+                    if (_SelectedQuestionType == Question.QuestionType.QT_WINDOWS_FILE
+                        || _SelectedQuestionType == Question.QuestionType.QT_INTERNET_EXPLORER
+                        || _SelectedQuestionGroupType == Question.QuestionGroupType.QGT_VISUALBASIC_NET
+                        || _SelectedQuestionGroupType == Question.QuestionGroupType.QGT_VISUALBASIC6
+                        || _SelectedQuestionGroupType == Question.QuestionGroupType.QGT_VISUALFOXPRO6
+                        || _SelectedQuestionGroupType == Question.QuestionGroupType.QGT_VISUALFOXPRO9
+                        || _SelectedQuestionGroupType == Question.QuestionGroupType.QGT_MSSQL)
                     {
                         Guid tmpG = Guid.NewGuid();
                         string strTmpFile = GetTempFilePath() + "\\" + tmpG + ".zip";
@@ -456,7 +456,7 @@ namespace BriraVia.Edit
                 foreach (ListViewItem lvi in lsvFilelist.Items)
                 {
                     Question.QuestionFileInfo info = (Question.QuestionFileInfo)lvi.Tag;
-                    if (info.FileType == Question.FileCategory.Exam)
+                    if (info.FileType == Question.FileCategory.FC_EXAMFILE)
                     {
                         filePath = fileDlg.SelectedPath;
                         fileName = info.FileName;
@@ -483,7 +483,7 @@ namespace BriraVia.Edit
             foreach (ListViewItem lvi in lsvFilelist.Items)
             {
                 Question.QuestionFileInfo info = (Question.QuestionFileInfo)lvi.Tag;
-                if (info.FileType == Question.FileCategory.OTHER)
+                if (info.FileType == Question.FileCategory.FC_OTHERFILE)
                 {
                     byte[] fileByte = null;
                     Encryption.Compress.ZipComress.DeCompressByteArray(ref info.FileContent, ref fileByte);
@@ -508,7 +508,7 @@ namespace BriraVia.Edit
             foreach (ListViewItem lvi in lsvFilelist.Items)
             {
                 Question.QuestionFileInfo info = (Question.QuestionFileInfo)lvi.Tag;
-                if (info.FileType == Question.FileCategory.OTHER)
+                if (info.FileType == Question.FileCategory.FC_OTHERFILE)
                 {
                     byte[] fileByte = null;
                     Encryption.Compress.ZipComress.DeCompressByteArray(ref info.FileContent, ref fileByte);
@@ -715,7 +715,7 @@ namespace BriraVia.Edit
                     if (selectedSucceed)
                     {
                         //检验是否包含IE文件
-                        if (_SelectedQuestionType == Question.QuestionType.T12_IE浏览器题)
+                        if (_SelectedQuestionType == Question.QuestionType.QT_INTERNET_EXPLORER)
                         {
                             selectedSucceed = CheckIEFile(SelectedPath);
                         }
@@ -741,17 +741,17 @@ namespace BriraVia.Edit
                 if (selectedSucceed)
                 {
                     //检验文件是否合法
-                    if (_SelectedQuestionType != Question.QuestionType.T10_视频讲解题
-                        && _SelectedQuestionType != Question.QuestionType.T100_音视频讲解题
-                        && _SelectedQuestionType != Question.QuestionType.T101_音视频讲解题
-                        && _SelectedQuestionType != Question.QuestionType.T102_音视频讲解题
-                        && _SelectedQuestionType != Question.QuestionType.T103_音视频讲解题
-                        && _SelectedQuestionType != Question.QuestionType.T106_音视频讲解题
-                        && _SelectedQuestionType != Question.QuestionType.T107_音视频讲解题
-                        && _SelectedQuestionType != Question.QuestionType.T108_音视频讲解题)
+                    if (_SelectedQuestionType != Question.QuestionType.QT_OFFICE_OPERCTIVE
+                        && _SelectedQuestionType != Question.QuestionType.QT_WORD_OPERCTIVE
+                        && _SelectedQuestionType != Question.QuestionType.QT_EXCEL_OPERCTIVE
+                        && _SelectedQuestionType != Question.QuestionType.QT_PPT_OPERCTIVE
+                        && _SelectedQuestionType != Question.QuestionType.QT_ACCESS_OPERCTIVE
+                        && _SelectedQuestionType != Question.QuestionType.QT_WPSWORD
+                        && _SelectedQuestionType != Question.QuestionType.QT_WPSEXCEL
+                        && _SelectedQuestionType != Question.QuestionType.QT_WPSPPT)
                     {
-                        if (fc == Question.FileCategory.Exam
-                        || fc == Question.FileCategory.Result)
+                        if (fc == Question.FileCategory.FC_EXAMFILE
+                        || fc == Question.FileCategory.FC_RESULTFILE)
                         {
                             CheckFileType(fc);
                         }
@@ -761,7 +761,7 @@ namespace BriraVia.Edit
                     CheckFileName(FolderName, false);
                     //将文件读到结构体里
                     Question.QuestionFileInfo fi = new Question.QuestionFileInfo();
-                    fi.MediaType = Question.MediaCategory.File;
+                    fi.MediaType = Question.MediaCategory.MC_NONE;
                     SaveFileInfo(ref fi, fc, FolderName, SelectedPath);
                     // A duplicate throws here, before AddFileToList, so the list stays unchanged.
                     CheckFileMD5(fi.FileMD5, false);
@@ -819,18 +819,18 @@ namespace BriraVia.Edit
                     //根据文件的类型添加过滤条件
                     switch (fi.FileType)
                     {
-                        case Question.FileCategory.Exam:
-                        case Question.FileCategory.Result:
+                        case Question.FileCategory.FC_EXAMFILE:
+                        case Question.FileCategory.FC_RESULTFILE:
                             FileFilter = _MainFileFilter;
                             break;
-                        case Question.FileCategory.DEMO:
-                        case Question.FileCategory.Image:
+                        case Question.FileCategory.FC_DEMOIMAGE:
+                        case Question.FileCategory.FC_IMAGEFILE:
                             FileFilter = "图像文件(JPG;PNG;GIF)|*.jpg;*.jpeg;*.png;*.gif";
                             break;
-                        case Question.FileCategory.Voice:
+                        case Question.FileCategory.FC_AUDIOFILE:
                             FileFilter = "音频文件(MP3;WAV)|*.mp3;*.wav";
                             break;
-                        case Question.FileCategory.Video:
+                        case Question.FileCategory.FC_VIDEOFILE:
                             // Video files are always replaced by a single file, even for
                             // folder-based types.
                             OpenSelectedFile = true;
@@ -850,7 +850,7 @@ namespace BriraVia.Edit
                         if (selectedSucceed)
                         {
                             //检验是否包含IE文件
-                            if (_SelectedQuestionType == Question.QuestionType.T12_IE浏览器题)
+                            if (_SelectedQuestionType == Question.QuestionType.QT_INTERNET_EXPLORER)
                             {
                                 selectedSucceed = CheckIEFile(SelectedPath);
                             }
@@ -878,12 +878,12 @@ namespace BriraVia.Edit
                         SaveFileInfo(ref fi, fi.FileType, FolderName, SelectedPath);
                         CheckFileMD5(fi.FileMD5, true);
 
-                        if (_SelectedQuestionType.Equals(Question.QuestionType.T45_口语题)
-                            || _SelectedQuestionType.Equals(Question.QuestionType.T52_听力题)
-                            || _SelectedQuestionType.Equals(Question.QuestionType.T51_听力题)
-                            || _SelectedQuestionType.Equals(Question.QuestionType.T53_听力题))
+                        if (_SelectedQuestionType.Equals(Question.QuestionType.QT_E_LISTEN)
+                            || _SelectedQuestionType.Equals(Question.QuestionType.QT_E_LONGLISTEN)
+                            || _SelectedQuestionType.Equals(Question.QuestionType.QT_E_NEWSITEMSLISTEN)
+                            || _SelectedQuestionType.Equals(Question.QuestionType.QT_E_PASSAGELISTEN))
                         {
-                            CheckFileType(Question.FileCategory.Voice);
+                            CheckFileType(Question.FileCategory.FC_AUDIOFILE);
                             System.IO.FileInfo fiTmp = new System.IO.FileInfo(SelectedPath);
                             // 5 * 1048576 = 5,242,880 bytes. The check runs after SaveFileInfo, so
                             // an oversized file has already been read and compressed.
@@ -978,8 +978,8 @@ namespace BriraVia.Edit
                         // deleted. All other rows are written as plain files.
                         if (!OpenSelectedFile)
                         {
-                            if (info.FileType == Question.FileCategory.Exam
-                                || info.FileType == Question.FileCategory.Result)
+                            if (info.FileType == Question.FileCategory.FC_EXAMFILE
+                                || info.FileType == Question.FileCategory.FC_RESULTFILE)
                             {
                                 filePath += ".zip";
                             }
@@ -989,8 +989,8 @@ namespace BriraVia.Edit
                         DiskIO.FileSystem.CreateFile(filePath, ref fileByte);
                         if (!OpenSelectedFile)
                         {
-                            if (info.FileType == Question.FileCategory.Exam
-                                || info.FileType == Question.FileCategory.Result)
+                            if (info.FileType == Question.FileCategory.FC_EXAMFILE
+                                || info.FileType == Question.FileCategory.FC_RESULTFILE)
                             {
                                 Encryption.Compress.ZipComress.UNZipFile(fileDlg.SelectedPath, filePath, "ZIP_PASSWORD");
                                 System.IO.File.Delete(filePath);
@@ -1019,7 +1019,7 @@ namespace BriraVia.Edit
         /// </summary>
         private void tsmExamAnswerSheetFile_Click(object sender, EventArgs e)
         {
-            this.AddFile(Question.FileCategory.PaperAnswerSheet, "答题卡文件");
+            this.AddFile(Question.FileCategory.FC_PAPERANSWERSHEET, "答题卡文件");
         }
         #endregion
 
@@ -1033,12 +1033,12 @@ namespace BriraVia.Edit
         #region 点击菜单加载文件
         private void tsmiExamFile_Click(object sender, EventArgs e)
         {
-            this.AddFile(Question.FileCategory.Paper, "试卷文件");
+            this.AddFile(Question.FileCategory.FC_PAPERSOURCEFILE, "试卷文件");
         }
 
         private void tsmExamAnswerFile_Click(object sender, EventArgs e)
         {
-            this.AddFile(Question.FileCategory.PaperWithAnswer, "试卷带答案文件");
+            this.AddFile(Question.FileCategory.FC_PAPERWITHANSWERFILE, "试卷带答案文件");
         }
         #endregion
 

@@ -136,7 +136,7 @@ namespace BriraVia.Edit
 
             if (this.nodeAllLoopCode.Checked == true)
             {
-                gridForamt.CodeFormat.LoopStyle = CodeLoopStyle.AllLoopCode.ToString();
+                gridForamt.CodeFormat.LoopStyle = CodeLoopStyle.CLF_LOOP_ALL.ToString();
             }
             else
             {
@@ -190,7 +190,7 @@ namespace BriraVia.Edit
             ProgramGrid.CPP.CPP cpp = new ProgramGrid.CPP.CPP();
             cpp.ProgramFormat = gridForamt;
             string str = "";
-            cpp.BuilderProgramFormatXML(ref str);
+            cpp.BuilderProgramFormatXML(out str);
 
             return str;
         }
@@ -233,7 +233,7 @@ namespace BriraVia.Edit
             this.LoopCodeScale.Text = cpp.ProgramFormat.CodeFormat.LoopCode.Scale.ToString();
             this.leCode.LanguageCode = cpp.ProgramFormat.CodeFormat.ExampleCode;
             this.tsbGridCode.Text = cpp.ProgramFormat.CodeFormat.CodePercent.ToString();
-            if (cpp.ProgramFormat.CodeFormat.LoopStyle.Equals(CodeLoopStyle.AllLoopCode.ToString()))
+            if (cpp.ProgramFormat.CodeFormat.LoopStyle.Equals(CodeLoopStyle.CLF_LOOP_ALL.ToString()))
             {
                 this.nodeAllLoopCode.Checked = true;
             }
@@ -330,17 +330,17 @@ namespace BriraVia.Edit
             // be set before InitializeAttribute. Types not listed get no specific loop entries.
             switch (this._SelectQuestionGroupType)
             {
-                case QuestionGroupType.CSP_J_Program:
-                case QuestionGroupType.CSP_S_Program:
-                    this.AddNewLoopNode("for 循环", CodeLoopStyle.ForCircle.ToString(), this.nodeSpecifyLoopCode);
-                    this.AddNewLoopNode("while 循环", CodeLoopStyle.WhileCircle.ToString(), this.nodeSpecifyLoopCode);
-                    this.AddNewLoopNode("do...while 循环", CodeLoopStyle.DoWhileCircle.ToString(), this.nodeSpecifyLoopCode);
+                case QuestionGroupType.QGT_C:
+                case QuestionGroupType.QGT_CPLUS:
+                    this.AddNewLoopNode("for 循环", CodeLoopStyle.CLF_FOR.ToString(), this.nodeSpecifyLoopCode);
+                    this.AddNewLoopNode("while 循环", CodeLoopStyle.CLF_WHILE.ToString(), this.nodeSpecifyLoopCode);
+                    this.AddNewLoopNode("do...while 循环", CodeLoopStyle.CLF_DO_WHILE.ToString(), this.nodeSpecifyLoopCode);
                     break;
-                case QuestionGroupType.SCRATCH_BLOCK_Program:
-                    this.AddNewLoopNode("For...Next 循环", CodeLoopStyle.ForCircle.ToString(), this.nodeSpecifyLoopCode);
-                    this.AddNewLoopNode("Do...Loop 循环", CodeLoopStyle.DoWhileCircle.ToString(), this.nodeSpecifyLoopCode);
-                    this.AddNewLoopNode("While...Wend 循环", CodeLoopStyle.WhileCircle.ToString(), this.nodeSpecifyLoopCode);
-                    this.AddNewLoopNode("For Each...Next 循环", CodeLoopStyle.ForEachCircle.ToString(), this.nodeSpecifyLoopCode);
+                case QuestionGroupType.QGT_VISUALBASIC6:
+                    this.AddNewLoopNode("For...Next 循环", CodeLoopStyle.CLF_FOR.ToString(), this.nodeSpecifyLoopCode);
+                    this.AddNewLoopNode("Do...Loop 循环", CodeLoopStyle.CLF_DO_WHILE.ToString(), this.nodeSpecifyLoopCode);
+                    this.AddNewLoopNode("While...Wend 循环", CodeLoopStyle.CLF_WHILE.ToString(), this.nodeSpecifyLoopCode);
+                    this.AddNewLoopNode("For Each...Next 循环", CodeLoopStyle.CLF_FOR_EACH.ToString(), this.nodeSpecifyLoopCode);
                     break;
             }
             // New loop-type nodes are usable only while "specific loop types" is chosen.
@@ -785,8 +785,8 @@ namespace BriraVia.Edit
         private void tsbInportResult_Click(object sender, EventArgs e)
         {
             // FoxPro question types import a .dbf table. All other types import a plain text file.
-            if (this._SelectQuestionGroupType == QuestionGroupType.FoxPro_Program ||
-                this._SelectQuestionGroupType == QuestionGroupType.FoxPro_Database)
+            if (this._SelectQuestionGroupType == QuestionGroupType.QGT_VISUALFOXPRO6 ||
+                this._SelectQuestionGroupType == QuestionGroupType.QGT_VISUALFOXPRO9)
             {
                 this.InportResultVF();
             }

@@ -97,11 +97,11 @@ namespace BriraVia.Edit
             tempFormat.ResultFormat.ResultFileName = this.txtResultFileName.Text;
             if (this.cbResultShell.Checked)
             {
-                tempFormat.ResultFormat.ResultFileStyle = CodeResultStyle.Shell.ToString();
+                tempFormat.ResultFormat.ResultFileStyle = CodeResultStyle.CRS_PWSHELL.ToString();
             }
             else
             {
-                tempFormat.ResultFormat.ResultFileStyle = CodeResultStyle.File.ToString();
+                tempFormat.ResultFormat.ResultFileStyle = CodeResultStyle.CRS_PWFILE.ToString();
             }
             // A new list is made on each call, so repeated calls do not accumulate rows.
             tempFormat.ResultFormat.Row = new List<ResultRow>();
@@ -131,7 +131,7 @@ namespace BriraVia.Edit
             tempFormat.CodeFormat.ExampleCode = this.leCode.LanguageCode;
             if (this.nodeAllLoopCode.Checked)
             {
-                tempFormat.CodeFormat.LoopStyle = CodeLoopStyle.AllCode.ToString();
+                tempFormat.CodeFormat.LoopStyle = CodeLoopStyle.CLF_LOOP_ALL.ToString();
             }
             else
             {
@@ -168,8 +168,8 @@ namespace BriraVia.Edit
             ProgramGrid.Pw.PwProgram tempProgram = new ProgramGrid.Pw.PwProgram();
             tempProgram.ProgramPwFormat = tempFormat;
             string strXML = "";
-            // The XML comes back through the ref argument.
-            tempProgram.BuilderProgramFormatXML(ref strXML);
+            // The XML comes back through the out argument.
+            tempProgram.BuilderProgramFormatXML(out strXML);
             return strXML;
         }
 
@@ -189,7 +189,7 @@ namespace BriraVia.Edit
             //结果配置
             this.tscbResultStyle.SelectedIndex = (int)tempProgram.ProgramPwFormat.ResultFormat.CheckStyle;
             this.txtResultFileName.Text = tempProgram.ProgramPwFormat.ResultFormat.ResultFileName;
-            if (tempProgram.ProgramPwFormat.ResultFormat.ResultFileStyle.Equals(CodeResultStyle.Shell.ToString()))
+            if (tempProgram.ProgramPwFormat.ResultFormat.ResultFileStyle.Equals(CodeResultStyle.CRS_PWSHELL.ToString()))
             {
                 this.cbResultShell.Checked = true;
             }
@@ -216,7 +216,7 @@ namespace BriraVia.Edit
             this.LoopCodeScale.Text = tempProgram.ProgramPwFormat.CodeFormat.LoopCode.Scale.ToString();
             this.leCode.LanguageCode = tempProgram.ProgramPwFormat.CodeFormat.ExampleCode;
             this.tsbGridCode.Text = tempProgram.ProgramPwFormat.CodeFormat.CodePercent.ToString();
-            if (tempProgram.ProgramPwFormat.CodeFormat.LoopStyle.Equals(CodeLoopStyle.AllCode.ToString()))
+            if (tempProgram.ProgramPwFormat.CodeFormat.LoopStyle.Equals(CodeLoopStyle.CLF_LOOP_ALL.ToString()))
             {
                 this.nodeAllLoopCode.Checked = true;
             }
@@ -289,10 +289,10 @@ namespace BriraVia.Edit
             this.nodeSpecifyLoopCode.Nodes.Clear();
             // Only the 课堂练习 group type gets specific loop choices. For any other type the
             // "specific loop" branch has no children, so GetGridXML adds no loop tags.
-            if (_SelectQuestionGroupType == Question.QuestionGroupType.课堂练习)
+            if (_SelectQuestionGroupType == Question.QuestionGroupType.QGT_PYTHON)
             {
-                this.AddNewLoopNode("for...:...循环", CodeLoopStyle.ForCode.ToString(), this.nodeSpecifyLoopCode);
-                this.AddNewLoopNode("while...:...循环", CodeLoopStyle.WhileCode.ToString(), this.nodeSpecifyLoopCode);
+                this.AddNewLoopNode("for...:...循环", CodeLoopStyle.CLF_FOR.ToString(), this.nodeSpecifyLoopCode);
+                this.AddNewLoopNode("while...:...循环", CodeLoopStyle.CLF_WHILE.ToString(), this.nodeSpecifyLoopCode);
             }
 
             foreach (DevComponents.AdvTree.Node tempNode in this.nodeSpecifyLoopCode.Nodes)

@@ -11,7 +11,7 @@ namespace BriraVia.Edit
         /// <summary>
         /// A new control edits a fill-in-the-blank question until the kind is changed.
         /// </summary>
-        private QuestionItemShowType Q_ShowType = QuestionItemShowType.填空题;
+        private QuestionItemShowType Q_ShowType = QuestionItemShowType.QIST_FILLBLANK;
         private string defaultRtf = "{\\rtf1\\ansi\\ansicpg936\\deff0\\deflang1033\\deflangfe2052{\\fonttbl{\\f0\\fmodern\\fprq6\\fcharset134 \\'cb\\'ce\\'cc\\'e5;}}\\viewkind4\\uc1\\pard\\lang2052\\f0\\fs21\\par}";
         Guid m_CurrentQID = Guid.NewGuid();
 
@@ -57,7 +57,7 @@ namespace BriraVia.Edit
             qii.QII_ItemPower = cbWeight.SelectedIndex + 1;
             qii.QII_ItemRemark = "";
 
-            if (this.Q_ShowType == QuestionItemShowType.选择题)
+            if (this.Q_ShowType == QuestionItemShowType.QIST_RADIO)
             {
                 if (rbA.Checked)
                 {
@@ -131,13 +131,13 @@ namespace BriraVia.Edit
                 //封装实体
                 qii.QII_ItemOptionAnswerInfo = ListAnswerInfo;
             }
-            else if (this.Q_ShowType == QuestionItemShowType.填空题)
+            else if (this.Q_ShowType == QuestionItemShowType.QIST_FILLBLANK)
             {
                 // The fill-in answer is kept as RTF, not plain text, and SetAnswer assigns it back
                 // to Rtf.
                 qii.QII_ItemAnswer = this.rtbAnswerBlank.Rtf;
             }
-            else if (this.Q_ShowType == QuestionItemShowType.正误题)
+            else if (this.Q_ShowType == QuestionItemShowType.QIST_TORF)
             {
                 // 1代表true
                 if (rbTrue.Checked)
@@ -218,7 +218,7 @@ namespace BriraVia.Edit
             {
                 this.rtbQuestion.Rtf = this.defaultRtf;
             }
-            if (this.Q_ShowType == QuestionItemShowType.选择题)
+            if (this.Q_ShowType == QuestionItemShowType.QIST_RADIO)
             {
                 if (qii.QII_ItemOptionAnswerInfo != null)
                 {
@@ -303,7 +303,7 @@ namespace BriraVia.Edit
                 }
                 this.Height = pTitle.Height + pRadio.Height;
             }
-            else if (this.Q_ShowType == QuestionItemShowType.填空题)
+            else if (this.Q_ShowType == QuestionItemShowType.QIST_FILLBLANK)
             {
                 // The answer panel height is fixed at 50, whatever the content.
                 this.pBlank.Height = 50;
@@ -311,7 +311,7 @@ namespace BriraVia.Edit
                 //给此选项区域赋值
                 this.rtbAnswerBlank.Rtf = qii.QII_ItemAnswer;
             }
-            else if (this.Q_ShowType == QuestionItemShowType.正误题)
+            else if (this.Q_ShowType == QuestionItemShowType.QIST_TORF)
             {
                 if (qii.QII_ItemAnswer == "11111111-1111-1111-1111-111111111111")
                 {
@@ -341,7 +341,7 @@ namespace BriraVia.Edit
             this.rtbQuestion.Height = this.getHByRtf(rtbQuestion.Rtf);
             this.pTitle.Height = this.rtbQuestion.Height + 8;
 
-            if (this.Q_ShowType == QuestionItemShowType.选择题)
+            if (this.Q_ShowType == QuestionItemShowType.QIST_RADIO)
             {
                 optionHeight.Clear();
                 optionHeight.Add(this.getHByRtf(rtbA.Rtf));
@@ -373,12 +373,12 @@ namespace BriraVia.Edit
                 // Same total as pTitle.Height + pRadio.Height.
                 this.Height = pTitle.Height + tmpH + 2;
             }
-            else if (this.Q_ShowType == QuestionItemShowType.填空题)
+            else if (this.Q_ShowType == QuestionItemShowType.QIST_FILLBLANK)
             {
                 // The same fixed answer-area height of 50 used when loading.
                 this.Height = pTitle.Height + 50;
             }
-            else if (this.Q_ShowType == QuestionItemShowType.正误题)
+            else if (this.Q_ShowType == QuestionItemShowType.QIST_TORF)
             {
                 this.Height = pTitle.Height + 50;
             }
@@ -466,21 +466,21 @@ namespace BriraVia.Edit
         /// <returns></returns>
         public bool selectedPanelChecked()
         {
-            if (this.Q_ShowType == QuestionItemShowType.选择题)
+            if (this.Q_ShowType == QuestionItemShowType.QIST_RADIO)
             {
                 if (rbA.Checked || rbB.Checked || rbC.Checked || rbD.Checked)
                 {
                     return true;
                 }
             }
-            else if (this.Q_ShowType == QuestionItemShowType.填空题)
+            else if (this.Q_ShowType == QuestionItemShowType.QIST_FILLBLANK)
             {
                 if (rtbAnswerBlank.Text.Trim().Length > 0)
                 {
                     return true;
                 }
             }
-            else if (this.Q_ShowType == QuestionItemShowType.正误题)
+            else if (this.Q_ShowType == QuestionItemShowType.QIST_TORF)
             {
                 if (rbTrue.Checked || rbFalse.Checked)
                 {
@@ -519,7 +519,7 @@ namespace BriraVia.Edit
         {
             // Tag is refreshed only for multiple choice with an option picked. Otherwise it keeps
             // its previous value, or null.
-            if (this.selectedPanelChecked() && this.Q_ShowType == QuestionItemShowType.选择题)
+            if (this.selectedPanelChecked() && this.Q_ShowType == QuestionItemShowType.QIST_RADIO)
             {
 
                 QuestionItemInfo qii = new QuestionItemInfo();
@@ -532,17 +532,17 @@ namespace BriraVia.Edit
         {
             // Load runs once, so QI_ShowType must be set before the control is first shown. All
             // answer panels start hidden, and only the one for this kind is shown and raised.
-            if (this.Q_ShowType == QuestionItemShowType.填空题)
+            if (this.Q_ShowType == QuestionItemShowType.QIST_FILLBLANK)
             {
                 this.pBlank.BringToFront();
                 this.pBlank.Visible = true;
             }
-            else if (this.Q_ShowType == QuestionItemShowType.选择题)
+            else if (this.Q_ShowType == QuestionItemShowType.QIST_RADIO)
             {
                 this.pRadio.BringToFront();
                 this.pRadio.Visible = true;
             }
-            else if (this.Q_ShowType == QuestionItemShowType.正误题)
+            else if (this.Q_ShowType == QuestionItemShowType.QIST_TORF)
             {
                 this.pToF.BringToFront();
                 this.pToF.Visible = true;

@@ -461,9 +461,9 @@ namespace BriraVia.Edit
             get
             {
                 string fillTag = "";
-                // For e_ProgramError only the C-style error tag is counted; every other question
+                // For QT_PROCEDURE_ERROR only the C-style error tag is counted; every other question
                 // type counts FILLTAG.
-                if (_SelectQuestionType == QuestionType.e_ProgramError)
+                if (_SelectQuestionType == QuestionType.QT_PROCEDURE_ERROR)
                 {
                     fillTag = C_PROGRAM_ERROR_TAG;
                 }
@@ -634,48 +634,48 @@ namespace BriraVia.Edit
         {
             switch (_SelectQuestionType)
             {
-                case QuestionType.e_FillEmpty:
+                case QuestionType.QT_FILL:
                     rtbSource.SelText = FILLTAG;
                     break;
-                case QuestionType.e_Program://程序题
+                case QuestionType.QT_PROCEDURE_FILL://程序题
                     switch (_SelectQuestionGroupType)
                     {
-                        case QuestionGroupType.e_C:
-                        case QuestionGroupType.e_CSharp:
-                        case QuestionGroupType.e_DotNet:
+                        case QuestionGroupType.QGT_C:
+                        case QuestionGroupType.QGT_CSHARP:
+                        case QuestionGroupType.QGT_CPLUS_NET:
                             rtbSource.SelText = C_PROGRAM_FILL_TAG;
                             break;
-                        case QuestionGroupType.e_VB:
+                        case QuestionGroupType.QGT_VISUALBASIC6:
                             rtbSource.SelText = VB_PROGRAM_FILL_TAG;
                             break;
                     }
                     break;
-                case QuestionType.e_ProgramError://改错
+                case QuestionType.QT_PROCEDURE_ERROR://改错
                     switch (_SelectQuestionGroupType)
                     {
-                        case QuestionGroupType.e_C:
-                        case QuestionGroupType.e_CSharp:
-                        case QuestionGroupType.e_DotNet:
+                        case QuestionGroupType.QGT_C:
+                        case QuestionGroupType.QGT_CSHARP:
+                        case QuestionGroupType.QGT_CPLUS_NET:
                             rtbSource.SelText = C_PROGRAM_ERROR_TAG;
                             break;
-                        case QuestionGroupType.e_VB:
+                        case QuestionGroupType.QGT_VISUALBASIC6:
                             rtbSource.SelText = VB_PROGRAM_ERROR_TAG;
                             break;
                     }
                     break;
-                case QuestionType.e_CPlus://C++填空应用题组
+                case QuestionType.QT_CPLUS_APPLY://C++填空应用题组
                     // The pattern chosen here must match the tag format inserted at the end of
                     // this case. Otherwise earlier markers are not found and numbering restarts at
                     // 1.
                     Regex CPlusFind = null;
                     switch (_SelectQuestionGroupType)
                     {
-                        case QuestionGroupType.e_C:
-                        case QuestionGroupType.e_CSharp:
-                        case QuestionGroupType.e_DotNet:
+                        case QuestionGroupType.QGT_C:
+                        case QuestionGroupType.QGT_CSHARP:
+                        case QuestionGroupType.QGT_CPLUS_NET:
                             CPlusFind = new Regex(C_CPLUS_APPLY_TAG_FIND, RegexOptions.IgnoreCase);
                             break;
-                        case QuestionGroupType.e_VB:
+                        case QuestionGroupType.QGT_VISUALBASIC6:
                             CPlusFind = new Regex(VB_CPLUS_APPLY_TAG_FIND, RegexOptions.IgnoreCase);
                             break;
                     }
@@ -695,41 +695,35 @@ namespace BriraVia.Edit
                     }
                     switch (_SelectQuestionGroupType)
                     {
-                        case QuestionGroupType.e_C:
-                        case QuestionGroupType.e_CSharp:
-                        case QuestionGroupType.e_DotNet:
+                        case QuestionGroupType.QGT_C:
+                        case QuestionGroupType.QGT_CSHARP:
+                        case QuestionGroupType.QGT_CPLUS_NET:
                             rtbSource.SelText = string.Format(C_CPLUS_APPLY_TAG, findMax);
                             break;
-                        case QuestionGroupType.e_VB:
+                        case QuestionGroupType.QGT_VISUALBASIC6:
                             rtbSource.SelText = string.Format(VB_CPLUS_APPLY_TAG, findMax);
                             break;
                     }
                     break;
-                case QuestionType.e_ProgramFlow://流程图
+                case QuestionType.QT_PROCEDURE://流程图
                     break;
-                case QuestionType.e_ShapeProgramFlow://图示程序流程: 
+                case QuestionType.QT_WORD_OPERCTIVE://Word字处理
                     break;
-                case QuestionType.e_PciAssembler://PCI汇编语言程序: 
+                case QuestionType.QT_WPSWORD://WPS-word应用
                     break;
-                case QuestionType.e_WordProcessing://Word字处理
+                case QuestionType.QT_EXCEL_OPERCTIVE://Excel电子表格
                     break;
-                case QuestionType.e_WpsWord://WPS-word应用
+                case QuestionType.QT_WPSEXCEL://WPS-excel应用
                     break;
-                case QuestionType.e_Excel://Excel电子表格
-                    break;
-                case QuestionType.e_ExcelVBA://Excel-VBA表格计算
-                    break;
-                case QuestionType.e_WpsExcel://WPS-excel应用
-                    break;
-                case QuestionType.e_PythonError://Python改错
+                case QuestionType.QT_PY_ERROR://Python改错
                     rtbSource.SelText = PY_PROGRAM_ERROR_TAG;
                     break;
-                case QuestionType.e_PythonProgram://Python程序题
+                case QuestionType.QT_PY_FILL://Python程序题
                     rtbSource.SelText = PY_PROGRAM_FILL_TAG;
                     break;
-                case QuestionType.e_PythonFillProgram://Python填空应用题组
+                case QuestionType.QT_PY_APPLY://Python填空应用题组
                     {
-                        // CPlusFind and findMax are declared in the e_CPlus section. Switch
+                        // CPlusFind and findMax are declared in the QT_CPLUS_APPLY section. Switch
                         // sections share one scope, so both are reassigned and reused here. The
                         // pattern runs from a # to the end of that line, because . does not match
                         // a newline.

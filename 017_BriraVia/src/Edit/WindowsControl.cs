@@ -155,97 +155,97 @@ namespace BriraVia.Edit
             {
 
                 //计算机
-                case Question.QuestionType.NetWork:
+                case Question.QuestionType.QT_WINDOWS_LOCAL_CONNECTION:
                     //局域网设置
                     sctrlUI = "LocalConnection";
                     ControlUIExists();
                     break;
-                case Question.QuestionType.WindowsSet:
+                case Question.QuestionType.QT_WINDOWS_DISPLAY_SETTING:
                     //Window设置
                     sctrlUI = "DisplaySetting";
                     ControlUIExists();
                     break;
-                case Question.QuestionType.IE:
+                case Question.QuestionType.QT_INTERNET_EXPLORER_SETTING:
                     //IE浏览器设置
                     sctrlUI = "InternetExplorer";
                     ControlUIExists();
                     break;
-                case Question.QuestionType.TaskBarAndStartMenu:
+                case Question.QuestionType.QT_WINDOWS_TASK_BAR:
                     //任务栏和【开始】菜单操作
                     sctrlUI = "TaskBarAndStartMenu";
                     ControlUIExists();
                     break;
-                case Question.QuestionType.InputMethod:
+                case Question.QuestionType.QT_WINDOWS_IME_SETTING:
                     //输入法管理
                     sctrlUI = "ImeSetting";
                     ControlUIExists();
                     break;
-                case Question.QuestionType.WindowsLocalization:
+                case Question.QuestionType.QT_WINDOWS_AREA_LANGUAGE:
                     //区域和语言选项
                     sctrlUI = "AreaLanguage";
                     ControlUIExists();
                     break;
-                case Question.QuestionType.PrinterManagement:
+                case Question.QuestionType.QT_WINDOWS_PRINTER_SETTING:
                     //打印机管理
                     sctrlUI = "PrinterProgram";
                     ControlUIExists();
                     break;
-                case Question.QuestionType.ProgramManagement:
+                case Question.QuestionType.QT_WINDOWS_PROGRAM_FUNCTION:
                     //程序添加与删除
                     sctrlUI = "ProgramFunction";
                     ControlUIExists();
                     break;
-                case Question.QuestionType.EmailSet:
+                case Question.QuestionType.QT_OUTLOOK:
                     //电子邮件管理
                     sctrlUI = "OutLookExpress";
                     ControlUIExists();
                     break;
-                case Question.QuestionType.DownLoadWebPage:
+                case Question.QuestionType.QT_IE_WEB_OPERATION:
                     //下载浏览器
                     sctrlUI = "IEBrowser";
                     ControlUIExists();
                     break;
-                case Question.QuestionType.W10System:
+                case Question.QuestionType.QT_WIN_SYSTEM:
                     //系统
                     sctrlUI = "System";
                     ControlUIExists();
                     break;
-                case Question.QuestionType.W10Device:
+                case Question.QuestionType.QT_WIN_DEVICE:
                     //设备
                     sctrlUI = "Device";
                     ControlUIExists();
                     break;
-                case Question.QuestionType.W10NetwrokAndInternet:
+                case Question.QuestionType.QT_WIN_NETWORK:
                     //网络和Internet
                     sctrlUI = "NetworkInternet";
                     ControlUIExists();
                     break;
-                case Question.QuestionType.W10Personalize:
+                case Question.QuestionType.QT_WIN_PERSONALIZE:
                     //个性化
                     sctrlUI = "Personalize";
                     ControlUIExists();
                     break;
-                case Question.QuestionType.W10Applition:
+                case Question.QuestionType.QT_WIN_APPLICATION:
                     //应用
                     sctrlUI = "Application";
                     ControlUIExists();
                     break;
-                case Question.QuestionType.W10TimeAndLanguage:
+                case Question.QuestionType.QT_WIN_TIMELANGUAGE:
                     //时间和语言
                     sctrlUI = "TimeLanguage";
                     ControlUIExists();
                     break;
-                case Question.QuestionType.W10EasyUse:
+                case Question.QuestionType.QT_WIN_EASYTOUSE:
                     //轻松使用
                     sctrlUI = "EasyToUse";
                     ControlUIExists();
                     break;
-                case Question.QuestionType.W10Privacy:
+                case Question.QuestionType.QT_WIN_PRIVACY:
                     //隐私
                     sctrlUI = "Privacy";
                     ControlUIExists();
                     break;
-                case Question.QuestionType.W10UpdateAndSecurity:
+                case Question.QuestionType.QT_WIN_UPDATESECURITY:
                     //更新和安全
                     sctrlUI = "UpdateSecurity";
                     ControlUIExists();
