@@ -1707,7 +1707,7 @@ namespace BaseGrid
 
                 switch (qii.QII_ItemShowType)
                 {
-                    case QuestionItemShowType.CheckBox:
+                    case QuestionItemShowType.QIST_RADIO:
                         {
                             itemAnswer = qii.QII_AnswerString;
                             System.Text.StringBuilder ownInfo = new StringBuilder("【学生答案】\r\n");
@@ -1750,7 +1750,7 @@ namespace BaseGrid
                             info.Append("\r\n");
                             break;
                         }
-                    case QuestionItemShowType.Write:
+                    case QuestionItemShowType.QIST_FILLBLANK:
                         {
                             itemAnswer = IgnoreSpaceCase(bf.RtfConvertStr(qii.QII_ItemAnswer));
                             itemActAnswer = IgnoreSpaceCase(itemActAnswer);
@@ -1907,7 +1907,7 @@ namespace BaseGrid
                             }
                             break;
                         }
-                    case QuestionItemShowType.YesOrNo: 
+                    case QuestionItemShowType.QIST_TORF: 
                         {
                             itemAnswer = qii.QII_ItemAnswer;
                             info.Append("【参考答案】\t错误");
@@ -3017,22 +3017,22 @@ namespace BaseGrid
             switch (qgt)
             {
 
-                case QuestionGroupType.C_Computer:
-                case QuestionGroupType.C_Applied:
+                case QuestionGroupType.QGT_C:
+                case QuestionGroupType.QGT_CPLUS:
                     ProgramGrid.CLanguage.CProgram cprogram = new ProgramGrid.CLanguage.CProgram();
                     // C and Java graders get the full path, while the VB and VB.NET graders get
                     // the folder path.
                     cprogram.GridFill(FullName, RightAnswer, out Score, out Report, IsApply);
                     break;
-                case QuestionGroupType.Java:
+                case QuestionGroupType.QGT_JAVA:
                     ProgramGrid.Java.JavaProgram jprogram = new ProgramGrid.Java.JavaProgram();
                     jprogram.GridFill(FullName, RightAnswer, out Score, out Report, IsApply);
                     break;
-                case QuestionGroupType.VBasic:
+                case QuestionGroupType.QGT_VISUALBASIC6:
                     ProgramGrid.VBLanguage.VBProgram vbprogram = new ProgramGrid.VBLanguage.VBProgram();
                     vbprogram.GridFill(FilePath, RightAnswer, out Score, out Report, IsApply);
                     break;
-                case QuestionGroupType.VBNET:
+                case QuestionGroupType.QGT_VISUALBASIC_NET:
                     ProgramGrid.VB.NET.VBNetProgram vbnetprogram = new ProgramGrid.VB.NET.VBNetProgram();
                     vbnetprogram.GridFill(FilePath, RightAnswer, out Score, out Report, IsApply);
                     break;
@@ -3061,20 +3061,20 @@ namespace BaseGrid
             switch (qgt)
             {
 
-                case QuestionGroupType.C_Computer:
-                case QuestionGroupType.C_Applied:
+                case QuestionGroupType.QGT_C:
+                case QuestionGroupType.QGT_CPLUS:
                     ProgramGrid.CLanguage.CProgram cprogram = new ProgramGrid.CLanguage.CProgram();
                     cprogram.GridError(FullName, RightAnswer, out Score, out Report);
                     break;
-                case QuestionGroupType.Java:
+                case QuestionGroupType.QGT_JAVA:
                     ProgramGrid.Java.JavaProgram jprogram = new ProgramGrid.Java.JavaProgram();
                     jprogram.GridError(FullName, RightAnswer, out Score, out Report);
                     break;
-                case QuestionGroupType.VBasic:
+                case QuestionGroupType.QGT_VISUALBASIC6:
                     ProgramGrid.VBLanguage.VBProgram vbprogram = new ProgramGrid.VBLanguage.VBProgram();
                     vbprogram.GridError(FilePath, RightAnswer, out Score, out Report);
                     break;
-                case QuestionGroupType.VBNET:
+                case QuestionGroupType.QGT_VISUALBASIC_NET:
                     ProgramGrid.VB.NET.VBNetProgram vbnetprogram = new ProgramGrid.VB.NET.VBNetProgram();
                     vbnetprogram.GridError(FilePath, RightAnswer, out Score, out Report);
                     break;
@@ -3102,18 +3102,18 @@ namespace BaseGrid
             switch (qgt)
             {
 
-                case QuestionGroupType.C_Computer:
-                case QuestionGroupType.C_Applied:
+                case QuestionGroupType.QGT_C:
+                case QuestionGroupType.QGT_CPLUS:
                     // C-type groups use the C++ grader here. VB.NET has no case, so the score
                     // stays 0.
                     ProgramGrid.CPP.CPP cprogram = new ProgramGrid.CPP.CPP();
                     cprogram.GridError(FullName, RightAnswer, out Score, out Report);
                     break;
-                case QuestionGroupType.Java:
+                case QuestionGroupType.QGT_JAVA:
                     ProgramGrid.Java.JavaProgram jprogram = new ProgramGrid.Java.JavaProgram();
                     jprogram.GridError(FullName, RightAnswer, out Score, out Report);
                     break;
-                case QuestionGroupType.VBasic:
+                case QuestionGroupType.QGT_VISUALBASIC6:
                     ProgramGrid.VBLanguage.VBProgram vbprogram = new ProgramGrid.VBLanguage.VBProgram();
                     vbprogram.GridError(FilePath, RightAnswer, out Score, out Report);
                     break;
@@ -3145,8 +3145,8 @@ namespace BaseGrid
             switch (qgt)
             {
                 //VFP
-                case QuestionGroupType.VFForPro:
-                case QuestionGroupType.F_XP:
+                case QuestionGroupType.QGT_VISUALFOXPRO6:
+                case QuestionGroupType.QGT_VISUALFOXPRO9:
                     VFProgram.VFStruct vfs = new VFProgram.VFStruct();
                     vfs.GetGrid(path, RightAnswer, out Score, out Report);
                     break;
@@ -3167,7 +3167,7 @@ namespace BaseGrid
         {
             Report = "";
             Score = 0;
-            MSSQLProgram.SQLStruct vfs = new MSSQLProgram.SQLStruct();
+            MSSQLProgram.MSSQL vfs = new MSSQLProgram.MSSQL();
             vfs.GetSQLGrid(path, RightAnswer, out Score, out Report);
         }
 
@@ -3186,7 +3186,7 @@ namespace BaseGrid
 
             switch (qgt)
             {
-                case QuestionGroupType.VBasic:
+                case QuestionGroupType.QGT_VISUALBASIC6:
                     ProgramGrid.VBLanguage.VBStructAnalyze vbs = new ProgramGrid.VBLanguage.VBStructAnalyze();
                     vbs.ProjectPath = FilePath;
                     vbs.CheckProjectSturct(RightAnswer,out Score);

@@ -1604,7 +1604,7 @@ namespace BaseGrid
 
                 switch (qii.QII_ItemShowType)
                 {
-                    case QuestionItemShowType.RADIO:
+                    case QuestionItemShowType.QIST_RADIO:
 
                         // In this method studentAnswerV holds the reference answer and
                         // studentAnswerK the student's.
@@ -1646,7 +1646,7 @@ namespace BaseGrid
                         sb.Append(saAl.ToString());
                         sb.Append("\r\n");
                         break;
-                    case QuestionItemShowType.TEXT:
+                    case QuestionItemShowType.QIST_FILLBLANK:
 
                         // Both sides lose all spaces and are upper-cased before splitting. The '●'
                         // and '‖' separators survive, but spacing and case inside answers never
@@ -1813,7 +1813,7 @@ namespace BaseGrid
                             sb.Append(String.Format("【参考答案】\r\n{0}\r\n【学生答案】\r\n{1}\r\n", studentAnswerV, studentAnswerK));
                         }
                         break;
-                    case QuestionItemShowType.ISORNO:
+                    case QuestionItemShowType.QIST_TORF:
 
                         studentAnswerV = qii.QII_ItemAnswer;
                         sb.Append("【参考答案】\t错误");
@@ -2319,9 +2319,9 @@ namespace BaseGrid
 
 
             Type objType = null;
-            if (QuestionType.OfficeWord == qtype ||
-                QuestionType.OfficeExcel == qtype ||
-                QuestionType.OfficePowerPoint == qtype)
+            if (QuestionType.QT_WORD_OPERCTIVE == qtype ||
+                QuestionType.QT_EXCEL_OPERCTIVE == qtype ||
+                QuestionType.QT_PPT_OPERCTIVE == qtype)
             {
                 // GetTypeFromProgID returns null for an unregistered ProgID, and CreateInstance
                 // then throws.
@@ -2388,9 +2388,9 @@ namespace BaseGrid
                             BindingFlags.InvokeMethod, null, obj, null);
                             obj = null;
                             objType = null;
-                            if (QuestionType.OfficeWord == qtype ||
-                                QuestionType.OfficeExcel == qtype ||
-                                QuestionType.OfficePowerPoint == qtype)
+                            if (QuestionType.QT_WORD_OPERCTIVE == qtype ||
+                                QuestionType.QT_EXCEL_OPERCTIVE == qtype ||
+                                QuestionType.QT_PPT_OPERCTIVE == qtype)
                             {
                                 objType = Type.GetTypeFromProgID("WPSExamLib.Exam");
                             }
@@ -3019,22 +3019,22 @@ namespace BaseGrid
             Report = "";
             switch (qgt)
             {
-                case QuestionGroupType.C_Cpp_Net:
-                case QuestionGroupType.C_Cpp_Net_Linux:
+                case QuestionGroupType.QGT_C:
+                case QuestionGroupType.QGT_CPLUS:
                     CProgram cp = new ProgramGrid.CLanguage.CProgram();
-                    cp.GridFill(FullName, RightAnswer, ref Score, ref Report, IsApply);
+                    cp.GridFill(FullName, RightAnswer, out Score, out Report, IsApply);
                     break;
-                case QuestionGroupType.Java:
+                case QuestionGroupType.QGT_JAVA:
                     JavaProgram jp = new JavaProgram();
-                    jp.GridFill(FullName, RightAnswer, ref Score, ref Report, IsApply);
+                    jp.GridFill(FullName, RightAnswer, out Score, out Report, IsApply);
                     break;
-                case QuestionGroupType.OldVBProgram:
+                case QuestionGroupType.QGT_VISUALBASIC6:
                     VBProgram vbp = new VBProgram();
-                    vbp.GridFill(FilePath, RightAnswer, ref Score, ref Report, IsApply);
+                    vbp.GridFill(FilePath, RightAnswer, out Score, out Report, IsApply);
                     break;
-                case QuestionGroupType.VBNETProgram:
+                case QuestionGroupType.QGT_VISUALBASIC_NET:
                     ProgramGrid.VB.NET.VBNetProgram vbnetp = new ProgramGrid.VB.NET.VBNetProgram();
-                    vbnetp.GridFill(FilePath, RightAnswer, ref Score, ref Report, IsApply);
+                    vbnetp.GridFill(FilePath, RightAnswer, out Score, out Report, IsApply);
                     break;
                 default:
                     break;
@@ -3058,23 +3058,23 @@ namespace BaseGrid
             Report = "";
             switch (qgt)
             {
-                case QuestionGroupType.C_Cpp_Net:
-                case QuestionGroupType.C_Cpp_Net_Linux:
+                case QuestionGroupType.QGT_C:
+                case QuestionGroupType.QGT_CPLUS:
                     CProgram cp = new ProgramGrid.CLanguage.CProgram();
-                    cp.GridError(FullName, RightAnswer, ref Score, ref Report);
+                    cp.GridError(FullName, RightAnswer, out Score, out Report);
                     break;
 
-                case QuestionGroupType.Java:
+                case QuestionGroupType.QGT_JAVA:
                     JavaProgram jp = new JavaProgram();
-                    jp.GridError(FullName, RightAnswer, ref Score, ref Report);
+                    jp.GridError(FullName, RightAnswer, out Score, out Report);
                     break;
-                case QuestionGroupType.OldVBProgram:
+                case QuestionGroupType.QGT_VISUALBASIC6:
                     VBProgram vbp = new VBProgram();
-                    vbp.GridError(FilePath, RightAnswer, ref Score, ref Report);
+                    vbp.GridError(FilePath, RightAnswer, out Score, out Report);
                     break;
-                case QuestionGroupType.VBNETProgram:
+                case QuestionGroupType.QGT_VISUALBASIC_NET:
                     ProgramGrid.VB.NET.VBNetProgram vbnetp = new ProgramGrid.VB.NET.VBNetProgram();
-                    vbnetp.GridError(FilePath, RightAnswer, ref Score, ref Report);
+                    vbnetp.GridError(FilePath, RightAnswer, out Score, out Report);
                     break;
                 default:
                     break;
@@ -3094,18 +3094,18 @@ namespace BaseGrid
             Report = "";
             switch (qgt)
             {
-                case QuestionGroupType.C_Cpp_Net:
-                case QuestionGroupType.C_Cpp_Net_Linux:
+                case QuestionGroupType.QGT_C:
+                case QuestionGroupType.QGT_CPLUS:
                     ProgramGrid.CPP.CPP cp = new ProgramGrid.CPP.CPP();
-                    cp.GridError(FullName, RightAnswer, ref Score, ref Report);
+                    cp.GridError(FullName, RightAnswer, out Score, out Report);
                     break;
-                case QuestionGroupType.Java:
+                case QuestionGroupType.QGT_JAVA:
                     JavaProgram jp = new JavaProgram();
-                    jp.GridError(FullName, RightAnswer, ref Score, ref Report);
+                    jp.GridError(FullName, RightAnswer, out Score, out Report);
                     break;
-                case QuestionGroupType.OldVBProgram:
+                case QuestionGroupType.QGT_VISUALBASIC6:
                     VBProgram vbp = new VBProgram();
-                    vbp.GridError(FilePath, RightAnswer, ref Score, ref Report);
+                    vbp.GridError(FilePath, RightAnswer, out Score, out Report);
                     break;
                 default:
                     break;
@@ -3119,13 +3119,13 @@ namespace BaseGrid
             Score = 0;
             Report = "";
             HtmlProgram she = new ProgramGrid.HtmlLanguage.HtmlProgram();
-            she.GridHTML(RightAnswer, path, ref Score, ref Report);
+            she.GridHTML(RightAnswer, path, out Score, out Report);
         }
             #endregion
 
         #region VisualFoxPro应用评分
         /// <summary>
-        /// Only VFPro and VFProWizard are graded; any other type leaves Score 0.
+        /// Only QGT_VISUALFOXPRO6 and QGT_VISUALFOXPRO9 are graded; any other type leaves Score 0.
         /// </summary>
         public void GridVFApply(string RightAnswer, QuestionGroupType qgt, string path, out float Score, out string Report)
         {
@@ -3134,10 +3134,10 @@ namespace BaseGrid
 
             switch (qgt)
             {
-                case QuestionGroupType.VFPro:
-                case QuestionGroupType.VFProWizard:
+                case QuestionGroupType.QGT_VISUALFOXPRO6:
+                case QuestionGroupType.QGT_VISUALFOXPRO9:
                     VFStruct vfS = new VFStruct();
-                    vfS.GetGrid(path, RightAnswer, ref Score, ref Report);
+                    vfS.GetGrid(path, RightAnswer, out Score, out Report);
                     break;
                 default:
                     break;
@@ -3164,13 +3164,13 @@ namespace BaseGrid
             Score = 0;
             MSSQLProgram.MSSQL SQL = new MSSQLProgram.MSSQL();
             SQL.ConnString = connString;
-            SQL.GetSQLGrid(path, RightAnswer, ref Score, ref Report);
+            SQL.GetSQLGrid(path, RightAnswer, out Score, out Report);
         }
         #endregion
 
         #region 窗体应用添加控件评分
         /// <summary>
-        /// Only OldVBProgram is graded; any other type leaves Score 0 and the report empty.
+        /// Only QGT_VISUALBASIC6 is graded; any other type leaves Score 0 and the report empty.
         /// </summary>
         public void GridForm(string RightAnswer, QuestionGroupType qgt, string FilePath, out float Score, out string Report)
         {
@@ -3178,10 +3178,10 @@ namespace BaseGrid
             Score = 0;
             switch (qgt)
             {
-                case QuestionGroupType.OldVBProgram:
+                case QuestionGroupType.QGT_VISUALBASIC6:
                     VBStructAnalyze vbs = new VBStructAnalyze();
                     vbs.ProjectPath = FilePath;
-                    vbs.CheckProjectSturct(RightAnswer, ref Score);
+                    vbs.CheckProjectSturct(RightAnswer, out Score);
                     Report = vbs.Report;
                     break;
                 default:
@@ -3195,7 +3195,7 @@ namespace BaseGrid
             Score = 0;
             ProgramGrid.VB.NET.VBNetStructAnalyze vbs = new ProgramGrid.VB.NET.VBNetStructAnalyze();
             vbs.SolutionPath = FilePath;
-            vbs.CheckSolutionSturct(RightAnswer, ref Score);
+            vbs.CheckSolutionSturct(RightAnswer, out Score);
             Report = vbs.Report;
         }
         #endregion

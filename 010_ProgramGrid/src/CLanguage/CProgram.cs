@@ -624,7 +624,7 @@ namespace ProgramGrid.CLanguage
                 Directory.Delete(ProgramPath + "\\Debug\\",true);
             }
             string ssubKey = @"Software\Microsoft\Windows\CurrentVersion\App Paths\";
-            if (IDE == SolutionCIDE.VC_002)
+            if (IDE == SolutionCIDE.SCIDE_CPP2010EXPRESS)
             {
                 string keyName2 = "VCExpress.exe";
                 string filePath = new Register().OpenSubKey(ssubKey + keyName2, RegDomain.LocalMachine).GetValue("").ToString();
@@ -674,7 +674,7 @@ namespace ProgramGrid.CLanguage
                     }
                 }
             }
-            else if (IDE == SolutionCIDE.VC_2010)
+            else if (IDE == SolutionCIDE.SCIDE_VISUALSTUDIO)
             {
                 string keyName2 = "devenv.exe";
                 string filePath = new Register().OpenSubKey(ssubKey + keyName2, RegDomain.LocalMachine).GetValue("").ToString();
@@ -730,7 +730,7 @@ namespace ProgramGrid.CLanguage
             out bool programResultCheck)
         {
             // Result is scored from the output file that the program writes. The folder is
-            // ProgramPath, then projN for VC_002/VC_2010, then Debug when HasDebugFolder is set.
+            // ProgramPath, then projN for SCIDE_CPP2010EXPRESS/SCIDE_VISUALSTUDIO, then Debug when HasDebugFolder is set.
             score = 0;
             int sscore = 0;
 
@@ -751,8 +751,8 @@ namespace ProgramGrid.CLanguage
                 batchString.Append(ProgramPath);
                 batchString.Append(@"\");
 
-                if (this._CIDE == SolutionCIDE.VC_002
-                    || this._CIDE == SolutionCIDE.VC_2010)
+                if (this._CIDE == SolutionCIDE.SCIDE_CPP2010EXPRESS
+                    || this._CIDE == SolutionCIDE.SCIDE_VISUALSTUDIO)
                 {
                     string projName = string.Format("proj{0}", sortNumber);
                     batchString.Append(projName + "\\");
@@ -2015,25 +2015,25 @@ namespace ProgramGrid.CLanguage
             string sFilePath = "";
             switch (this._CIDE)
             {
-                case SolutionCIDE.GCC://cco
-                    // ProgramPath must contain a '.', or Remove throws. GCC counts as built when
-                    // an .exe sits next to the source, GPP when an .o does.
+                case SolutionCIDE.SCIDE_DEVCPLUS://cco
+                    // ProgramPath must contain a '.', or Remove throws. SCIDE_DEVCPLUS counts as built when
+                    // an .exe sits next to the source, SCIDE_CODEBLOCKS when an .o does.
                     sFilePath = ProgramPath.Remove(ProgramPath.LastIndexOf(".")) + ".exe";
                     return File.Exists(sFilePath);
                  
-                case SolutionCIDE.GPP://cpp
+                case SolutionCIDE.SCIDE_CODEBLOCKS://cpp
                     sFilePath = ProgramPath.Remove(ProgramPath.LastIndexOf(".")) + ".o";
                     return File.Exists(sFilePath);
-                case SolutionCIDE.VC_2008://c,cpp
+                case SolutionCIDE.SCIDE_CFREE://c,cpp
                     sFilePath = ProgramPath.Remove(ProgramPath.LastIndexOf(".")) + ".plg";
                     if (File.Exists(sFilePath))
                     {
                         // Success is read from the .plg build log. No log means failure for
-                        // VC_2008.
+                        // SCIDE_CFREE.
                         return File.ReadAllText(sFilePath, Encoding.Default).IndexOf("0 error(s)") != -1;
                     }
                     break;
-                case SolutionCIDE.VC_6://c,cpp
+                case SolutionCIDE.SCIDE_VC6://c,cpp
                     sFilePath = ProgramPath.Remove(ProgramPath.LastIndexOf(".")) + ".plg";
                     if (File.Exists(sFilePath))
                     {
@@ -2042,12 +2042,12 @@ namespace ProgramGrid.CLanguage
                     }
                     else
                     {
-                        // Without a .plg, VC_6 falls back to the presence of the .exe.
+                        // Without a .plg, SCIDE_VC6 falls back to the presence of the .exe.
                         sFilePath = ProgramPath.Remove(ProgramPath.LastIndexOf(".")) + ".exe";
                         return File.Exists(sFilePath);
                     }
 
-                case SolutionCIDE.VC_002:
+                case SolutionCIDE.SCIDE_CPP2010EXPRESS:
                     {
                         string vcname = string.Format("proj{0}", sortNumber);
                         // The build counts as successful unless Debug\projN.unsuccessfulbuild
@@ -2056,7 +2056,7 @@ namespace ProgramGrid.CLanguage
                         return !File.Exists(Path.GetDirectoryName(ProgramPath) + @"\Debug" + @"\" + vcname + ".unsuccessfulbuild");
                     }
                         
-                case SolutionCIDE.VC_2010:
+                case SolutionCIDE.SCIDE_VISUALSTUDIO:
                     {
                         string vcname = string.Format("proj{0}", sortNumber);
                         return !File.Exists(Path.GetDirectoryName(ProgramPath) + @"\Debug" + @"\" + vcname + ".unsuccessfulbuild");

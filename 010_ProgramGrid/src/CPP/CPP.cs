@@ -482,7 +482,7 @@ namespace ProgramGrid.CPP
                 ResultPath.Append("\\");
                 // For the Visual C++ 2008/2010 IDEs the result file is read from the
                 // proj<sortNumber> subfolder.
-                if (_CIDE == SolutionCIDE.MicrosoftVisualC2008 || _CIDE == SolutionCIDE.MicrosoftVisualC2010)
+                if (_CIDE == SolutionCIDE.SCIDE_VISUALSTUDIO || _CIDE == SolutionCIDE.SCIDE_CPP2010EXPRESS)
                 {
                     string proj = string.Format("proj{0}", sortNumber);
                     ResultPath.Append(proj + "\\");
@@ -1159,20 +1159,20 @@ namespace ProgramGrid.CPP
             // that exists is used.
             switch (_CIDE)
             {
-                case SolutionCIDE.Dev_BloodshedDevCPP:
+                case SolutionCIDE.SCIDE_DEVCPLUS:
                     CompilerPath = GetCompilerPath(groups.SelectSingleNode("DevCPP/compiler").InnerText);
                     break;
-                case SolutionCIDE.MicrosoftVisualC:
+                case SolutionCIDE.SCIDE_VC6:
                     CompilerPath = GetCompilerPath(groups.SelectSingleNode("VC6/compiler").InnerText);
                     break;
-                case SolutionCIDE.WxDev:
+                case SolutionCIDE.SCIDE_CODEBLOCKS:
                     CompilerPath = GetCompilerPath(groups.SelectSingleNode("CodeBlocks/compiler").InnerText);
                     break;
-                case SolutionCIDE.FCFree:
+                case SolutionCIDE.SCIDE_CFREE:
                     CompilerPath = GetCompilerPath(groups.SelectSingleNode("CFree/compiler").InnerText);
                     break;
-                case SolutionCIDE.MicrosoftVisualC2008:
-                case SolutionCIDE.MicrosoftVisualC2010:
+                case SolutionCIDE.SCIDE_VISUALSTUDIO:
+                case SolutionCIDE.SCIDE_CPP2010EXPRESS:
                     //判断是否编译成功
                     string proj = string.Format("proj{0}", sortNumber);
                     // The 2008/2010 IDEs are not compiled here. Success means there is no

@@ -451,7 +451,7 @@ namespace ProgramGrid.Pw
                 xmlDoc.Load(localTxtFile);
                 XmlNode node = xmlDoc.SelectSingleNode("AnswerEnvironment/Python");
                 string tmpath="";
-                if (_PWIDE == Solution.SolutionPwIDE.Py2)
+                if (_PWIDE == Solution.SolutionPwIDE.PY2IDE_IDLE)
                 {
                     tmpath = node.SelectSingleNode("py2").InnerText;
                     // For Py2, the per-user IDLE config file is renamed with a "0" suffix.
@@ -463,7 +463,7 @@ namespace ProgramGrid.Pw
                         File.Move(py2Config, py2Config + "0");
                     }
                 }
-                else if (_PWIDE == Solution.SolutionPwIDE.Py3)
+                else if (_PWIDE == Solution.SolutionPwIDE.PWIDE_IDLE)
                 {
                     tmpath = node.SelectSingleNode("py3").InnerText;
                 }
