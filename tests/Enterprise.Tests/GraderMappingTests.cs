@@ -1,0 +1,40 @@
+using System.Windows.Forms;
+using DevComponents.Editors;
+using ExamAttribute;
+using Solution;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    public class GraderMappingTests
+    {
+        // The IDE a teacher picks in the plan's answer sheet is stored as the item's position and
+        // cast to SolutionCIDE/SolutionPwIDE (011 PlanManagerForm.2); the 010 graders map their
+        // VCExpress, devenv, C-Free and Python 2/3 branches onto those members.
+        [Fact]
+        public void PlanIdePicksReachTheGradersAsTheirMembers()
+        {
+            using (var sheet = new PlanAnswerSheet())
+            {
+                ComboBox c = (ComboBox)sheet.Controls.Find("cboCIDE", true)[0];
+                ComboBox py = (ComboBox)sheet.Controls.Find("cbPwIDE", true)[0];
+                int Pick(ComboBox box, string text)
+                {
+                    for (int i = 0; i < box.Items.Count; i++)
+                        if (((ComboItem)box.Items[i]).Text.Contains(text)) return box.SelectedIndex = i;
+                    return -1;
+                }
+                Pick(c, "2010 Express");
+                Assert.Equal(SolutionCIDE.SCIDE_CPP2010EXPRESS, (SolutionCIDE)sheet.ConditionCLanguageIDE);
+                Pick(c, "Visual Studio");
+                Assert.Equal(SolutionCIDE.SCIDE_VISUALSTUDIO, (SolutionCIDE)sheet.ConditionCLanguageIDE);
+                Pick(c, "C-Free");
+                Assert.Equal(SolutionCIDE.SCIDE_CFREE, (SolutionCIDE)sheet.ConditionCLanguageIDE);
+                Pick(py, "Python 2");
+                Assert.Equal(SolutionPwIDE.PY2IDE_IDLE, (SolutionPwIDE)sheet.ConditionPwIDE);
+                Pick(py, "Python 3");
+                Assert.Equal(SolutionPwIDE.PWIDE_IDLE, (SolutionPwIDE)sheet.ConditionPwIDE);
+            }
+        }
+    }
+}
