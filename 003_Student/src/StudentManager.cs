@@ -3976,7 +3976,7 @@ namespace Student
             }
         }
 
-        public void GetStudentSolution(ref string studentNumber, out DataTable dt)
+        public void GetStudentSolution(ref string studentNumber, ref DataTable dt)
         {
             SqlData scd = new SqlData();
 
@@ -3999,7 +3999,7 @@ namespace Student
             }
         }
 
-        public void GetExerciseOnStudent(ref string studentNumber, out DataTable dt)
+        public void GetExerciseOnStudent(ref string studentNumber, ref DataTable dt)
         {
             SqlData scd = new SqlData();
 
@@ -4027,7 +4027,7 @@ namespace Student
         /// </summary>
         /// <param name="ExamName"></param>
         /// <param name="dt"></param>
-        public void GetExamStudent(ref string ExamName, out DataTable dt)
+        public void GetExamStudent(ref string ExamName, ref DataTable dt)
         {
             SqlData scd = new SqlData();
 
@@ -4058,7 +4058,7 @@ namespace Student
         /// </summary>
         /// <param name="ExamName"></param>
         /// <param name="dt"></param>
-        public void GetExamStudent(ref string ExamName, out DataTable dt, CourseStudentInfo ti)
+        public void GetExamStudent(ref string ExamName, ref DataTable dt, CourseStudentInfo ti)
         {
             SqlData scd = new SqlData();
 
@@ -4091,7 +4091,7 @@ namespace Student
         /// </summary>
         /// <param name="ExamName"></param>
         /// <param name="dt"></param>
-        public void GetExamStudentCT(ref string ExamName, out DataTable dt, CourseStudentInfo ti)
+        public void GetExamStudentCT(ref string ExamName, ref DataTable dt, CourseStudentInfo ti)
         {
             SqlData scd = new SqlData();
 
@@ -4148,7 +4148,7 @@ namespace Student
         /// </summary>
         /// <param name='sName'></param>
         /// <param name="dt"></param>
-        public void GetExerciseStudent(ref string sName, out DataTable dt)
+        public void GetExerciseStudent(ref string sName, ref DataTable dt)
         {
             SqlData scd = new SqlData();
 

@@ -374,7 +374,11 @@ namespace Question
         /// <summary>
         /// 判断
         /// </summary>
-        QIST_TORF = 5
+        QIST_TORF = 5,
+        /// <summary>
+        /// 多选 (showtype 3 of the English answer items)
+        /// </summary>
+        Select = 3
 
     }
 

@@ -130,7 +130,7 @@ namespace ExamManager.MonitorM
             Solution.Paper paper = new Solution.Paper(Program._Confige.InfoConnString,Program._Confige.QuesConnString);
             // Int64.Parse throws on a null or non-numeric paper number, and an empty paper text
             // throws below.
-            paper.GetPaper(SolutionID, Int64.Parse(PaperNumber), ref pString);
+            paper.GetPaper(SolutionID, Int64.Parse(PaperNumber), out pString);
             if (string.IsNullOrEmpty(pString))
             {
                 throw (new Exception("选中学生对应试卷(试卷号：" + PaperNumber + ")不存在!"));

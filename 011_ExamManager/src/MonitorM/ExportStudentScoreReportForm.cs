@@ -997,7 +997,7 @@ namespace ExamManager.MonitorM
                     foreach (XmlNode xmlNode in xmlDocument.SelectSingleNode("answerpaper").ChildNodes)
                     {
                         string typeValue;
-                        if (!(typeValue = xmlNode.Attributes["qTypeValue"].Value).Equals(QuestionType.EnglishTranslateTo.ToString()) && !typeValue.Equals(QuestionType.EnglishComposition.ToString()))
+                        if (!(typeValue = xmlNode.Attributes["qTypeValue"].Value).Equals(QuestionType.QT_E_PARAGRAPHTRANS.ToString()) && !typeValue.Equals(QuestionType.QT_E_WRITING.ToString()))
                         {
                             continue;
                         }

@@ -716,7 +716,7 @@ namespace ExamManager.MonitorM
 				int jkScore = 100;
 				SolutionSubmitOption ssso = new SolutionSubmitOption();
 				SolutionManage sm = new SolutionManage(Program._Confige.InfoConnString);
-				sm.GetSolutionSubmitOption(m_SolutionID[cboSolution.SelectedIndex], out ssso);
+				sm.GetSolutionSubmitOption(m_SolutionID[cboSolution.SelectedIndex], ref ssso);
                 // SumScore is checked first, so it wins when both options are enabled. The scales
                 // are percentages.
                 if (ssso.SumScore == true)
@@ -756,7 +756,7 @@ namespace ExamManager.MonitorM
                 else if (ssso.CustomState == true)
                 {
                     // This overwrites the usual and exam scales with the custom-score option.
-                    sm.GetScoreOption(m_SolutionID[cboSolution.SelectedIndex], out psScore, out jkScore);
+                    sm.GetScoreOption(m_SolutionID[cboSolution.SelectedIndex], ref psScore, ref jkScore);
                     foreach (DataGridViewRow dr in dbGridMonitor.SelectedRows)
                     {
                         if (dr.Cells["STATE"].Value.ToString().Equals("完成"))

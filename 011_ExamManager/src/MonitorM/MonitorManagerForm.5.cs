@@ -154,7 +154,7 @@ namespace ExamManager.MonitorM
                     }
                     switch ((QuestionType)Enum.Parse(typeof(QuestionType), node.Attributes["typecode"].Value))
                     {
-                        case QuestionType.Radio:
+                        case QuestionType.QT_RADIO:
                             this.GridRaio(qID, org2, out studentScore, out org1);
                             // If the earlier report held a real answer but re-grading finds the
                             // question unanswered (未答此题), the earlier report text and score are
@@ -165,34 +165,34 @@ namespace ExamManager.MonitorM
                                 org1 = answerReport;
                                 studentScore = curScore;
                             }
-                            BuildReportNode(ref xdocReport, qID, score, studentScore, diff, ref count, (QuestionGroupType)Enum.Parse(typeof(QuestionGroupType), node.Attributes["typegroup"].Value), QuestionType.Radio, org1);
+                            BuildReportNode(ref xdocReport, qID, score, studentScore, diff, ref count, (QuestionGroupType)Enum.Parse(typeof(QuestionGroupType), node.Attributes["typegroup"].Value), QuestionType.QT_RADIO, org1);
                             break;
-                        case QuestionType.Checkbox:
+                        case QuestionType.QT_CHECK:
                             this.GridChec(qID, org2, out studentScore, out org1, option.MutiScore, option.JZMutiScore);
                             if (!string.IsNullOrEmpty(answerReport) && answerReport.IndexOf("未答此题") == -1 && org1.IndexOf("未答此题") > -1)
                             {
                                 org1 = answerReport;
                                 studentScore = curScore;
                             }
-                            BuildReportNode(ref xdocReport, qID, score, studentScore, diff, ref count, (QuestionGroupType)Enum.Parse(typeof(QuestionGroupType), node.Attributes["typegroup"].Value), QuestionType.Checkbox, org1);
+                            BuildReportNode(ref xdocReport, qID, score, studentScore, diff, ref count, (QuestionGroupType)Enum.Parse(typeof(QuestionGroupType), node.Attributes["typegroup"].Value), QuestionType.QT_CHECK, org1);
                             break;
-                        case QuestionType.Fill:
+                        case QuestionType.QT_FILL:
                             this.GridFill(qID, org2, out studentScore, out org1);
                             if (!string.IsNullOrEmpty(answerReport) && answerReport.IndexOf("未答此题") == -1 && org1.IndexOf("未答此题") > -1)
                             {
                                 org1 = answerReport;
                                 studentScore = curScore;
                             }
-                            BuildReportNode(ref xdocReport, qID, score, studentScore, diff, ref count, (QuestionGroupType)Enum.Parse(typeof(QuestionGroupType), node.Attributes["typegroup"].Value), QuestionType.Fill, org1);
+                            BuildReportNode(ref xdocReport, qID, score, studentScore, diff, ref count, (QuestionGroupType)Enum.Parse(typeof(QuestionGroupType), node.Attributes["typegroup"].Value), QuestionType.QT_FILL, org1);
                             break;
-                        case QuestionType.Yesno:
+                        case QuestionType.QT_YESNO:
                             this.GridYesNo(qID, org2, out studentScore, out org1);
                             if (!string.IsNullOrEmpty(answerReport) && answerReport.IndexOf("未答此题") == -1 && org1.IndexOf("未答此题") > -1)
                             {
                                 org1 = answerReport;
                                 studentScore = curScore;
                             }
-                            BuildReportNode(ref xdocReport, qID, score, studentScore, diff, ref count, (QuestionGroupType)Enum.Parse(typeof(QuestionGroupType), node.Attributes["typegroup"].Value), QuestionType.Yesno, org1);
+                            BuildReportNode(ref xdocReport, qID, score, studentScore, diff, ref count, (QuestionGroupType)Enum.Parse(typeof(QuestionGroupType), node.Attributes["typegroup"].Value), QuestionType.QT_YESNO, org1);
                             break;
                         default:
                             // Other question types are not re-graded. Their stored node from the

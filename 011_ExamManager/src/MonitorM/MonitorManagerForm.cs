@@ -367,7 +367,7 @@ namespace ExamManager.MonitorM
                 // The no attribute may hold an enum name or its number. Any other value makes
                 // Enum.Parse throw.
                 Question.QuestionGroupType iGType = (Question.QuestionGroupType)(Enum.Parse(typeof(Question.QuestionGroupType), oTi.Attributes["no"].Value));
-                if (iGType == Question.QuestionGroupType.Custom)//自定义科目
+                if (iGType == Question.QuestionGroupType.QGT_CUSTOM)//自定义科目
                 {
                     List<Question.CustomSubjectInfo> oLi = new List<Question.CustomSubjectInfo>();
                     Question.CustomSubject.GetHasCustomSubjectList(Program._Confige.InfoConnString, ref oLi, oTi.ChildNodes.Count);

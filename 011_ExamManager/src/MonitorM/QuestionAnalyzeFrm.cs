@@ -245,7 +245,7 @@ namespace ExamManager.MonitorM
                 var newDiff = 0.6f;
                 var sb = new StringBuilder();
                 var flag = false;
-                var group = QuestionGroupType.Question;
+                var group = QuestionGroupType.QGT_OFFICE_WORD;
                 var cgroup = 0;
                 var logInfo = "";
                 var unLogInfo = "";

@@ -133,7 +133,7 @@ namespace ExamManager.MonitorM
             string qReport = "";
             string result = "";
             Session.ExamSession er = new Session.ExamSession(Program._Confige.InfoConnString);
-            er.GetSessionSAGridReport(this._SolutionID, this._SessionID, out result, out qReport, out suniteScore);
+            er.GetSessionSAGridReport(this._SolutionID, this._SessionID, ref result, ref qReport, ref suniteScore);
             this.currentSA = result;
             this.currentReport = qReport;
             // With no report there is no paper structure to list, so only a placeholder row is
@@ -279,7 +279,7 @@ namespace ExamManager.MonitorM
             // earlier submission do not mix with this one.
             Monitor.ManagerIO.DeleteExamFolder(optempPath + "current\\", optempPath + "current\\");
             byte[] studentPackage = null;
-            Session.ExamSession.GetStudentContent(Program._Confige.InfoConnString, this._SolutionID, this._SessionID, out studentPackage);
+            Session.ExamSession.GetStudentContent(Program._Confige.InfoConnString, this._SolutionID, this._SessionID, ref studentPackage);
             // With no stored submission the folder stays empty and nothing is unpacked.
             if (studentPackage != null)
             {
@@ -381,26 +381,26 @@ namespace ExamManager.MonitorM
                                 continue;
                             string qID = this.lsvQuestion.SelectedItems[i].Name;
                             Question.QuestionInfo qInfo = new Question.QuestionInfo();
-                            question.GetQuestion(new Guid(qID), out qInfo);
+                            question.GetQuestion(new Guid(qID), ref qInfo);
 
                             // These types fall through without any change to the SA or the report.
                             switch(qInfo.Type)
                             {
-                                case Question.QuestionType.cloze:
-                                case Question.QuestionType.multisblank:
-                                case Question.QuestionType.fillblank:
-                                case Question.QuestionType.atom_blanks:
-                                case Question.QuestionType.atom_fill_value:
-                                case Question.QuestionType.combine_keys:
-                                case Question.QuestionType.atom_cloze:
-                                case Question.QuestionType.atom_judge:
-                                case Question.QuestionType.atom_cloze_text:
-                                case Question.QuestionType.atom_reply:
+                                case Question.QuestionType.QT_E_CLOZE:
+                                case Question.QuestionType.QT_E_BANKEDCLOZE:
+                                case Question.QuestionType.QT_FILL:
+                                case Question.QuestionType.QT_M_BLANK:
+                                case Question.QuestionType.QT_C_SAQFILL:
+                                case Question.QuestionType.QT_E_XCTK:
+                                case Question.QuestionType.QT_E_READCOMPREHENSION:
+                                case Question.QuestionType.QT_M_TOF:
+                                case Question.QuestionType.QT_E_READCHOOSE:
+                                case Question.QuestionType.QT_M_SHORTANSWER:
                                     //以上题型暂不支持
                                     continue;
                             }
 
-                            if (qInfo.Type == Question.QuestionType.single)
+                            if (qInfo.Type == Question.QuestionType.QT_RADIO)
                             {
                                 // The question's standard answer is written in as the student's
                                 // answer and then regraded against the stored answer.
@@ -414,7 +414,7 @@ namespace ExamManager.MonitorM
                                 this.currentReport = cuReport = this.ReportFormatRefresh(cuReport, qID, changScore, report);
                                 continue;
                             }
-                            if(qInfo.Type == Question.QuestionType.multiple) 
+                            if(qInfo.Type == Question.QuestionType.QT_CHECK) 
                             {
                                 string studetnAnswer = qInfo.Answer;
                                 changScore = 0;
@@ -426,7 +426,7 @@ namespace ExamManager.MonitorM
                                 continue;
                                
                             }
-                            if(qInfo.Type == Question.QuestionType.TrueFalse)
+                            if(qInfo.Type == Question.QuestionType.QT_YESNO)
                             {
                                 string studetnAnswer = qInfo.Answer;
                                 changScore = 0;
@@ -504,7 +504,7 @@ namespace ExamManager.MonitorM
             System.Collections.Generic.List<Question.QuestionFileInfo> oFiles = new List<Question.QuestionFileInfo>();
             Report = "";
             gridScore = 0.0f;
-            question.GetEnglishQuestion(qID, out qInfo, out oFiles, out englishItems);
+            question.GetEnglishQuestion(qID, ref qInfo, ref oFiles, ref englishItems);
             grid.GridCustom(qInfo.Answer, studentAnswer, out Report, out gridScore, englishItems);
         }
         /// <summary>
@@ -521,7 +521,7 @@ namespace ExamManager.MonitorM
             Question.QuestionInfo qInfo = new Question.QuestionInfo();
             Report = "";
             gridScore = 0.0f;
-            question.GetQuestion(qID, out qInfo);
+            question.GetQuestion(qID, ref qInfo);
             grid.GridAttach(qInfo.Answer, studentAnswer, "", out gridScore, out Report);
         }
         /// <summary>
@@ -540,7 +540,7 @@ namespace ExamManager.MonitorM
 
             Report = "";
             gridScore = 0.0f;
-            question.GetQuestion(qID, out qInfo, out cAnswer);
+            question.GetQuestion(qID, ref qInfo, ref cAnswer);
             // The change list is passed by reference, so the grader can work with the question's
             // answer options.
             grid.GridRadio(qInfo.Answer, studentAnswer, out Report, out gridScore, ref cAnswer);
@@ -563,7 +563,7 @@ namespace ExamManager.MonitorM
 
             Report = "";
             gridScore = 0.0f;
-            question.GetQuestion(qID, out qInfo, out cAnswer);
+            question.GetQuestion(qID, ref qInfo, ref cAnswer);
             grid.GridCheck(qInfo.Answer, studentAnswer, out Report, out gridScore, ref cAnswer, false, false);
             
         }
@@ -581,7 +581,7 @@ namespace ExamManager.MonitorM
             Question.QuestionInfo qInfo = new Question.QuestionInfo();
             Report = "";
             gridScore = 0.0f;
-            question.GetQuestion(qID, out qInfo);
+            question.GetQuestion(qID, ref qInfo);
             grid.GridFillIgnoreSpaceUpper(qInfo.Answer, studentAnswer, out Report, out gridScore);
         }
         /// <summary>
@@ -598,7 +598,7 @@ namespace ExamManager.MonitorM
             Question.QuestionInfo qInfo = new Question.QuestionInfo();
             Report = "";
             gridScore = 0.0f;
-            question.GetQuestion(qID, out qInfo);
+            question.GetQuestion(qID, ref qInfo);
             grid.GridYesNo(qInfo.Answer, studentAnswer, out Report, out gridScore);
         }
 
@@ -738,10 +738,10 @@ namespace ExamManager.MonitorM
                 string qID = this.lsvQuestion.SelectedItems[0].Name;
                 Question.QuestionManager question = new Question.QuestionManager(Program._Confige.QuesConnString);
                 Question.QuestionInfo qInfo = new Question.QuestionInfo();
-                question.GetQuestion(new Guid(qID), out qInfo);
+                question.GetQuestion(new Guid(qID), ref qInfo);
                 // Only write-type questions open the answer editor. Every other type gets a notice
                 // and no change.
-                if (qInfo.Type == Question.QuestionType.write)
+                if (qInfo.Type == Question.QuestionType.QT_E_WRITING)
                 {
                     DataAccessLayer.SqlData Loader = new DataAccessLayer.SqlData();
 

@@ -112,37 +112,37 @@ namespace ExamManager.PlanM
 
         /// <summary>
         /// Builds the default display name for every question type. The Office operation types join
-        /// the group name with the OTHERSKILLS type name, which keeps them apart from each other.
+        /// the group name with the QT_OFFICE_OPERCTIVE type name, which keeps them apart from each other.
         /// </summary>
         private void InitPaperQuestionTypeName()
         {
-            this.m_PaperQuestionTypeName.AccessOperctiveName = QuestionTypeManager.GetQuestionGroupName (QuestionGroupType.OFFICEACESS)
-                + QuestionTypeManager.GetQuestionTypeName(QuestionType.OTHERSKILLS);
+            this.m_PaperQuestionTypeName.AccessOperctiveName = QuestionTypeManager.GetQuestionGroupName (QuestionGroupType.QGT_OFFICE_ACCESS)
+                + QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_OFFICE_OPERCTIVE);
 
-            this.m_PaperQuestionTypeName.CETypingName = QuestionTypeManager.GetQuestionTypeName(QuestionType.ALPHAINPUT);
-             this.m_PaperQuestionTypeName.CheckName = QuestionTypeManager.GetQuestionTypeName(QuestionType.MULCHOOSE);
-             this.m_PaperQuestionTypeName.CTypingName = QuestionTypeManager.GetQuestionTypeName(QuestionType.CHINESEINPUT);
-             this.m_PaperQuestionTypeName.ExcelOperctiveName = QuestionTypeManager.GetQuestionGroupName(QuestionGroupType.EXCELOPERCATIVE)
-                 + QuestionTypeManager.GetQuestionTypeName(QuestionType.OTHERSKILLS);
+            this.m_PaperQuestionTypeName.CETypingName = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_CE_TYPING);
+             this.m_PaperQuestionTypeName.CheckName = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_CHECK);
+             this.m_PaperQuestionTypeName.CTypingName = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_C_TYPING);
+             this.m_PaperQuestionTypeName.ExcelOperctiveName = QuestionTypeManager.GetQuestionGroupName(QuestionGroupType.QGT_OFFICE_EXCEL)
+                 + QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_OFFICE_OPERCTIVE);
 
-             this.m_PaperQuestionTypeName.FillName = QuestionTypeManager.GetQuestionTypeName(QuestionType.FILL);
-             this.m_PaperQuestionTypeName.IEName = QuestionTypeManager.GetQuestionTypeName(QuestionType.WINDOWSIE);
-             this.m_PaperQuestionTypeName.OutLookName = QuestionTypeManager.GetQuestionTypeName(QuestionType.OUTLOOK);
-             this.m_PaperQuestionTypeName.PPTOperctiveName = QuestionTypeManager.GetQuestionGroupName(QuestionGroupType.PPTACESS)
-                 + QuestionTypeManager.GetQuestionTypeName(QuestionType.OTHERSKILLS);
+             this.m_PaperQuestionTypeName.FillName = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_FILL);
+             this.m_PaperQuestionTypeName.IEName = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_INTERNET_EXPLORER);
+             this.m_PaperQuestionTypeName.OutLookName = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_OUTLOOK);
+             this.m_PaperQuestionTypeName.PPTOperctiveName = QuestionTypeManager.GetQuestionGroupName(QuestionGroupType.QGT_OFFICE_POWERPOINT)
+                 + QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_OFFICE_OPERCTIVE);
 
-             this.m_PaperQuestionTypeName.RadioName = QuestionTypeManager.GetQuestionTypeName(QuestionType.CHOOSE);
-             this.m_PaperQuestionTypeName.TypingName = QuestionTypeManager.GetQuestionTypeName(QuestionType.INPUT);
-             this.m_PaperQuestionTypeName.WindowsDisplayName = QuestionTypeManager.GetQuestionTypeName(QuestionType.WINDOWSDISPLAY);
-             this.m_PaperQuestionTypeName.WindowsFileName = QuestionTypeManager.GetQuestionTypeName(QuestionType.WINDOWSFILE);
-             this.m_PaperQuestionTypeName.WindowsIMEName = QuestionTypeManager.GetQuestionTypeName(QuestionType.WINDOWSIME);
-             this.m_PaperQuestionTypeName.WindowsLocalConnectionName = QuestionTypeManager.GetQuestionTypeName(QuestionType.WINDOWSLOCALCONNECTION);
-             this.m_PaperQuestionTypeName.WindowsPrintSettingName = QuestionTypeManager.GetQuestionTypeName(QuestionType.WINDOWSPRINTSETTING);
-             this.m_PaperQuestionTypeName.WindowsTaskBarName = QuestionTypeManager.GetQuestionTypeName(QuestionType.WINDOWSTASKBAR);
-             this.m_PaperQuestionTypeName.WordOperctiveName = QuestionTypeManager.GetQuestionGroupName(QuestionGroupType.WORDOPERCATIVE)
-                 + QuestionTypeManager.GetQuestionTypeName(QuestionType.OTHERSKILLS);
+             this.m_PaperQuestionTypeName.RadioName = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO);
+             this.m_PaperQuestionTypeName.TypingName = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_TYPING);
+             this.m_PaperQuestionTypeName.WindowsDisplayName = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_WINDOWS_DISPLAY_SETTING);
+             this.m_PaperQuestionTypeName.WindowsFileName = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_WINDOWS_FILE);
+             this.m_PaperQuestionTypeName.WindowsIMEName = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_WINDOWS_IME_SETTING);
+             this.m_PaperQuestionTypeName.WindowsLocalConnectionName = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_WINDOWS_LOCAL_CONNECTION);
+             this.m_PaperQuestionTypeName.WindowsPrintSettingName = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_WINDOWS_PRINTER_SETTING);
+             this.m_PaperQuestionTypeName.WindowsTaskBarName = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_WINDOWS_TASK_BAR);
+             this.m_PaperQuestionTypeName.WordOperctiveName = QuestionTypeManager.GetQuestionGroupName(QuestionGroupType.QGT_OFFICE_WORD)
+                 + QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_OFFICE_OPERCTIVE);
 
-             this.m_PaperQuestionTypeName.YesNoName = QuestionTypeManager.GetQuestionTypeName(QuestionType.TRUEFALSE);
+             this.m_PaperQuestionTypeName.YesNoName = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_YESNO);
         }
 
         /// <summary>
@@ -184,7 +184,7 @@ namespace ExamManager.PlanM
             {
                 Paper pm = new Paper(Program._Confige.InfoConnString);
                 List<PaperRule> tpr = new List<PaperRule>();
-                pm.BuidlerPaperRule(ref _PaperPolicy.PaperRule, ref tpr, ref m_PaperQuestionTypeName);
+                pm.BuidlerPaperRule(ref _PaperPolicy.PaperRule, out tpr, out m_PaperQuestionTypeName);
 
                 foreach (PaperRule item in tpr)
                 {
@@ -302,7 +302,7 @@ namespace ExamManager.PlanM
 
                 // Custom subjects take their name from the custom-subject table for the chosen
                 // group. Built-in groups take theirs from QuestionTypeManager.
-                if (m_QuestionGroupType.Equals(QuestionGroupType.CUSTOM))
+                if (m_QuestionGroupType.Equals(QuestionGroupType.QGT_CUSTOM))
                 {
                     CustomSubjectInfo csi = default(CustomSubjectInfo);
                     CustomSubject.GetCustomSubjectInfo(Program._Confige.InfoConnString, m_CustomQuestionGroup, ref csi);
@@ -610,7 +610,7 @@ namespace ExamManager.PlanM
 
                     Paper pm = new Paper(Program._Confige.InfoConnString);
                     List<PaperRule> tpr = new List<PaperRule>();
-                    pm.BuidlerPaperRule(ref _PaperPolicy.PaperRule, ref tpr, ref m_PaperQuestionTypeName);
+                    pm.BuidlerPaperRule(ref _PaperPolicy.PaperRule, out tpr, out m_PaperQuestionTypeName);
 
                     foreach (PaperRule item in tpr)
                     {
@@ -1014,7 +1014,7 @@ namespace ExamManager.PlanM
             this.qtClass.ForeColor = System.Drawing.Color.Black;
             this.qtClass.Location = new System.Drawing.Point(0, 0);
             this.qtClass.Name = "qtClass";
-            this.qtClass.SelectedQuestionGroup = Question.QuestionGroupType.WORDOPERCATIVE;
+            this.qtClass.SelectedQuestionGroup = Question.QuestionGroupType.QGT_OFFICE_WORD;
             this.qtClass.ShowToolbox = false;
             this.qtClass.Size = new System.Drawing.Size(295, 449);
             this.qtClass.TabIndex = 1;

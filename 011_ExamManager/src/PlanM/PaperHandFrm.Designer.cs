@@ -111,7 +111,7 @@ namespace ExamManager.PlanM
             this.qtClass.ForeColor = System.Drawing.Color.Black;
             this.qtClass.Location = new System.Drawing.Point(0, 0);
             this.qtClass.Name = "qtClass";
-            this.qtClass.SelectedQuestionGroup = Question.QuestionGroupType.Office;
+            this.qtClass.SelectedQuestionGroup = Question.QuestionGroupType.QGT_OFFICE_WORD;
             this.qtClass.ShowToolbox = false;
             this.qtClass.Size = new System.Drawing.Size(295, 679);
             this.qtClass.TabIndex = 1;

@@ -109,12 +109,12 @@ namespace ExamManager.PlanM
                 // Custom subjects take their name from the custom subject record. The custom
                 // subjective type shows that subject's own display text, CSI_Show, instead of the
                 // generic type name.
-                if (this.m_QuestionGroupType.Equals(Question.QuestionGroupType.CustomSubject))
+                if (this.m_QuestionGroupType.Equals(Question.QuestionGroupType.QGT_CUSTOM))
                 {
                     Question.CustomSubjectInfo csi = new Question.CustomSubjectInfo();
                     Question.CustomSubject.GetCustomSubjectInfo(Program._Confige.InfoConnString, this.m_CustomQuestionGroup, ref csi);
                     Group = csi.CSI_Name;
-                    if (this.m_QuestionType.Equals(Question.QuestionType.CustomSubjective))
+                    if (this.m_QuestionType.Equals(Question.QuestionType.CustomProgram))
                     {
                         Type = csi.CSI_Show;
                     }
@@ -270,9 +270,9 @@ namespace ExamManager.PlanM
                 Question.QuestionGroupType QGType = (Question.QuestionGroupType)Enum.Parse(typeof(Question.QuestionGroupType), node1_1.Attributes["no"].Value);
                 // The custom-subject entry always passes this test; its subjects are then filtered
                 // one by one by CSI_Index.
-                if ( TeacherManager.UserLoginManager.AdminID.Equals(Program._ULSInfo.ID) ||  Subject.IndexOf("<" + QGType + ">") >= 0 || QGType == Question.QuestionGroupType.CustomSubject)
+                if ( TeacherManager.UserLoginManager.AdminID.Equals(Program._ULSInfo.ID) ||  Subject.IndexOf("<" + QGType + ">") >= 0 || QGType == Question.QuestionGroupType.QGT_CUSTOM)
                 {
-                    if (QGType == Question.QuestionGroupType.CustomSubject)
+                    if (QGType == Question.QuestionGroupType.QGT_CUSTOM)
                     {
                         List<Question.CustomSubjectInfo> CSIList = new List<Question.CustomSubjectInfo>();
                         // The number of child nodes under the custom-subject entry is passed as
@@ -333,8 +333,8 @@ namespace ExamManager.PlanM
                 // The group name was built in btInsert_Click as "{group}-{custom group}-{type}",
                 // so the split gives exactly three parts only while none of those pieces contains
                 // a '-'. Enum names keep that true, but a negative custom group number would add
-                // one and shift the parts. Example: "Office-0-Single" gives "Office", "0" and
-                // "Single".
+                // one and shift the parts. Example: "QGT_OFFICE_WORD-0-QT_RADIO" gives "QGT_OFFICE_WORD", "0"
+                // and "QT_RADIO".
                 string[] NameGroup = lvGroup.Name.Split('-');
 
                 string QuestionGroup = NameGroup[0];
@@ -395,7 +395,7 @@ namespace ExamManager.PlanM
                     node1.Attributes.Append(attr1);
 
                     attr1 = doc.CreateAttribute("contenttype");
-                    attr1.Value = Question.QuestionContentType.RTF.ToString();
+                    attr1.Value = Question.QuestionContentType.QCT_BASE.ToString();
                     node1.Attributes.Append(attr1);
 
                     // Elements are appended group by group, then item by item within each group,
@@ -475,8 +475,8 @@ namespace ExamManager.PlanM
 
             //判断题
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.YesOrNoSQL);
-            cboItem.Tag = Question.QuestionType.YesOrNoSQL;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_MSSQL_APPLY);
+            cboItem.Tag = Question.QuestionType.QT_MSSQL_APPLY;
             this.cboQuestionType.Items.Add(cboItem);
         }
 
@@ -486,32 +486,32 @@ namespace ExamManager.PlanM
 
             //单选题
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.SingleVBNET);
-            cboItem.Tag = Question.QuestionType.SingleVBNET;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_VBNET_PROCEDURE);
+            cboItem.Tag = Question.QuestionType.QT_VBNET_PROCEDURE;
             this.cboQuestionType.Items.Add(cboItem);
 
             //程序填空题
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.IterativeProgramVBNET);
-            cboItem.Tag = Question.QuestionType.IterativeProgramVBNET;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_VBNET_FILL);
+            cboItem.Tag = Question.QuestionType.QT_VBNET_FILL;
             this.cboQuestionType.Items.Add(cboItem);
 
             //读程序写结果
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WRProgramVBNET);
-            cboItem.Tag = Question.QuestionType.WRProgramVBNET;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_VBNET_ERROR);
+            cboItem.Tag = Question.QuestionType.QT_VBNET_ERROR;
             this.cboQuestionType.Items.Add(cboItem);
 
             //程序编写题
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WriteProgramVBNET);
-            cboItem.Tag = Question.QuestionType.WriteProgramVBNET;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_VBNET_APPLY);
+            cboItem.Tag = Question.QuestionType.QT_VBNET_APPLY;
             this.cboQuestionType.Items.Add(cboItem);
 
             //程序综合题
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ComplexProgramVBNET);
-            cboItem.Tag = Question.QuestionType.ComplexProgramVBNET;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_VBNET_FORM_LAYOUT);
+            cboItem.Tag = Question.QuestionType.QT_VBNET_FORM_LAYOUT;
             this.cboQuestionType.Items.Add(cboItem);
         }
 
@@ -524,31 +524,31 @@ namespace ExamManager.PlanM
 
             //问答题
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ProgramSubjective);
-            cboItem.Tag = Question.QuestionType.ProgramSubjective;
+            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PROGRAMING);
+            cboItem.Tag = Question.QuestionType.QT_PROGRAMING;
             this.cboQuestionType.Items.Add(cboItem);
 
             //程序编写题
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WriteProgram);
-            cboItem.Tag = Question.QuestionType.WriteProgram;
+            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PY_ERROR);
+            cboItem.Tag = Question.QuestionType.QT_PY_ERROR;
             this.cboQuestionType.Items.Add(cboItem);
 
             //程序填空题
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.IterativeProgram);
-            cboItem.Tag = Question.QuestionType.IterativeProgram;
+            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PY_FILL);
+            cboItem.Tag = Question.QuestionType.QT_PY_FILL;
             this.cboQuestionType.Items.Add(cboItem);
 
             //读程序写结果
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WRProgram);
-            cboItem.Tag = Question.QuestionType.WRProgram;
+            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PY_APPLY);
+            cboItem.Tag = Question.QuestionType.QT_PY_APPLY;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CustomSubjective);
-            cboItem.Tag = Question.QuestionType.CustomSubjective;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CustomProgram);
+            cboItem.Tag = Question.QuestionType.CustomProgram;
             this.cboQuestionType.Items.Add(cboItem);
         }
 
@@ -558,41 +558,41 @@ namespace ExamManager.PlanM
 
             //单选题
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Single);
-            cboItem.Tag = Question.QuestionType.Single;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_RADIO);
+            cboItem.Tag = Question.QuestionType.QT_RADIO;
             this.cboQuestionType.Items.Add(cboItem);
 
             //复合单选题
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Composite);
-            cboItem.Tag = Question.QuestionType.Composite;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_YESNO);
+            cboItem.Tag = Question.QuestionType.QT_YESNO;
             this.cboQuestionType.Items.Add(cboItem);
 
             //问答题
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Subjective);
-            cboItem.Tag = Question.QuestionType.Subjective;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_FILL);
+            cboItem.Tag = Question.QuestionType.QT_FILL;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.File);
-            cboItem.Tag = Question.QuestionType.File;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_C_ANALYZE);
+            cboItem.Tag = Question.QuestionType.QT_C_ANALYZE;
             this.cboQuestionType.Items.Add(cboItem);
 
             //多文件
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.MultiFile);
-            cboItem.Tag = Question.QuestionType.MultiFile;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CHECK);
+            cboItem.Tag = Question.QuestionType.QT_CHECK;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CustomFile);
-            cboItem.Tag = Question.QuestionType.CustomFile;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ExtendOne);
+            cboItem.Tag = Question.QuestionType.ExtendOne;
             this.cboQuestionType.Items.Add(cboItem);
         }
 
         /// <summary>
-        /// Same entries as LoadBaseQuestionType, without MultiFile and CustomFile.
+        /// Same entries as LoadBaseQuestionType, without QT_CHECK and ExtendOne.
         /// </summary>
         private void LoadSingleBaseQuestionType()
         {
@@ -600,25 +600,25 @@ namespace ExamManager.PlanM
 
             //单选题
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Single);
-            cboItem.Tag = Question.QuestionType.Single;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_RADIO);
+            cboItem.Tag = Question.QuestionType.QT_RADIO;
             this.cboQuestionType.Items.Add(cboItem);
 
             //复合单选题
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Composite);
-            cboItem.Tag = Question.QuestionType.Composite;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_YESNO);
+            cboItem.Tag = Question.QuestionType.QT_YESNO;
             this.cboQuestionType.Items.Add(cboItem);
 
             //问答题
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Subjective);
-            cboItem.Tag = Question.QuestionType.Subjective;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_FILL);
+            cboItem.Tag = Question.QuestionType.QT_FILL;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.File);
-            cboItem.Tag = Question.QuestionType.File;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_C_ANALYZE);
+            cboItem.Tag = Question.QuestionType.QT_C_ANALYZE;
             this.cboQuestionType.Items.Add(cboItem);
         }
 
@@ -628,8 +628,8 @@ namespace ExamManager.PlanM
 
             //办公软件应用
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.OfficeApplication);
-            cboItem.Tag = Question.QuestionType.OfficeApplication;
+            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_OFFICE_OPERCTIVE);
+            cboItem.Tag = Question.QuestionType.QT_OFFICE_OPERCTIVE;
             this.cboQuestionType.Items.Add(cboItem);
         }
 
@@ -639,23 +639,23 @@ namespace ExamManager.PlanM
 
             //办公软件Word Excel综合操作题||单文件
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.OfficeOperationWord);
-            cboItem.Tag = Question.QuestionType.OfficeOperationWord;
+            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WORD_OPERCTIVE);
+            cboItem.Tag = Question.QuestionType.QT_WORD_OPERCTIVE;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.OfficeOperationExcel);
-            cboItem.Tag = Question.QuestionType.OfficeOperationExcel;
+            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_EXCEL_OPERCTIVE);
+            cboItem.Tag = Question.QuestionType.QT_EXCEL_OPERCTIVE;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.OfficeOperationPowerPoint);
-            cboItem.Tag = Question.QuestionType.OfficeOperationPowerPoint;
+            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PPT_OPERCTIVE);
+            cboItem.Tag = Question.QuestionType.QT_PPT_OPERCTIVE;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.OfficeOperationComprehensive);
-            cboItem.Tag = Question.QuestionType.OfficeOperationComprehensive;
+            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_ACCESS_OPERCTIVE);
+            cboItem.Tag = Question.QuestionType.QT_ACCESS_OPERCTIVE;
             this.cboQuestionType.Items.Add(cboItem);
         }
 
@@ -670,24 +670,24 @@ namespace ExamManager.PlanM
 
             //办公软件Word Excel综合操作题||单文件
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.OfficeOperationWord);
-            cboItem.Tag = Question.QuestionType.OfficeOperationWord;
+            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WORD_OPERCTIVE);
+            cboItem.Tag = Question.QuestionType.QT_WORD_OPERCTIVE;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.OfficeOperationExcel);
-            cboItem.Tag = Question.QuestionType.OfficeOperationExcel;
+            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_EXCEL_OPERCTIVE);
+            cboItem.Tag = Question.QuestionType.QT_EXCEL_OPERCTIVE;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.OfficeOperationPowerPoint);
-            cboItem.Tag = Question.QuestionType.OfficeOperationPowerPoint;
+            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PPT_OPERCTIVE);
+            cboItem.Tag = Question.QuestionType.QT_PPT_OPERCTIVE;
             this.cboQuestionType.Items.Add(cboItem);
 
             //自定义主观题
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CustomSubjective);
-            cboItem.Tag = Question.QuestionType.CustomSubjective;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CustomProgram);
+            cboItem.Tag = Question.QuestionType.CustomProgram;
             this.cboQuestionType.Items.Add(cboItem);
         }
 
@@ -700,24 +700,24 @@ namespace ExamManager.PlanM
 
             //办公软件Word Excel综合操作题||单文件
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WPSOffice);
-            cboItem.Tag = Question.QuestionType.WPSOffice;
+            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WPSPPT);
+            cboItem.Tag = Question.QuestionType.QT_WPSPPT;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WPSWord);
-            cboItem.Tag = Question.QuestionType.WPSWord;
+            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WPSWORD);
+            cboItem.Tag = Question.QuestionType.QT_WPSWORD;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WPSExcel);
-            cboItem.Tag = Question.QuestionType.WPSExcel;
+            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WPSEXCEL);
+            cboItem.Tag = Question.QuestionType.QT_WPSEXCEL;
             this.cboQuestionType.Items.Add(cboItem);
 
             //自定义主观题
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CustomSubjective);
-            cboItem.Tag = Question.QuestionType.CustomSubjective;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CustomProgram);
+            cboItem.Tag = Question.QuestionType.CustomProgram;
             this.cboQuestionType.Items.Add(cboItem);
         }
 
@@ -726,43 +726,43 @@ namespace ExamManager.PlanM
             DevComponents.Editors.ComboItem cboItem = null;
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WindowsOperation);
-            cboItem.Tag = Question.QuestionType.WindowsOperation;
+            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WINDOWS_OPERATION);
+            cboItem.Tag = Question.QuestionType.QT_WINDOWS_OPERATION;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WTimer);
-            cboItem.Tag = Question.QuestionType.WTimer;
+            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WINDOWS_DISPLAY_SETTING);
+            cboItem.Tag = Question.QuestionType.QT_WINDOWS_DISPLAY_SETTING;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WNotepad);
-            cboItem.Tag = Question.QuestionType.WNotepad;
+            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WINDOWS_TASK_BAR);
+            cboItem.Tag = Question.QuestionType.QT_WINDOWS_TASK_BAR;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ClockCPlusPlus);
-            cboItem.Tag = Question.QuestionType.ClockCPlusPlus;
+            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WINDOWS_IME_SETTING);
+            cboItem.Tag = Question.QuestionType.QT_WINDOWS_IME_SETTING;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.IECourseware);
-            cboItem.Tag = Question.QuestionType.IECourseware;
+            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WINDOWS_AREA_LANGUAGE);
+            cboItem.Tag = Question.QuestionType.QT_WINDOWS_AREA_LANGUAGE;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WINote);
-            cboItem.Tag = Question.QuestionType.WINote;
+            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WINDOWS_PRINTER_SETTING);
+            cboItem.Tag = Question.QuestionType.QT_WINDOWS_PRINTER_SETTING;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ExplorerUse);
-            cboItem.Tag = Question.QuestionType.ExplorerUse;
+            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WINDOWS_FILE);
+            cboItem.Tag = Question.QuestionType.QT_WINDOWS_FILE;
             this.cboQuestionType.Items.Add(cboItem);
         }
 
         /// <summary>
-        /// Shares WindowsOperation with LoadWindowsQuestionType; all other entries differ.
+        /// Shares QT_WINDOWS_OPERATION with LoadWindowsQuestionType; all other entries differ.
         /// </summary>
         private void LoadWindows10QuestionType(string name)
         {
@@ -770,62 +770,62 @@ namespace ExamManager.PlanM
 
             //Windows10操作系统
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WindowsOperation);
-            cboItem.Tag = Question.QuestionType.WindowsOperation;
+            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WINDOWS_OPERATION);
+            cboItem.Tag = Question.QuestionType.QT_WINDOWS_OPERATION;
             this.cboQuestionType.Items.Add(cboItem);
 
             //快速访问
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QuickAccess);
-            cboItem.Tag = Question.QuestionType.QuickAccess;
+            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WIN_SYSTEM);
+            cboItem.Tag = Question.QuestionType.QT_WIN_SYSTEM;
             this.cboQuestionType.Items.Add(cboItem);
 
             //磁盘管理
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.DiskManagement);
-            cboItem.Tag = Question.QuestionType.DiskManagement;
+            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WIN_DEVICE);
+            cboItem.Tag = Question.QuestionType.QT_WIN_DEVICE;
             this.cboQuestionType.Items.Add(cboItem);
 
             //文件和文件夹管理
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.FileAndFolderManagement);
-            cboItem.Tag = Question.QuestionType.FileAndFolderManagement;
+            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WINDOWS_FILE);
+            cboItem.Tag = Question.QuestionType.QT_WINDOWS_FILE;
             this.cboQuestionType.Items.Add(cboItem);
 
             //账户管理
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.AccountManagement);
-            cboItem.Tag = Question.QuestionType.AccountManagement;
+            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WIN_PERSONALIZE);
+            cboItem.Tag = Question.QuestionType.QT_WIN_PERSONALIZE;
             this.cboQuestionType.Items.Add(cboItem);
 
             //计划任务
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ScheduledTasks);
-            cboItem.Tag = Question.QuestionType.ScheduledTasks;
+            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WIN_APPLICATION);
+            cboItem.Tag = Question.QuestionType.QT_WIN_APPLICATION;
             this.cboQuestionType.Items.Add(cboItem);
 
             //搜索
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Search);
-            cboItem.Tag = Question.QuestionType.Search;
+            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WIN_TIMELANGUAGE);
+            cboItem.Tag = Question.QuestionType.QT_WIN_TIMELANGUAGE;
             this.cboQuestionType.Items.Add(cboItem);
 
             //注册表编辑器
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.RegistryEditor);
-            cboItem.Tag = Question.QuestionType.RegistryEditor;
+            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WIN_EASYTOUSE);
+            cboItem.Tag = Question.QuestionType.QT_WIN_EASYTOUSE;
             this.cboQuestionType.Items.Add(cboItem);
 
             //任务管理器
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.TaskManager);
-            cboItem.Tag = Question.QuestionType.TaskManager;
+            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WIN_PRIVACY);
+            cboItem.Tag = Question.QuestionType.QT_WIN_PRIVACY;
             this.cboQuestionType.Items.Add(cboItem);
 
             //控制面板
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ControlPanel);
-            cboItem.Tag = Question.QuestionType.ControlPanel;
+            cboItem.Text = name + Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WIN_UPDATESECURITY);
+            cboItem.Tag = Question.QuestionType.QT_WIN_UPDATESECURITY;
             this.cboQuestionType.Items.Add(cboItem);
         }
 
@@ -834,23 +834,23 @@ namespace ExamManager.PlanM
             DevComponents.Editors.ComboItem cboItem = null;
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.MathCalculator);
-            cboItem.Tag = Question.QuestionType.MathCalculator;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WINDOWS_LOCAL_CONNECTION);
+            cboItem.Tag = Question.QuestionType.QT_WINDOWS_LOCAL_CONNECTION;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.FillQuestions);
-            cboItem.Tag = Question.QuestionType.FillQuestions;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_INTERNET_EXPLORER);
+            cboItem.Tag = Question.QuestionType.QT_INTERNET_EXPLORER;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WordQuestions);
-            cboItem.Tag = Question.QuestionType.WordQuestions;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_OUTLOOK);
+            cboItem.Tag = Question.QuestionType.QT_OUTLOOK;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.GeneralHardware);
-            cboItem.Tag = Question.QuestionType.GeneralHardware;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_IE_WEB_OPERATION);
+            cboItem.Tag = Question.QuestionType.QT_IE_WEB_OPERATION;
             this.cboQuestionType.Items.Add(cboItem);
         }
 
@@ -860,18 +860,18 @@ namespace ExamManager.PlanM
 
             //指法练习题
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Fingering);
-            cboItem.Tag = Question.QuestionType.Fingering;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_TYPING);
+            cboItem.Tag = Question.QuestionType.QT_TYPING;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Article);
-            cboItem.Tag = Question.QuestionType.Article;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_C_TYPING);
+            cboItem.Tag = Question.QuestionType.QT_C_TYPING;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.NumberWord);
-            cboItem.Tag = Question.QuestionType.NumberWord;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CE_TYPING);
+            cboItem.Tag = Question.QuestionType.QT_CE_TYPING;
             this.cboQuestionType.Items.Add(cboItem);
         }
 
@@ -880,13 +880,13 @@ namespace ExamManager.PlanM
             DevComponents.Editors.ComboItem cboItem = null;
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Fuhe);
-            cboItem.Tag = Question.QuestionType.Fuhe;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_C_FUHETI);
+            cboItem.Tag = Question.QuestionType.QT_C_FUHETI;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CustomSubjective);
-            cboItem.Tag = Question.QuestionType.CustomSubjective;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CustomProgram);
+            cboItem.Tag = Question.QuestionType.CustomProgram;
             this.cboQuestionType.Items.Add(cboItem);
         }
 
@@ -896,29 +896,29 @@ namespace ExamManager.PlanM
 
             //程序设计题
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.PProgram);
-            cboItem.Tag = Question.QuestionType.PProgram;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PROCEDURE);
+            cboItem.Tag = Question.QuestionType.QT_PROCEDURE;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.BindingProgram);
-            cboItem.Tag = Question.QuestionType.BindingProgram;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PROCEDURE_FILL);
+            cboItem.Tag = Question.QuestionType.QT_PROCEDURE_FILL;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CompletionProgram);
-            cboItem.Tag = Question.QuestionType.CompletionProgram;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PROCEDURE_ERROR);
+            cboItem.Tag = Question.QuestionType.QT_PROCEDURE_ERROR;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ComprehensiveProgram);
-            cboItem.Tag = Question.QuestionType.ComprehensiveProgram;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CPLUS_APPLY);
+            cboItem.Tag = Question.QuestionType.QT_CPLUS_APPLY;
             this.cboQuestionType.Items.Add(cboItem);
 
             //自定义主观题
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CustomSubjective);
-            cboItem.Tag = Question.QuestionType.CustomSubjective;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CustomProgram);
+            cboItem.Tag = Question.QuestionType.CustomProgram;
             this.cboQuestionType.Items.Add(cboItem);
         }
 
@@ -932,39 +932,39 @@ namespace ExamManager.PlanM
 
             //程序设计题
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.PProgram);
-            cboItem.Tag = Question.QuestionType.PProgram;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PROCEDURE);
+            cboItem.Tag = Question.QuestionType.QT_PROCEDURE;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.PProgramCPP);
-            cboItem.Tag = Question.QuestionType.PProgramCPP;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CPPPROCEDURE);
+            cboItem.Tag = Question.QuestionType.QT_CPPPROCEDURE;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.BindingProgram);
-            cboItem.Tag = Question.QuestionType.BindingProgram;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PROCEDURE_FILL);
+            cboItem.Tag = Question.QuestionType.QT_PROCEDURE_FILL;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.BindingProgramCPP);
-            cboItem.Tag = Question.QuestionType.BindingProgramCPP;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CPP_FILL);
+            cboItem.Tag = Question.QuestionType.QT_CPP_FILL;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CompletionProgram);
-            cboItem.Tag = Question.QuestionType.CompletionProgram;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PROCEDURE_ERROR);
+            cboItem.Tag = Question.QuestionType.QT_PROCEDURE_ERROR;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ComprehensiveProgram);
-            cboItem.Tag = Question.QuestionType.ComprehensiveProgram;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CPLUS_APPLY);
+            cboItem.Tag = Question.QuestionType.QT_CPLUS_APPLY;
             this.cboQuestionType.Items.Add(cboItem);
 
             //自定义主观题
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CustomSubjective);
-            cboItem.Tag = Question.QuestionType.CustomSubjective;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CustomProgram);
+            cboItem.Tag = Question.QuestionType.CustomProgram;
             this.cboQuestionType.Items.Add(cboItem);
         }
 
@@ -974,8 +974,8 @@ namespace ExamManager.PlanM
 
             //表单程序设计
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ProgramForm);
-            cboItem.Tag = Question.QuestionType.ProgramForm;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PROCEDURE_FORM_LAYOUT);
+            cboItem.Tag = Question.QuestionType.QT_PROCEDURE_FORM_LAYOUT;
             this.cboQuestionType.Items.Add(cboItem);
         }
 
@@ -985,8 +985,8 @@ namespace ExamManager.PlanM
 
             //程序设计题
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.PProgramVF);
-            cboItem.Tag = Question.QuestionType.PProgramVF;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PROCEDURE_APPLY);
+            cboItem.Tag = Question.QuestionType.QT_PROCEDURE_APPLY;
             this.cboQuestionType.Items.Add(cboItem);
         }
 
@@ -995,43 +995,43 @@ namespace ExamManager.PlanM
             DevComponents.Editors.ComboItem cboItem = null;
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.TextFormat);
-            cboItem.Tag = Question.QuestionType.TextFormat;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.PRestartersOperation);
+            cboItem.Tag = Question.QuestionType.PRestartersOperation;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.PagelayoutSettings);
-            cboItem.Tag = Question.QuestionType.PagelayoutSettings;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_LISTEN);
+            cboItem.Tag = Question.QuestionType.QT_E_LISTEN;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ReplaceDocument);
-            cboItem.Tag = Question.QuestionType.ReplaceDocument;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_READCHOOSE);
+            cboItem.Tag = Question.QuestionType.QT_E_READCHOOSE;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.AdjustImageOrTable);
-            cboItem.Tag = Question.QuestionType.AdjustImageOrTable;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.DbStoryTheme);
+            cboItem.Tag = Question.QuestionType.DbStoryTheme;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.MonthlyConsumptionStatement);
-            cboItem.Tag = Question.QuestionType.MonthlyConsumptionStatement;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.PlayWithLanguageTheme);
+            cboItem.Tag = Question.QuestionType.PlayWithLanguageTheme;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.SpecialDisplayStyle);
-            cboItem.Tag = Question.QuestionType.SpecialDisplayStyle;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.MyBooksTheme);
+            cboItem.Tag = Question.QuestionType.MyBooksTheme;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.SetHeaderAndFooter);
-            cboItem.Tag = Question.QuestionType.SetHeaderAndFooter;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_WRITING);
+            cboItem.Tag = Question.QuestionType.QT_E_WRITING;
             this.cboQuestionType.Items.Add(cboItem);
         }
 
         /// <summary>
-        /// Shares PagelayoutSettings, ReplaceDocument and SetHeaderAndFooter with
+        /// Shares QT_E_LISTEN, QT_E_READCHOOSE and QT_E_WRITING with
         /// LoadPrestartersQuestionType.
         /// </summary>
         private void LoadNewHorizonEngQuestionType()
@@ -1039,38 +1039,38 @@ namespace ExamManager.PlanM
             DevComponents.Editors.ComboItem cboItem = null;
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.PagelayoutSettings);
-            cboItem.Tag = Question.QuestionType.PagelayoutSettings;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_LISTEN);
+            cboItem.Tag = Question.QuestionType.QT_E_LISTEN;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ReplaceDocument);
-            cboItem.Tag = Question.QuestionType.ReplaceDocument;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_READCHOOSE);
+            cboItem.Tag = Question.QuestionType.QT_E_READCHOOSE;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.SearchConfiguration);
-            cboItem.Tag = Question.QuestionType.SearchConfiguration;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.FamilyTheme);
+            cboItem.Tag = Question.QuestionType.FamilyTheme;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CopyTable);
-            cboItem.Tag = Question.QuestionType.CopyTable;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_CLOZE);
+            cboItem.Tag = Question.QuestionType.QT_E_CLOZE;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Hyperlinks);
-            cboItem.Tag = Question.QuestionType.Hyperlinks;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_READCOMPREHENSION);
+            cboItem.Tag = Question.QuestionType.QT_E_READCOMPREHENSION;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Summary);
-            cboItem.Tag = Question.QuestionType.Summary;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_PHRASETRANSTOENG);
+            cboItem.Tag = Question.QuestionType.QT_E_PHRASETRANSTOENG;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.SetHeaderAndFooter);
-            cboItem.Tag = Question.QuestionType.SetHeaderAndFooter;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_WRITING);
+            cboItem.Tag = Question.QuestionType.QT_E_WRITING;
             this.cboQuestionType.Items.Add(cboItem);
         }
 
@@ -1082,58 +1082,58 @@ namespace ExamManager.PlanM
             DevComponents.Editors.ComboItem cboItem = null;
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.TypingChinese);
-            cboItem.Tag = Question.QuestionType.TypingChinese;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_C_TYPING);
+            cboItem.Tag = Question.QuestionType.QT_C_TYPING;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.TypingEnglish);
-            cboItem.Tag = Question.QuestionType.TypingEnglish;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_TYPING);
+            cboItem.Tag = Question.QuestionType.QT_TYPING;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ReadWRComposite);
-            cboItem.Tag = Question.QuestionType.ReadWRComposite;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_WORDS);
+            cboItem.Tag = Question.QuestionType.QT_E_WORDS;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ReadAnsComposite);
-            cboItem.Tag = Question.QuestionType.ReadAnsComposite;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.FillAllBlanks);
+            cboItem.Tag = Question.QuestionType.FillAllBlanks;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CTranslation);
-            cboItem.Tag = Question.QuestionType.CTranslation;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.FillInTheBlank);
+            cboItem.Tag = Question.QuestionType.FillInTheBlank;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.TComposite);
-            cboItem.Tag = Question.QuestionType.TComposite;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WordChoice);
+            cboItem.Tag = Question.QuestionType.WordChoice;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Fuhe);
-            cboItem.Tag = Question.QuestionType.Fuhe;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_C_FUHETI);
+            cboItem.Tag = Question.QuestionType.QT_C_FUHETI;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.RWComposite);
-            cboItem.Tag = Question.QuestionType.RWComposite;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ComponentParagraph);
+            cboItem.Tag = Question.QuestionType.ComponentParagraph;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.RAComposite);
-            cboItem.Tag = Question.QuestionType.RAComposite;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_CLOZE);
+            cboItem.Tag = Question.QuestionType.QT_E_CLOZE;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.TAComposite);
-            cboItem.Tag = Question.QuestionType.TAComposite;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_READCOMPREHENSION);
+            cboItem.Tag = Question.QuestionType.QT_E_READCOMPREHENSION;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WRComposite);
-            cboItem.Tag = Question.QuestionType.WRComposite;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Application);
+            cboItem.Tag = Question.QuestionType.Application;
             this.cboQuestionType.Items.Add(cboItem);
         }
 
@@ -1142,13 +1142,13 @@ namespace ExamManager.PlanM
             DevComponents.Editors.ComboItem cboItem = null;
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WebPage);
-            cboItem.Tag = Question.QuestionType.WebPage;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_HTML_OPERCTIVE);
+            cboItem.Tag = Question.QuestionType.QT_HTML_OPERCTIVE;
             this.cboQuestionType.Items.Add(cboItem);
         }
 
         /// <summary>
-        /// The last entry shows the caller's text show but carries CustomSubjectShow as its tag, so
+        /// The last entry shows the caller's text show but carries CustomProgram as its tag, so
         /// its label does not come from GetQuestionTypeName.
         /// </summary>
         private void LoadCustomQuestionType(string show)
@@ -1156,93 +1156,93 @@ namespace ExamManager.PlanM
             DevComponents.Editors.ComboItem cboItem = null;
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CustomObjective);
-            cboItem.Tag = Question.QuestionType.CustomObjective;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.BankerListenBasic);
+            cboItem.Tag = Question.QuestionType.BankerListenBasic;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CustomObjective_OP_SL);
-            cboItem.Tag = Question.QuestionType.CustomObjective_OP_SL;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_M_RADIO);
+            cboItem.Tag = Question.QuestionType.QT_M_RADIO;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CustomObjective_Text_SL);
-            cboItem.Tag = Question.QuestionType.CustomObjective_Text_SL;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.FillBlanks);
+            cboItem.Tag = Question.QuestionType.FillBlanks;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.TypingEnglish);
-            cboItem.Tag = Question.QuestionType.TypingEnglish;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_TYPING);
+            cboItem.Tag = Question.QuestionType.QT_TYPING;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CTranslation);
-            cboItem.Tag = Question.QuestionType.CTranslation;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.FillInTheBlank);
+            cboItem.Tag = Question.QuestionType.FillInTheBlank;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ReadWRComposite);
-            cboItem.Tag = Question.QuestionType.ReadWRComposite;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_WORDS);
+            cboItem.Tag = Question.QuestionType.QT_E_WORDS;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ReadAnsComposite);
-            cboItem.Tag = Question.QuestionType.ReadAnsComposite;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.FillAllBlanks);
+            cboItem.Tag = Question.QuestionType.FillAllBlanks;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.TComposite);
-            cboItem.Tag = Question.QuestionType.TComposite;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WordChoice);
+            cboItem.Tag = Question.QuestionType.WordChoice;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.RAComposite);
-            cboItem.Tag = Question.QuestionType.RAComposite;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_CLOZE);
+            cboItem.Tag = Question.QuestionType.QT_E_CLOZE;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Fuhe);
-            cboItem.Tag = Question.QuestionType.Fuhe;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_C_FUHETI);
+            cboItem.Tag = Question.QuestionType.QT_C_FUHETI;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WRComposite);
-            cboItem.Tag = Question.QuestionType.WRComposite;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Application);
+            cboItem.Tag = Question.QuestionType.Application;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ParsingProgramPython);
-            cboItem.Tag = Question.QuestionType.ParsingProgramPython;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.AnalysisOperation);
+            cboItem.Tag = Question.QuestionType.AnalysisOperation;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.BingdingProgramVB);
-            cboItem.Tag = Question.QuestionType.BingdingProgramVB;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_C_VIDEO);
+            cboItem.Tag = Question.QuestionType.QT_C_VIDEO;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.SelectStatementSQL);
-            cboItem.Tag = Question.QuestionType.SelectStatementSQL;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.PretreatmentOperation);
+            cboItem.Tag = Question.QuestionType.PretreatmentOperation;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.UpdateStatementSQL);
-            cboItem.Tag = Question.QuestionType.UpdateStatementSQL;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CreatedOperation);
+            cboItem.Tag = Question.QuestionType.CreatedOperation;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.StoredProceduresSQL);
-            cboItem.Tag = Question.QuestionType.StoredProceduresSQL;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.DesignOperation);
+            cboItem.Tag = Question.QuestionType.DesignOperation;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
-            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CustomSubjective);
-            cboItem.Tag = Question.QuestionType.CustomSubjective;
+            cboItem.Text = Question.QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CustomProgram);
+            cboItem.Tag = Question.QuestionType.CustomProgram;
             this.cboQuestionType.Items.Add(cboItem);
 
             cboItem = new DevComponents.Editors.ComboItem();
             cboItem.Text = show;
-            cboItem.Tag = Question.QuestionType.CustomSubjectShow;
+            cboItem.Tag = Question.QuestionType.CustomProgram;
             this.cboQuestionType.Items.Add(cboItem);
         }
 
@@ -1352,7 +1352,7 @@ namespace ExamManager.PlanM
             ListViewGroup lvGroup = new ListViewGroup();
 
             // There is one ListView group per subject, custom group and type, for example
-            // "Office-0-Single". btnCreate_Click splits this name back into those three parts, so
+            // "QGT_OFFICE_WORD-0-QT_RADIO". btnCreate_Click splits this name back into those three parts, so
             // the format here and the split there must change together.
             string lvgName = string.Format("{0}-{1}-{2}", this.m_QuestionGroupType.ToString(),
                 this.m_CustomQuestionGroup, this.m_QuestionType.ToString());

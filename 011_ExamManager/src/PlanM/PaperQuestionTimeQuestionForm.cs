@@ -124,7 +124,7 @@ namespace ExamManager.PlanM
             foreach (XmlNode qNode in pNode.ChildNodes)
             {
                 // Group keys must match those FillQType creates: the typecode name for most types,
-                // the typegroup name for QrGroup, and CustomGroup for Custom.
+                // the typegroup name for QT_OFFICE_OPERCTIVE, and CustomGroup for QT_CUSTOM_OPERCTIVE.
                 string TypeName = QuestionTypeManager.GetQuestionTypeName((QuestionType)Enum.Parse(typeof(QuestionType), qNode.Attributes["typecode"].Value));
                 string QID = Enum.GetName(typeof(QuestionType), Enum.Parse(typeof(QuestionType), qNode.Attributes["typecode"].Value));
                 QuestionType _Type = (QuestionType)Enum.Parse(typeof(QuestionType), qNode.Attributes["typecode"].Value);
@@ -139,10 +139,10 @@ namespace ExamManager.PlanM
                 QuestionInfo _QI = new QuestionInfo();
                 switch (_Type)
                 {
-                    case QuestionType.SingleChoice:
-                    case QuestionType.MultiChoice :
+                    case QuestionType.QT_RADIO:
+                    case QuestionType.QT_CHECK :
                         List<ChangeQuestionAnswerInfo> _ListCanswer = new List<ChangeQuestionAnswerInfo>();
-                        qmananger.GetQuestion(qID, out _QI,out _ListCanswer);
+                        qmananger.GetQuestion(qID, ref _QI,ref _ListCanswer);
                         // A QuestionID of Guid.Empty means the bank has no such question. The node
                         // is skipped and the rest of the paper still loads.
                         if (_QI.QuestionID.Equals(System.Guid.Empty))
@@ -198,8 +198,8 @@ namespace ExamManager.PlanM
                         _QI.Content = rtb.Rtf;
                         this.AddQuestion(_QI, QID, IsSelected,qscore);
                         break;
-                    case QuestionType.QrGroup :
-                        qmananger.GetQuestion(qID,out _QI);
+                    case QuestionType.QT_OFFICE_OPERCTIVE :
+                        qmananger.GetQuestion(qID,ref _QI);
                         if (_QI.QuestionID.Equals(System.Guid.Empty))
                         {
                             MessageBox.Show("没有找到相关试题，试题已被删除", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -208,14 +208,14 @@ namespace ExamManager.PlanM
                         string _key = QuestionTypeManager.GetQuestionGroupName(_Group);
                         this.AddQuestion(_QI, _Group.ToString(), IsSelected, qscore);
                         break;                        
-                    case QuestionType.Reading :
-                    case QuestionType.Completion :
-                    case QuestionType.Retell :
-                    case QuestionType.Interview :                
-                    case QuestionType.Evaluate :
-                    case QuestionType.Simulation :
-                    case QuestionType.Question :
-                        qmananger.GetQuestion(qID, out _QI);
+                    case QuestionType.QT_C_ZHLS :
+                    case QuestionType.QT_C_DEVELOP :
+                    case QuestionType.QT_BI_INSIDECLASS :
+                    case QuestionType.QT_BI_OUTSIDECLASS :                
+                    case QuestionType.QT_C_ANALYZE :
+                    case QuestionType.QT_C_VIDEO :
+                    case QuestionType.QT_C_SAQS :
+                        qmananger.GetQuestion(qID, ref _QI);
                         if (_QI.QuestionID.Equals(System.Guid.Empty))
                         {
                             MessageBox.Show("没有找到相关试题，试题已被删除", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -223,11 +223,11 @@ namespace ExamManager.PlanM
                         }
                         this.AddQuestion(_QI, QID, IsSelected, qscore);
                         break;
-                    case  QuestionType.OptionReading:
-                    case QuestionType.OptionCompletion:
-                    case QuestionType.OptionListen:
-                    case QuestionType.OptionImitate:
-                        qmananger.GetQuestion(qID, out _QI);
+                    case  QuestionType.QT_MA_ESSAY:
+                    case QuestionType.QT_MA_ANALYZE:
+                    case QuestionType.QT_MA_NOUNS:
+                    case QuestionType.QT_C_GLOSSARY:
+                        qmananger.GetQuestion(qID, ref _QI);
                         if (_QI.QuestionID.Equals(System.Guid.Empty))
                         {
                             MessageBox.Show("没有找到相关试题，试题已被删除", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -235,8 +235,8 @@ namespace ExamManager.PlanM
                         }
                         this.AddQuestion(_QI, QID, IsSelected, qscore);
                         break;
-                    case QuestionType.Custom :
-                        qmananger.GetQuestion(qID, out _QI);
+                    case QuestionType.QT_CUSTOM_OPERCTIVE :
+                        qmananger.GetQuestion(qID, ref _QI);
                         if (_QI.QuestionID.Equals(System.Guid.Empty))
                         {
                             MessageBox.Show("没有找到相关试题，试题已被删除", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -244,26 +244,26 @@ namespace ExamManager.PlanM
                         }
                         this.AddQuestion(_QI, _QI.CustomGroup.ToString(), IsSelected, qscore);
                         break;
-                    case QuestionType.ESayChoice:
-                    case QuestionType.HGPYSFT:
-                    case QuestionType.ProofRead:
-                    case QuestionType.RevisionQuestions:
-                    case QuestionType.GrammarJudgement:
-                    case QuestionType.TranslationWordPhrase:
-                    case QuestionType.SentencePatternTranslation:
-                    case QuestionType.Syllable:
-                    case QuestionType.WordStressPlacement:
-                    case QuestionType.ErrorCorrection:
-                    case QuestionType.OneWord:
-                    case QuestionType.MorphologicalTransformation:
-                    case QuestionType.ChineseSentencePatternTranslation:
-                    case QuestionType.Identification:
-                    case QuestionType.EnglishCorrection:
-                    case QuestionType.EnglishMistake:
-                    case QuestionType.EnglishSentence:
-                    case QuestionType.EnSentence:
-                    case QuestionType.TOPIKCONV:
-                        qmananger.GetQuestion(qID, out _QI);
+                    case QuestionType.QT_E_READCHOOSE:
+                    case QuestionType.QT_E_TBYD:
+                    case QuestionType.QT_E_READINGDEPTH:
+                    case QuestionType.QT_E_READCOMPREHENSION:
+                    case QuestionType.QT_E_WORDS:
+                    case QuestionType.QT_E_PHRASETRANSTOENG:
+                    case QuestionType.QT_E_YYH:
+                    case QuestionType.QT_E_LISTEN:
+                    case QuestionType.QT_E_NEWSITEMSLISTEN:
+                    case QuestionType.QT_E_DLPP:
+                    case QuestionType.QT_E_XCTK:
+                    case QuestionType.QT_E_BANKEDCLOZE:
+                    case QuestionType.QT_E_HYY:
+                    case QuestionType.QT_E_KSYD:
+                    case QuestionType.QT_E_CLOZE:
+                    case QuestionType.QT_E_PEIDUI:
+                    case QuestionType.QT_E_YDLJ:
+                    case QuestionType.QT_E_WRITE:
+                    case QuestionType.QT_E_LONGLISTEN:
+                        qmananger.GetQuestion(qID, ref _QI);
                         if (_QI.QuestionID.Equals(System.Guid.Empty))
                         {
                             MessageBox.Show("没有找到相关试题，试题已被删除", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -304,7 +304,7 @@ namespace ExamManager.PlanM
                             {
                                 showty = int.Parse(ddd.SelectSingleNode("custom").Attributes["showtype"].Value);
                             }
-                            if (showty == (int)QuestionShowType.Des_Choose)
+                            if (showty == (int)QuestionItemShowType.QIST_RADIO)
                             {
                                 // The option attribute must split on '●' into at least four parts,
                                 // or indexing throws.
@@ -313,7 +313,7 @@ namespace ExamManager.PlanM
 
 
                             }
-                            else if (showty == (int)QuestionShowType.Select)
+                            else if (showty == (int)QuestionItemShowType.Select)
                             {
                                 string[] op = ddd.SelectSingleNode("custom").Attributes["option"].Value.Split('●');
                                 s = s + "A)." + op[0].Trim() + "\r\n";
@@ -359,7 +359,7 @@ namespace ExamManager.PlanM
                         }
                         break;
                     default:
-                        qmananger.GetQuestion(qID, out _QI);
+                        qmananger.GetQuestion(qID, ref _QI);
                         if (_QI.QuestionID.Equals(System.Guid.Empty))
                         {
                             MessageBox.Show("没有找到相关试题，试题已被删除", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -449,10 +449,10 @@ namespace ExamManager.PlanM
             {
                 switch (_Type)
                 {
-                    case QuestionType.SingleChoice:
-                    case QuestionType.MultiChoice:
+                    case QuestionType.QT_RADIO:
+                    case QuestionType.QT_CHECK:
                         List<ChangeQuestionAnswerInfo> _ListCanswer = new List<ChangeQuestionAnswerInfo>();
-                        manager.GetQuestion(new Guid(this.dgvRelQuestion.SelectedRows[0].Cells["qID"].Value.ToString()), out info, out _ListCanswer);
+                        manager.GetQuestion(new Guid(this.dgvRelQuestion.SelectedRows[0].Cells["qID"].Value.ToString()), ref info, ref _ListCanswer);
                         int asciiCode = 65;
                         RichTextBox rtb = new RichTextBox();
                         rtb.Rtf = info.Content;
@@ -479,7 +479,7 @@ namespace ExamManager.PlanM
                         this.dgvRelQuestion.SelectedRows[0].Tag = rtb.Rtf;
                         break;
                     default:
-                        manager.GetQuestion(new Guid(this.dgvRelQuestion.SelectedRows[0].Cells["qID"].Value.ToString()), out info);
+                        manager.GetQuestion(new Guid(this.dgvRelQuestion.SelectedRows[0].Cells["qID"].Value.ToString()), ref info);
                         this.dgvRelQuestion.SelectedRows[0].Tag = info.Content;
                         break;
                 }
@@ -538,19 +538,19 @@ namespace ExamManager.PlanM
                 QuestionGroupType _Group = (QuestionGroupType)Enum.Parse(typeof(QuestionGroupType), qNode.Attributes["typegroup"].Value);
                 switch (_Type)
                 {
-                    case QuestionType.QrGroup:
+                    case QuestionType.QT_OFFICE_OPERCTIVE:
                         TypeName = _Group.ToString();
                         value = QuestionTypeManager.GetQuestionGroupName(_Group);
                         break;
-                    case QuestionType.Custom:
+                    case QuestionType.QT_CUSTOM_OPERCTIVE:
 
                         QuestionInfo _QI = new QuestionInfo();
                         Guid qID = new Guid(qNode.Attributes["qID"].Value);
                         // Custom nodes need a bank lookup here just to learn their CustomGroup
                         // key.
-                        qm.GetQuestion(qID, out _QI);
+                        qm.GetQuestion(qID, ref _QI);
                         _CSI = new CustomSubjectInfo();
-                        CustomSubject.GetCustomSubjectInfo(Program._Confige.InfoConnString, _QI.CustomGroup, out _CSI);
+                        CustomSubject.GetCustomSubjectInfo(Program._Confige.InfoConnString, _QI.CustomGroup, ref _CSI);
                         TypeName = _QI.CustomGroup.ToString();
                         value = _CSI.CSI_Name + " " + _CSI.CSI_Show;
                         break;

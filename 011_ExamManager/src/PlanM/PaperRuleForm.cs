@@ -81,25 +81,25 @@ namespace ExamManager.PlanM
             // Office operation names are the subject name followed by the operation type name. All
             // other types use the type name alone. These names are written into the rule XML on
             // every save and export.
-            m_PaperQuestionTypeName.AccessOperctiveName = QuestionTypeManager.GetQuestionGroupName(QuestionGroupType.AccessOperctive) + QuestionTypeManager.GetQuestionTypeName(QuestionType.OperationQuestion);
-            m_PaperQuestionTypeName.CETypingName = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CETyping);
-            m_PaperQuestionTypeName.CheckName = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Check);
-            m_PaperQuestionTypeName.CTypingName = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CTyping);
-            m_PaperQuestionTypeName.ExcelOperctiveName = QuestionTypeManager.GetQuestionGroupName(QuestionGroupType.ExcelOperctive) + QuestionTypeManager.GetQuestionTypeName(QuestionType.OperationQuestion);
-            m_PaperQuestionTypeName.FillName = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Fill);
-            m_PaperQuestionTypeName.IEName = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.IE);
-            m_PaperQuestionTypeName.OutLookName = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.OutLook);
-            m_PaperQuestionTypeName.PPTOperctiveName = QuestionTypeManager.GetQuestionGroupName(QuestionGroupType.PPTOperctive) + QuestionTypeManager.GetQuestionTypeName(QuestionType.OperationQuestion);
-            m_PaperQuestionTypeName.RadioName = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Radio);
-            m_PaperQuestionTypeName.TypingName = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Typing);
-            m_PaperQuestionTypeName.WindowsDisplayName = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WindowsDisplay);
-            m_PaperQuestionTypeName.WindowsFileName = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WindowsFile);
-            m_PaperQuestionTypeName.WindowsIMEName = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WindowsIME);
-            m_PaperQuestionTypeName.WindowsLocalConnectionName = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WindowsLocalConnection);
-            m_PaperQuestionTypeName.WindowsPrintSettingName = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WindowsPrintSetting);
-            m_PaperQuestionTypeName.WindowsTaskBarName = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WindowsTaskBar);
-            m_PaperQuestionTypeName.WordOperctiveName = QuestionTypeManager.GetQuestionGroupName(QuestionGroupType.WordOperctive) + QuestionTypeManager.GetQuestionTypeName(QuestionType.OperationQuestion);
-            m_PaperQuestionTypeName.YesNoName = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.YesNo);
+            m_PaperQuestionTypeName.AccessOperctiveName = QuestionTypeManager.GetQuestionGroupName(QuestionGroupType.QGT_OFFICE_ACCESS) + QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_OFFICE_OPERCTIVE);
+            m_PaperQuestionTypeName.CETypingName = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CE_TYPING);
+            m_PaperQuestionTypeName.CheckName = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CHECK);
+            m_PaperQuestionTypeName.CTypingName = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_C_TYPING);
+            m_PaperQuestionTypeName.ExcelOperctiveName = QuestionTypeManager.GetQuestionGroupName(QuestionGroupType.QGT_OFFICE_EXCEL) + QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_OFFICE_OPERCTIVE);
+            m_PaperQuestionTypeName.FillName = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_FILL);
+            m_PaperQuestionTypeName.IEName = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_INTERNET_EXPLORER);
+            m_PaperQuestionTypeName.OutLookName = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_OUTLOOK);
+            m_PaperQuestionTypeName.PPTOperctiveName = QuestionTypeManager.GetQuestionGroupName(QuestionGroupType.QGT_OFFICE_POWERPOINT) + QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_OFFICE_OPERCTIVE);
+            m_PaperQuestionTypeName.RadioName = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_RADIO);
+            m_PaperQuestionTypeName.TypingName = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_TYPING);
+            m_PaperQuestionTypeName.WindowsDisplayName = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WINDOWS_DISPLAY_SETTING);
+            m_PaperQuestionTypeName.WindowsFileName = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WINDOWS_FILE);
+            m_PaperQuestionTypeName.WindowsIMEName = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WINDOWS_IME_SETTING);
+            m_PaperQuestionTypeName.WindowsLocalConnectionName = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WINDOWS_LOCAL_CONNECTION);
+            m_PaperQuestionTypeName.WindowsPrintSettingName = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WINDOWS_PRINTER_SETTING);
+            m_PaperQuestionTypeName.WindowsTaskBarName = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WINDOWS_TASK_BAR);
+            m_PaperQuestionTypeName.WordOperctiveName = QuestionTypeManager.GetQuestionGroupName(QuestionGroupType.QGT_OFFICE_WORD) + QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_OFFICE_OPERCTIVE);
+            m_PaperQuestionTypeName.YesNoName = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_YESNO);
         }
         private void InsertPaperRule(Solution.PaperRule pr)
         {
@@ -132,7 +132,7 @@ namespace ExamManager.PlanM
                 List<Solution.PaperRule> lstRule = new List<Solution.PaperRule>();
                 // BuidlerPaperRule fills lstRule from the policy's XML, using the paper type names
                 // set in the constructor.
-                pp.BuidlerPaperRule(ref _PaperPolicy.PaperRule, ref lstRule, ref m_PaperQuestionTypeName);
+                pp.BuidlerPaperRule(ref _PaperPolicy.PaperRule, out lstRule, out m_PaperQuestionTypeName);
                 foreach (Solution.PaperRule prItem in lstRule)
                 {
                     this.InsertPaperRule(prItem);
@@ -202,13 +202,13 @@ namespace ExamManager.PlanM
                 // For a custom subject, both names come from its stored info. The subjective type
                 // is labelled with the subject's own CSI_Show text instead of the shared type
                 // name.
-                if (m_QuestionGroupType.Equals(QuestionGroupType.CustomSubject))
+                if (m_QuestionGroupType.Equals(QuestionGroupType.QGT_CUSTOM))
                 {
                     Question.CustomSubjectInfo csInfo;
                     csInfo = new Question.CustomSubjectInfo();
                     Question.CustomSubject.GetCustomSubjectInfo(Program._Confige.InfoConnString, m_CustomQuestionGroup, ref csInfo);
                     strGroup = csInfo.CSI_Name;
-                    if (m_QuestionType.Equals(QuestionType.CustomSubjectiveQuestion))
+                    if (m_QuestionType.Equals(QuestionType.CustomProgram))
                     {
                         strType = csInfo.CSI_Show;
                     }
@@ -404,7 +404,7 @@ namespace ExamManager.PlanM
                     _PaperPolicy.PaperRule = xmlDoc.InnerXml;
                     Paper pp = new Paper(Program._Confige.InfoConnString);
                     List<Solution.PaperRule> lstRule = new List<Solution.PaperRule>();
-                    pp.BuidlerPaperRule(ref _PaperPolicy.PaperRule, ref lstRule, ref m_PaperQuestionTypeName);
+                    pp.BuidlerPaperRule(ref _PaperPolicy.PaperRule, out lstRule, out m_PaperQuestionTypeName);
                     foreach (Solution.PaperRule prItem in lstRule)
                     {
                         this.InsertPaperRule(prItem);
@@ -474,7 +474,7 @@ namespace ExamManager.PlanM
             {
                 XmlDocument xmlPurviewDoc = new XmlDocument();
                 xmlPurviewDoc.LoadXml(Program._ULSInfo.Content);
-                // For other users, subject rights are one text of tokens such as <WordOperctive>.
+                // For other users, subject rights are one text of tokens such as <QGT_OFFICE_WORD>.
                 // A subject is offered only if its enum name appears inside angle brackets. This
                 // throws NullReferenceException if Purview/Subject is missing.
                 strPurSub = xmlPurviewDoc.SelectSingleNode(@"Purview/Subject").InnerText;
@@ -488,9 +488,9 @@ namespace ExamManager.PlanM
                 Question.QuestionGroupType nGroupType = (Question.QuestionGroupType)Enum.Parse(typeof(Question.QuestionGroupType), xnChile.Attributes[@"no"].Value);
                 // Custom subjects always pass this test. They are filtered one by one below, by
                 // their own index.
-                if (Program._ULSInfo.ID.Equals(UserLoginManager.AdminID) || (strPurSub.IndexOf("<" + nGroupType.ToString() + ">") >= 0) || nGroupType == Question.QuestionGroupType.CustomSubject)
+                if (Program._ULSInfo.ID.Equals(UserLoginManager.AdminID) || (strPurSub.IndexOf("<" + nGroupType.ToString() + ">") >= 0) || nGroupType == Question.QuestionGroupType.QGT_CUSTOM)
                 {
-                    if (nGroupType == Question.QuestionGroupType.CustomSubject)//自定义科目
+                    if (nGroupType == Question.QuestionGroupType.QGT_CUSTOM)//自定义科目
                     {
                         List<Question.CustomSubjectInfo> lstCustomSubjectInfo = new List<Question.CustomSubjectInfo>();
                         // The number of child nodes under the custom subject entry is passed
@@ -640,27 +640,27 @@ namespace ExamManager.PlanM
         /// </summary>
         private void LoadProgramPwQuestionType(string name)
         {
-            // name is prefixed to the four Pw types but not to KS.
+            // name is prefixed to the four Python types but not to QT_CUSTOM_OPERCTIVE.
             DevComponents.Editors.ComboItem ci;
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Pw_Program);
-            ci.Tag = Question.QuestionType.Pw_Program;
+            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PROGRAMING);
+            ci.Tag = Question.QuestionType.QT_PROGRAMING;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Pw_Switcher);
-            ci.Tag = Question.QuestionType.Pw_Switcher;
+            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PY_ERROR);
+            ci.Tag = Question.QuestionType.QT_PY_ERROR;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Pw_Dependent);
-            ci.Tag = Question.QuestionType.Pw_Dependent;
+            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PY_FILL);
+            ci.Tag = Question.QuestionType.QT_PY_FILL;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Pw_Cooperations);
-            ci.Tag = Question.QuestionType.Pw_Cooperations;
+            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PY_APPLY);
+            ci.Tag = Question.QuestionType.QT_PY_APPLY;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.KS);
-            ci.Tag = Question.QuestionType.KS;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CUSTOM_OPERCTIVE);
+            ci.Tag = Question.QuestionType.QT_CUSTOM_OPERCTIVE;
             cboQuestionType.Items.Add(ci);
         }
 
@@ -671,28 +671,28 @@ namespace ExamManager.PlanM
         {
             DevComponents.Editors.ComboItem ci;
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Radio);
-            ci.Tag = Question.QuestionType.Radio;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_RADIO);
+            ci.Tag = Question.QuestionType.QT_RADIO;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Check);
-            ci.Tag = Question.QuestionType.Check;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CHECK);
+            ci.Tag = Question.QuestionType.QT_CHECK;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Fill);
-            ci.Tag = Question.QuestionType.Fill;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_FILL);
+            ci.Tag = Question.QuestionType.QT_FILL;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.YesNo);
-            ci.Tag = Question.QuestionType.YesNo;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_YESNO);
+            ci.Tag = Question.QuestionType.QT_YESNO;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CloseQ);
-            ci.Tag = Question.QuestionType.CloseQ;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ExtendOne);
+            ci.Tag = Question.QuestionType.ExtendOne;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.OpenQuestion);
-            ci.Tag = Question.QuestionType.OpenQuestion;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_C_ANALYZE);
+            ci.Tag = Question.QuestionType.QT_C_ANALYZE;
             cboQuestionType.Items.Add(ci);
         }
 
@@ -701,23 +701,23 @@ namespace ExamManager.PlanM
         /// </summary>
         private void LoadSingleBaseQuestionType()
         {
-            // Same as LoadBaseQuestionType, without CloseQ and OpenQuestion.
+            // Same as LoadBaseQuestionType, without ExtendOne and QT_C_ANALYZE.
             DevComponents.Editors.ComboItem ci;
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Radio);
-            ci.Tag = Question.QuestionType.Radio;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_RADIO);
+            ci.Tag = Question.QuestionType.QT_RADIO;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Check);
-            ci.Tag = Question.QuestionType.Check;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CHECK);
+            ci.Tag = Question.QuestionType.QT_CHECK;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Fill);
-            ci.Tag = Question.QuestionType.Fill;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_FILL);
+            ci.Tag = Question.QuestionType.QT_FILL;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.YesNo);
-            ci.Tag = Question.QuestionType.YesNo;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_YESNO);
+            ci.Tag = Question.QuestionType.QT_YESNO;
             cboQuestionType.Items.Add(ci);
         }
         /// <summary>
@@ -727,8 +727,8 @@ namespace ExamManager.PlanM
         {
             DevComponents.Editors.ComboItem ci;
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.OperationQuestion);
-            ci.Tag = Question.QuestionType.OperationQuestion;
+            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_OFFICE_OPERCTIVE);
+            ci.Tag = Question.QuestionType.QT_OFFICE_OPERCTIVE;
             cboQuestionType.Items.Add(ci);
         }
         /// <summary>
@@ -738,22 +738,22 @@ namespace ExamManager.PlanM
         {
             DevComponents.Editors.ComboItem ci;
             ci = new DevComponents.Editors.ComboItem();
-            // Same types as LoadOfficeLevelTwoQuestionType plus OperationQuestion4, and without
-            // KS.
-            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.OperationQuestion1);
-            ci.Tag = Question.QuestionType.OperationQuestion1;
+            // Same types as LoadOfficeLevelTwoQuestionType plus QT_ACCESS_OPERCTIVE, and without
+            // QT_CUSTOM_OPERCTIVE.
+            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WORD_OPERCTIVE);
+            ci.Tag = Question.QuestionType.QT_WORD_OPERCTIVE;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.OperationQuestion2);
-            ci.Tag = Question.QuestionType.OperationQuestion2;
+            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_EXCEL_OPERCTIVE);
+            ci.Tag = Question.QuestionType.QT_EXCEL_OPERCTIVE;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.OperationQuestion3);
-            ci.Tag = Question.QuestionType.OperationQuestion3;
+            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PPT_OPERCTIVE);
+            ci.Tag = Question.QuestionType.QT_PPT_OPERCTIVE;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.OperationQuestion4);
-            ci.Tag = Question.QuestionType.OperationQuestion4;
+            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_ACCESS_OPERCTIVE);
+            ci.Tag = Question.QuestionType.QT_ACCESS_OPERCTIVE;
             cboQuestionType.Items.Add(ci);
         }
         /// <summary>
@@ -763,21 +763,21 @@ namespace ExamManager.PlanM
         {
             DevComponents.Editors.ComboItem ci;
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.OperationQuestion1);
-            ci.Tag = Question.QuestionType.OperationQuestion1;
+            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WORD_OPERCTIVE);
+            ci.Tag = Question.QuestionType.QT_WORD_OPERCTIVE;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.OperationQuestion2);
-            ci.Tag = Question.QuestionType.OperationQuestion2;
+            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_EXCEL_OPERCTIVE);
+            ci.Tag = Question.QuestionType.QT_EXCEL_OPERCTIVE;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.OperationQuestion3);
-            ci.Tag = Question.QuestionType.OperationQuestion3;
+            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PPT_OPERCTIVE);
+            ci.Tag = Question.QuestionType.QT_PPT_OPERCTIVE;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            // KS is added without the subject prefix, as in the other lists that end with it.
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.KS);
-            ci.Tag = Question.QuestionType.KS;
+            // QT_CUSTOM_OPERCTIVE is added without the subject prefix, as in the other lists that end with it.
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CUSTOM_OPERCTIVE);
+            ci.Tag = Question.QuestionType.QT_CUSTOM_OPERCTIVE;
             cboQuestionType.Items.Add(ci);
         }
         /// <summary>
@@ -787,20 +787,20 @@ namespace ExamManager.PlanM
         {
             DevComponents.Editors.ComboItem ci;
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WPS1);
-            ci.Tag = Question.QuestionType.WPS1;
+            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WPSWORD);
+            ci.Tag = Question.QuestionType.QT_WPSWORD;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WPS2);
-            ci.Tag = Question.QuestionType.WPS2;
+            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WPSEXCEL);
+            ci.Tag = Question.QuestionType.QT_WPSEXCEL;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WPS3);
-            ci.Tag = Question.QuestionType.WPS3;
+            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WPSPPT);
+            ci.Tag = Question.QuestionType.QT_WPSPPT;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.KS);
-            ci.Tag = Question.QuestionType.KS;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CUSTOM_OPERCTIVE);
+            ci.Tag = Question.QuestionType.QT_CUSTOM_OPERCTIVE;
             cboQuestionType.Items.Add(ci);
         }
 
@@ -812,32 +812,32 @@ namespace ExamManager.PlanM
         {
             DevComponents.Editors.ComboItem ci;
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WindowsFile);
-            ci.Tag = Question.QuestionType.WindowsFile;
+            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WINDOWS_FILE);
+            ci.Tag = Question.QuestionType.QT_WINDOWS_FILE;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WindowsDisplay);
-            ci.Tag = Question.QuestionType.WindowsDisplay;
+            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WINDOWS_DISPLAY_SETTING);
+            ci.Tag = Question.QuestionType.QT_WINDOWS_DISPLAY_SETTING;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WindowsTaskBar);
-            ci.Tag = Question.QuestionType.WindowsTaskBar;
+            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WINDOWS_TASK_BAR);
+            ci.Tag = Question.QuestionType.QT_WINDOWS_TASK_BAR;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WindowsIME);
-            ci.Tag = Question.QuestionType.WindowsIME;
+            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WINDOWS_IME_SETTING);
+            ci.Tag = Question.QuestionType.QT_WINDOWS_IME_SETTING;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.PaintProgram);
-            ci.Tag = Question.QuestionType.PaintProgram;
+            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WINDOWS_AREA_LANGUAGE);
+            ci.Tag = Question.QuestionType.QT_WINDOWS_AREA_LANGUAGE;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WindowsPrintSetting);
-            ci.Tag = Question.QuestionType.WindowsPrintSetting;
+            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WINDOWS_PRINTER_SETTING);
+            ci.Tag = Question.QuestionType.QT_WINDOWS_PRINTER_SETTING;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WindowsOA);
-            ci.Tag = Question.QuestionType.WindowsOA;
+            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WINDOWS_PROGRAM_FUNCTION);
+            ci.Tag = Question.QuestionType.QT_WINDOWS_PROGRAM_FUNCTION;
             cboQuestionType.Items.Add(ci);
         }
 
@@ -849,46 +849,46 @@ namespace ExamManager.PlanM
         {
             DevComponents.Editors.ComboItem ci;
             ci = new DevComponents.Editors.ComboItem();
-            // WindowsFile appears in both Windows lists. The rest of this list belongs to Windows
+            // QT_WINDOWS_FILE appears in both Windows lists. The rest of this list belongs to Windows
             // 10 only.
-            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WindowsFile);
-            ci.Tag = Question.QuestionType.WindowsFile;
+            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WINDOWS_FILE);
+            ci.Tag = Question.QuestionType.QT_WINDOWS_FILE;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Windows10Setting);
-            ci.Tag = Question.QuestionType.Windows10Setting;
+            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WIN_SYSTEM);
+            ci.Tag = Question.QuestionType.QT_WIN_SYSTEM;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Windows10Update);
-            ci.Tag = Question.QuestionType.Windows10Update;
+            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WIN_UPDATESECURITY);
+            ci.Tag = Question.QuestionType.QT_WIN_UPDATESECURITY;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Windows10Ent);
-            ci.Tag = Question.QuestionType.Windows10Ent;
+            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WIN_DEVICE);
+            ci.Tag = Question.QuestionType.QT_WIN_DEVICE;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Windows10AssamCredit);
-            ci.Tag = Question.QuestionType.Windows10AssamCredit;
+            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WIN_NETWORK);
+            ci.Tag = Question.QuestionType.QT_WIN_NETWORK;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Windows10AssamSources);
-            ci.Tag = Question.QuestionType.Windows10AssamSources;
+            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WIN_PERSONALIZE);
+            ci.Tag = Question.QuestionType.QT_WIN_PERSONALIZE;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Windows10AssamCardWord);
-            ci.Tag = Question.QuestionType.Windows10AssamCardWord;
+            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WIN_APPLICATION);
+            ci.Tag = Question.QuestionType.QT_WIN_APPLICATION;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Windows10AssamDraw);
-            ci.Tag = Question.QuestionType.Windows10AssamDraw;
+            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WIN_TIMELANGUAGE);
+            ci.Tag = Question.QuestionType.QT_WIN_TIMELANGUAGE;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Windows10AssamCheck);
-            ci.Tag = Question.QuestionType.Windows10AssamCheck;
+            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WIN_EASYTOUSE);
+            ci.Tag = Question.QuestionType.QT_WIN_EASYTOUSE;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Windows10AssamExcelOperation);
-            ci.Tag = Question.QuestionType.Windows10AssamExcelOperation;
+            ci.Text = name + QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WIN_PRIVACY);
+            ci.Tag = Question.QuestionType.QT_WIN_PRIVACY;
             cboQuestionType.Items.Add(ci);
         }
 
@@ -900,20 +900,20 @@ namespace ExamManager.PlanM
         {
             DevComponents.Editors.ComboItem ci;
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WindowsLocalConnection);
-            ci.Tag = Question.QuestionType.WindowsLocalConnection;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_WINDOWS_LOCAL_CONNECTION);
+            ci.Tag = Question.QuestionType.QT_WINDOWS_LOCAL_CONNECTION;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.NetShare);
-            ci.Tag = Question.QuestionType.NetShare;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_INTERNET_EXPLORER);
+            ci.Tag = Question.QuestionType.QT_INTERNET_EXPLORER;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.OutLook);
-            ci.Tag = Question.QuestionType.OutLook;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_OUTLOOK);
+            ci.Tag = Question.QuestionType.QT_OUTLOOK;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QQSetting);
-            ci.Tag = Question.QuestionType.QQSetting;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_IE_WEB_OPERATION);
+            ci.Tag = Question.QuestionType.QT_IE_WEB_OPERATION;
             cboQuestionType.Items.Add(ci);
         }
         /// <summary>
@@ -924,24 +924,24 @@ namespace ExamManager.PlanM
         {
             DevComponents.Editors.ComboItem ci;
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Code1);
-            ci.Tag = Question.QuestionType.Code1;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_VBNET_PROCEDURE);
+            ci.Tag = Question.QuestionType.QT_VBNET_PROCEDURE;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Code2);
-            ci.Tag = Question.QuestionType.Code2;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_VBNET_FILL);
+            ci.Tag = Question.QuestionType.QT_VBNET_FILL;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Code3);
-            ci.Tag = Question.QuestionType.Code3;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_VBNET_ERROR);
+            ci.Tag = Question.QuestionType.QT_VBNET_ERROR;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Code4);
-            ci.Tag = Question.QuestionType.Code4;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_VBNET_APPLY);
+            ci.Tag = Question.QuestionType.QT_VBNET_APPLY;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Code5);
-            ci.Tag = Question.QuestionType.Code5;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_VBNET_FORM_LAYOUT);
+            ci.Tag = Question.QuestionType.QT_VBNET_FORM_LAYOUT;
             cboQuestionType.Items.Add(ci);
         }
         /// <summary>
@@ -969,16 +969,16 @@ namespace ExamManager.PlanM
         {
             DevComponents.Editors.ComboItem ci;
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Typing);
-            ci.Tag = Question.QuestionType.Typing;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_TYPING);
+            ci.Tag = Question.QuestionType.QT_TYPING;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CTyping);
-            ci.Tag = Question.QuestionType.CTyping;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_C_TYPING);
+            ci.Tag = Question.QuestionType.QT_C_TYPING;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CETyping);
-            ci.Tag = Question.QuestionType.CETyping;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CE_TYPING);
+            ci.Tag = Question.QuestionType.QT_CE_TYPING;
             cboQuestionType.Items.Add(ci);
         }
         /// <summary>
@@ -989,88 +989,88 @@ namespace ExamManager.PlanM
         {
             DevComponents.Editors.ComboItem ci;
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.FUHE);
-            ci.Tag = Question.QuestionType.FUHE;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_C_FUHETI);
+            ci.Tag = Question.QuestionType.QT_C_FUHETI;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.KS);
-            ci.Tag = Question.QuestionType.KS;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CUSTOM_OPERCTIVE);
+            ci.Tag = Question.QuestionType.QT_CUSTOM_OPERCTIVE;
             cboQuestionType.Items.Add(ci);
         }
         private void LoadProgramQuestionType(string name)
         {
             DevComponents.Editors.ComboItem ci;
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.VB);
-            ci.Tag = Question.QuestionType.VB;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PROCEDURE);
+            ci.Tag = Question.QuestionType.QT_PROCEDURE;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.C);
-            ci.Tag = Question.QuestionType.C;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PROCEDURE_FILL);
+            ci.Tag = Question.QuestionType.QT_PROCEDURE_FILL;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CA);
-            ci.Tag = Question.QuestionType.CA;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PROCEDURE_ERROR);
+            ci.Tag = Question.QuestionType.QT_PROCEDURE_ERROR;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CS);
-            ci.Tag = Question.QuestionType.CS;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CPLUS_APPLY);
+            ci.Tag = Question.QuestionType.QT_CPLUS_APPLY;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.KS);
-            ci.Tag = Question.QuestionType.KS;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CUSTOM_OPERCTIVE);
+            ci.Tag = Question.QuestionType.QT_CUSTOM_OPERCTIVE;
             cboQuestionType.Items.Add(ci);
         }
         private void LoadProgramCPPQuestionType(string name)
         {
             DevComponents.Editors.ComboItem ci;
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.VB);
-            ci.Tag = Question.QuestionType.VB;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PROCEDURE);
+            ci.Tag = Question.QuestionType.QT_PROCEDURE;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CPP);
-            ci.Tag = Question.QuestionType.CPP;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CPPPROCEDURE);
+            ci.Tag = Question.QuestionType.QT_CPPPROCEDURE;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.C);
-            ci.Tag = Question.QuestionType.C;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PROCEDURE_FILL);
+            ci.Tag = Question.QuestionType.QT_PROCEDURE_FILL;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CA);
-            ci.Tag = Question.QuestionType.CA;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PROCEDURE_ERROR);
+            ci.Tag = Question.QuestionType.QT_PROCEDURE_ERROR;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CS);
-            ci.Tag = Question.QuestionType.CS;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CPLUS_APPLY);
+            ci.Tag = Question.QuestionType.QT_CPLUS_APPLY;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.KS);
-            ci.Tag = Question.QuestionType.KS;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CUSTOM_OPERCTIVE);
+            ci.Tag = Question.QuestionType.QT_CUSTOM_OPERCTIVE;
             cboQuestionType.Items.Add(ci);
         }
         private void LoadProgramFormQuestionType(string name)
         {
             DevComponents.Editors.ComboItem ci;
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Code);
-            ci.Tag = Question.QuestionType.Code;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PROCEDURE_FORM_LAYOUT);
+            ci.Tag = Question.QuestionType.QT_PROCEDURE_FORM_LAYOUT;
             cboQuestionType.Items.Add(ci);
         }
         private void LoadVFProgramQuestionType(string name)
         {
             DevComponents.Editors.ComboItem ci;
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.VF);
-            ci.Tag = Question.QuestionType.VF;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_PROCEDURE_APPLY);
+            ci.Tag = Question.QuestionType.QT_PROCEDURE_APPLY;
             cboQuestionType.Items.Add(ci);
         }
         private void LoadMSSQLQuestionType(string name)
         {
             DevComponents.Editors.ComboItem ci;
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Sql);
-            ci.Tag = Question.QuestionType.Sql;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_MSSQL_APPLY);
+            ci.Tag = Question.QuestionType.QT_MSSQL_APPLY;
             cboQuestionType.Items.Add(ci);
         }
 
@@ -1081,32 +1081,32 @@ namespace ExamManager.PlanM
         {
             DevComponents.Editors.ComboItem ci;
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Letter);
-            ci.Tag = Question.QuestionType.Letter;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.PRestartersOperation);
+            ci.Tag = Question.QuestionType.PRestartersOperation;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Word);
-            ci.Tag = Question.QuestionType.Word;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_LISTEN);
+            ci.Tag = Question.QuestionType.QT_E_LISTEN;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.SimpleSentence);
-            ci.Tag = Question.QuestionType.SimpleSentence;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_READCHOOSE);
+            ci.Tag = Question.QuestionType.QT_E_READCHOOSE;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Conversation);
-            ci.Tag = Question.QuestionType.Conversation;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.DbStoryTheme);
+            ci.Tag = Question.QuestionType.DbStoryTheme;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Passage);
-            ci.Tag = Question.QuestionType.Passage;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.PlayWithLanguageTheme);
+            ci.Tag = Question.QuestionType.PlayWithLanguageTheme;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Song);
-            ci.Tag = Question.QuestionType.Song;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.MyBooksTheme);
+            ci.Tag = Question.QuestionType.MyBooksTheme;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.HEEnjoysStudying);
-            ci.Tag = Question.QuestionType.HEEnjoysStudying;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_WRITING);
+            ci.Tag = Question.QuestionType.QT_E_WRITING;
             cboQuestionType.Items.Add(ci);
         }
         /// <summary>
@@ -1116,32 +1116,32 @@ namespace ExamManager.PlanM
         {
             DevComponents.Editors.ComboItem ci;
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Word);
-            ci.Tag = Question.QuestionType.Word;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_LISTEN);
+            ci.Tag = Question.QuestionType.QT_E_LISTEN;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.SimpleSentence);
-            ci.Tag = Question.QuestionType.SimpleSentence;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_READCHOOSE);
+            ci.Tag = Question.QuestionType.QT_E_READCHOOSE;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.NormalPassage);
-            ci.Tag = Question.QuestionType.NormalPassage;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.FamilyTheme);
+            ci.Tag = Question.QuestionType.FamilyTheme;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ShortPassage);
-            ci.Tag = Question.QuestionType.ShortPassage;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_CLOZE);
+            ci.Tag = Question.QuestionType.QT_E_CLOZE;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.FastReading);
-            ci.Tag = Question.QuestionType.FastReading;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_KSYD);
+            ci.Tag = Question.QuestionType.QT_E_KSYD;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.LongPassage);
-            ci.Tag = Question.QuestionType.LongPassage;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_PHRASETRANSTOENG);
+            ci.Tag = Question.QuestionType.QT_E_PHRASETRANSTOENG;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.HEEnjoysStudying);
-            ci.Tag = Question.QuestionType.HEEnjoysStudying;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_WRITING);
+            ci.Tag = Question.QuestionType.QT_E_WRITING;
             cboQuestionType.Items.Add(ci);
         }
 
@@ -1149,48 +1149,48 @@ namespace ExamManager.PlanM
         {
             DevComponents.Editors.ComboItem ci;
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Selection);
-            ci.Tag = Question.QuestionType.Selection;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.FillBlanks);
+            ci.Tag = Question.QuestionType.FillBlanks;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CloseRead);
-            ci.Tag = Question.QuestionType.CloseRead;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_XCTK);
+            ci.Tag = Question.QuestionType.QT_E_XCTK;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Sentence);
-            ci.Tag = Question.QuestionType.Sentence;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_WORDS);
+            ci.Tag = Question.QuestionType.QT_E_WORDS;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.OpenRead);
-            ci.Tag = Question.QuestionType.OpenRead;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.FillAllBlanks);
+            ci.Tag = Question.QuestionType.FillAllBlanks;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Dialogue);
-            ci.Tag = Question.QuestionType.Dialogue;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.FillInTheBlank);
+            ci.Tag = Question.QuestionType.FillInTheBlank;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Vocabulary);
-            ci.Tag = Question.QuestionType.Vocabulary;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WordChoice);
+            ci.Tag = Question.QuestionType.WordChoice;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.FUHE);
-            ci.Tag = Question.QuestionType.FUHE;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_C_FUHETI);
+            ci.Tag = Question.QuestionType.QT_C_FUHETI;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Phonetics);
-            ci.Tag = Question.QuestionType.Phonetics;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ComponentParagraph);
+            ci.Tag = Question.QuestionType.ComponentParagraph;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.KnowledgePoints);
-            ci.Tag = Question.QuestionType.KnowledgePoints;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_CLOZE);
+            ci.Tag = Question.QuestionType.QT_E_CLOZE;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Exam);
-            ci.Tag = Question.QuestionType.Exam;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_READCOMPREHENSION);
+            ci.Tag = Question.QuestionType.QT_E_READCOMPREHENSION;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Write);
-            ci.Tag = Question.QuestionType.Write;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Application);
+            ci.Tag = Question.QuestionType.Application;
             cboQuestionType.Items.Add(ci);
         }
 
@@ -1202,12 +1202,12 @@ namespace ExamManager.PlanM
         {
             DevComponents.Editors.ComboItem ci;
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Interpretation);
-            ci.Tag = Question.QuestionType.Interpretation;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_BI_INSIDECLASS);
+            ci.Tag = Question.QuestionType.QT_BI_INSIDECLASS;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Memory);
-            ci.Tag = Question.QuestionType.Memory;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_BI_OUTSIDECLASS);
+            ci.Tag = Question.QuestionType.QT_BI_OUTSIDECLASS;
             cboQuestionType.Items.Add(ci);
         }
 
@@ -1219,8 +1219,8 @@ namespace ExamManager.PlanM
         {
             DevComponents.Editors.ComboItem ci;
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.HTML);
-            ci.Tag = Question.QuestionType.HTML;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_HTML_OPERCTIVE);
+            ci.Tag = Question.QuestionType.QT_HTML_OPERCTIVE;
             cboQuestionType.Items.Add(ci);
         }
 
@@ -1228,75 +1228,75 @@ namespace ExamManager.PlanM
         {
             DevComponents.Editors.ComboItem ci;
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.IndustryInfo);
-            ci.Tag = Question.QuestionType.IndustryInfo;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.BankerListenBasic);
+            ci.Tag = Question.QuestionType.BankerListenBasic;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Selection);
-            ci.Tag = Question.QuestionType.Selection;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.FillBlanks);
+            ci.Tag = Question.QuestionType.FillBlanks;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CloseRead);
-            ci.Tag = Question.QuestionType.CloseRead;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_XCTK);
+            ci.Tag = Question.QuestionType.QT_E_XCTK;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Dialogue);
-            ci.Tag = Question.QuestionType.Dialogue;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.FillInTheBlank);
+            ci.Tag = Question.QuestionType.FillInTheBlank;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Sentence);
-            ci.Tag = Question.QuestionType.Sentence;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_WORDS);
+            ci.Tag = Question.QuestionType.QT_E_WORDS;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.OpenRead);
-            ci.Tag = Question.QuestionType.OpenRead;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.FillAllBlanks);
+            ci.Tag = Question.QuestionType.FillAllBlanks;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Vocabulary);
-            ci.Tag = Question.QuestionType.Vocabulary;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.WordChoice);
+            ci.Tag = Question.QuestionType.WordChoice;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.KnowledgePoints);
-            ci.Tag = Question.QuestionType.KnowledgePoints;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_E_CLOZE);
+            ci.Tag = Question.QuestionType.QT_E_CLOZE;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.FUHE);
-            ci.Tag = Question.QuestionType.FUHE;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_C_FUHETI);
+            ci.Tag = Question.QuestionType.QT_C_FUHETI;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Write);
-            ci.Tag = Question.QuestionType.Write;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Application);
+            ci.Tag = Question.QuestionType.Application;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Find);
-            ci.Tag = Question.QuestionType.Find;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.AnalysisOperation);
+            ci.Tag = Question.QuestionType.AnalysisOperation;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.At);
-            ci.Tag = Question.QuestionType.At;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_C_VIDEO);
+            ci.Tag = Question.QuestionType.QT_C_VIDEO;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Main);
-            ci.Tag = Question.QuestionType.Main;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.PretreatmentOperation);
+            ci.Tag = Question.QuestionType.PretreatmentOperation;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Poetry);
-            ci.Tag = Question.QuestionType.Poetry;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.CreatedOperation);
+            ci.Tag = Question.QuestionType.CreatedOperation;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Confuse);
-            ci.Tag = Question.QuestionType.Confuse;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.DesignOperation);
+            ci.Tag = Question.QuestionType.DesignOperation;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.KS);
-            ci.Tag = Question.QuestionType.KS;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.QT_CUSTOM_OPERCTIVE);
+            ci.Tag = Question.QuestionType.QT_CUSTOM_OPERCTIVE;
             cboQuestionType.Items.Add(ci);
             ci = new DevComponents.Editors.ComboItem();
             // The last entry is labelled with the custom subject's own text but tagged
-            // CustomSubjectiveQuestion. btnSelectSubject_Click uses the same pairing when it shows
+            // CustomProgram. btnSelectSubject_Click uses the same pairing when it shows
             // CSI_Show.
             ci.Text = show;
-            ci.Tag = Question.QuestionType.CustomSubjectiveQuestion;
+            ci.Tag = Question.QuestionType.CustomProgram;
             cboQuestionType.Items.Add(ci);
         }
 
@@ -1308,40 +1308,40 @@ namespace ExamManager.PlanM
         {
             DevComponents.Editors.ComboItem ci;
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.AnalogCalculation);
-            ci.Tag = Question.QuestionType.AnalogCalculation;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.SciencePhysics);
+            ci.Tag = Question.QuestionType.SciencePhysics;
             cboQuestionType.Items.Add(ci);
             // The first science type is selected as soon as it is added. No other type list here
             // sets a selection.
             cboQuestionType.SelectedItem = ci;
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.DataLink);
-            ci.Tag = Question.QuestionType.DataLink;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ScienceChemistry);
+            ci.Tag = Question.QuestionType.ScienceChemistry;
             cboQuestionType.Items.Add(ci);
 
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.FlowChart);
-            ci.Tag = Question.QuestionType.FlowChart;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ScienceBiology);
+            ci.Tag = Question.QuestionType.ScienceBiology;
             cboQuestionType.Items.Add(ci);
 
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Container);
-            ci.Tag = Question.QuestionType.Container;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.SciencePhysicsChemistryBiology);
+            ci.Tag = Question.QuestionType.SciencePhysicsChemistryBiology;
             cboQuestionType.Items.Add(ci);
 
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Graphics1);
-            ci.Tag = Question.QuestionType.Graphics1;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ScienceMathsPhysicsChemistry);
+            ci.Tag = Question.QuestionType.ScienceMathsPhysicsChemistry;
             cboQuestionType.Items.Add(ci);
 
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.SelectionWork1);
-            ci.Tag = Question.QuestionType.SelectionWork1;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ScienceMathsPhysicsChemistryBiology);
+            ci.Tag = Question.QuestionType.ScienceMathsPhysicsChemistryBiology;
             cboQuestionType.Items.Add(ci);
 
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Experiment);
-            ci.Tag = Question.QuestionType.Experiment;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ScienceMathsPhysicsChemistryBiologyEvaluation);
+            ci.Tag = Question.QuestionType.ScienceMathsPhysicsChemistryBiologyEvaluation;
             cboQuestionType.Items.Add(ci);
         }
 
@@ -1353,33 +1353,33 @@ namespace ExamManager.PlanM
         {
             DevComponents.Editors.ComboItem ci;
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.DataLink);
-            ci.Tag = Question.QuestionType.DataLink;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ScienceChemistry);
+            ci.Tag = Question.QuestionType.ScienceChemistry;
             cboQuestionType.Items.Add(ci);
 
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.FlowChart);
-            ci.Tag = Question.QuestionType.FlowChart;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ScienceBiology);
+            ci.Tag = Question.QuestionType.ScienceBiology;
             cboQuestionType.Items.Add(ci);
 
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Seal);
-            ci.Tag = Question.QuestionType.Seal;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ArtsPoliticsHistoryGeology);
+            ci.Tag = Question.QuestionType.ArtsPoliticsHistoryGeology;
             cboQuestionType.Items.Add(ci);
 
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Container);
-            ci.Tag = Question.QuestionType.Container;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.SciencePhysicsChemistryBiology);
+            ci.Tag = Question.QuestionType.SciencePhysicsChemistryBiology;
             cboQuestionType.Items.Add(ci);
 
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.Graphics2);
-            ci.Tag = Question.QuestionType.Graphics2;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ArtsChineseMathsEngPoliticsHistoryGeology);
+            ci.Tag = Question.QuestionType.ArtsChineseMathsEngPoliticsHistoryGeology;
             cboQuestionType.Items.Add(ci);
 
             ci = new DevComponents.Editors.ComboItem();
-            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.SelectionWork2);
-            ci.Tag = Question.QuestionType.SelectionWork2;
+            ci.Text = QuestionTypeManager.GetQuestionTypeName(Question.QuestionType.ArtsChineseMathsEngPoliticsHistoryGeologyNew);
+            ci.Tag = Question.QuestionType.ArtsChineseMathsEngPoliticsHistoryGeologyNew;
             cboQuestionType.Items.Add(ci);
         }
         #endregion
@@ -1476,7 +1476,7 @@ namespace ExamManager.PlanM
                     _PaperPolicy.PaperRule = xmlDoc.InnerXml;
                     Paper pp = new Paper(Program._Confige.InfoConnString);
                     List<Solution.PaperRule> lstRule = new List<Solution.PaperRule>();
-                    pp.BuidlerPaperRule(ref _PaperPolicy.PaperRule, ref lstRule, ref m_PaperQuestionTypeName);
+                    pp.BuidlerPaperRule(ref _PaperPolicy.PaperRule, out lstRule, out m_PaperQuestionTypeName);
                     // If a later rule fails, the rules already inserted stay in the list and the
                     // error is only shown.
                     foreach (Solution.PaperRule prItem in lstRule)

@@ -154,8 +154,8 @@ namespace ExamManager.PlanM
                 StringBuilder path = new StringBuilder(Environment.GetEnvironmentVariable("TEMP"));
                 switch (type)
                 {
-                    case QuestionType.ChoiceSingle:
-                    case QuestionType.ChoiceMulti:
+                    case QuestionType.QT_RADIO:
+                    case QuestionType.QT_CHECK:
 
                         List<ChangeQuestionAnswerInfo> ALIList = new List<ChangeQuestionAnswerInfo>();
                         qm.GetQuestion(qID, ref qi, ref ALIList);
@@ -256,8 +256,8 @@ namespace ExamManager.PlanM
                         #endregion 题干部分
 
                         break;
-                    case QuestionType.FillConnect:
-                    case QuestionType.FillSingle:
+                    case QuestionType.QT_MS_CALCULATION:
+                    case QuestionType.QT_MS_PROOF:
 
                         List<QuestionItemInfo> qiiList = new List<QuestionItemInfo>();
                         qm.GetScienceQuestion(qID, ref qi, ref qiiList);
@@ -298,7 +298,7 @@ namespace ExamManager.PlanM
                                         tempItemRTB.Text = "";
                                         switch (qii.QII_ItemShowType)
                                         {
-                                            case QuestionItemShowType.Choice:    //选择式
+                                            case QuestionItemShowType.QIST_RADIO:    //选择式
 
                                                 #region 选择式
 
@@ -329,7 +329,7 @@ namespace ExamManager.PlanM
                                                 #endregion 选择式
 
                                                 break;
-                                            case QuestionItemShowType.Fill:    //输入式
+                                            case QuestionItemShowType.QIST_FILLBLANK:    //输入式
 
                                                 #region 输入式
 
@@ -366,7 +366,7 @@ namespace ExamManager.PlanM
                                                 #endregion 输入式
 
                                                 break;
-                                            case QuestionItemShowType.YesNo:     //判断式
+                                            case QuestionItemShowType.QIST_TORF:     //判断式
 
                                                 #region 判断式
 
@@ -413,8 +413,8 @@ namespace ExamManager.PlanM
                         }
 
                         break;
-                    case QuestionType.FillGrid:
-                    case QuestionType.FillGraphGrid:
+                    case QuestionType.QT_FILL:
+                    case QuestionType.QT_C_SAQFILL:
 
                         qm.GetQuestion(qID, ref qi);
 
@@ -479,8 +479,8 @@ namespace ExamManager.PlanM
                             #endregion 格子填空题和组合题格子题
                         }
                         break;
-                    case QuestionType.ReadAnswerQuestion:
-                    case QuestionType.ReadAnswerGrid:
+                    case QuestionType.QT_C_SAQS:
+                    case QuestionType.QT_CUSTOM_OPERCTIVE:
 
                         qm.GetQuestion(qID, ref qi);
 
@@ -509,12 +509,12 @@ namespace ExamManager.PlanM
                                 path.Append(qi.QuestionID.ToString() + ".rtf");
                                 tempArticle.SaveFile(path.ToString());
 
-                                // ReadAnswerGrid questions go into the group named by their
+                                // QT_CUSTOM_OPERCTIVE questions go into the group named by their
                                 // CustomGroup, which matches the key FillQType registers for this
                                 // type.
                                 switch (type)
                                 {
-                                    case QuestionType.ReadAnswerGrid:
+                                    case QuestionType.QT_CUSTOM_OPERCTIVE:
                                         AddQuestion(path.ToString(), qi.CustomGroup.ToString());
                                         break;
                                     default:
@@ -525,7 +525,7 @@ namespace ExamManager.PlanM
                             #endregion
                         }
                         break;
-                    case QuestionType.Judge:
+                    case QuestionType.QT_YESNO:
 
                         qm.GetQuestion(qID, ref qi);
 
@@ -571,8 +571,8 @@ namespace ExamManager.PlanM
                         }
                         break;
 
-                    case QuestionType.Program:
-                    case QuestionType.ProgramGrid:
+                    case QuestionType.QT_PROCEDURE_FILL:
+                    case QuestionType.QT_CPP_FILL:
                         #region 程序设计题和组合题程序设计题
                         qm.GetQuestion(qID, ref qi);
                         if (qi.QuestionID.Equals(Guid.Empty))
@@ -632,7 +632,7 @@ namespace ExamManager.PlanM
                         }
                         #endregion 程序设计题和组合题程序设计题
                         break;
-                    case QuestionType.ProgramDesign:
+                    case QuestionType.QT_PROCEDURE:
                         #region 程序设计题
                         qm.GetQuestion(qID, ref qi);
                         qi.Answer = ZipComress.DeCompressString(qi.Answer);
@@ -682,8 +682,8 @@ namespace ExamManager.PlanM
                         }
                         #endregion 程序设计题
                         break;
-                    case QuestionType.VolumeFill:
-                    case QuestionType.VolumeVF:
+                    case QuestionType.QT_OFFICE_OPERCTIVE:
+                    case QuestionType.QT_PROCEDURE_APPLY:
                         #region 组合题卷内题
                         qm.GetQuestion(qID, ref qi);
 
@@ -732,7 +732,7 @@ namespace ExamManager.PlanM
                         }
                         #endregion 组合题卷内题
                         break;
-                    case QuestionType.VolumeChoiceVF:
+                    case QuestionType.QT_PROCEDURE_FORM_LAYOUT:
                         #region 组合体卷内主观题
                         qm.GetQuestion(qID, ref qi);
 
@@ -791,7 +791,7 @@ namespace ExamManager.PlanM
                         }
                         #endregion 组合体卷内主观题
                         break;
-                    case QuestionType.Connect:
+                    case QuestionType.QT_PEIDUIRADIO:
                         #region 连线题（组合题卷内题）
                         qm.GetQuestion(qID, ref qi);
 
@@ -875,17 +875,17 @@ namespace ExamManager.PlanM
                         }
                         #endregion 连线题（组合题卷内题）
                         break;
-                    case QuestionType.VolumeChoiceSingle:
-                    case QuestionType.VolumeChoiceMulti:
-                    case QuestionType.VolumeChouceVFSingle:
-                    case QuestionType.VolumeChouceVFMulti:
-                    case QuestionType.SVolumeChoiceSingle:
-                    case QuestionType.SVolumeChoiceMulti:
-                    case QuestionType.XZ_VolumeChoiceSingle:
-                    case QuestionType.XZ_VolumeChoiceMulti:
-                    case QuestionType.XZ_VolumeChouceVFSingle:
-                    case QuestionType.XZ_VolumeChouceVFMulti:
-                    case QuestionType.choicemulti: 
+                    case QuestionType.QT_E_NEWSITEMSLISTEN:
+                    case QuestionType.QT_E_LONGLISTEN:
+                    case QuestionType.QT_E_PASSAGELISTEN:
+                    case QuestionType.QT_E_READINGDEPTH:
+                    case QuestionType.QT_E_READCOMPREHENSION:
+                    case QuestionType.QT_E_BANKEDCLOZE:
+                    case QuestionType.QT_E_READCHOOSE:
+                    case QuestionType.QT_E_MATCHING:
+                    case QuestionType.QT_E_PARAGRAPHTRANS:
+                    case QuestionType.QT_E_PHRASETRANSTOENG:
+                    case QuestionType.QT_E_WRITING: 
                         #region 选择题（组合题卷内题）
                         qm.GetQuestion(qID, ref qi);
 
@@ -988,8 +988,7 @@ namespace ExamManager.PlanM
                         }
                         #endregion 选择题（组合题卷内题）
                         break;
-                    case QuestionType.VolumeVDB:
-                    case QuestionType.VolumeED:
+                    case QuestionType.QT_MSSQL_APPLY:
                         qm.GetQuestion(qID, ref qi);
                         if (qi.QuestionID.Equals(Guid.Empty))
                         {
@@ -1046,7 +1045,7 @@ namespace ExamManager.PlanM
                         {
                             // Custom-group questions are filed under their CustomGroup key instead
                             // of the type name.
-                            if (qi.Group == QuestionGroupType.CustomGroup) //自定义题目时
+                            if (qi.Group == QuestionGroupType.QGT_CUSTOM) //自定义题目时
                             {
                                 using (RichTextBox tempArticle = new RichTextBox())
                                 {
@@ -1167,7 +1166,7 @@ namespace ExamManager.PlanM
             Solution.Paper paper = new Solution.Paper(Program._Confige.InfoConnString);
 
             string paperContent = "";
-            paper.GetPaper(_PaperID, ref paperContent);
+            paper.GetPaper(_PaperID, out paperContent);
             // Groups from an earlier click are removed so each build starts from the current paper
             // layout.
             if (lvwQuestions.Groups.Count > 0)
@@ -1204,14 +1203,14 @@ namespace ExamManager.PlanM
                 switch (type)
                 {
                     //按题组分组的题型
-                    case QuestionType.VolumeFill:
-                        // VolumeFill questions are grouped by their typegroup, so the key and
+                    case QuestionType.QT_OFFICE_OPERCTIVE:
+                        // QT_OFFICE_OPERCTIVE questions are grouped by their typegroup, so the key and
                         // header come from the group type, not the question type.
                         typeCode = typeGroup.ToString();
                         typeName = QuestionTypeManager.GetQuestionGroupName(typeGroup);
                         break;
                     //自定义题型
-                    case QuestionType.ReadAnswerGrid:
+                    case QuestionType.QT_CUSTOM_OPERCTIVE:
                         // The question is loaded here only to find its custom group, whose name
                         // and display text make up the header.
                         Question.QuestionInfo qi = new QuestionInfo();

@@ -221,10 +221,10 @@ namespace ExamManager.PlanM
             pcf.psBaseInfo.PrivateStatus = si.IsPrivate;
             pcf.psBaseInfo.PublicStatus = si.IsPublic;
             pcf.psBaseInfo.CourseNum = si.CourseNum;
-            // A plan in 训练模式 or 统一训练模式 gets a locked mode once any session uses it. For example, a
+            // A plan in 训练模式 (exercise, SUM_EXERCISE) gets a locked mode once any session uses it. For example, a
             // session count of 3 makes PlanModeEdit false and a count of 0 makes it true. Every
             // other mode always stays editable, whatever the count.
-            if (si.UseMode == SolutionUseMode.训练模式 || si.UseMode == SolutionUseMode.统一训练模式)
+            if (si.UseMode == SolutionUseMode.SUM_EXERCISE)
             {
                 //训练模式下，如果应用的场次数大于零，则将模式设定变为不可编辑状态
                 pcf.psBaseInfo.PlanModeEdit = sessioncount > 0 ? false : true;

@@ -32,7 +32,7 @@ namespace ExamManager.PlanM
                 DateTime.TryParse(dgvSolution.SelectedRows[0].Cells["CREATETIME"].Value.ToString(), out vSolutionInfo.CreateTime);
                 vSolutionInfo.LasteditTime = DateTime.Parse(dgvSolution.SelectedRows[0].Cells["LASTEDITTIME"].Value.ToString());
                 vSolutionInfo.SolutionName = dgvSolution.SelectedRows[0].Cells["SOLUTIONNAME"].Value.ToString();
-                vSolutionInfo.UseMode = Solution.SolutionUseMode.Execrise;
+                vSolutionInfo.UseMode = Solution.SolutionUseMode.SUM_EXERCISE;
                 vSolutionInfo.IsPrivate = false;
                 // The row text decides the flag. A row with any other text leaves it false.
                 if (dgvSolution.SelectedRows[0].Cells["isPrivate"].Value.ToString().Equals("共享"))
@@ -45,21 +45,21 @@ namespace ExamManager.PlanM
                 vSolutionInfo.CourseNum = int.Parse(dgvSolution.SelectedRows[0].Cells["Num"].Value.ToString());
                 if (dgvSolution.SelectedRows[0].Cells["USEMODE"].Value.ToString().Equals("考试模式"))
                 {
-                    vSolutionInfo.UseMode = Solution.SolutionUseMode.Exam;
+                    vSolutionInfo.UseMode = Solution.SolutionUseMode.SUM_EXAM;
                 }
                 switch (dgvSolution.SelectedRows[0].Cells["USEMODE"].Value.ToString())
                 {
                     case "考试模式":
-                        vSolutionInfo.UseMode = Solution.SolutionUseMode.Exam;
+                        vSolutionInfo.UseMode = Solution.SolutionUseMode.SUM_EXAM;
                         break;
                     case "作业模式":
-                        vSolutionInfo.UseMode = Solution.SolutionUseMode.HomeWork;
+                        vSolutionInfo.UseMode = Solution.SolutionUseMode.SUM_TASK;
                         break;
                     case "实验模式":
-                        vSolutionInfo.UseMode = Solution.SolutionUseMode.Test;
+                        vSolutionInfo.UseMode = Solution.SolutionUseMode.SUM_TEST;
                         break;
                     default:
-                        vSolutionInfo.UseMode = Solution.SolutionUseMode.Execrise;
+                        vSolutionInfo.UseMode = Solution.SolutionUseMode.SUM_EXERCISE;
                         // Only this branch marks the plan as previously in exercise mode. Any
                         // label other than the three above counts as exercise.
                         bModeWithData = true;
@@ -95,13 +95,13 @@ namespace ExamManager.PlanM
                     dgvSolution.SelectedRows[0].Cells["SOLUTIONNAME"].Value = vSolutionInfo.SolutionName;
                     switch (vSolutionInfo.UseMode)
                     {
-                        case Solution.SolutionUseMode.Exam:
+                        case Solution.SolutionUseMode.SUM_EXAM:
                             dgvSolution.SelectedRows[0].Cells["USEMODE"].Value = "考试模式";
                             break;
-                        case Solution.SolutionUseMode.Test:
+                        case Solution.SolutionUseMode.SUM_TEST:
                             dgvSolution.SelectedRows[0].Cells["USEMODE"].Value = "实验模式";
                             break;
-                        case Solution.SolutionUseMode.HomeWork:
+                        case Solution.SolutionUseMode.SUM_TASK:
                             dgvSolution.SelectedRows[0].Cells["USEMODE"].Value = "作业模式";
                             break;
                         default:
@@ -420,7 +420,7 @@ namespace ExamManager.PlanM
                 {
                     Guid objSolutionID=Guid.Empty;
                     Solution.SolutionManage sm = new Solution.SolutionManage(Program._Confige.InfoConnString);
-                    Solution.SolutionUseMode objSolutionMode=Solution.SolutionUseMode.Execrise;
+                    Solution.SolutionUseMode objSolutionMode=Solution.SolutionUseMode.SUM_EXERCISE;
                     // Import fills the new plan ID and its mode through the ref arguments.
                     sm.Import(ofdImport.FileName, Program._ULSInfo.Name, true, ref objSolutionID, ref objSolutionMode);
 
@@ -428,9 +428,9 @@ namespace ExamManager.PlanM
                     // which is also the result if Import leaves the mode at its starting value.
                     switch (objSolutionMode)
                     {
-                        case Solution.SolutionUseMode.Exam:
-                        case Solution.SolutionUseMode.Test:
-                        case Solution.SolutionUseMode.HomeWork:
+                        case Solution.SolutionUseMode.SUM_EXAM:
+                        case Solution.SolutionUseMode.SUM_TEST:
+                        case Solution.SolutionUseMode.SUM_TASK:
                             sm.ExamTBCreate(objSolutionID.ToString().ToUpper());
                             break;
                         default:break;
@@ -469,13 +469,13 @@ namespace ExamManager.PlanM
                     {
                         Guid objSolutionID = Guid.Empty;
                         Solution.SolutionManage sm = new Solution.SolutionManage(Program._Confige.InfoConnString);
-                        Solution.SolutionUseMode objSolutionMode = Solution.SolutionUseMode.Execrise;
+                        Solution.SolutionUseMode objSolutionMode = Solution.SolutionUseMode.SUM_EXERCISE;
                         sm.Import(ofdImport.FileName, Program._ULSInfo.Name, true, ref objSolutionID, ref objSolutionMode);
                         switch (objSolutionMode)
                         {
-                            case Solution.SolutionUseMode.Exam:
-                            case Solution.SolutionUseMode.Test:
-                            case Solution.SolutionUseMode.HomeWork:
+                            case Solution.SolutionUseMode.SUM_EXAM:
+                            case Solution.SolutionUseMode.SUM_TEST:
+                            case Solution.SolutionUseMode.SUM_TASK:
                                 sm.ExamTBCreate(objSolutionID.ToString().ToUpper());
                                 break;
                             default: break;

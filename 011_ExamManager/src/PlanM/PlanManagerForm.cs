@@ -231,14 +231,14 @@ namespace ExamManager.PlanM
                 // anything else.
                 Question.QuestionGroupType qgt = (Question.QuestionGroupType)Enum.Parse(typeof(Question.QuestionGroupType), xn.Attributes["no"].Value);
                 // A restricted user keeps a subject only if AssignSub contains "<Name>", where
-                // Name is the enum member name. The CustomSubject node always passes this check,
+                // Name is the enum member name. The QGT_CUSTOM node always passes this check,
                 // and its entries are filtered one by one below.
-                if (UserLoginManager.AdminID.Equals(Program._ULSInfo.ID) || (Program._ULSInfo.Rank == 4) || AssignSub.IndexOf("<" + qgt + ">") >= 0 || qgt == Question.QuestionGroupType.CustomSubject)
+                if (UserLoginManager.AdminID.Equals(Program._ULSInfo.ID) || (Program._ULSInfo.Rank == 4) || AssignSub.IndexOf("<" + qgt + ">") >= 0 || qgt == Question.QuestionGroupType.QGT_CUSTOM)
                 {
-                    if (qgt == Question.QuestionGroupType.CustomSubject)
+                    if (qgt == Question.QuestionGroupType.QGT_CUSTOM)
                     {
                         List<Question.CustomSubjectInfo> listQSI = new List<Question.CustomSubjectInfo>();
-                        // The child count of the CustomSubject node is passed along with the
+                        // The child count of the QGT_CUSTOM node is passed along with the
                         // connection string.
                         Question.CustomSubject.GetHasCustomSubjectList(Program._Confige.InfoConnString, ref listQSI, xn.ChildNodes.Count);
                         foreach (Question.CustomSubjectInfo csi in listQSI)

@@ -126,8 +126,8 @@ namespace ExamManager.PlanM
 
                     //将文件转换为文件记录
                     SignFileInfo ssfi = new SignFileInfo();
-                    ssfi.MediaType = Question.MediaCategory.SignFile;
-                    ssfi.FileType = Question.FileCategory.Word;
+                    ssfi.MediaType = Question.MediaCategory.MC_OFFICE;
+                    ssfi.FileType = Question.FileCategory.FC_SIGNFILE;
                     // MD5 checking must follow SaveFileInfo, because the hash only exists once the
                     // content is compressed.
                     SaveFileInfo(ref ssfi, fileName, filePath);

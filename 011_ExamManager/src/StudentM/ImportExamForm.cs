@@ -64,9 +64,9 @@ namespace ExamManager.StudentM
         private Student.InportExportStudentSameNumberState GetUserSelectState()
         {
             if (rdoCover.Checked)
-                return Student.InportExportStudentSameNumberState.替换;
+                return Student.InportExportStudentSameNumberState.ToCover;
             else
-                return Student.InportExportStudentSameNumberState.不替换;
+                return Student.InportExportStudentSameNumberState.None;
         }
         #region 导入考生信息
 
@@ -125,7 +125,7 @@ namespace ExamManager.StudentM
                 }
                 // The replace flag for sessions comes from the same radio choice as the student
                 // import, so both passes treat an existing student number the same way.
-                es.InsertNewSessions(ref lsi, GetUserSelectState() == Student.InportExportStudentSameNumberState.替换 ? true : false);
+                es.InsertNewSessions(ref lsi, GetUserSelectState() == Student.InportExportStudentSameNumberState.ToCover ? true : false);
                 // The form closes only when both imports return without an exception; otherwise it
                 // stays open and shows the message below.
                 this.Close();

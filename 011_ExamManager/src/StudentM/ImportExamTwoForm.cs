@@ -53,7 +53,7 @@ namespace ExamManager.StudentM
         private InportExportStudentSameNumberState GetUserSelectState()
         {
             // Always overwrites existing students with the same number; the user is never asked.
-            return InportExportStudentSameNumberState.新数据覆盖老数据;
+            return InportExportStudentSameNumberState.ToCover;
         }
         /// <summary>
         /// 导入考生到考试

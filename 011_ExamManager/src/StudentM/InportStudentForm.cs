@@ -130,10 +130,10 @@ namespace ExamManager.StudentM
             fitem.Tag = "global";
             this.cboQuestionGroup.Items.Add(fitem);              
 
-            bool bAuthorization;
+            bool bAuthorization = false;
 
             DorleTra.ServerRockey3 sv = new DorleTra.ServerRockey3(Program._Confige.InfoConnString);
-            sv.CheckTimeLine(out bAuthorization, 5);
+            sv.CheckTimeLine(ref bAuthorization, 5);
             // The flag is flipped here, so from this point true means the server check failed.
             bAuthorization = !bAuthorization;
             if (bAuthorization)
@@ -145,7 +145,7 @@ namespace ExamManager.StudentM
 
             string content = "";
             string grouplist = "";
-            sv.GetVS(out content);
+            sv.GetVS(ref content);
             // grouplist is filled only for non-admins. For admins it stays empty and is never
             // searched, because the admin test comes first in each condition.
             if (!TeacherManager.UserLoginManager.AdminID.Equals(Program._ULSInfo.ID))
@@ -189,7 +189,7 @@ namespace ExamManager.StudentM
                         else
                         {
                             List<CustomSubjectInfo> grouplist1 = new List<CustomSubjectInfo>();
-                            CustomSubject.GetHasCustomSubjectList(Program._Confige.InfoConnString, out grouplist1, Convert.ToInt32(qgroup["QGT_Index"]));
+                            CustomSubject.GetHasCustomSubjectList(Program._Confige.InfoConnString, ref grouplist1, Convert.ToInt32(qgroup["QGT_Index"]));
 
                             foreach (CustomSubjectInfo info in grouplist1)
                             {

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO;
-using ExamManager.Student;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.Metro;
@@ -26,16 +25,16 @@ namespace ExamManager.StudentM
         /// 获取用户的选择
         /// 当多个学生共用相同学号(或考生号)时的处理方式
         /// </summary>
-        private ExamManager.Student.InportExportStudentSameNumberState GetUserSelectState()
+        private Student.InportExportStudentSameNumberState GetUserSelectState()
         {
             // Only the Cover option is tested, so rdoNone and any other state map to Append.
             if (rdoCover.Checked)
             {
-                return ExamManager.Student.InportExportStudentSameNumberState.Cover;
+                return Student.InportExportStudentSameNumberState.ToCover;
             }
             else
             {
-                return ExamManager.Student.InportExportStudentSameNumberState.Append;
+                return Student.InportExportStudentSameNumberState.None;
             }
         }
 
@@ -43,7 +42,7 @@ namespace ExamManager.StudentM
         {
             try
             {
-                ExamManager.Student.StudentManager sm = new Student.StudentManager(Program._Confige.InfoConnString);
+                Student.StudentManager sm = new Student.StudentManager(Program._Confige.InfoConnString);
                 sm.InportError += sm_InportError;
                 sm.Inporting += sm_Inporting;
                 sm.BeforeInport += sm_BeforeInport;
@@ -69,7 +68,7 @@ namespace ExamManager.StudentM
         /// <summary>
         /// 导入开始之前
         /// </summary>
-        void sm_BeforeInport(object sender, ExamManager.Student.BeforeInportEvent e)
+        void sm_BeforeInport(object sender, Student.BeforeInportEvent e)
         {
             pgbTask.Minimum = 0;
             pgbTask.Maximum = e.InportStudentCount;
@@ -82,7 +81,7 @@ namespace ExamManager.StudentM
         /// <summary>
         /// 正在导入
         /// </summary>
-        void sm_Inporting(object sender, ExamManager.Student.InportingEvent e)
+        void sm_Inporting(object sender, Student.InportingEvent e)
         {
             pgbTask.Value = e.InportCount;
             pgbTask.Text = e.InportCount.ToString() + " / " + e.ListCount.ToString();
@@ -91,7 +90,7 @@ namespace ExamManager.StudentM
         /// <summary>
         /// 导入错误时触发
         /// </summary>
-        void sm_InportError(object sender, ExamManager.Student.InportErrorEvent e)
+        void sm_InportError(object sender, Student.InportErrorEvent e)
         {
             pgbTask.Value = 0;
             pgbTask.Text = "导入错误：" + e.ErrorInfo;

@@ -142,9 +142,9 @@ namespace ExamManager.StudentM
             foreach (XmlNode mNode in mXml.SelectSingleNode("slList").ChildNodes)
             {
                 Question.QuestionGroupType mGType = (Question.QuestionGroupType)Enum.Parse(typeof(Question.QuestionGroupType), mNode.Attributes["no"].Value);
-                if (TeacherManager.UserLoginManager.AdminID.Equals(Program._ULSInfo.ID) || ((Program._ULSInfo.GroupID.Equals(TeacherManager.UserLoginManager.PartTimeID) && Program._ULSInfo.Rank == 4) || mValue1.IndexOf("<" + mGType.ToString() + ">") >= 0) || (mGType == Question.QuestionGroupType.CustomGroup))
+                if (TeacherManager.UserLoginManager.AdminID.Equals(Program._ULSInfo.ID) || ((Program._ULSInfo.GroupID.Equals(TeacherManager.UserLoginManager.PartTimeID) && Program._ULSInfo.Rank == 4) || mValue1.IndexOf("<" + mGType.ToString() + ">") >= 0) || (mGType == Question.QuestionGroupType.QGT_CUSTOM))
                 {
-                    if (mGType == Question.QuestionGroupType.CustomGroup)
+                    if (mGType == Question.QuestionGroupType.QGT_CUSTOM)
                     {
                         List<Question.CustomSubjectInfo> mCList = new List<Question.CustomSubjectInfo>();
                         Question.CustomSubject.GetHasCustomSubjectList(Program._Confige.InfoConnString, ref mCList, mNode.ChildNodes.Count);
@@ -2093,7 +2093,7 @@ namespace ExamManager.StudentM
                     sm.InportError += new Student.InportErrorEventHadler(sm_InportError);
                     sm.Inporting += new Student.InportingEventHadler(sm_Inporting);
                     sm.BeforeInport += new Student.BeforeInportEventHadler(sm_BeforeInport);
-                    sm.InportStudentinfo(StudentDataTable, Student.InportExportStudentSameNumberState.Undercover);
+                    sm.InportStudentinfo(StudentDataTable, Student.InportExportStudentSameNumberState.ToCover);
                     
                     mSData.CloseProcessUI();
                     DevComponents.DotNetBar.ToastNotification.Show(this, "已同步" + StudentDataTable.Rows.Count, global::ExamManager.Properties.Resources.ToastTip, 3000, DevComponents.DotNetBar.eToastGlowColor.Red, DevComponents.DotNetBar.eToastPosition.MiddleCenter);

@@ -1,6 +1,6 @@
 namespace ExamManager.UserM
 {
-    public delegate void AddPartUserSuccessHanlder(object sender, AddPartUserSuccessEvent e);
+    public delegate void AddPartUserSuccessHandler(object sender, AddPartUserSuccessEvent e);
     public class AddPartUserSuccessEvent: System.EventArgs
     {
         /// <summary>

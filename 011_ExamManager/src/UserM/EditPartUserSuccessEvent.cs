@@ -1,6 +1,6 @@
 namespace ExamManager.UserM
 {
-    public delegate void EditPartUserSuccessHanlder(object sender, EditPartUserSuccessEvent e);
+    public delegate void EditPartUserSuccessHandler(object sender, EditPartUserSuccessEvent e);
     public class EditPartUserSuccessEvent: System.EventArgs
     {
         /// <summary>

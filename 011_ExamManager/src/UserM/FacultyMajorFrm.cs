@@ -1119,7 +1119,7 @@ namespace ExamManager.UserM
             foreach (XmlNode item in Subdoc.SelectSingleNode("slList"))
             {
                 Question.QuestionGroupType tPtr = (Question.QuestionGroupType)Enum.Parse(typeof(Question.QuestionGroupType), item.Attributes["no"].Value);
-                if (tPtr == Question.QuestionGroupType.CustomSubject)
+                if (tPtr == Question.QuestionGroupType.QGT_CUSTOM)
                 {
                     List<Question.CustomSubjectInfo> tSubClassList = new List<Question.CustomSubjectInfo>();
                     Question.CustomSubject.GetHasCustomSubjectList(Program._Confige.InfoConnString, ref tSubClassList, item.ChildNodes.Count);
