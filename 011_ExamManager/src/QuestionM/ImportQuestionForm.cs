@@ -61,7 +61,7 @@ namespace ExamManager.QuestionM
                     case  QuestionType.QT_CUSTOM_OPERCTIVE: //个性化
                         this.picMo.Image = Properties.Resources.MB_CustomOperate;
                         break;
-                    case  QuestionType.QT_C_ANALYZE:
+                    case  QuestionType.QT_TYPING:
                         this.picMo.Image = Properties.Resources.MB_Typing;
                         break;
                     case  QuestionType.QT_OFFICE_OPERCTIVE:
@@ -955,7 +955,7 @@ namespace ExamManager.QuestionM
                 case QuestionType.QT_ACCESS_OPERCTIVE:
                     this.picMo.Image = Properties.Resources. MB_Office;
                     break;
-                case QuestionType.QT_C_ANALYZE:
+                case QuestionType.QT_TYPING:
                     this.picMo.Image = Properties.Resources.MB_Typing;
                     break;
                 case QuestionType.QT_FILL:
@@ -1203,7 +1203,7 @@ namespace ExamManager.QuestionM
 
                             break;
                         case Question.QuestionType.QT_YESNO:
-                        case Question.QuestionType.QT_C_ANALYZE:
+                        case Question.QuestionType.QT_TYPING:
                         case Question.QuestionType.QT_CUSTOM_OPERCTIVE:
                             foreach (System.Windows.Forms.DataGridViewRow dr in this.dgvQuestionList.Rows)
                             {
@@ -1343,7 +1343,7 @@ namespace ExamManager.QuestionM
                 case Question.QuestionType.QT_PEIDUIRADIO:
                     sName = "配对题导入模板";
                     break;
-                case Question.QuestionType.QT_C_ANALYZE:
+                case Question.QuestionType.QT_TYPING:
                 case Question.QuestionType.QT_CUSTOM_OPERCTIVE:
                     sName = "简答类导入模板";
                     break;

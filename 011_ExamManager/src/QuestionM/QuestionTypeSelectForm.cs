@@ -110,8 +110,8 @@ namespace ExamManager.QuestionM
             lsvType.Items.Add(lvi);
 
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_C_ANALYZE);
-            lvi.Tag = (QuestionType)(QuestionType.QT_C_ANALYZE);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_TYPING);
+            lvi.Tag = (QuestionType)(QuestionType.QT_TYPING);
             lvi.Group = group;
             lvi.ImageKey = lvi.Text;
             lsvType.Items.Add(lvi);
@@ -169,8 +169,8 @@ namespace ExamManager.QuestionM
             lsvType.Items.Add(lvi);
 
             lvi = new ListViewItem();
-            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_C_ANALYZE);
-            lvi.Tag = (QuestionType)(QuestionType.QT_C_ANALYZE);
+            lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_TYPING);
+            lvi.Tag = (QuestionType)(QuestionType.QT_TYPING);
             lvi.Group = group;
             lvi.ImageKey = lvi.Text;
             lsvType.Items.Add(lvi);
@@ -1085,7 +1085,7 @@ namespace ExamManager.QuestionM
             lvi.Text = QuestionTypeManager.GetQuestionTypeName(QuestionType.ScienceBiology);
             lvi.Tag = (QuestionType)(QuestionType.ScienceBiology);
             lvi.Group = group;
-            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_C_ANALYZE);
+            lvi.ImageKey = QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_TYPING);
             lsvType.Items.Add(lvi);
             //理化生
             lvi = new ListViewItem();
