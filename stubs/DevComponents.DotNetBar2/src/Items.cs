@@ -265,7 +265,7 @@ namespace DevComponents.DotNetBar
         public int Value { get => bar.Value; set => bar.Value = value; }
         public int Minimum { get => bar.Minimum; set => bar.Minimum = value; }
         public int Maximum { get => bar.Maximum; set => bar.Maximum = value; }
-        public eCircularProgressType ProgressType { get; set; }
-        public bool IsRunning { get; set; }
+        public eCircularProgressType ProgressBarType { get; set; }
+        public Color ProgressColor { get; set; }
     }
 }
