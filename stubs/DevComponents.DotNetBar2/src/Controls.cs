@@ -101,7 +101,6 @@ namespace DevComponents.DotNetBar
         public int TitleHeight { get => titleHeight; set { titleHeight = value; title.Height = value; } }
         public ItemStyle TitleStyle { get; } = new ItemStyle();
         public ItemStyle TitleStyleMouseDown { get; } = new ItemStyle();
-        public ItemStyle TitleStyleMouseOver { get; } = new ItemStyle();
         protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (e.Control != title) e.Control.BringToFront(); }
     }
 
@@ -140,15 +139,8 @@ namespace DevComponents.DotNetBar
         public int TopRightCornerSize { get; set; }
     }
 
-    public class CheckBoxChangeEventArgs : EventArgs
-    {
-        public CheckBoxChangeEventArgs(CheckState oldState, CheckState newState, eEventSource source) { OldCheckState = oldState; NewCheckState = newState; EventSource = source; }
-        public CheckState OldCheckState { get; }
-        public CheckState NewCheckState { get; }
-        public eEventSource EventSource { get; }
-    }
+    public class CheckBoxChangeEventArgs : EventArgs { }
     public delegate void CheckBoxChangeEventHandler(object sender, CheckBoxChangeEventArgs e);
-    public enum eEventSource { Code, Mouse, Keyboard }
 }
 
 namespace DevComponents.DotNetBar.Controls

@@ -70,11 +70,10 @@ namespace DevComponents.DotNetBar
         internal void SelectItem(BaseItem item)
         {
             if (item == null || PanelOf(item) == null || item == selected) return;
-            BaseItem old = selected;
             selected = item;
             pendingIndex = StripItems.IndexOf(item);
             ShowPanels();
-            OnSelectedItemChanged(old, item);
+            OnSelectedItemChanged();
         }
 
         void ShowPanels()
@@ -91,7 +90,7 @@ namespace DevComponents.DotNetBar
             PanelOf(selected)?.BringToFront();
         }
 
-        internal virtual void OnSelectedItemChanged(BaseItem oldItem, BaseItem newItem) { }
+        internal virtual void OnSelectedItemChanged() { }
 
         // panels and the chosen tab may be set after the items were added
         protected override void OnCreateControl() { base.OnCreateControl(); RebuildStrip(); }

@@ -218,7 +218,7 @@ namespace DevComponents.DotNetBar
         internal override ToolStripItem Hosted => button;
         public CheckBoxItem()
         {
-            button.CheckedChanged += (s, e) => CheckedChanged?.Invoke(this, new CheckBoxChangeEventArgs(button.Checked ? CheckState.Unchecked : CheckState.Checked, button.Checked ? CheckState.Checked : CheckState.Unchecked, eEventSource.Mouse));
+            button.CheckedChanged += (s, e) => CheckedChanged?.Invoke(this, new CheckBoxChangeEventArgs());
             button.Click += (s, e) => RaiseClick();
         }
         public bool Checked { get => button.Checked; set => button.Checked = value; }

@@ -50,13 +50,12 @@ namespace DevComponents.DotNetBar
             title.Text = p.PageTitle;
             description.Text = p.PageDescription;
             description.Visible = HeaderDescriptionVisible;
-            back.Enabled = index > 0 && p.BackButtonEnabled != eWizardButtonState.False;
-            next.Enabled = index < WizardPages.Count - 1 && p.NextButtonEnabled != eWizardButtonState.False;
-            finish.Enabled = p.FinishButtonEnabled != eWizardButtonState.False;
+            back.Enabled = index > 0;
+            next.Enabled = index < WizardPages.Count - 1;
         }
 
         public WizardPageCollection WizardPages { get; }
-        public WizardPage SelectedPage { get => current < 0 ? null : WizardPages[current]; set => ShowPage(WizardPages.IndexOf(value)); }
+        internal WizardPage SelectedPage => current < 0 ? null : WizardPages[current];
         public event CancelEventHandler NextButtonClick;
         public event CancelEventHandler FinishButtonClick;
         public event CancelEventHandler CancelButtonClick;
@@ -99,9 +98,6 @@ namespace DevComponents.DotNetBar
     {
         public string PageTitle { get; set; }
         public string PageDescription { get; set; }
-        public eWizardButtonState BackButtonEnabled { get; set; }
-        public eWizardButtonState NextButtonEnabled { get; set; }
-        public eWizardButtonState FinishButtonEnabled { get; set; }
         public eWizardButtonState HelpButtonVisible { get; set; }
         public bool AntiAlias { get; set; }
     }

@@ -19,7 +19,6 @@ namespace DevComponents.DotNetBar
         public Color BorderColor { get; set; }
         public eColorSchemePart BorderColorSchemePart { get; set; }
         public eStyleBorderType Border { get; set; }
-        public int BorderWidth { get; set; }
         public eStyleBorderType BorderBottom { get; set; }
         public eStyleBorderType BorderLeft { get; set; }
         public eStyleBorderType BorderRight { get; set; }

@@ -19,12 +19,7 @@ namespace DevComponents.DotNetBar
         public SuperTabItem TabItem { get; set; }
     }
 
-    public class SuperTabStripSelectedTabChangedEventArgs : EventArgs
-    {
-        public SuperTabStripSelectedTabChangedEventArgs(BaseItem oldValue, BaseItem newValue) { OldValue = oldValue; NewValue = newValue; }
-        public BaseItem OldValue { get; }
-        public BaseItem NewValue { get; }
-    }
+    public class SuperTabStripSelectedTabChangedEventArgs : EventArgs { }
 
     public class SuperTabControl : ItemStripControl
     {
@@ -34,8 +29,8 @@ namespace DevComponents.DotNetBar
         public SuperTabItem SelectedTab { get => SelectedItem as SuperTabItem; set => SelectItem(value); }
         public int SelectedTabIndex { get => SelectedIndexCore; set => SelectedIndexCore = value; }
         public event EventHandler<SuperTabStripSelectedTabChangedEventArgs> SelectedTabChanged;
-        internal override void OnSelectedItemChanged(BaseItem oldItem, BaseItem newItem) =>
-            SelectedTabChanged?.Invoke(this, new SuperTabStripSelectedTabChangedEventArgs(oldItem, newItem));
+        internal override void OnSelectedItemChanged() =>
+            SelectedTabChanged?.Invoke(this, new SuperTabStripSelectedTabChangedEventArgs());
         public eTabStripAlignment TabAlignment { get => tabAlignment; set { tabAlignment = value; SetVertical(value == eTabStripAlignment.Left); } }
         eTabStripAlignment tabAlignment;
         public SuperTabControlBox ControlBox { get; } = new SuperTabControlBox();
