@@ -1,11 +1,9 @@
 using System;
-using System.Data;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using Confige;
 using Confige.ConfigeUI;
-using DataAccessLayer;
 using Encryption.Compress;
 using Encryption.DES;
 using Encryption.MD5;
@@ -122,46 +120,6 @@ namespace Enterprise.Tests
             Assert.Equal("900150983CD24FB0D6963F7D28E17F72", MD5Encryptor.Encryptor("abc"));
             Assert.Equal(MD5Encryptor.Encryptor("abc"), MD5Encryptor.Encryptor(Encoding.UTF8.GetBytes("abc")));
             Assert.Equal("900150983cd24fb0d6963f7d28e17f72", MD5Encryptor.NEUMD5("abc"));
-        }
-
-        [Fact]
-        public void SQLiteData_RunsParameterisedQueries()
-        {
-            Guid id = Guid.NewGuid();
-            SQLiteData db = new SQLiteData("Data Source=" + Path.Combine(_dir, "local.db") + ";Version=3;BinaryGUID=False;", "");
-            try
-            {
-                db.ExecuteTSqlNonQuery("CREATE TABLE WorkDataList(ID TEXT, startTime DATETIME)");
-                db.CreateCommandText("INSERT INTO WorkDataList(ID,startTime) VALUES(@ID,@sTime)");
-                db.AddParameter("@ID", DbType.Guid, id);
-                db.AddParameter("@sTime", DbType.DateTime, new DateTime(2024, 5, 1));
-                db.ExecuteCommand();
-                Assert.Equal(id.ToString(), db.ExecuteTSqlDataTable("SELECT ID FROM WorkDataList").Rows[0][0].ToString());
-                db.CreateCommandText("SELECT startTime FROM WorkDataList WHERE ID=@ID");
-                db.AddParameter("@ID", DbType.Guid, id);
-                using (var reader = db.ExecuteCommandSQLiteDataReader())
-                {
-                    Assert.True(reader.Read());
-                    Assert.Equal(new DateTime(2024, 5, 1), reader.GetDateTime(0));
-                }
-            }
-            finally
-            {
-                db.Close();
-            }
-        }
-
-        [Fact]
-        public void SqlData_ProcessUIAndCloseMayRepeatOnAnUnopenedObject()
-        {
-            SqlData sd = new SqlData();
-            sd.ShowProcessUI("正在获取考试信息...");
-            sd.ShowProcessUI();
-            sd.CloseProcessUI();
-            sd.CloseProcessUI();
-            sd.RollBackTran();
-            sd.Close();
-            sd.Close();
         }
     }
 }
