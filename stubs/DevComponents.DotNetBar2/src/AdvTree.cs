@@ -27,7 +27,7 @@ namespace DevComponents.AdvTree
             Tree.NodeMouseClick += (s, e) =>
             {
                 Tree.SelectedNode = e.Node;
-                NodeClick?.Invoke(this, new TreeNodeMouseEventArgs(e.Node as Node, e.Button, e.X, e.Y));
+                NodeClick?.Invoke(this, new TreeNodeMouseEventArgs());
             };
             Tree.AfterSelect += (s, e) => SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
             Tree.Click += (s, e) => OnClick(e);
@@ -184,13 +184,6 @@ namespace DevComponents.AdvTree
         public Color LineColor { get; set; }
     }
 
-    public class TreeNodeMouseEventArgs : EventArgs
-    {
-        public TreeNodeMouseEventArgs(Node node, MouseButtons button, int x, int y) { Node = node; Button = button; X = x; Y = y; }
-        public Node Node { get; }
-        public MouseButtons Button { get; }
-        public int X { get; }
-        public int Y { get; }
-    }
+    public class TreeNodeMouseEventArgs : EventArgs { }
     public delegate void TreeNodeMouseEventHandler(object sender, TreeNodeMouseEventArgs e);
 }
