@@ -14,7 +14,7 @@ using Xunit;
 namespace Enterprise.Tests
 {
     // 003 Student, 004 Question, 005 Solution: the jobs that run without SQL Server.
-    public class CoreLibraryTests
+    public class StudentQuestionSolutionTests
     {
         // Writes a first sheet with the given rows (row 0 is the header) as .xls or .xlsx by the extension.
         static string Sheet(string name, params string[][] rows)
