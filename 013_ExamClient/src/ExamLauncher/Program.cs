@@ -121,6 +121,16 @@ namespace ExamLauncher
 
         private static ExamClient.SafeControl.CopyPasteControlThread copyPasteControl;
 
+        /// <summary>
+        /// 登录的考生
+        /// </summary>
+        private static Student.StudentInfo mLP4kiLQDM;
+
+        /// <summary>
+        /// 考生试卷的试题 (PrepareExam, LoadPracticeQuestion)
+        /// </summary>
+        private static List<ExamClient.StudentQuestion> nEtDGmKEQa;
+
         [DllImport("user32.dll", EntryPoint = "ShowWindow", CharSet = CharSet.Auto)]
         private static extern int ShowWindow(IntPtr hWnd, int nCmdShow);
 
@@ -192,6 +202,7 @@ namespace ExamLauncher
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void SetConsoleCodePage(string codePage)
         {
+            Console.OutputEncoding = Encoding.GetEncoding(int.Parse(codePage));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -215,7 +226,13 @@ namespace ExamLauncher
         [MethodImpl(MethodImplOptions.NoInlining)]
         static bool ShouldExitEarly()
         {
-            return true;
+            // 只运行一个考试客户端
+            if (Process.GetProcessesByName(Process.GetCurrentProcess().ProcessName).Length > 1)
+            {
+                MessageBox.Show("考试客户端已经在运行！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return true;
+            }
+            return false;
         }
 
         /// <summary>
@@ -325,19 +342,27 @@ namespace ExamLauncher
             isRemove = false;
             isLoginRunOrStop = true;
             isLocalRunOrStop = true;
-            // nCmdShow 1 is SW_SHOWNORMAL, which makes the taskbar visible before any login or
-            // exam window appears.
-            IntPtr intPtr = FindWindow("Shell_TrayWnd", null);
-            if (intPtr != IntPtr.Zero)
+            // user32 exists only on Windows: elsewhere the failure is logged like the steps above.
+            try
             {
-                ShowWindow(intPtr, 1);
-            }
+                // nCmdShow 1 is SW_SHOWNORMAL, which makes the taskbar visible before any login or
+                // exam window appears.
+                IntPtr intPtr = FindWindow("Shell_TrayWnd", null);
+                if (intPtr != IntPtr.Zero)
+                {
+                    ShowWindow(intPtr, 1);
+                }
 
-            // Only the first top-level window whose class is "Button" is found and shown.
-            IntPtr intPtr2 = FindWindow("Button", null);
-            if (intPtr2 != IntPtr.Zero)
+                // Only the first top-level window whose class is "Button" is found and shown.
+                IntPtr intPtr2 = FindWindow("Button", null);
+                if (intPtr2 != IntPtr.Zero)
+                {
+                    ShowWindow(intPtr2, 1);
+                }
+            }
+            catch (Exception ex7)
             {
-                ShowWindow(intPtr2, 1);
+                WriteTLLog(Application.StartupPath + "\\error.log", "显示任务栏失败，原因：" + ex7.Message);
             }
 
             // Cleared first so the list holds exactly these entries. mmvdhost is listed in both
@@ -706,7 +731,8 @@ namespace ExamLauncher
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e)
         {
-
+            Exception ex = e.ExceptionObject as Exception;
+            WriteTLLog(Application.StartupPath + "\\error.log", ex == null ? e.ExceptionObject.ToString() : ex.Message + ex.StackTrace);
         }
 
         /// <summary>
@@ -716,7 +742,19 @@ namespace ExamLauncher
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void ParseLaunchArguments(string argument)
         {
-
+            // The argument is key=value pairs joined by '&', e.g. "type=exam&username=...&examid=...",
+            // optionally after a protocol prefix ("xxx://") or a '?'; values are URL-escaped.
+            LaunchParameters.Clear();
+            int start = argument.IndexOf("://");
+            string query = start > -1 ? argument.Substring(start + 3) : argument;
+            foreach (string pair in query.TrimEnd('/').Split('&', '?'))
+            {
+                int equal = pair.IndexOf('=');
+                if (equal > 0)
+                {
+                    LaunchParameters[pair.Substring(0, equal)] = Uri.UnescapeDataString(pair.Substring(equal + 1));
+                }
+            }
         }
 
         /// <summary>
@@ -727,12 +765,17 @@ namespace ExamLauncher
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteTLLog(string path, string text)
         {
-
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.AppendAllText(path, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss ") + text + "\r\n");
         }
 
+        /// <summary>
+        /// 写操作日志 (Log\操作过程[yyyyMMdd].log)
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteLog(string str)
         {
+            WriteTLLog(LogDirectory, str);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -743,26 +786,133 @@ namespace ExamLauncher
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool ShowLogin()
         {
-            return true;
+            // 考生登录: the login window until the student number is a known student or the
+            // student leaves; the password is kept for VerifyExamLogin.
+            using (ExamClient.BeforeExam.LoginForm login = new ExamClient.BeforeExam.LoginForm())
+            {
+                while (login.ShowDialog() == DialogResult.OK)
+                {
+                    try
+                    {
+                        mLP4kiLQDM = default(Student.StudentInfo);
+                        ExamService.ExamSession2.GetStudent(login.StudentNumber, ref mLP4kiLQDM);
+                        ExamState.StudentNumber = mLP4kiLQDM.StudentNumber;
+                        SessionToken = login.Password;
+                        ExamService.ExamSession2.dtT4pjSvDe(string.Format("{0} -{1},准备进入系统", mLP4kiLQDM.StudentNumber, mLP4kiLQDM.Name), true);
+                        return true;
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    }
+                }
+                return false;
+            }
         }
 
+        /// <summary>
+        /// 准备考试: the student's session in ExamState.ExamSolution and the plan's options, the
+        /// login checks, the paper (drawn and the session started on the first login) and its
+        /// questions in the exam window. m tells a second login to a running exam, o a server (not
+        /// local) exam.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool PrepareExam(out bool m, out bool o, ref ExamClient.Examing.ExamMainForm t)
         {
-            m = true;
-            o = true;
+            Session.SessionInfo si = ExamService.ExamSession2.LoadSession();
+            m = si.State == 1;
+            o = !IsLocalMode;
+            if (si.ID == Guid.Empty || si.State == 2)
+            {
+                MessageBox.Show("参加的考试未分配/已交卷完成！", "考试状态", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return false;
+            }
+            Solution.SolutionLoginOption loginOption = ExamService.ExamSession2.LoginOption;
+            string password = SessionToken;
+            DateTime startTime;
+            if (!VerifyExamLogin(m, ref loginOption, ref password, out startTime))
+            {
+                return false;
+            }
+            string paperData = ExamService.ExamSession2.GetPaper();
+            if (paperData == "")
+            {
+                MessageBox.Show("没有可用的试卷！", "考试状态", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return false;
+            }
+            if (!m)
+            {
+                // 第一次登录: the session starts now with the plan's whole exam time (minutes)
+                ExamService.ExamSession2.Current.State = 1;
+                ExamService.ExamSession2.Current.ExamTime = ExamService.ExamSession2.BaseOption.ExamTime;
+                ExamService.ExamSession2.Current.LeftTime = ExamService.ExamSession2.BaseOption.ExamTime;
+                ExamService.ExamSession2.Current.ClientIP = new ExamClient.SafeControl.SafeControlThread().GetIPAddress();
+                ExamService.ExamSession2.Current.ClientName = Environment.MachineName;
+                ExamService.ExamSession2.Current.ClientVersion = Application.ProductVersion;
+                ExamService.ExamSession2.Current.StudentAnswer = "";
+                ExamService.ExamSession2.Current.GridReport = "";
+                ExamService.ExamSession2.UpdateSession(true);
+                startTime = DateTime.Now;
+            }
+            ExamState.StartTime = startTime;
+            nEtDGmKEQa = ExamService.ExamSession2.GetStudentQuestions(paperData);
+            t.LoadExam(mLP4kiLQDM, nEtDGmKEQa);
             return true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool LoadPracticeQuestion()
         {
-            return true;
+            ExamClient.StudentQuestion question = new ExamClient.StudentQuestion();
+            question.QuestionID = PracticeQuestionId;
+            ExamService.ExamSession2.GetQuestion(PracticeQuestionId, question);
+            question.Type = question.Info.Type;
+            question.Group = question.Info.Group;
+            nEtDGmKEQa = new List<ExamClient.StudentQuestion> { question };
+            return question.Info.QuestionID != Guid.Empty;
         }
 
+        /// <summary>
+        /// 启动考试监控: the safety thread (USB drives, forbidden programs) when the plan's safety
+        /// options ask for it; the warnings it sends go to the server under this student and plan.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void StartMonitoring()
         {
+            StudentCommand.StudentBaseInfoCommand.LoginNumber = mLP4kiLQDM.StudentNumber;
+            StudentCommand.StudentBaseInfoCommand.LoginName = mLP4kiLQDM.Name;
+            Question.Base.PubFuncForDB db = Question.Base.PubFuncForDB.GetSingleObject<Question.Base.PubFuncForDB>();
+            db.InfoConnString = ConnectionSettings.InfoConnString;
+            db.StudentNumber = mLP4kiLQDM.StudentNumber;
+            db.SolutionID = ExamState.ExamSolution;
+            if (!IsSafeControlEnabled)
+            {
+                return;
+            }
+            Solution.SolutionSafeOption safe = ExamService.ExamSession2.SafeOption;
+            string xml = "<ExamClient>";
+            foreach (string soft in (safe.CloseSoftList ?? "").Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                xml += "<Process>" + System.Security.SecurityElement.Escape(Path.GetFileNameWithoutExtension(soft)) + "</Process>";
+            }
+            safeControl = new ExamClient.SafeControl.SafeControlThread();
+            safeControl.CheckUSB = safe.CloseUSB;
+            safeControl.CheckSoft = safe.CloseSoft;
+            safeControl.CheckShare = safe.CloseShare;
+            safeControl.CheckSoftXML = xml + "</ExamClient>";
+            safeControlWorker = new Thread(delegate ()
+            {
+                try
+                {
+                    safeControl.CheckSafe();
+                }
+                catch (Exception ex)
+                {
+                    WriteLog("安全监控失败：" + ex.Message);
+                }
+            });
+            safeControlWorker.IsBackground = true;
+            safeControlWorker.Start();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -788,13 +938,45 @@ namespace ExamLauncher
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void StopMonitoring()
         {
+            if (safeControl != null)
+            {
+                safeControl.StopThread = true;
+            }
         }
 
+        /// <summary>
+        /// 登录验证 by the plan's login options: the login time window, the start password on the
+        /// first login, the invigilator's password on a second one, the session's own password; exam
+        /// is the password the student typed. startTime is the session's start.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool VerifyExamLogin(bool isRun, ref Solution.SolutionLoginOption solutionLoginOption, ref string exam,
             out DateTime startTime)
         {
-            startTime = default(DateTime);
+            startTime = ExamService.ExamSession2.Current.StartTime;
+            string error = null;
+            if (solutionLoginOption.AllowLoginTimeSolt && (DateTime.Now < DateTime.Parse(solutionLoginOption.LoginStartTime)
+                || DateTime.Now > DateTime.Parse(solutionLoginOption.LoginEndTime)))
+            {
+                error = "不在允许登录的时间内！";
+            }
+            else if (!isRun && solutionLoginOption.NeedStartPassword && exam != solutionLoginOption.StartPassword)
+            {
+                error = "启动口令错误！";
+            }
+            else if (isRun && solutionLoginOption.SecondLoginPassword && exam != ExamService.ExamSession2.BaseOption.InvigilatePassword)
+            {
+                error = "再次登录需要监考老师的口令！";
+            }
+            else if (solutionLoginOption.SessionPassword && exam != ExamService.ExamSession2.GetSessionPassword())
+            {
+                error = "考试密码错误！";
+            }
+            if (error != null)
+            {
+                MessageBox.Show(error, "登录", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return false;
+            }
             return true;
         }
 
@@ -822,18 +1004,60 @@ namespace ExamLauncher
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool ConfirmStartExam(bool isRun, bool isOnline, ref ExamClient.Examing.ExamMainForm main)
         {
-            return true;
+            if (!IsExamMode)
+            {
+                // 练习: the one question, no confirmation
+                main.LoadExam(mLP4kiLQDM, nEtDGmKEQa);
+                return true;
+            }
+            string text = isRun ? "继续上次未完成的考试吗？"
+                : "考试须知：\r\n" + ExamService.ExamSession2.BaseOption.Notice + "\r\n\r\n考试时间" + ExamService.ExamSession2.BaseOption.ExamTime + "分钟，现在开始考试吗？";
+            return ExamClient.MsgBox.ShowQuestionlMsg(text) == DialogResult.Yes;
         }
 
+        /// <summary>
+        /// 检查运行环境: the servers from ECConfige.XML beside the exe, and the plan's local copy (a
+        /// *.ExamBefore package the teacher exported) when one lies beside it.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool CheckEnvironment()
         {
+            if (!CheckRemoteEnvironment())
+            {
+                return false;
+            }
+            string[] packages = Directory.GetFiles(Application.StartupPath, "*.ExamBefore");
+            IsLocalMode = packages.Length > 0;
+            if (IsLocalMode)
+            {
+                SqliteConfig.connString = string.Format(ReadWriteConnFormat, packages[0]);
+                SqliteConfig.passcode = "";
+            }
             return true;
         }
 
+        /// <summary>
+        /// 远程考试的运行环境: the servers from ECConfige.XML; the exam runs on them.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool CheckRemoteEnvironment()
         {
+            Confige.ConfigCfg cfg = new Confige.ConfigCfg(Application.StartupPath + "\\ECConfige.XML", false);
+            Confige.BaseConfigeStruct confige = new Confige.BaseConfigeStruct();
+            try
+            {
+                cfg.Load();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("读取配置文件ECConfige.XML失败：" + ex.Message, "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return false;
+            }
+            cfg.LoadAllProperty(ref confige);
+            ConnectionSettings.InfoConnString = confige.InfoConnString;
+            ConnectionSettings.QuesConnString = confige.QuesConnString;
+            IsLocalMode = false;
+            SqliteConfig = default(ExamClient.SQLiteConfigStruct);
             return true;
         }
 
@@ -845,6 +1069,22 @@ namespace ExamLauncher
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void PrepareExamEnvironment()
         {
+            // 考生文件夹 with each question's exam files and attachments; files already there (a
+            // second login) are kept as the student left them.
+            string folder = ExamService.ExamSession2.StudentFolder;
+            Directory.CreateDirectory(folder);
+            foreach (ExamClient.StudentQuestion question in nEtDGmKEQa)
+            {
+                foreach (Question.QuestionFileInfo file in question.Files)
+                {
+                    string path = folder + "\\" + file.FileName;
+                    if ((file.FileType == Question.FileCategory.FC_EXAMFILE || file.FileType == Question.FileCategory.FC_INPUTFILE) && !File.Exists(path))
+                    {
+                        File.WriteAllBytes(path, file.FileContent);
+                    }
+                }
+            }
+            IsSafeControlEnabled = ExamService.ExamSession2.SafeOption.CloseUSB || ExamService.ExamSession2.SafeOption.CloseSoft;
         }
 
         /// <summary>

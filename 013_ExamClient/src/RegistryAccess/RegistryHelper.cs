@@ -31,7 +31,10 @@ namespace RegistryAccess
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void WriteRegistryValue(RegistryKey rootKey, string keyPath, string valueName, string value)
         {
-
+            using (RegistryKey key = rootKey.CreateSubKey(keyPath))
+            {
+                key.SetValue(valueName, value);
+            }
         }
 
         /// <summary>

@@ -59,6 +59,8 @@ namespace ExamClient.Typing
         private float _size;
         //表格初始化标志
         private bool _tableInitState = false;
+        //考生输入的内容
+        private StringBuilder _typed = new StringBuilder();
         /// <summary>
         /// 定义输入状态信息事件
         /// </summary>
@@ -86,6 +88,13 @@ namespace ExamClient.Typing
             get { return this._typingContent; }
             set { this._typingContent = value; }
             
+        }
+        /// <summary>
+        /// 获取考生输入的内容
+        /// </summary>
+        public string TypingAnswer
+        {
+            get { return this._typed.ToString(); }
         }
         /// <summary>
         /// 获取输入用时
@@ -322,8 +331,33 @@ namespace ExamClient.Typing
                 MessageBox.Show("输入结束");
             }
         }
+        /// <summary>
+        /// 键盘输入的字符: the first one starts the clock. A character is checked against the text at
+        /// its position (its label turns lime or red); backspace takes the last one back.
+        /// </summary>
         private void InputChar(char ch)
         {
+            if (!this.timer1.Enabled)
+            {
+                this.timer1.Interval = 1000;
+                this.timer1.Start();
+            }
+            if (ch == '\b')
+            {
+                if (this._typed.Length > 0)
+                {
+                    this._typed.Length--;
+                    if (this._typed.Length + 1 < this.Controls.Count)
+                    {
+                        this.Controls[this._typed.Length + 1].BackColor = this.BackColor;
+                    }
+                    this._imeEndPos = this._typed.Length;
+                }
+                return;
+            }
+            this._imeBeginPos = this._typed.Length;
+            this._typed.Append(ch);
+            this.Scan(ch.ToString());
         }
         /// <summary>
         /// 字符输入检验方法
@@ -445,6 +479,10 @@ namespace ExamClient.Typing
                         }
                     }
                     break;
+                //WM_CHAR
+                case 0x0102:
+                    this.InputChar((char)m.WParam.ToInt32());
+                    break;
                 //WM_IME_STARTCOMPOSITION
                 case 0x010D:
                     // Passing IntPtr.Zero removes the input context from this window, both when a
@@ -459,8 +497,16 @@ namespace ExamClient.Typing
             // Every message, the IME ones included, still reaches the base handler.
             base.WndProc(ref m);
         }
+        /// <summary>
+        /// 每秒: one more second used, reported through TypingInfoEvent.
+        /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
+            this._ticks++;
+            if (this.TypingInfoEvent != null)
+            {
+                this.TypingInfoEvent(this._ticks / 3600, this._ticks / 60 % 60, this._ticks % 60);
+            }
         }
         /// <summary>
         /// 释放资源，清理组件方法

@@ -27,6 +27,14 @@ namespace ExamClient.Typing
    
 
         /// <summary>
+        /// 获取考生输入的内容
+        /// </summary>
+        public string TypingAnswer
+        {
+            get { return (this.txtTyping.TypingAnswer); }
+        }
+
+        /// <summary>
         /// 指定输入时限
         /// </summary>
         public int SecondCount
