@@ -4,7 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Xml;
 
-namespace MSSQLProgram.Form
+namespace VFProgram.Form
 {
     /// <summary>
     /// VF表单类
@@ -206,7 +206,7 @@ namespace MSSQLProgram.Form
         private void WriteFormCreateOneMany(string path, string formFileName, ref XmlNode pointNode, ref XmlDocument xmlDoc)
         {
             DataTable myDataTable = new DataTable();
-            MSSQLProgram.Command.FileData.OpenFileRecordset(path, "SELECT * FROM " + formFileName + " WHERE PARENT='Dataenvironment' AND PLATFORM='WINDOWS' AND BASECLASS='cursor'", ref myDataTable);
+            VFProgram.Command.FileData.OpenFileRecordset(path, "SELECT * FROM " + formFileName + " WHERE PARENT='Dataenvironment' AND PLATFORM='WINDOWS' AND BASECLASS='cursor'", ref myDataTable);
 
             XmlNode pointNodeTmp = xmlDoc.CreateNode(XmlNodeType.Element, "OneManyStyle", "");
             XmlAttribute attr = xmlDoc.CreateAttribute("value");
@@ -266,7 +266,7 @@ namespace MSSQLProgram.Form
         private void WriteRelation(string path, string formFileName, ref XmlNode pointNode, ref XmlDocument xmlDoc)
         {
             DataTable myDataTable = new DataTable();
-            MSSQLProgram.Command.FileData.OpenFileRecordset(path, "SELECT * FROM " + formFileName + " WHERE PARENT='Dataenvironment' AND PLATFORM='WINDOWS' AND BASECLASS='relation'", ref myDataTable);
+            VFProgram.Command.FileData.OpenFileRecordset(path, "SELECT * FROM " + formFileName + " WHERE PARENT='Dataenvironment' AND PLATFORM='WINDOWS' AND BASECLASS='relation'", ref myDataTable);
         }
 
         /// <summary>
@@ -283,11 +283,11 @@ namespace MSSQLProgram.Form
             DataTable myDataTable = new DataTable();
             if (formName.IndexOf('.') == -1)
             {   
-                MSSQLProgram.Command.FileData.OpenFileRecordset(path, "SELECT * FROM " + formFileName + " WHERE UPPER(PARENT)='" + formName.ToUpper() + "' AND PLATFORM='WINDOWS'", ref myDataTable);
+                VFProgram.Command.FileData.OpenFileRecordset(path, "SELECT * FROM " + formFileName + " WHERE UPPER(PARENT)='" + formName.ToUpper() + "' AND PLATFORM='WINDOWS'", ref myDataTable);
             }
             else
             {
-                MSSQLProgram.Command.FileData.OpenFileRecordset(path, "SELECT * FROM " + formFileName + " WHERE UPPER(PARENT) LIKE '" + formName.ToUpper() + "%' AND PLATFORM='WINDOWS'", ref myDataTable);
+                VFProgram.Command.FileData.OpenFileRecordset(path, "SELECT * FROM " + formFileName + " WHERE UPPER(PARENT) LIKE '" + formName.ToUpper() + "%' AND PLATFORM='WINDOWS'", ref myDataTable);
             }
 
             foreach (System.Data.DataRow controlDR in myDataTable.Rows)
@@ -296,7 +296,7 @@ namespace MSSQLProgram.Form
                 {
                     XmlNode controlNode = xmlDoc.CreateNode(XmlNodeType.Element, controlDR["Class"].ToString(), "");
                     XmlNode pointNode = null;
-                    MSSQLProgram.Command.VFXmlCommand.AddPointNode(ref controlNode, ref xmlDoc, ref pointNode, controlDR["Class"].ToString());
+                    VFProgram.Command.VFXmlCommand.AddPointNode(ref controlNode, ref xmlDoc, ref pointNode, controlDR["Class"].ToString());
 
                     WritePointNodeProperties(ref pointNode, controlDR["Properties"].ToString(), ref xmlDoc, "SELECT Properties FROM " + formFileName + " WHERE UPPER(PARENT)='" + (!IsUseParentName ? formName.ToUpper() : controlDR["Parent"].ToString().ToUpper()) + "' AND PLATFORM='WINDOWS' AND UPPER(Objname)='" + controlDR["Objname"].ToString().ToUpper() + "' ", controlDR["Objname"].ToString());
                     WritePointNodeMethods(ref pointNode, controlDR["Methods"].ToString(), ref xmlDoc, "SELECT Methods FROM " + formFileName + " WHERE UPPER(PARENT)='" + (!IsUseParentName ? formName.ToUpper() : controlDR["Parent"].ToString().ToUpper()) + "' AND PLATFORM='WINDOWS' AND UPPER(Objname)='" + controlDR["Objname"].ToString().ToUpper() + "' ", controlDR["Objname"].ToString());
@@ -329,12 +329,12 @@ namespace MSSQLProgram.Form
                 }
                 hasFileList.Add(fileFullName.ToUpper());
                 DataTable myDataTable = new DataTable();
-                MSSQLProgram.Command.FileData.OpenFileRecordset(path, "SELECT * FROM " + formFileName + " WHERE PARENT='' AND PLATFORM='WINDOWS' AND BASECLASS='form'", ref myDataTable);
+                VFProgram.Command.FileData.OpenFileRecordset(path, "SELECT * FROM " + formFileName + " WHERE PARENT='' AND PLATFORM='WINDOWS' AND BASECLASS='form'", ref myDataTable);
                 foreach (System.Data.DataRow dr in myDataTable.Rows)
                 {
                     XmlNode pointNode = null;
-                    MSSQLProgram.Command.VFXmlCommand.AddPointNode(ref parentNode, ref xmlDoc, ref pointNode, parentNode.Name);
-                    MSSQLProgram.Command.VFXmlCommand.AddFileExistsPoint(ref pointNode, ref xmlDoc, formFileName);
+                    VFProgram.Command.VFXmlCommand.AddPointNode(ref parentNode, ref xmlDoc, ref pointNode, parentNode.Name);
+                    VFProgram.Command.VFXmlCommand.AddFileExistsPoint(ref pointNode, ref xmlDoc, formFileName);
 
                     if (!dr["Properties"].ToString().Equals(""))
                     {

@@ -6,7 +6,7 @@ using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
 
-namespace MSSQLProgram.FRX
+namespace VFProgram.FRX
 {
     /// <summary>
     /// VF报表
@@ -28,8 +28,8 @@ namespace MSSQLProgram.FRX
         private void GetReportMainPoint(string path, ref XmlNode reportNode, ref XmlDocument xmlDoc, string reportFileName, string parentNodeName)
         {
             XmlNode ParentPointNode = null;
-            MSSQLProgram.Command.VFXmlCommand.AddPointNode(ref reportNode, ref xmlDoc, ref ParentPointNode, parentNodeName);
-            MSSQLProgram.Command.VFXmlCommand.AddFileExistsPoint(ref ParentPointNode, ref xmlDoc, reportFileName);
+            VFProgram.Command.VFXmlCommand.AddPointNode(ref reportNode, ref xmlDoc, ref ParentPointNode, parentNodeName);
+            VFProgram.Command.VFXmlCommand.AddFileExistsPoint(ref ParentPointNode, ref xmlDoc, reportFileName);
 
             GetReportCusorPoint(path, ref reportNode, ref xmlDoc, reportFileName);
         }
@@ -44,14 +44,14 @@ namespace MSSQLProgram.FRX
         private void GetReportCusorPoint(string path, ref XmlNode parentNode, ref XmlDocument xmlDoc, string reportFileName)
         {
             DataTable myDataTable = new DataTable();
-            MSSQLProgram.Command.FileData.OpenFileRecordset(path, "SELECT EXPR FROM " + reportFileName + " WHERE OBJTYPE=26", ref myDataTable);
+            VFProgram.Command.FileData.OpenFileRecordset(path, "SELECT EXPR FROM " + reportFileName + " WHERE OBJTYPE=26", ref myDataTable);
             string NameProper = "";
             foreach (DataRow cusorDR in myDataTable.Rows)
             {
                 XmlNode CusorPointNode = xmlDoc.CreateNode(XmlNodeType.Element, "Cusor", "");
                 
                 XmlNode CouserNode = null;
-                MSSQLProgram.Command.VFXmlCommand.AddPointNode(ref CusorPointNode, ref xmlDoc, ref CouserNode, "cusor");
+                VFProgram.Command.VFXmlCommand.AddPointNode(ref CusorPointNode, ref xmlDoc, ref CouserNode, "cusor");
 
                 GetCusorPropertySubPoint(ref CouserNode, ref xmlDoc, "Name",new StringBuilder( cusorDR["EXPR"].ToString()),ref NameProper, "", reportFileName, "名称");
                 GetCusorPropertySubPoint(ref CouserNode, ref xmlDoc, "Alias", new StringBuilder(cusorDR["EXPR"].ToString()), ref NameProper, "\"\"", reportFileName, "别名");
@@ -134,13 +134,13 @@ namespace MSSQLProgram.FRX
         private void GetReportGroupPoint(string path, ref XmlNode parentNode, ref XmlDocument xmlDoc, string reportFileName)
         {
             DataTable myDataTable = new DataTable();
-            MSSQLProgram.Command.FileData.OpenFileRecordset(path, "SELECT Expr,Objcode,Height,Width,Tag,Tag2,Plain,Pagebreak,Resetpage,Norepeat FROM " + reportFileName + " WHERE OBJTYPE=9", ref myDataTable);
+            VFProgram.Command.FileData.OpenFileRecordset(path, "SELECT Expr,Objcode,Height,Width,Tag,Tag2,Plain,Pagebreak,Resetpage,Norepeat FROM " + reportFileName + " WHERE OBJTYPE=9", ref myDataTable);
             foreach (DataRow groupVariableDR in myDataTable.Rows)
             {
                 XmlNode GroupVariablePointNode = xmlDoc.CreateNode(XmlNodeType.Element, "Group", "");
 
                 XmlNode ControlNode = null;
-                MSSQLProgram.Command.VFXmlCommand.AddPointNode(ref GroupVariablePointNode, ref xmlDoc, ref ControlNode, "group");
+                VFProgram.Command.VFXmlCommand.AddPointNode(ref GroupVariablePointNode, ref xmlDoc, ref ControlNode, "group");
 
                 int objCode = int.Parse(groupVariableDR["OBJCODE"].ToString());
                 GetGroupPropertySubPoint(ref ControlNode, ref xmlDoc, "Tag", groupVariableDR["Tag"].ToString(), "运行表达式入口处", objCode, reportFileName);
@@ -283,13 +283,13 @@ namespace MSSQLProgram.FRX
         private void GetReportConrolPoint(string path, ref XmlNode parentNode, ref XmlDocument xmlDoc, string reportFileName)
         {
             DataTable myDataTable = new DataTable();
-            MSSQLProgram.Command.FileData.OpenFileRecordset(path, "SELECT OBJTYPE,Height,Width,Expr,Comment,Picture,Fontface,Fontstyle,Fontsize,Top,Bottom,Float,Supalways,Supvalchng,Supovflow,Supexpr,Stretch,Stretchtop,Offset FROM " + reportFileName + " WHERE OBJTYPE=5 OR OBJTYPE=8 OR OBJTYPE=6 OR OBJTYPE=7", ref myDataTable);
+            VFProgram.Command.FileData.OpenFileRecordset(path, "SELECT OBJTYPE,Height,Width,Expr,Comment,Picture,Fontface,Fontstyle,Fontsize,Top,Bottom,Float,Supalways,Supvalchng,Supovflow,Supexpr,Stretch,Stretchtop,Offset FROM " + reportFileName + " WHERE OBJTYPE=5 OR OBJTYPE=8 OR OBJTYPE=6 OR OBJTYPE=7", ref myDataTable);
             foreach (DataRow controlDR in myDataTable.Rows)
             {
                 XmlNode ControlPointNode = xmlDoc.CreateNode(XmlNodeType.Element, "Control", "");
 
                 XmlNode ControlNode = null;
-                MSSQLProgram.Command.VFXmlCommand.AddPointNode(ref ControlPointNode, ref xmlDoc, ref ControlNode, "control");
+                VFProgram.Command.VFXmlCommand.AddPointNode(ref ControlPointNode, ref xmlDoc, ref ControlNode, "control");
 
                 int objtype = int.Parse(controlDR["OBJTYPE"].ToString());
                 GetControlPropertySubPoint(ref ControlNode, ref xmlDoc, "Height", (object)float.Parse(controlDR["Height"].ToString()), "高度", objtype, reportFileName, "");

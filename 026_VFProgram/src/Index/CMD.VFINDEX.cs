@@ -4,7 +4,7 @@ using System.Text;
 using System.IO;
 using System.Xml;
 
-namespace MSSQLProgram.Index
+namespace VFProgram.Index
 {
     /// <summary>
     /// VFindex
@@ -232,7 +232,7 @@ namespace MSSQLProgram.Index
                     CdxNode.Attributes.Append(CdxAttr);
 
                     XmlNode indexPointList = null;
-                    MSSQLProgram.Command.VFXmlCommand.AddPointNode(ref CdxNode, ref xmlDoc, ref indexPointList, "Index");
+                    VFProgram.Command.VFXmlCommand.AddPointNode(ref CdxNode, ref xmlDoc, ref indexPointList, "Index");
 
                     AddCdxNode(indexFilePath, ref indexPointList, ref xmlDoc, "CdxName", m_arrIdxInfo[i].CdxName, "索引名称");
 

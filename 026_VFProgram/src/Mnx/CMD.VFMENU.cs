@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Xml;
 
-namespace MSSQLProgram.Mnx
+namespace VFProgram.Mnx
 {
     /// <summary>
     /// VFP菜单生成
@@ -67,7 +67,7 @@ namespace MSSQLProgram.Mnx
 
             // Loads every row of the requested level except OBJCODE 1; each loaded row is then
             // handled by its Objcode below.
-            MSSQLProgram.Command.FileData.OpenFileRecordset(desFolder, "SELECT * FROM " + menuFileName + " WHERE OBJCODE<>1 AND Levelname = " + QuoteLiteral(Levelname), ref hasMenuList);
+            VFProgram.Command.FileData.OpenFileRecordset(desFolder, "SELECT * FROM " + menuFileName + " WHERE OBJCODE<>1 AND Levelname = " + QuoteLiteral(Levelname), ref hasMenuList);
             foreach (DataRow menuRow in hasMenuList.Rows)
             {
                 XmlNode menuNode;
@@ -81,7 +81,7 @@ namespace MSSQLProgram.Mnx
                         menuNode = xmlDoc.CreateNode(XmlNodeType.Element, "Menu", "");
 
                         XmlNode submenuPointList = null;
-                        MSSQLProgram.Command.VFXmlCommand.AddPointNode(ref menuNode, ref xmlDoc, ref submenuPointList, "Menu");
+                        VFProgram.Command.VFXmlCommand.AddPointNode(ref menuNode, ref xmlDoc, ref submenuPointList, "Menu");
 
                         AddPoint(ref submenuPointList, ref xmlDoc, "name", menuRow["Name"].ToString().Trim(), "主菜单名称", "SELECT * FROM " + menuFileName + " WHERE OBJCODE=" + menuRow["Objcode"].ToString() + " AND UPPER(Name)=" + QuoteLiteral(menuRow["Name"].ToString().Trim().ToUpper()));
                         AddPoint(ref submenuPointList, ref xmlDoc, "prompt", menuRow["Prompt"].ToString(), "菜单名称", "SELECT * FROM " + menuFileName + " WHERE OBJCODE=" + menuRow["Objcode"].ToString() + " AND UPPER(prompt)=" + QuoteLiteral(menuRow["Prompt"].ToString().ToUpper()));
@@ -122,7 +122,7 @@ namespace MSSQLProgram.Mnx
                             itemAttr.Value = menuRow["Name"].ToString().Trim();
                             menuItemNode.Attributes.Append(itemAttr);
 
-                            MSSQLProgram.Command.VFXmlCommand.AddPointNode(ref menuItemNode, ref xmlDoc, ref pointListNode, "Menu");
+                            VFProgram.Command.VFXmlCommand.AddPointNode(ref menuItemNode, ref xmlDoc, ref pointListNode, "Menu");
                         }
                         else
                         {
