@@ -93,6 +93,38 @@ namespace ProgramGrid
         public CheckStyle ProgramCode; //程式碼
         public CodeCheckFormat CodeFormat; //程式碼的格式
         public int ProportionCount;  //比重的細項數量
+        public InputCheckFormat InputFormat; //測試輸入(PTA樣式判分)
+    }
+
+    /// <summary>
+    /// PywInputType 測試輸入方式, stored by name (iType)
+    /// </summary>
+    public enum PywInputType
+    {
+        Shell = 0, //從鍵盤輸入, 輸出到螢幕
+        File = 1 //程式自己讀寫檔案
+    }
+
+    /// <summary>
+    /// SingleInputFormat 一組測試輸入
+    /// </summary>
+    public struct SingleInputFormat
+    {
+        public PywInputType inputType; //輸入方式
+        public int Score; //比重
+        public string inputContent; //輸入內容
+        public bool notIgnoreMidScpace; //不忽略中間空格
+        public bool notIgnoreSideScpace; //不忽略兩邊空格
+        public int Num; //序號
+    }
+
+    /// <summary>
+    /// InputCheckFormat 測試輸入: the reference program and its test inputs
+    /// </summary>
+    public struct InputCheckFormat
+    {
+        public string RightAnswer; //參考答案程式碼
+        public List<SingleInputFormat> InputList; //測試輸入
     }
 
     /// <summary>

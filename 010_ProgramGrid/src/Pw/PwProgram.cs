@@ -5,9 +5,6 @@ using System.Xml;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Collections.Generic;
-using RALVIRIA.Paper.ProgramPaper;
-using RALVIRIA.Paper.ProgramPaperRuning;
-using RALVIRIA.RALVIRIAXml;
 using System.Diagnostics;
 namespace ProgramGrid.Pw    
 {
@@ -1173,7 +1170,7 @@ namespace ProgramGrid.Pw
                 {
                     switch (onef.inputType)
                     {
-                        case PywInputType.FILE_SHELL:
+                        case PywInputType.Shell:
                             try
                             {
                                 // pwPath is empty here, so RunEveryBuildResultFile uses python.exe
@@ -1189,11 +1186,11 @@ namespace ProgramGrid.Pw
                                 sw1.Close();
                                 sw1.Dispose();
                             }
-                            // After running, FILE_SHELL falls through to the shared comparison.
-                            // FILE_FILE and any other type only compare output files that already
+                            // After running, Shell falls through to the shared comparison.
+                            // File and any other type only compare output files that already
                             // exist; no process is started for them here.
                             goto default;
-                        case PywInputType.FILE_FILE:
+                        case PywInputType.File:
                         default:
                             if (File.Exists(tmppath+stuoutfname))
                             {
