@@ -1,0 +1,215 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using BaseGrid;
+using Encryption.Compress;
+using ProgramGrid;
+using Question;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The graders (020 QuestionGrid and the 010 program graders): a reference answer as the
+    /// editor stores it against student answers as the client and the setting programs write them.
+    /// </summary>
+    public class GradersTests : IDisposable
+    {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "grid-" + Guid.NewGuid().ToString("N"));
+
+        public GradersTests() { Directory.CreateDirectory(_dir); }
+
+        public void Dispose() { Directory.Delete(_dir, true); }
+
+        private static string Rtf(string text)
+        {
+            using (RichTextBox rtb = new RichTextBox()) { rtb.Text = text; return rtb.Rtf; }
+        }
+
+        // An option as the editor's RTF box keeps it: characters past ASCII as \uN? escapes.
+        private static ChangeQuestionAnswerInfo Option(string text)
+        {
+            string rtf = @"{\rtf1\ansi\deff0{\fonttbl{\f0\fnil SimSun;}}\uc1\pard\f0\fs18 ";
+            foreach (char ch in text) rtf += ch < 128 ? ch.ToString() : @"\u" + (int)ch + "?";
+            ChangeQuestionAnswerInfo o = new ChangeQuestionAnswerInfo();
+            o.AIS_GUID = Guid.NewGuid();
+            o.AIS_CONTENT_TEXT = text;
+            o.AIS_CONTENT_RTF = rtf + @"\par}";
+            return o;
+        }
+
+        // 011's monitor re-grade (MonitorManagerForm.4): the answer is the right option's id (ids
+        // joined by ',' for multiple choice), true/false the all-ones id; the report names the
+        // options by letter.
+        [Fact]
+        public void ChoiceAndTrueFalse_ScoreRightAnswersOnly()
+        {
+            QuestionGrid qg = new QuestionGrid();
+            List<ChangeQuestionAnswerInfo> options = new List<ChangeQuestionAnswerInfo> { Option("北京"), Option("上海"), Option("广州") };
+            string a = options[0].AIS_GUID.ToString(), b = options[1].AIS_GUID.ToString(), c = options[2].AIS_GUID.ToString();
+            string report;
+            float score;
+
+            qg.GridRadio(b, b, out report, out score, ref options);
+            Assert.Equal(1f, score);
+            Assert.Contains("【参考答案】\t正确", report);
+            Assert.Contains("B.上海", report);
+            qg.GridRadio(b, c, out report, out score, ref options);
+            Assert.Equal(0f, score);
+            Assert.Contains("C.广州", report);
+            qg.GridRadio(b, "", out report, out score, ref options);
+            Assert.Equal(0f, score);
+            Assert.Contains("[未答此题]", report);
+
+            string right = a + "," + c;
+            qg.GridCheck(right, c + "," + a, out report, out score, ref options, false, false);
+            Assert.Equal(1f, score);
+            Assert.Contains("A.北京\r\nC.广州", report);
+            qg.GridCheck(right, a, out report, out score, ref options, false, false);
+            Assert.Equal(0f, score);
+            qg.GridCheck(right, a, out report, out score, ref options, true, false);
+            Assert.Equal(0.5f, score);
+            qg.GridCheck(right, a + "," + b, out report, out score, ref options, true, false);
+            Assert.Equal(0f, score);
+            qg.GridCheck(right, "", out report, out score, ref options, false, false);
+            Assert.Equal(0f, score);
+
+            const string yes = "11111111-1111-1111-1111-111111111111", no = "00000000-0000-0000-0000-000000000000";
+            qg.GridYesNo(yes, yes, out report, out score);
+            Assert.Equal(1f, score);
+            Assert.StartsWith("【参考答案】\t正确\r\n正确", report);
+            qg.GridYesNo(yes, no, out report, out score);
+            Assert.Equal(0f, score);
+            qg.GridYesNo(yes, "", out report, out score);
+            Assert.Equal(0f, score);
+            Assert.Contains("未答此题", report);
+        }
+
+        // Fill-in: the editor's groups (ID, SubAnswerCount, VER, Scale) hold compressed RTF
+        // answers; older two-attribute groups hold plain Content. The student's blanks are joined
+        // by '□', each "rtf■mathml".
+        [Fact]
+        public void FillIn_RtfAndPlainAnswers_ScoreEachBlankByItsScale()
+        {
+            QuestionGrid qg = new QuestionGrid();
+            const string noMath = "<mathlist></mathlist>";
+            string z = ZipComress.CompressString(noMath);
+            string rtfAnswer = "<FillAnswer IgnoreSort=\"False\">"
+                + "<AG_1_AG ID=\"1\" SubAnswerCount=\"2\" VER=\"2\" Scale=\"1\">"
+                + "<SA_a_1_SA Content=\"Hello\" RTF=\"" + ZipComress.CompressString(Rtf("Hello")) + "\" MATHML=\"" + z + "\" Upper=\"N\" Trim=\"T\"/>"
+                + "<SA_a_2_SA Content=\"Hi\" RTF=\"" + ZipComress.CompressString(Rtf("Hi")) + "\" MATHML=\"" + z + "\" Upper=\"N\" Trim=\"T\"/></AG_1_AG>"
+                + "<AG_2_AG ID=\"2\" SubAnswerCount=\"1\" VER=\"2\" Scale=\"3\">"
+                + "<SA_b_1_SA Content=\"World\" RTF=\"" + ZipComress.CompressString(Rtf("World")) + "\" MATHML=\"" + z + "\" Upper=\"N\" Trim=\"T\"/></AG_2_AG></FillAnswer>";
+            string report;
+            float score;
+
+            qg.GridFill(rtfAnswer, Rtf("hi") + "■" + noMath + "□" + Rtf("world") + "■" + noMath, out report, out score);
+            Assert.Equal(1f, score);
+            Assert.Contains("【空 2】\t正确", report);
+            qg.GridFill(rtfAnswer, Rtf("Hello") + "■" + noMath + "□" + Rtf("Word") + "■" + noMath, out report, out score);
+            Assert.Equal(0.25f, score);
+            Assert.Contains("【空 2】\t错误", report);
+            qg.GridFill(rtfAnswer, Rtf("Bye") + "■" + noMath + "□" + Rtf("Word") + "■" + noMath, out report, out score);
+            Assert.Equal(0f, score);
+            qg.GridFill(rtfAnswer, "□", out report, out score);
+            Assert.Equal(0f, score);
+            Assert.Contains("[无]", report);
+
+            string plainAnswer = "<FillAnswer><AG_1_AG ID=\"1\" Scale=\"1\"><x Content=\"ＡＢＣ\"/></AG_1_AG>"
+                + "<AG_2_AG ID=\"2\" Scale=\"1\"><x Content=\"0.50\"/></AG_2_AG></FillAnswer>";
+            qg.GridFill(plainAnswer, "a b c■□.5■", out report, out score);
+            Assert.Equal(1f, score);
+            qg.GridFill(plainAnswer, "abd■□0.51■", out report, out score);
+            Assert.Equal(0f, score);
+            qg.GridFill(plainAnswer, "", out report, out score);
+            Assert.Equal(0f, score);
+        }
+
+        // Matching: <list><peidui title answer/>…</list>, one point per title.
+        [Fact]
+        public void Matching_ScoresTheShareOfRightPairs()
+        {
+            QuestionGrid qg = new QuestionGrid();
+            string right = "<list><peidui title=\"苹果\" answer=\"apple\"/><peidui title=\"香蕉\" answer=\"banana\"/></list>";
+            string report;
+            float score;
+            qg.GridPeiDuiRadio(right, "<list><peidui title=\"香蕉\" answer=\"banana\"/><peidui title=\"苹果\" answer=\"apple\"/></list>", out report, out score);
+            Assert.Equal(1f, score);
+            qg.GridPeiDuiRadio(right, "<list><peidui title=\"苹果\" answer=\"banana\"/><peidui title=\"香蕉\" answer=\"banana\"/></list>", out report, out score);
+            Assert.Equal(0.5f, score);
+            Assert.Contains("【问题】苹果\r\n学生答案：banana\r\n参考答案：apple\r\n评分结果：错误", report);
+            qg.GridPeiDuiRadio(right, "<list><peidui title=\"苹果\" answer=\"banana\"/><peidui title=\"香蕉\" answer=\"apple\"/></list>", out report, out score);
+            Assert.Equal(0f, score);
+            qg.GridPeiDuiRadio(right, "", out report, out score);
+            Assert.Equal(0f, score);
+        }
+
+        // A Windows settings question: the student's settings are the file the TimeLanguage
+        // setting program writes; the reference is the editor's list of chosen settings.
+        [Fact]
+        public void SettingsQuestion_GradesTheFileTheSettingProgramWrote()
+        {
+            string file = Path.Combine(_dir, "TimeLanguage.xml");
+            Type program = typeof(SystemSetting.TimeLanguage).Assembly.GetType("SystemSetting.Program");
+            program.GetField("TimeLanguageXmlFileName").SetValue(null, file);
+            program.GetField("isRetry").SetValue(null, true);
+            using (SystemSetting.TimeLanguage form = new SystemSetting.TimeLanguage())
+            {
+                form.Show();
+                PictureBox sync = (PictureBox)form.Controls.Find("pbTimeAutoSync", true)[0];
+                form.GetType().GetMethod("pbMiddleContentSwitch_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { sync, EventArgs.Empty });
+                ((ComboBox)form.Controls.Find("cbRegionFormat", true)[0]).SelectedIndex = 3;
+                form.Close();
+            }
+            string right = "<TimeLanguage>"
+                + "<pbTimeAutoSync Description=\"自动设置时间\" CtrlName=\"pbTimeAutoSync\" PropName=\"Checked\" PropValue=\"开\"/>"
+                + "<cbRegionFormat Description=\"当前格式\" CtrlName=\"cbRegionFormat\" PropName=\"Text\" PropValue=\"德语(德国)\"/>"
+                + "<pbTimeRegionSync Description=\"自动设置时区\" CtrlName=\"pbTimeRegionSync\" PropName=\"Checked\" PropValue=\"开\"/>"
+                + "</TimeLanguage>";
+            string report;
+            float score;
+            new QuestionGrid().GridTestUI(right, file, out report, out score);
+            Assert.Equal(2f / 3, score, 4);
+            Assert.Contains("【设置:当前格式】\t正确\r\n\t标准设置:德语(德国)\r\n\t学生设置:德语(德国)", report);
+            Assert.Contains("【设置:自动设置时区】\t错误", report);
+            new QuestionGrid().GridTestUI(right, Path.Combine(_dir, "none.xml"), out report, out score);
+            Assert.Equal(0f, score);
+            Assert.Equal("学生未答此题", report);
+        }
+
+        // A web page question: the editor's points are attributes at a place in the page tree,
+        // "<file>\<html>\<body>\<p>".
+        [Fact]
+        public void WebPageQuestion_ChecksAttributesAtTheirPlaceInThePage()
+        {
+            File.WriteAllText(Path.Combine(_dir, "index.html"),
+                "<!DOCTYPE html><html><head><title>t</title></head><body bgcolor=\"#FFFFFF\"><p align=center>a<br>b</p><img src=\"a.png\" width=\"100\"></body></html>");
+            string right = "<GridCode>"
+                + "<SCode AttName=\"bgcolor\" AttValue=\"#ffffff\" Point=\"&lt;index.html&gt;\\&lt;html&gt;\\&lt;body&gt;\" SourceProportion=\"1\"/>"
+                + "<SCode AttName=\"align\" AttValue=\"center\" Point=\"&lt;index.html&gt;\\&lt;html&gt;\\&lt;body&gt;\\&lt;p&gt;\" SourceProportion=\"1\"/>"
+                + "<SCode AttName=\"width\" AttValue=\"200\" Point=\"&lt;index.html&gt;\\&lt;html&gt;\\&lt;body&gt;\\&lt;img&gt;\" SourceProportion=\"2\"/>"
+                + "</GridCode>";
+            string report;
+            float score;
+            new QuestionGrid().GridHTML(right, _dir, out score, out report);
+            Assert.Equal(0.5f, score);
+            Assert.Contains("<img> width】\t错误\n\t标准答案：200\n\t学生答案：100", report);
+
+            HtmlLanguage_TreeOfThePage(Path.Combine(_dir, "index.html"));
+        }
+
+        // The editor builds its tree from the XmlDocument NavigateCompleted hands on.
+        private static void HtmlLanguage_TreeOfThePage(string page)
+        {
+            System.Xml.XmlDocument tree = null;
+            ProgramGrid.HtmlLanguage.HtmlProgram html = new ProgramGrid.HtmlLanguage.HtmlProgram();
+            html.NavigateCompleted += (s, e) => tree = (System.Xml.XmlDocument)s;
+            html.NavigateResource(page, "index.html");
+            Assert.Equal("#FFFFFF", tree.SelectSingleNode("index.html/html/body").Attributes["bgcolor"].Value);
+            Assert.NotNull(tree.SelectSingleNode("index.html/html/body/p/br"));
+        }
+    }
+}
