@@ -211,5 +211,110 @@ namespace Enterprise.Tests
             Assert.Equal("#FFFFFF", tree.SelectSingleNode("index.html/html/body").Attributes["bgcolor"].Value);
             Assert.NotNull(tree.SelectSingleNode("index.html/html/body/p/br"));
         }
+        private static ResultCheckFormat Result()
+        {
+            ResultCheckFormat r = new ResultCheckFormat();
+            r.CheckStyle = ResultCheckStyle.RCS_CHECK_ROW;
+            r.ProportionCount = 5;
+            r.ResultFileName = "result.txt";
+            r.ResultFileStyle = CodeResultStyle.CRS_PWSHELL.ToString();
+            r.Row = new List<ResultRow> { new ResultRow { RowNumber = 1, Content = "sum = 6", Scale = 2, NumberPrecision = 0 },
+                new ResultRow { RowNumber = 2, Content = "avg = 2.00", Scale = 3, NumberPrecision = 2 } };
+            return r;
+        }
+
+        private static CodeCheckFormat Code()
+        {
+            CodeCheckFormat c = new CodeCheckFormat();
+            c.ProportionCount = 9;
+            c.CodePercent = 60;
+            c.ExampleCode = "int main()\r\n{\r\n}";
+            c.BranchesCode = new CheckStyle { Check = true, Scale = 1 };
+            c.ConditionCode = new CheckStyle { Check = false, Scale = 2 };
+            c.LoopCode = new CheckStyle { Check = true, Scale = 3 };
+            c.LoopStyle = CodeLoopStyle.CLF_WHILE + "|" + CodeLoopStyle.CLF_FOR;
+            c.MainCode = true;
+            c.MainStyle = new List<CheckStyle> { new CheckStyle { Code = "printf｜puts", Scale = 2 } };
+            c.RegExpCode = true;
+            c.RegExpStyle = new List<CheckStyle> { new CheckStyle { Code = @"for\s*\(", Scale = 1 } };
+            return c;
+        }
+
+        private static void SameResult(ResultCheckFormat r, bool fileStyle)
+        {
+            ResultCheckFormat e = Result();
+            Assert.Equal(e.CheckStyle, r.CheckStyle);
+            Assert.Equal(e.ProportionCount, r.ProportionCount);
+            Assert.Equal(e.ResultFileName, r.ResultFileName);
+            if (fileStyle) Assert.Equal(e.ResultFileStyle, r.ResultFileStyle);
+            Assert.Equal(e.Row, r.Row);
+        }
+
+        private static void SameCode(CodeCheckFormat c, bool branches)
+        {
+            CodeCheckFormat e = Code();
+            Assert.Equal(new object[] { e.ProportionCount, e.CodePercent, e.ExampleCode, e.ConditionCode.Check, e.ConditionCode.Scale,
+                e.LoopCode.Check, e.LoopCode.Scale, e.LoopStyle, e.MainCode, e.RegExpCode },
+                new object[] { c.ProportionCount, c.CodePercent, c.ExampleCode, c.ConditionCode.Check, c.ConditionCode.Scale,
+                c.LoopCode.Check, c.LoopCode.Scale, c.LoopStyle, c.MainCode, c.RegExpCode });
+            if (branches) Assert.Equal(new object[] { true, 1 }, new object[] { c.BranchesCode.Check, c.BranchesCode.Scale });
+            Assert.Equal(new[] { "printf｜puts:2" }, c.MainStyle.ConvertAll(m => m.Code + ":" + m.Scale));
+            Assert.Equal(new[] { @"for\s*\(:1" }, c.RegExpStyle.ConvertAll(m => m.Code + ":" + m.Scale));
+        }
+
+        // The question editor (017) keeps a program question's grading settings through the
+        // graders' own XML: ProAttribute through CPP, ProgramAttriPwbute through PwProgram, and the
+        // program-ratio update through CProgram with new result/compile/code scales.
+        [Fact]
+        public void ProgramSettings_SurviveTheEditorsRoundTrip()
+        {
+            CPPCheckFormat cf = new CPPCheckFormat { ProportionCount = 3, ResultFormat = Result(), CodeFormat = Code(),
+                ProgramCompiler = new CheckStyle { Check = true, Scale = 20 }, ProgramResult = new CheckStyle { Check = true, Scale = 50 },
+                ProgramCode = new CheckStyle { Check = false, Scale = 30 }, ResultFunction = "int main(){ %INJECTLOCATION% }" };
+            string xml;
+            ProgramGrid.CPP.CPP cpp = new ProgramGrid.CPP.CPP();
+            cpp.ProgramFormat = cf;
+            cpp.BuilderProgramFormatXML(out xml);
+            cpp = new ProgramGrid.CPP.CPP();
+            cpp.BuilderProgramFormat(xml);
+            CPPCheckFormat c = cpp.ProgramFormat;
+            Assert.Equal(new object[] { 3, true, 20, true, 50, false, 30, cf.ResultFunction }, new object[] { c.ProportionCount,
+                c.ProgramCompiler.Check, c.ProgramCompiler.Scale, c.ProgramResult.Check, c.ProgramResult.Scale, c.ProgramCode.Check, c.ProgramCode.Scale, c.ResultFunction });
+            SameResult(c.ResultFormat, false);
+            SameCode(c.CodeFormat, true);
+
+            ProgramGrid.CLanguage.CProgram cp = new ProgramGrid.CLanguage.CProgram();
+            cp.ProgramFormat = new ProgramCheckFormat { ProportionCount = 3, ResultFormat = Result(), CodeFormat = Code(),
+                ProgramCompiler = cf.ProgramCompiler, ProgramResult = cf.ProgramResult, ProgramCode = cf.ProgramCode };
+            cp.BuilderProgramFormatXML(out xml);
+            cp = new ProgramGrid.CLanguage.CProgram();
+            cp.BuilderProgramFormat(xml);
+            cp.BuilderProgramFormatXML(out xml, 60, 10, 30);
+            cp = new ProgramGrid.CLanguage.CProgram();
+            cp.BuilderProgramFormat(xml);
+            ProgramCheckFormat p = cp.ProgramFormat;
+            Assert.Equal(new object[] { 3, true, 10, true, 60, false, 30 }, new object[] { p.ProportionCount,
+                p.ProgramCompiler.Check, p.ProgramCompiler.Scale, p.ProgramResult.Check, p.ProgramResult.Scale, p.ProgramCode.Check, p.ProgramCode.Scale });
+            SameResult(p.ResultFormat, false);
+            SameCode(p.CodeFormat, true);
+
+            ProgramGrid.Pw.PwProgram pw = new ProgramGrid.Pw.PwProgram();
+            pw.ProgramPwFormat = new ProgramPwCheckFormat { ProportionCount = 2, ResultFormat = Result(), CodeFormat = Code(),
+                ProgramResult = cf.ProgramResult, ProgramCode = cf.ProgramCode,
+                InputFormat = new InputCheckFormat { RightAnswer = "print(int(input()) * 2)", InputList = new List<SingleInputFormat> {
+                    new SingleInputFormat { inputType = PywInputType.Shell, Score = 3, inputContent = "21" },
+                    new SingleInputFormat { inputType = PywInputType.File, Score = 7, inputContent = "1 2", notIgnoreMidScpace = true, notIgnoreSideScpace = true } } } };
+            pw.BuilderProgramFormatXML(out xml);
+            pw = new ProgramGrid.Pw.PwProgram();
+            pw.BuilderProgramFormat(xml);
+            ProgramPwCheckFormat w = pw.ProgramPwFormat;
+            Assert.Equal(new object[] { 2, true, 50, false, 30 }, new object[] { w.ProportionCount,
+                w.ProgramResult.Check, w.ProgramResult.Scale, w.ProgramCode.Check, w.ProgramCode.Scale });
+            SameResult(w.ResultFormat, true);
+            SameCode(w.CodeFormat, false);
+            Assert.Equal("print(int(input()) * 2)", w.InputFormat.RightAnswer);
+            Assert.Equal(new[] { "Shell 3 21 False False", "File 7 1 2 True True" }, w.InputFormat.InputList.ConvertAll(i =>
+                i.inputType + " " + i.Score + " " + i.inputContent + " " + i.notIgnoreMidScpace + " " + i.notIgnoreSideScpace));
+        }
     }
 }
