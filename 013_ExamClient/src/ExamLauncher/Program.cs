@@ -1077,7 +1077,7 @@ namespace ExamLauncher
             {
                 foreach (Question.QuestionFileInfo file in question.Files)
                 {
-                    string path = folder + "\\" + file.FileName;
+                    string path = Path.Combine(folder, file.FileName);
                     if ((file.FileType == Question.FileCategory.FC_EXAMFILE || file.FileType == Question.FileCategory.FC_INPUTFILE) && !File.Exists(path))
                     {
                         File.WriteAllBytes(path, file.FileContent);

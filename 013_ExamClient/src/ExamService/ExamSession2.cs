@@ -251,8 +251,8 @@ namespace ExamService
         {
             get
             {
-                string path = string.IsNullOrEmpty(BaseOption.ExamPath) ? Application.StartupPath + "\\考生文件夹" : BaseOption.ExamPath.TrimEnd('\\');
-                return path + "\\" + ExamState.StudentNumber;
+                string path = string.IsNullOrEmpty(BaseOption.ExamPath) ? Path.Combine(Application.StartupPath, "考生文件夹") : BaseOption.ExamPath;
+                return Path.Combine(path, ExamState.StudentNumber);
             }
         }
 

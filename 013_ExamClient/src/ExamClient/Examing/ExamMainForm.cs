@@ -71,8 +71,7 @@ namespace ExamClient.Examing
         }
 
         /// <summary>
-        /// 载入试卷: lists the questions under their type and counts down the session's time left
-        /// (minutes).
+        /// 载入试卷: lists the questions under their type, with the session's time left (minutes).
         /// </summary>
         public void LoadExam(Student.StudentInfo student, List<StudentQuestion> paper)
         {
@@ -92,7 +91,12 @@ namespace ExamClient.Examing
             {
                 tvQuestion.SelectedNode = tvQuestion.Nodes[0].Nodes[0];
             }
-            // A practice question has no session and no time limit.
+        }
+
+        private void ExamMainForm_Shown(object sender, EventArgs e)
+        {
+            // The time runs while the window is up; a practice question has no session and no
+            // time limit.
             if (ExamSession2.Current.ID != Guid.Empty)
             {
                 tmExam.Start();
@@ -242,19 +246,19 @@ namespace ExamClient.Examing
         /// (&lt;student folder&gt;\&lt;question ID&gt;.xml), from its defaults (RETRY) while the file
         /// does not exist yet. The answer names the file.
         /// </summary>
-        private Process StartControlUI()
+        private void StartControlUI()
         {
-            string exe = Application.StartupPath + "\\ControlUI\\" + ControlUINames[current.Type] + ".exe";
+            string exe = Path.Combine(Application.StartupPath, "ControlUI", ControlUINames[current.Type] + ".exe");
             if (!File.Exists(exe))
             {
                 MsgBox.ShowWarninglMsg("未找到对应的虚拟程序！");
-                return null;
+                return;
             }
             Directory.CreateDirectory(ExamSession2.StudentFolder);
             string fileName = current.QuestionID + ".xml";
-            string file = ExamSession2.StudentFolder + "\\" + fileName;
+            string file = Path.Combine(ExamSession2.StudentFolder, fileName);
             current.Answer = fileName;
-            return Process.Start(exe, "\"" + file + "\"" + (File.Exists(file) ? "" : " RETRY"));
+            Process.Start(exe, "\"" + file + "\"" + (File.Exists(file) ? "" : " RETRY"));
         }
 
         private void ShowLeftTime()
@@ -409,6 +413,7 @@ namespace ExamClient.Examing
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "考试";
             this.FormClosing += new FormClosingEventHandler(this.ExamMainForm_FormClosing);
+            this.Shown += new EventHandler(this.ExamMainForm_Shown);
             this.ResumeLayout(false);
         }
     }

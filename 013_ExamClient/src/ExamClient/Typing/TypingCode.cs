@@ -519,9 +519,13 @@ namespace ExamClient.Typing
                 if (this.components != null)
                     this.components.Dispose();
             }
-            // Runs whether disposing is true or false, after the container has been released.
-            HideCaret(this.Handle);            
-            DestroyCaret();
+            // Runs whether disposing is true or false, after the container has been released, and
+            // only for a caret WndProc created (user32 has no caret where no IME composed).
+            if (this._caretFlag)
+            {
+                HideCaret(this.Handle);
+                DestroyCaret();
+            }
             base.Dispose(disposing);
         }
     }

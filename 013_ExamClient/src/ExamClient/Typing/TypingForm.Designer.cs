@@ -103,6 +103,7 @@ namespace ExamClient.Typing
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MinimumSize = new System.Drawing.Size(828, 364);
             this.Text = "打字题";
+            this.Load += new System.EventHandler(this.TypingForm_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 

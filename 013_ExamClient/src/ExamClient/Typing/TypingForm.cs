@@ -96,6 +96,8 @@ namespace ExamClient.Typing
         }
         private void TypingForm_Load(object sender, EventArgs e)
         {
+            // Keys go to the typing control, not to the link.
+            this.ActiveControl = this.txtTyping;
         }
         /// <summary>
         /// 点击链接执行显示
