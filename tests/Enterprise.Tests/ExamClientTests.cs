@@ -211,16 +211,16 @@ namespace Enterprise.Tests
         static string Answer(XmlDocument sa, Q q) { return sa.SelectSingleNode("SA/q_" + q.ID + "_q").InnerText; }
 
         [Fact]
-        public void ClientWithNoServerIsRefusedByTheLicenceCheck()
+        public void ClientStartedWithNoServerReportsTheFailedLicence()
         {
-            // No ECConfige.XML beside the runner: no server, so the check refuses as with a server
-            // that does not answer.
-            Assert.True((bool)Call("CheckEnvironment"));
+            // Main as ExamClient.exe runs it, with no ECConfige.XML beside the runner: no server,
+            // so the licence check refuses, the student is told and the client ends.
+            using (AnswerBoxes())
+                Call("Main", new object[] { new string[0] });
+            Assert.Equal(new[] { "远程服务器授权失败！" }, boxes.ToArray());
             Assert.Equal("", ConnectionSettings.InfoConnString);
+            // A server that does not answer is refused the same way.
             bool ok = true;
-            new LicenseCheck.LicenseChecker(ConnectionSettings.InfoConnString).TTCnMJO7c(ref ok, 5L);
-            Assert.False(ok);
-            ok = true;
             new LicenseCheck.LicenseChecker("Data Source=127.0.0.1,1;Initial Catalog=x;User ID=sa;Password=x;Connect Timeout=2").TTCnMJO7c(ref ok, 5L);
             Assert.False(ok);
         }

@@ -519,9 +519,9 @@ namespace ExamClient.Typing
                 if (this.components != null)
                     this.components.Dispose();
             }
-            // Runs whether disposing is true or false, after the container has been released, and
-            // only for a caret WndProc created (user32 has no caret where no IME composed).
-            if (this._caretFlag)
+            // Runs whether disposing is true or false, after the container has been released; the
+            // caret is user32's, so only on Windows.
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
             {
                 HideCaret(this.Handle);
                 DestroyCaret();
