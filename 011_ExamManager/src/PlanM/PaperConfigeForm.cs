@@ -172,6 +172,22 @@ namespace ExamManager.PlanM
         }
 
         /// <summary>
+        /// 把规则加入规则列表。题量不能超过可用试题数；已保存或导入的规则传 int.MaxValue
+        /// </summary>
+        private void InsertPaperRule(ref PaperRule pr, bool bIsRootClass, string sClassName, int nFindCount)
+        {
+            if (pr.qCount > nFindCount)
+            {
+                MessageBox.Show(string.Format("可用试题只有 {0} 道，不能抽取 {1} 道", nFindCount, pr.qCount), "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            this.lvwRule.Items.Add(PaperQuestionRuleForm.RuleListItem(pr, bIsRootClass, sClassName));
+            // 一套规则只能全部按节点或全部自由出题
+            if (bIsRootClass) tbiClass.Visible = false; else tbiFree.Visible = false;
+            this.ReferPaperInfo();
+        }
+
+        /// <summary>
         /// Sets the form up when it is shown. The left tabs stay disabled until a subject and
         /// question type are picked. Saved rules are loaded only when the policy already has an ID,
         /// since an empty ID means a new policy.
@@ -259,8 +275,8 @@ namespace ExamManager.PlanM
                 biImport.Enabled = true;
             }
 
-            // Both source tabs are shown again once the list is empty. Nothing in this form hides
-            // them.
+            // Both source tabs are shown again once the list is empty. InsertPaperRule hides the
+            // tab of the other rule source.
             if (this.lvwRule.Items.Count == 0)
             {
                 tbiClass.Visible = tbiFree.Visible = true;

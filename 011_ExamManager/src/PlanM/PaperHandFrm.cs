@@ -103,51 +103,58 @@ namespace ExamManager.PlanM
                 this.m_QuestionGroupType = typeSelect.SelectedQuestionGroupType;
                 this.m_QuestionType = typeSelect.SelectedQuestionType;
                 this.m_CustomQuestionGroup = typeSelect.CustomQuestionGroup;
+                this.ShowSelectedSubject();
+            }
+        }
 
-                string Group = "";
-                string Type = "";
-                // Custom subjects take their name from the custom subject record. The custom
-                // subjective type shows that subject's own display text, CSI_Show, instead of the
-                // generic type name.
-                if (this.m_QuestionGroupType.Equals(Question.QuestionGroupType.QGT_CUSTOM))
+        /// <summary>
+        /// 显示选定的科目和题型，并按科目加载分类树
+        /// </summary>
+        private void ShowSelectedSubject()
+        {
+            string Group = "";
+            string Type = "";
+            // Custom subjects take their name from the custom subject record. The custom
+            // subjective type shows that subject's own display text, CSI_Show, instead of the
+            // generic type name.
+            if (this.m_QuestionGroupType.Equals(Question.QuestionGroupType.QGT_CUSTOM))
+            {
+                Question.CustomSubjectInfo csi = new Question.CustomSubjectInfo();
+                Question.CustomSubject.GetCustomSubjectInfo(Program._Confige.InfoConnString, this.m_CustomQuestionGroup, ref csi);
+                Group = csi.CSI_Name;
+                if (this.m_QuestionType.Equals(Question.QuestionType.CustomProgram))
                 {
-                    Question.CustomSubjectInfo csi = new Question.CustomSubjectInfo();
-                    Question.CustomSubject.GetCustomSubjectInfo(Program._Confige.InfoConnString, this.m_CustomQuestionGroup, ref csi);
-                    Group = csi.CSI_Name;
-                    if (this.m_QuestionType.Equals(Question.QuestionType.CustomProgram))
-                    {
-                        Type = csi.CSI_Show;
-                    }
-                    else
-                    {
-                        Type = Question.QuestionTypeManager.GetQuestionTypeName(this.m_QuestionType);
-                    }
-                    
-                    this.tsslGroup.Text = "科目：" + Group;
-                    this.tsslType.Text = "题型：" + Type;
+                    Type = csi.CSI_Show;
                 }
                 else
                 {
-                    Group = Question.QuestionTypeManager.GetQuestionGroupName(this.m_QuestionGroupType);
                     Type = Question.QuestionTypeManager.GetQuestionTypeName(this.m_QuestionType);
-                    this.tsslGroup.Text = "科目：" + Group;
-                    this.tsslType.Text = "题型：" + Type;
                 }
-
-                // The tree is cleared and reconfigured before FullBaseClass, so classes of the
-                // previous subject are not mixed in. Questions come from QuesConnString, while
-                // subject info above comes from InfoConnString.
-                this.qtClass.ClearClass();
-                this.qtClass.ExamDataConnectionString = Program._Confige.QuesConnString;
-                this.qtClass.CustomQuestionGroup = this.m_CustomQuestionGroup;
-                this.qtClass.ShowExpertEdit = false;
-                this.qtClass.NodeCanDrag = false;
-                this.qtClass.CurrentTeacher = Program._ULSInfo.ID;
-                // Admin rights in the tree follow the same AdminID comparison used for purview
-                // filtering.
-                this.qtClass.AdminUser = Program._ULSInfo.ID.Equals(TeacherManager.UserLoginManager.AdminID);
-                this.qtClass.FullBaseClass(typeSelect.SelectedQuestionGroupType);
+                
+                this.tsslGroup.Text = "科目：" + Group;
+                this.tsslType.Text = "题型：" + Type;
             }
+            else
+            {
+                Group = Question.QuestionTypeManager.GetQuestionGroupName(this.m_QuestionGroupType);
+                Type = Question.QuestionTypeManager.GetQuestionTypeName(this.m_QuestionType);
+                this.tsslGroup.Text = "科目：" + Group;
+                this.tsslType.Text = "题型：" + Type;
+            }
+
+            // The tree is cleared and reconfigured before FullBaseClass, so classes of the
+            // previous subject are not mixed in. Questions come from QuesConnString, while
+            // subject info above comes from InfoConnString.
+            this.qtClass.ClearClass();
+            this.qtClass.ExamDataConnectionString = Program._Confige.QuesConnString;
+            this.qtClass.CustomQuestionGroup = this.m_CustomQuestionGroup;
+            this.qtClass.ShowExpertEdit = false;
+            this.qtClass.NodeCanDrag = false;
+            this.qtClass.CurrentTeacher = Program._ULSInfo.ID;
+            // Admin rights in the tree follow the same AdminID comparison used for purview
+            // filtering.
+            this.qtClass.AdminUser = Program._ULSInfo.ID.Equals(TeacherManager.UserLoginManager.AdminID);
+            this.qtClass.FullBaseClass(this.m_QuestionGroupType);
         }
 
         /// <summary>
@@ -435,6 +442,102 @@ namespace ExamManager.PlanM
         private void cboQuestionGroup_SelectedIndexChanged(object sender, EventArgs e)
         {
             this.LoadQuestionType();
+        }
+
+        /// <summary>
+        /// 按选中的科目加载题型：除按科目另列者外先列基础题型，再列科目的题型，其他科目列出题型配置中的题型
+        /// </summary>
+        private void LoadQuestionType()
+        {
+            InitStatus();
+            cboQuestionType.Items.Clear();
+            DevComponents.Editors.ComboItem ci = (DevComponents.Editors.ComboItem)cboQuestionGroup.SelectedItem;
+            if (ci == null) return;
+            if (ci.Tag is Question.CustomSubjectInfo)
+            {
+                LoadBaseQuestionType();
+                LoadCustomQuestionType(((Question.CustomSubjectInfo)ci.Tag).CSI_Show);
+                return;
+            }
+            Question.QuestionGroupType qgt = (Question.QuestionGroupType)ci.Tag;
+            switch (qgt)
+            {
+                case Question.QuestionGroupType.QGT_OFFICELEVELTWO:
+                case Question.QuestionGroupType.QGT_WPSOFFICE:
+                case Question.QuestionGroupType.QGT_WPSOFFICEHLEVEL:
+                case Question.QuestionGroupType.QGT_WINDOWS10:
+                case Question.QuestionGroupType.QGT_PRESTARTERS:
+                case Question.QuestionGroupType.QGT_NEWHORIZONENG:
+                case Question.QuestionGroupType.QGT_INTERPRETATION:
+                case Question.QuestionGroupType.SciencePhysicsChemistryBiology:
+                case Question.QuestionGroupType.ArtsPoliticsHistoryGeology:
+                    break;
+                default:
+                    LoadBaseQuestionType();
+                    break;
+            }
+            switch (qgt)
+            {
+                case Question.QuestionGroupType.QGT_OFFICE_WORD: LoadOfficeQuestionType("Word"); break;
+                case Question.QuestionGroupType.QGT_OFFICE_EXCEL: LoadOfficeQuestionType("Excel"); break;
+                case Question.QuestionGroupType.QGT_OFFICE_POWERPOINT: LoadOfficeQuestionType("PowerPoint"); break;
+                case Question.QuestionGroupType.QGT_OFFICE_ACCESS: LoadOfficeQuestionType("Access"); break;
+                case Question.QuestionGroupType.QGT_FRONTPAGE:
+                case Question.QuestionGroupType.QGT_DREAMWEAVER: LoadHTMLQuestionType(""); break;
+                case Question.QuestionGroupType.QGT_WINDOWS_OPERCTIVE: LoadWindowsQuestionType("Windows"); break;
+                case Question.QuestionGroupType.QGT_WINDOWS10: LoadSingleBaseQuestionType(); LoadWindows10QuestionType(""); break;
+                case Question.QuestionGroupType.QGT_NET_OPERCTIVE: LoadNetQuestionType("Internet"); break;
+                case Question.QuestionGroupType.TypingCheck: LoadTypingQuestionType(""); LoadFUHEQuestionType(""); break;
+                case Question.QuestionGroupType.QGT_OFFICELEVELTWO: LoadSingleBaseQuestionType(); LoadOfficeLevelTwoQuestionType(""); break;
+                case Question.QuestionGroupType.QGT_WPSOFFICE:
+                case Question.QuestionGroupType.QGT_WPSOFFICEHLEVEL: LoadSingleBaseQuestionType(); LoadWPSOfficeQuestionType(""); break;
+                case Question.QuestionGroupType.QGT_C:
+                case Question.QuestionGroupType.QGT_CPLUS: LoadProgramCPPQuestionType(""); LoadFUHEQuestionType(""); break;
+                case Question.QuestionGroupType.QGT_PYTHON: LoadProgramPwQuestionType(""); break;
+                case Question.QuestionGroupType.QGT_JAVA: LoadProgramQuestionType(""); LoadFUHEQuestionType(""); break;
+                case Question.QuestionGroupType.QGT_VISUALBASIC6: LoadProgramQuestionType(""); LoadProgramFormQuestionType(""); LoadFUHEQuestionType(""); break;
+                case Question.QuestionGroupType.QGT_VISUALBASIC_NET: LoadVBNETQuestionType(""); LoadFUHEQuestionType(""); break;
+                case Question.QuestionGroupType.QGT_MSSQL: LoadMSSQLQuestionType(""); break;
+                case Question.QuestionGroupType.QGT_VISUALFOXPRO6:
+                case Question.QuestionGroupType.QGT_VISUALFOXPRO9: LoadVFProgramQuestionType(""); break;
+                case Question.QuestionGroupType.QGT_PRESTARTERS: LoadPrestartersQuestionType(); break;
+                case Question.QuestionGroupType.QGT_NEWHORIZONENG: LoadNewHorizonEngQuestionType(); break;
+                case Question.QuestionGroupType.QGT_ENGLEVELONE:
+                case Question.QuestionGroupType.QGT_ENGLEVELTWO:
+                case Question.QuestionGroupType.QGT_ENGLEVELTHREE:
+                case Question.QuestionGroupType.QGT_ENGLEVELFOUR:
+                case Question.QuestionGroupType.QGT_ENGLEVELFIVE:
+                case Question.QuestionGroupType.QGT_ENGLEVELSIX:
+                case Question.QuestionGroupType.QGT_ENGLISTH: LoadEnglishQuestionType(""); break;
+                default:
+                    List<short> qtList = new List<short>();
+                    new Question.QuestionManager(Program._Confige.QuesConnString).QuestionTypeGetAll((int)qgt, ref qtList);
+                    LoadAutoQuestionType(qtList);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// 选定题型后显示科目和题型并加载分类树
+        /// </summary>
+        private void cboQuestionType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            DevComponents.Editors.ComboItem group = (DevComponents.Editors.ComboItem)cboQuestionGroup.SelectedItem;
+            DevComponents.Editors.ComboItem type = (DevComponents.Editors.ComboItem)cboQuestionType.SelectedItem;
+            if (group == null || type == null) return;
+            if (group.Tag is Question.CustomSubjectInfo)
+            {
+                m_QuestionGroupType = Question.QuestionGroupType.QGT_CUSTOM;
+                m_CustomQuestionGroup = ((Question.CustomSubjectInfo)group.Tag).CSI_Index;
+            }
+            else
+            {
+                m_QuestionGroupType = (Question.QuestionGroupType)group.Tag;
+                m_CustomQuestionGroup = 0;
+            }
+            m_QuestionType = (Question.QuestionType)type.Tag;
+            ShowSelectedSubject();
+            qtClass.Enabled = true;
         }
 
         /// <summary>

@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using Common;
 using Question;
 using Monitor;
 using System.Xml;
@@ -573,6 +572,22 @@ namespace ExamManager.PlanM
         private void lvwQuestions_SelectedIndexChanged(object sender, EventArgs e)
         {
             SelectQuestionReplace();
+        }
+        /// <summary>
+        /// 显示选中试题的内容、题号和分数，上一题的可换试题不再有效
+        /// </summary>
+        private void SelectQuestionReplace()
+        {
+            if (this.lvwQuestions.SelectedItems.Count == 0) return;
+            QuestionInfo qi = (QuestionInfo)this.lvwQuestions.SelectedItems[0].Tag;
+            this.rtbQuestion.Rtf = qi.Content;
+            this.lblNum.Text = qi.QuestionNumber.ToString();
+            // 列表文字为"序号-分数分"
+            string text = this.lvwQuestions.SelectedItems[0].Text;
+            this.tbQScore.Text = text.Substring(text.IndexOf('-') + 1).TrimEnd('分');
+            this.dgvRelQuestion.DataSource = null;
+            this.rtbRelQuestion.Rtf = "";
+            this.biRelQuestion.Enabled = false;
         }
         private void dgvRelQuestion_RowEnter(object sender, DataGridViewCellEventArgs e)
         {

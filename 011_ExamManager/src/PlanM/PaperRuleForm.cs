@@ -24,7 +24,7 @@ namespace ExamManager.PlanM
     {
         private int _PaperCount = 0;
         private Guid _SolutionID = Guid.Empty;
-        private PaperPolicy _PaperPolicy = null;
+        private PaperPolicy _PaperPolicy;
 
         private QuestionType m_QuestionType;//题型
         private Int16 m_CustomQuestionGroup = 0;//若为自定义科目选择中的下标
@@ -121,6 +121,20 @@ namespace ExamManager.PlanM
             // this window pass the panel's QuestionFindCount instead.
             InsertPaperRule(ref pr, bIsRootClass, sClassName, int.MaxValue);
         }
+
+        /// <summary>
+        /// 把规则加入规则列表。题量不能超过可用试题数；已保存或导入的规则传 int.MaxValue
+        /// </summary>
+        private void InsertPaperRule(ref Solution.PaperRule pr, bool bIsRootClass, string sClassName, int nFindCount)
+        {
+            if (pr.qCount > nFindCount)
+            {
+                MessageBox.Show(string.Format("可用试题只有 {0} 道，不能抽取 {1} 道", nFindCount, pr.qCount), "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            this.lvwRule.Items.Add(PaperQuestionRuleForm.RuleListItem(pr, bIsRootClass, sClassName));
+            this.ReferPaperInfo();
+        }
         private void InitUI()
         {
             // A policy with a non-empty ID already has stored rule XML, which is expanded into
@@ -197,49 +211,57 @@ namespace ExamManager.PlanM
                 m_QuestionGroupType = qTypeForm.SelectedQuestionGroupType;
                 m_QuestionType = qTypeForm.SelectedQuestionType;
                 m_CustomQuestionGroup = qTypeForm.CustomQuestionGroup;
-                string strGroup = "";
-                string strType = "";
-                // For a custom subject, both names come from its stored info. The subjective type
-                // is labelled with the subject's own CSI_Show text instead of the shared type
-                // name.
-                if (m_QuestionGroupType.Equals(QuestionGroupType.QGT_CUSTOM))
+                ShowSelectedSubject();
+            }
+        }
+
+        /// <summary>
+        /// 显示选定的科目和题型，并按科目加载分类树
+        /// </summary>
+        private void ShowSelectedSubject()
+        {
+            string strGroup = "";
+            string strType = "";
+            // For a custom subject, both names come from its stored info. The subjective type
+            // is labelled with the subject's own CSI_Show text instead of the shared type
+            // name.
+            if (m_QuestionGroupType.Equals(QuestionGroupType.QGT_CUSTOM))
+            {
+                Question.CustomSubjectInfo csInfo;
+                csInfo = new Question.CustomSubjectInfo();
+                Question.CustomSubject.GetCustomSubjectInfo(Program._Confige.InfoConnString, m_CustomQuestionGroup, ref csInfo);
+                strGroup = csInfo.CSI_Name;
+                if (m_QuestionType.Equals(QuestionType.CustomProgram))
                 {
-                    Question.CustomSubjectInfo csInfo;
-                    csInfo = new Question.CustomSubjectInfo();
-                    Question.CustomSubject.GetCustomSubjectInfo(Program._Confige.InfoConnString, m_CustomQuestionGroup, ref csInfo);
-                    strGroup = csInfo.CSI_Name;
-                    if (m_QuestionType.Equals(QuestionType.CustomProgram))
-                    {
-                        strType = csInfo.CSI_Show;
-                    }
-                    else
-                    {
-                        strType = Question.QuestionTypeManager.GetQuestionTypeName(m_QuestionType);
-                    }
-                    tsslGroup.Text = "科目：" + strGroup;
-                    tsslType.Text = "题型：" + strType;
+                    strType = csInfo.CSI_Show;
                 }
                 else
                 {
-                    strGroup = Question.QuestionTypeManager.GetQuestionGroupName(m_QuestionGroupType);
                     strType = Question.QuestionTypeManager.GetQuestionTypeName(m_QuestionType);
-                    tsslGroup.Text = "科目：" + strGroup;
-                    tsslType.Text = "题型：" + strType;
                 }
-
-                // The tree is cleared and reconfigured before FullBaseClass, so it loads the
-                // classes of the newly chosen subject under the current teacher's rights.
-                qtClass.ClearClass();
-                qtClass.ExamDataConnectionString = Program._Confige.QuesConnString;
-                qtClass.CustomQuestionGroup = m_CustomQuestionGroup;
-                qtClass.ShowExpertEdit = false;
-                qtClass.NodeCanDrag = false;
-                qtClass.CurrentTeacher = Program._ULSInfo.ID;
-                // Admin status is decided only by matching the login ID against
-                // UserLoginManager.AdminID.
-                qtClass.AdminUser = Program._ULSInfo.ID.Equals(UserLoginManager.AdminID);
-                qtClass.FullBaseClass(qTypeForm.SelectedQuestionGroupType);
+                tsslGroup.Text = "科目：" + strGroup;
+                tsslType.Text = "题型：" + strType;
             }
+            else
+            {
+                strGroup = Question.QuestionTypeManager.GetQuestionGroupName(m_QuestionGroupType);
+                strType = Question.QuestionTypeManager.GetQuestionTypeName(m_QuestionType);
+                tsslGroup.Text = "科目：" + strGroup;
+                tsslType.Text = "题型：" + strType;
+            }
+
+            // The tree is cleared and reconfigured before FullBaseClass, so it loads the
+            // classes of the newly chosen subject under the current teacher's rights.
+            qtClass.ClearClass();
+            qtClass.ExamDataConnectionString = Program._Confige.QuesConnString;
+            qtClass.CustomQuestionGroup = m_CustomQuestionGroup;
+            qtClass.ShowExpertEdit = false;
+            qtClass.NodeCanDrag = false;
+            qtClass.CurrentTeacher = Program._ULSInfo.ID;
+            // Admin status is decided only by matching the login ID against
+            // UserLoginManager.AdminID.
+            qtClass.AdminUser = Program._ULSInfo.ID.Equals(UserLoginManager.AdminID);
+            qtClass.FullBaseClass(m_QuestionGroupType);
         }
         private void tsbSave_Click(object sender, EventArgs e)
         {
@@ -625,6 +647,111 @@ namespace ExamManager.PlanM
         private void cboQuestionGroup_SelectedIndexChanged(object sender, EventArgs e)
         {
             LoadQuestionType();
+        }
+
+        /// <summary>
+        /// 按选中的科目加载题型：除按科目另列者外先列基础题型，再列科目的题型，其他科目列出题型配置中的题型
+        /// </summary>
+        private void LoadQuestionType()
+        {
+            InitStatus();
+            cboQuestionType.Items.Clear();
+            DevComponents.Editors.ComboItem ci = (DevComponents.Editors.ComboItem)cboQuestionGroup.SelectedItem;
+            if (ci == null) return;
+            if (ci.Tag is Question.CustomSubjectInfo)
+            {
+                LoadBaseQuestionType();
+                LoadCustomQuestionType(((Question.CustomSubjectInfo)ci.Tag).CSI_Show);
+                return;
+            }
+            Question.QuestionGroupType qgt = (Question.QuestionGroupType)ci.Tag;
+            switch (qgt)
+            {
+                case Question.QuestionGroupType.QGT_OFFICELEVELTWO:
+                case Question.QuestionGroupType.QGT_WPSOFFICE:
+                case Question.QuestionGroupType.QGT_WPSOFFICEHLEVEL:
+                case Question.QuestionGroupType.QGT_WINDOWS10:
+                case Question.QuestionGroupType.QGT_PRESTARTERS:
+                case Question.QuestionGroupType.QGT_NEWHORIZONENG:
+                case Question.QuestionGroupType.QGT_INTERPRETATION:
+                case Question.QuestionGroupType.SciencePhysicsChemistryBiology:
+                case Question.QuestionGroupType.ArtsPoliticsHistoryGeology:
+                    break;
+                default:
+                    LoadBaseQuestionType();
+                    break;
+            }
+            switch (qgt)
+            {
+                case Question.QuestionGroupType.QGT_OFFICE_WORD: LoadOfficeQuestionType("Word"); break;
+                case Question.QuestionGroupType.QGT_OFFICE_EXCEL: LoadOfficeQuestionType("Excel"); break;
+                case Question.QuestionGroupType.QGT_OFFICE_POWERPOINT: LoadOfficeQuestionType("PowerPoint"); break;
+                case Question.QuestionGroupType.QGT_OFFICE_ACCESS: LoadOfficeQuestionType("Access"); break;
+                case Question.QuestionGroupType.QGT_FRONTPAGE:
+                case Question.QuestionGroupType.QGT_DREAMWEAVER: LoadHTMLQuestionType(""); break;
+                case Question.QuestionGroupType.QGT_WINDOWS_OPERCTIVE: LoadWindowsQuestionType("Windows"); break;
+                case Question.QuestionGroupType.QGT_WINDOWS10: LoadSingleBaseQuestionType(); LoadWindows10QuestionType(""); break;
+                case Question.QuestionGroupType.QGT_NET_OPERCTIVE: LoadNetQuestionType("Internet"); break;
+                case Question.QuestionGroupType.TypingCheck: LoadTypingQuestionType(""); LoadFUHEQuestionType(""); break;
+                case Question.QuestionGroupType.QGT_OFFICELEVELTWO: LoadSingleBaseQuestionType(); LoadOfficeLevelTwoQuestionType(""); break;
+                case Question.QuestionGroupType.QGT_WPSOFFICE:
+                case Question.QuestionGroupType.QGT_WPSOFFICEHLEVEL: LoadSingleBaseQuestionType(); LoadWPSOfficeQuestionType(""); break;
+                case Question.QuestionGroupType.QGT_C:
+                case Question.QuestionGroupType.QGT_CPLUS: LoadProgramCPPQuestionType(""); LoadFUHEQuestionType(""); break;
+                case Question.QuestionGroupType.QGT_PYTHON: LoadProgramPwQuestionType(""); break;
+                case Question.QuestionGroupType.QGT_JAVA: LoadProgramQuestionType(""); LoadFUHEQuestionType(""); break;
+                case Question.QuestionGroupType.QGT_VISUALBASIC6: LoadProgramQuestionType(""); LoadProgramFormQuestionType(""); LoadFUHEQuestionType(""); break;
+                case Question.QuestionGroupType.QGT_VISUALBASIC_NET: LoadVBNETQuestionType(""); LoadFUHEQuestionType(""); break;
+                case Question.QuestionGroupType.QGT_MSSQL: LoadMSSQLQuestionType(""); break;
+                case Question.QuestionGroupType.QGT_VISUALFOXPRO6:
+                case Question.QuestionGroupType.QGT_VISUALFOXPRO9: LoadVFProgramQuestionType(""); break;
+                case Question.QuestionGroupType.QGT_PRESTARTERS: LoadPrestartersQuestionType(); break;
+                case Question.QuestionGroupType.QGT_NEWHORIZONENG: LoadNewHorizonEngQuestionType(); break;
+                case Question.QuestionGroupType.QGT_INTERPRETATION: LoadInterpretationQuestionType(""); break;
+                case Question.QuestionGroupType.SciencePhysicsChemistryBiology: LoadScienceQuestionType(""); break;
+                case Question.QuestionGroupType.ArtsPoliticsHistoryGeology: LoadArtsQuestionType(""); break;
+                case Question.QuestionGroupType.QGT_ENGLEVELONE:
+                case Question.QuestionGroupType.QGT_ENGLEVELTWO:
+                case Question.QuestionGroupType.QGT_ENGLEVELTHREE:
+                case Question.QuestionGroupType.QGT_ENGLEVELFOUR:
+                case Question.QuestionGroupType.QGT_ENGLEVELFIVE:
+                case Question.QuestionGroupType.QGT_ENGLEVELSIX:
+                case Question.QuestionGroupType.QGT_ENGLISTH: LoadEnglishQuestionType(""); break;
+                default:
+                    List<short> qtList = new List<short>();
+                    new Question.QuestionManager(Program._Confige.QuesConnString).QuestionTypeGetAll((int)qgt, ref qtList);
+                    LoadAutoQuestionType(qtList);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// 选定题型后显示科目和题型并加载分类树
+        /// </summary>
+        private void cboQuestionType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            DevComponents.Editors.ComboItem group = (DevComponents.Editors.ComboItem)cboQuestionGroup.SelectedItem;
+            DevComponents.Editors.ComboItem type = (DevComponents.Editors.ComboItem)cboQuestionType.SelectedItem;
+            if (group == null || type == null) return;
+            if (group.Tag is Question.CustomSubjectInfo)
+            {
+                m_QuestionGroupType = Question.QuestionGroupType.QGT_CUSTOM;
+                m_CustomQuestionGroup = ((Question.CustomSubjectInfo)group.Tag).CSI_Index;
+            }
+            else
+            {
+                m_QuestionGroupType = (Question.QuestionGroupType)group.Tag;
+                m_CustomQuestionGroup = 0;
+            }
+            m_QuestionType = (Question.QuestionType)type.Tag;
+            ShowSelectedSubject();
+            qtClass.Enabled = true;
+            // 自由出题：不限分类节点
+            ppqRule.SelectClassID = new Guid(Paper.NullClassIDValue);
+            ppqRule.SelectQuestionGroup = m_QuestionGroupType;
+            ppqRule.SelectQuestionType = m_QuestionType;
+            ppqRule.CustomQuestionGorup = m_CustomQuestionGroup;
+            PaperQuestionRuleForm.CountQuestions(ppqRule);
         }
 
         private void InitStatus()

@@ -1177,6 +1177,38 @@ namespace ExamManager.PlanM
             BuilderPaper(paperContent);
             ShowPaper();
         }
+
+        /// <summary>
+        /// 生成试卷并保存为 RTF 文档：卷头、各题型标题和试题，与 ShowPaper 写入 Word 的内容相同
+        /// </summary>
+        internal void SavePaper(string fileName, string heading, bool showAnswer)
+        {
+            chkShowAnswer.Checked = showAnswer;
+            Solution.Paper paper = new Solution.Paper(Program._Confige.InfoConnString);
+            string paperContent = "";
+            paper.GetPaper(_PaperID, out paperContent);
+            lvwQuestions.Groups.Clear();
+            FillQType(paperContent);
+            BuilderPaper(paperContent);
+            using (RichTextBox rtb = new RichTextBox())
+            {
+                rtb.SelectedText = heading + "\r\n";
+                foreach (ListViewGroup lvg in this.lvwQuestions.Groups)
+                {
+                    if (lvg.Items.Count == 0) continue;
+                    rtb.Select(rtb.TextLength, 0);
+                    rtb.SelectedText = lvg.Header + "\r\n" + new string('=', 50) + "\r\n";
+                    foreach (ListViewItem lvi in lvg.Items)
+                    {
+                        rtb.Select(rtb.TextLength, 0);
+                        rtb.SelectedRtf = File.ReadAllText(lvi.Tag.ToString(), Encoding.Default);
+                        rtb.Select(rtb.TextLength, 0);
+                        rtb.SelectedText = "\r\n";
+                    }
+                }
+                rtb.SaveFile(fileName);
+            }
+        }
         #region FillQType
         /// <summary>
         /// 填充试题组中的各种题型

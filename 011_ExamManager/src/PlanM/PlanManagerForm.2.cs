@@ -1,7 +1,6 @@
 using DataAccessLayer;
 using DevComponents.DotNetBar;
 using ExamAttribute;
-using ExamManager.FrmMsg;
 using ExamManager.PlanM;
 using Session;
 using Solution;

@@ -9,7 +9,6 @@ using DevComponents.DotNetBar.Controls;
 using Question;
 using Solution;
 using TeacherManager;
-using DAL;
 
 namespace ExamManager.PlanM
 {

@@ -109,7 +109,7 @@ namespace ExamManager.PlanM
                 //获取副本试卷数据
                 m_PaperPolicy.ID = Guid.Empty;
                 DataTable dt = new DataTable();
-                ptr.GetSolutionPaper(m_SelectedSolutionID, ref m_PaperPolicy, ref dt);
+                ptr.GetSolutionPaper(copySolutionId, ref m_PaperPolicy, ref dt);
 
                 if (dt != null)
                 {

@@ -10,28 +10,12 @@ using System.Management;
 using DorleTra;
 using DataAccessLayer;
 
-using ALDERA_WordOP;
 
 using ExamManager.PlanM;
-using ErrorHandler;
 using DevComponents.DotNetBar;
-using TestedStudent;
 using Student;
-using EVLAFENController;
-using QuestionTreeManage;
-using ALDERAControl.Class;
 using TeacherManager;
-using StringEncrypt;
-using PingShu;
-using CSLib.Net;
-using EncryptionHelper;
-using TestedStudent.Class;
-using ALDERAControl;
-using ExcelOP;
-using StudentExportExcel;
 using Session;
-using ELog;
-using ServerAccessPanel.StudentManage;
 
 namespace ExamManager.PlanM
 {
