@@ -316,5 +316,61 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "Shell 3 21 False False", "File 7 1 2 True True" }, w.InputFormat.InputList.ConvertAll(i =>
                 i.inputType + " " + i.Score + " " + i.inputContent + " " + i.notIgnoreMidScpace + " " + i.notIgnoreSideScpace));
         }
+        // A Python answer graded with this machine's python3: conf\AnsEnv.xml (under the current
+        // folder) names the Python 3 folder for GridResult; GridPTAResult runs python.exe from PATH
+        // on each test input and reports each group. The grading host makes %TEMP%\<question id>
+        // and puts the test input there.
+        [Fact]
+        public void PythonAnswer_RunsOnTheTestInputsWithThisMachinesPython()
+        {
+            string py = Path.Combine(_dir, "py3"), stu = Path.Combine(_dir, "stu");
+            Directory.CreateDirectory(py);
+            Directory.CreateDirectory(stu);
+            using (System.Diagnostics.Process link = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("python3",
+                "-c \"import os, sys; os.symlink(sys.executable, sys.argv[1])\" \"" + Path.Combine(py, "python.exe") + "\"") { UseShellExecute = false }))
+                link.WaitForExit();
+            Directory.CreateDirectory(Path.Combine(_dir, "conf"));
+            File.WriteAllText(Path.Combine(_dir, "conf", "AnsEnv.xml"), "<AnswerEnvironment><Python><py2></py2><py3>" + py + "</py3></Python></AnswerEnvironment>");
+            string cwd = Environment.CurrentDirectory, temp = Environment.GetEnvironmentVariable("TEMP"), path = Environment.GetEnvironmentVariable("PATH");
+            Guid qID = Guid.NewGuid();
+            try
+            {
+                Environment.CurrentDirectory = _dir;
+                Environment.SetEnvironmentVariable("TEMP", _dir);
+                string work = Path.Combine(_dir, qID.ToString());
+                ProgramGrid.Pw.PwProgram pw = new ProgramGrid.Pw.PwProgram();
+                pw.PWIDE = Solution.SolutionPwIDE.PWIDE_IDLE;
+                ResultCheckFormat result = Result();
+                result.Row = new List<ResultRow> { new ResultRow { Content = "42", Scale = 1 }, new ResultRow { Content = "done", Scale = 1 } };
+                result.ProportionCount = 2;
+                pw.ProgramPwFormat = new ProgramPwCheckFormat { ProgramResult = new CheckStyle { Check = true, Scale = 1 }, ResultFormat = result };
+                float score;
+                bool check;
+                foreach (string twice in new[] { "n * 2", "n * 3" })
+                {
+                    Directory.CreateDirectory(work);
+                    File.WriteAllText(Path.Combine(work, "in.txt"), "21\n");
+                    pw.GridResult(stu, out score, "", "in.txt", out check, "n = int(input(\"n: \"))\nprint(" + twice + ")\nprint('done')\n", qID);
+                    Assert.Equal(twice == "n * 2" ? 1f : 0.5f, score);
+                }
+                Assert.Equal("63\ndone\n", File.ReadAllText(Path.Combine(stu, "result.txt")));
+
+                Environment.SetEnvironmentVariable("PATH", py + Path.PathSeparator + path);
+                Directory.CreateDirectory(work);
+                pw.ProgramPwFormat = new ProgramPwCheckFormat { InputFormat = new InputCheckFormat { RightAnswer = "a, b = input().split()\nprint(int(a) + int(b))",
+                    InputList = new List<SingleInputFormat> { new SingleInputFormat { inputType = PywInputType.Shell, Score = 1, inputContent = "1 2" },
+                        new SingleInputFormat { inputType = PywInputType.Shell, Score = 3, inputContent = "-5 5" } } } };
+                string report;
+                pw.GridPTAResult(qID, stu, "a, b = input('?').split()\nprint(abs(int(a)) + int(b))", out score, "", "", out report);
+                Assert.Equal(0.25f, score);
+                Assert.Equal("第 1 组：结果正确\r\n第 2 组：行数相同，内容错误\r\n", report);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+                Environment.SetEnvironmentVariable("TEMP", temp);
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+        }
     }
 }

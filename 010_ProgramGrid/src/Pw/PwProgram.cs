@@ -491,7 +491,7 @@ namespace ProgramGrid.Pw
             string pathbase = "";
             if (Directory.Exists(pwPath))
             {
-                pathbase = pwPath + "\\python.exe";
+                pathbase = Path.Combine(pwPath, "python.exe");
             }
             else
             {
@@ -543,7 +543,7 @@ namespace ProgramGrid.Pw
                 System.Diagnostics.Process rpro = new System.Diagnostics.Process();
                 System.Diagnostics.ProcessStartInfo rst = new System.Diagnostics.ProcessStartInfo();
                 rst.WorkingDirectory = workDir;
-                rst.FileName = runFile;
+                SetBatchFile(rst, runFile);
                 rst.UseShellExecute = false;
                 rst.CreateNoWindow = true;
                 rpro.StartInfo = rst;
@@ -594,17 +594,43 @@ namespace ProgramGrid.Pw
         }
 
         /// <summary>
+        /// 运行批处理: Windows runs the .bat itself; elsewhere /bin/sh reads the same one-line
+        /// command, whose quoting and redirections are the same in both, in the folder and from
+        /// the file named with '/', rewritten without the byte order mark that Encoding.Default
+        /// writes there.
+        /// </summary>
+        private static void SetBatchFile(ProcessStartInfo info, string runFile)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+            {
+                info.FileName = runFile;
+                return;
+            }
+            File.WriteAllText(runFile, File.ReadAllText(runFile));
+            info.WorkingDirectory = info.WorkingDirectory.Replace('\\', '/');
+            info.FileName = "/bin/sh";
+            info.Arguments = "\"" + runFile.Replace('\\', '/') + "\"";
+        }
+
+        /// <summary>
         /// 结束进程
         /// </summary>
         private void KillProcess(string processName)
         {
-            // The name match is case-insensitive and uses the process name without ".exe". Kill on
-            // a process that has exited since enumeration throws, and nothing here catches it.
+            // The name match is case-insensitive and uses the process name without ".exe". A
+            // process of the machine that exits between the enumeration and the name or Kill is
+            // passed over.
             foreach (Process myProcess in Process.GetProcesses())
             {
-                if (myProcess.ProcessName.ToLower() == processName.ToLower())
+                try
                 {
-                    myProcess.Kill();
+                    if (myProcess.ProcessName.ToLower() == processName.ToLower())
+                    {
+                        myProcess.Kill();
+                    }
+                }
+                catch (InvalidOperationException)
+                {
                 }
             }
         }
@@ -626,7 +652,7 @@ namespace ProgramGrid.Pw
 
             if (Directory.Exists(pwPath))
             {
-                pathbase = pwPath + "\\python.exe";
+                pathbase = Path.Combine(pwPath, "python.exe");
             }
             else
             {
@@ -675,7 +701,7 @@ namespace ProgramGrid.Pw
                 rpro = new Process();
                 rst = new ProcessStartInfo();
                 rst.WorkingDirectory = workDir;
-                rst.FileName = runFile;
+                SetBatchFile(rst, runFile);
                 rst.UseShellExecute = false;
                 rst.CreateNoWindow = true;
                 rpro.StartInfo = rst;
@@ -738,7 +764,7 @@ namespace ProgramGrid.Pw
             rpro = new Process();
             rst = new ProcessStartInfo();
             rst.WorkingDirectory = workDir;
-            rst.FileName = runFile;
+            SetBatchFile(rst, runFile);
             rst.UseShellExecute = false;
             rst.CreateNoWindow = true;
             rpro.StartInfo = rst;
