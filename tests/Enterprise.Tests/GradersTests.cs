@@ -372,5 +372,25 @@ namespace Enterprise.Tests
                 Environment.SetEnvironmentVariable("PATH", path);
             }
         }
+        // A program fill-in question (Java: the same /*…FILL…*/ markers as C): the line after the
+        // nth marker is the nth blank; "包含" accepts a line that contains the answer, "※"-marked
+        // parts may come in any order.
+        [Fact]
+        public void ProgramFillIn_GradesTheLineAfterEachMarker()
+        {
+            string file = Path.Combine(_dir, "Sum.java");
+            string answer = "<ProgramAnswer HideMark=\"false\"><x Proportion=\"1\"><y Model=\"包含\">s = ※s※ + ※i※;</y></x>"
+                + "<x Proportion=\"3\"><y Model=\"绝对\">System.out.println(s);</y></x></ProgramAnswer>";
+            float score;
+            string report;
+            foreach (string print in new[] { "System.out.println(s);", "System.out.print(s);" })
+            {
+                File.WriteAllText(file, "public class Sum {\r\n  public static void main(String[] a) {\r\n    int s = 0;\r\n    for (int i = 1; i <= 10; i++) {\r\n"
+                    + "      /**********FILL**********/\r\n      s = i + s;  // add\r\n    }\r\n    /**********FILL**********/\r\n    " + print + "\r\n  }\r\n}\r\n");
+                new QuestionGrid().GridProgramFill(answer, QuestionGroupType.QGT_JAVA, _dir, file, out score, out report, false);
+                Assert.Equal(print.Contains("println") ? 1f : 0.25f, score);
+                Assert.StartsWith("【空 1 】\t正确\r\n【学生答案】\r\ns = i + s;  // add", report);
+            }
+        }
     }
 }
