@@ -10,13 +10,9 @@ using Microsoft.Win32;
 using DevComponents.DotNetBar;
 
 using Confige;
-using ExLib;
-using MarkManagementUI;
 using DorleTra;
 using ExamManager;
 using TeacherManager;
-using SReport;
-using ExamLib;
 namespace ExamManager
 {
     static class Program

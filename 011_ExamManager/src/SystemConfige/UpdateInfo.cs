@@ -2,11 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Xml;
 using System.IO;
-using RALVIRIA.Solution;
 using TeacherManager;
-using RALVIRIA.Paper;
-using RALVIRIA.Question;
-using RALVIRIA.Faculty;
 
 namespace ExamManager.SystemConfige
 {
