@@ -104,7 +104,6 @@ namespace BriraVia
             // 
             // otfSource
             // 
-            this.otfSource.DeleFileIDList = ((System.Collections.Generic.List<System.Guid>)(resources.GetObject("otfSource.DeleFileIDList")));
             this.otfSource.Dock = System.Windows.Forms.DockStyle.Fill;
             this.otfSource.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.otfSource.Location = new System.Drawing.Point(0, 0);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using RALVIRIACommonControl;
-using RALVIRIACommonControl.RALVIRIAControl;
 using BriraVia.Properties;
 using DevComponents.DotNetBar;
 using Question;

@@ -5,7 +5,6 @@ using System.Xml;
 using System.Diagnostics;
 using System.Drawing;
 using Question;
-using MathWebControl;
 using System.IO;
 using NPOI.XSSF.UserModel;
 using NPOI.SS.UserModel;
@@ -1504,13 +1503,14 @@ namespace BriraVia
         private void qm_FindDNAQuestion(object sender, Question.FindDNAQuestionEvent e)
         {
             // Nothing is raised when no handler is attached. The bank's result table is passed on
-            // as args.dt.
+            // as args.dt, and the host's choice in args.goON goes back to the bank.
             if (FindDNAQuestionEvent != null)
             {
                 FindDNAQuestionEventArgs args = new FindDNAQuestionEventArgs();
 
                 args.dt = e.findDT;
                  FindDNAQuestionEvent(this, args);
+                e.goON = args.goON;
             }
 
         }

@@ -17,18 +17,6 @@ using System.Drawing;
 
 namespace BriraVia
 {
-    #region QuestionListEventArgs
-    public delegate void EditQuestionEventHadler(object sender, EditQuestionEventArgs e);
-    #endregion
-    #region ExportQuestionEventHadler
-    public delegate void ExportQuestionEventHadler(object sender, EventArgs e);
-    public delegate void ExportSelectNodeQuestionEventHadler(object sender, EventArgs e);
-
-    public delegate void ExportSelectOfficeKaoDianEventHandler(object sender, EventArgs e);
-    #endregion
-    #region CreateQuestionEventHadler
-    public delegate void CreateQuestionEventHadler(object sender, EventArgs e);
-    #endregion
     /// <summary>
     /// 试题列表
     /// </summary>

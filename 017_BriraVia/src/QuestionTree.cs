@@ -8,9 +8,6 @@ using Question;
 
 namespace BriraVia
 {
-    public delegate void AfterSelectedEventHadler(object sender, TreeViewEventArgs e);
-    public delegate void ClassNodeMouseDoubleClickHadler(object sender, Guid currentClassID);
-
     /// <summary>
     /// 试题分类树，可进行试题分类的管理操作
     /// </summary>

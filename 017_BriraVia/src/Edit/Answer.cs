@@ -1,4 +1,3 @@
-using RALVIRIACommonControl.ControlsCommon;
 using DevComponents.DotNetBar;
 using Microsoft.VisualBasic;
 using Question;

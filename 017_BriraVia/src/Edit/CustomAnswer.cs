@@ -4,9 +4,7 @@ using System.Xml;
 using System.Windows.Forms;
 using DevComponents.AdvTree;
 
-using Excel = NetOffice.ExcelApi;
 using RALVIRIACommonControl;
-using BriraVia.Common;
 using Question;
 
 namespace BriraVia.Edit

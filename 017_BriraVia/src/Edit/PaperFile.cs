@@ -57,7 +57,7 @@ namespace BriraVia.Edit
         private System.Windows.Forms.ColumnHeader chFileName;
         private System.Windows.Forms.ColumnHeader chFileType;
         private System.Windows.Forms.ColumnHeader chSource;
-        private System.Windows.Forms.ToolStripDropDownButton tsbAddFile;
+        protected System.Windows.Forms.ToolStripDropDownButton tsbAddFile;
         private System.Windows.Forms.ToolStripMenuItem tsmPaperAnswerSheet;
         private System.Windows.Forms.FolderBrowserDialog fBld;
         private System.Windows.Forms.ToolStripMenuItem tsmPaperFile;
@@ -555,6 +555,13 @@ namespace BriraVia.Edit
 
         #region 私有方法区域
         /// <summary>
+        /// 添加时总是选择单个文件（试卷文件）；试题文件按题型选择文件或文件夹
+        /// </summary>
+        protected virtual bool AddFileOnly
+        {
+            get { return true; }
+        }
+        /// <summary>
         /// 检验是否可以添加文件
         /// </summary>
         private void CheckFileType(Question.FileCategory fc)
@@ -689,7 +696,7 @@ namespace BriraVia.Edit
         /// </summary>
         /// <param name="fc">文件类型分类</param>
         /// <param name="typeName">类型名称</param>
-        private void AddFile(Question.FileCategory fc, string typeName)
+        protected void AddFile(Question.FileCategory fc, string typeName)
         {
             //选中的文件（夹）路径，文件过滤器，文件（夹）名称
             string SelectedPath = "", FileFilter = "", FolderName = "";
@@ -700,7 +707,7 @@ namespace BriraVia.Edit
                 OpenSelectFileFolder();
 
                 //控制选择方式
-                OpenSelectedFile = true;
+                if (AddFileOnly) OpenSelectedFile = true;
 
                 // Adding always offers all files. MainFileFilter is only applied when replacing an
                 // Exam or Result file.

@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using NPOI.XSSF.UserModel;//ECxel2007
 using NPOI.HSSF.UserModel;//Excel2003
-using MathMLControl;
 using ProgramGrid;
 
 using DataAccessLayer;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Question;
-using BriraVia.Topico;
 
 namespace BriraVia.Edit
 {

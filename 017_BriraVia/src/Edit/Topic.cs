@@ -7,6 +7,7 @@ using System.Drawing;
 using System.Text.RegularExpressions;
 using System.Drawing.Text;
 using BriraVia.Classification;
+using RALVIRIACommonControl;
 
 namespace BriraVia.Edit
 {
