@@ -2270,12 +2270,12 @@ namespace BriraVia
                 }
                 ICellStyle styleCenter = newWBWK.CreateCellStyle();
                 styleCenter.WrapText = true;
-                styleCenter.VerticalAlignment = VerticalAlignment.CENTER;
+                styleCenter.VerticalAlignment = VerticalAlignment.Center;
                 styleCenter.SetFont(dFont);
 
                 ICellStyle styleTop = newWBWK.CreateCellStyle();
                 styleTop.WrapText = true;
-                styleTop.VerticalAlignment = VerticalAlignment.JUSTIFY;
+                styleTop.VerticalAlignment = VerticalAlignment.Justify;
                 styleTop.SetFont(dFont);
 
 
@@ -2300,7 +2300,7 @@ namespace BriraVia
 
                 for (int i = 0; i < mTitleColumns.Count; i++)
                 {
-                    currentCell = kdRow1.CreateCell(i, CellType.STRING);
+                    currentCell = kdRow1.CreateCell(i, CellType.String);
                     currentCell.SetCellValue(mTitleColumns[i]);
                 }
 
@@ -2383,7 +2383,7 @@ namespace BriraVia
                         currentCell.CellStyle = styleTop;
                     }
 
-                    currentCell = kdRow1.CreateCell(2, CellType.NUMERIC);
+                    currentCell = kdRow1.CreateCell(2, CellType.Numeric);
                     if (questionCount == 1)
                         currentCell.SetCellValue((double)qScore);
 
@@ -2440,10 +2440,10 @@ namespace BriraVia
                     MScorePro = currentScore / sTotalPro;
                     keyMScore = MScorePro * qScore;
 
-                    currentCell = kdRow1.CreateCell(7, CellType.NUMERIC);
+                    currentCell = kdRow1.CreateCell(7, CellType.Numeric);
                     currentCell.SetCellValue(keyMScore.ToString("0.00"));//考察分数
 
-                    currentCell = kdRow1.CreateCell(8, CellType.NUMERIC);
+                    currentCell = kdRow1.CreateCell(8, CellType.Numeric);
                     currentCell.SetCellValue((MScorePro * 100).ToString("0.00") + "%");//考察占百分比
 
                     currentCell = kdRow1.CreateCell(9);

@@ -1099,9 +1099,9 @@ namespace BriraVia.Edit
         private DevComponents.DotNetBar.SuperTabControlPanel superTabControlPanel2;
         private DevComponents.DotNetBar.SuperTabItem superTabItem2;
         private DevComponents.DotNetBar.SuperTabControlPanel superTabControlPanel4;
-        private DevComponents.DotNetBar.SuperTabItem superTabItem1;
+        protected DevComponents.DotNetBar.SuperTabItem superTabItem1;
         private DevComponents.DotNetBar.Metro.MetroToolbar metroToolbar1;
         private DevComponents.DotNetBar.ButtonItem biInjectLocation;
-        private DevComponents.DotNetBar.Controls.RichTextBoxEx rtbScoreDetail;
+        protected DevComponents.DotNetBar.Controls.RichTextBoxEx rtbScoreDetail;
     }
 }

@@ -39,6 +39,7 @@ namespace DevComponents.Editors
         public new double Value { get => (double)base.Value; set => base.Value = Math.Max(Minimum, Math.Min(Maximum, (decimal)value)); }
         public double MinValue { get => (double)Minimum; set => Minimum = (decimal)value; }
         public double MaxValue { get => (double)Maximum; set => Maximum = (decimal)value; }
+        public new double Increment { get => (double)base.Increment; set => base.Increment = (decimal)value; }
         public bool ShowUpDown { get; set; }
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public InputButtonSettings ButtonFreeText { get; } = new InputButtonSettings();

@@ -151,7 +151,7 @@ namespace DevComponents.DotNetBar
     public class Separator : BaseItem
     {
         public Size FixedSize { get; set; }
-        public System.Windows.Forms.Padding Padding { get; set; }
+        public System.Windows.Forms.Padding Padding;
         public eDesignMarkerOrientation SeparatorOrientation { get; set; }
         internal override ToolStripItem CreateView(bool inMenu) => new ToolStripSeparator();
     }
@@ -224,7 +224,7 @@ namespace DevComponents.DotNetBar
         public bool Checked { get => button.Checked; set => button.Checked = value; }
         public CheckState CheckState { get => button.CheckState; set => button.CheckState = value; }
         public eCheckBoxStyle CheckBoxStyle { get; set; }
-        public int CheckSignSize { get; set; }
+        public Size CheckSignSize { get; set; }
         public Color TextColor { get; set; }
         public event CheckBoxChangeEventHandler CheckedChanged;
     }
@@ -252,7 +252,7 @@ namespace DevComponents.DotNetBar
         public int Maximum { get => bar.Maximum; set => bar.Maximum = value; }
         public int Width { get => bar.Width; set => bar.Width = value; }
         public bool TextVisible { get; set; }
-        public int ChunkGradientAngle { get; set; }
+        public float ChunkGradientAngle { get; set; }
         public ElementStyle BackStyle { get; } = new ElementStyle();
         public eMenuVisibility MenuVisibility { get; set; }
         public bool RecentlyUsed { get; set; }
