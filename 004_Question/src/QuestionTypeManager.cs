@@ -290,6 +290,24 @@ namespace Question
             return strTypeName;
         }
         /// <summary>
+        /// 全部科目: one entry per QuestionGroupType with QGT_Type ("1" a subject, "2" the custom
+        /// subjects, which callers replace by CustomSubject's list), QGT_Index (the enum value) and
+        /// QGT_Name (GetQuestionGroupName).
+        /// </summary>
+        public static List<Dictionary<string, string>> GetQuestionGroupsList()
+        {
+            List<Dictionary<string, string>> groups = new List<Dictionary<string, string>>();
+            foreach (QuestionGroupType qgt in Enum.GetValues(typeof(QuestionGroupType)))
+            {
+                Dictionary<string, string> group = new Dictionary<string, string>();
+                group.Add("QGT_Type", qgt == QuestionGroupType.QGT_CUSTOM ? "2" : "1");
+                group.Add("QGT_Index", ((short)qgt).ToString());
+                group.Add("QGT_Name", GetQuestionGroupName(qgt));
+                groups.Add(group);
+            }
+            return groups;
+        }
+        /// <summary>
         /// Maps a content level to its display name. The default equals the QCT_BASE label, so an
         /// unknown level looks the same as a base question.
         /// </summary>

@@ -601,8 +601,9 @@ namespace ExamManager.GradePaper
 
         private void HandlePaperManagerForm_Shown(object sender, EventArgs e)
         {
-            // Plans are loaded after the form is first shown, and the grid starts empty with
-            // tsbAllot disabled.
+            // Graders and plans are loaded after the form is first shown, and the grid starts empty
+            // with tsbAllot disabled.
+            FillTeahcer();
             FillSolutionName();
             ToolBoxState();
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
@@ -49,6 +50,64 @@ namespace ExamManager.StudentM
                 // Import starts disabled and is enabled only once a workbook's sheets are listed.
                 this.btnStarImport.Enabled = true; //允许开始导入
             }
+        }
+
+        //开始导入: the chosen sheet's first row names the columns; the rows go to StudentManager's
+        //import for the chosen subject (the global roster or a course roster)
+        private void btnStarImport_Click(object sender, EventArgs e)
+        {
+            DataCell = xlsWorkbook.Worksheets[this.cboSheetName.SelectedIndex].Cells;
+            DataTable dt = DataCell.ExportDataTable(0, 0, DataCell.MaxDataRow + 1, DataCell.MaxDataColumn + 1, true);
+            foreach (string column in new string[] { "学号", "姓名", "学院", "专业", "班级" })
+            {
+                if (!dt.Columns.Contains(column))
+                {
+                    MessageBox.Show("Excel文件信息列有错误\r\n必填列：学号、姓名、学院、专业、班级", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+            }
+            // 学号相同的学生: Yes replaces them with the sheet's rows, No keeps them.
+            DialogResult same = MessageBox.Show(string.Format("工作表 {0} 中共有 {1} 名学生\r\n学号已存在的学生是否用表中的信息覆盖？", this.cboSheetName.Text, dt.Rows.Count), "导入学生信息", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+            if (same == DialogResult.Cancel)
+                return;
+            Student.InportExportStudentSameNumberState iesss = same == DialogResult.Yes ? Student.InportExportStudentSameNumberState.ToCover : Student.InportExportStudentSameNumberState.None;
+
+            Student.StudentManager sm = new Student.StudentManager(Program._Confige.InfoConnString);
+            sm.BeforeInport += sm_BeforeInport;
+            sm.Inporting += sm_Inporting;
+            sm.InportError += sm_InportError;
+            object tag = ((ComboItem)this.cboQuestionGroup.SelectedItem).Tag;
+            if (this.cboQuestionGroup.SelectedIndex == 0)
+                sm.InportStudentinfo(dt, iesss);
+            else
+            {
+                Student.CourseStudentInfo ti = new Student.CourseStudentInfo();
+                ti.currentGroup = tag is CustomSubjectInfo ? ((CustomSubjectInfo)tag).CSI_Index : (int)(QuestionGroupType)tag;
+                ti.examsem = Program.currentExamTerm;
+                ti.teacher = Program._ULSInfo.ID;
+                sm.InportStudentCourseinfo(dt, iesss, ti);
+            }
+        }
+
+        void sm_BeforeInport(object sender, Student.BeforeInportEvent e)
+        {
+            this.prbValue.Maximum = e.InportStudentCount;
+            this.prbValue.Value = 0;
+            this.prbValue.Text = "0/" + e.InportStudentCount;
+            Application.DoEvents();
+        }
+
+        void sm_Inporting(object sender, Student.InportingEvent e)
+        {
+            this.prbValue.Value = e.InportCount;
+            this.prbValue.Text = e.InportCount + "/" + e.ListCount;
+            Application.DoEvents();
+        }
+
+        void sm_InportError(object sender, Student.InportErrorEvent e)
+        {
+            this.prbValue.Value = 0;
+            MessageBox.Show("导入过程中出现错误\r\n" + e.ErrorInfo, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         //关闭对话框

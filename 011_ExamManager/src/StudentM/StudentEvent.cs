@@ -1,6 +1,9 @@
 namespace ExamManager.StudentM
 {
     #region 窗体之间通讯
+    public delegate void AddStudentSuccessHandler(object sender, AddStudentSuccessEvent e);
+    public delegate void EditStudentSuccessHandler(object sender, EditStudentSuccessEvent e);
+
     public class AddStudentSuccessEvent : System.EventArgs
     {
         public Student.StudentInfo SuccessStudentInfo;

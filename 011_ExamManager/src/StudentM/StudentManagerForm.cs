@@ -184,6 +184,21 @@ namespace ExamManager.StudentM
         }
 
         /// <summary>
+        /// 当前科目: the selected item's course number (-1 for the global roster) and name
+        /// </summary>
+        private void FormatQuestionGroup()
+        {
+            cbItem = (DevComponents.Editors.ComboItem)cboQuestionGroup.SelectedItem;
+            if (cbItem.Tag is Question.CustomSubjectInfo)
+                currentTI.currentGroup = ((Question.CustomSubjectInfo)cbItem.Tag).CSI_Index;
+            else if (cbItem.Tag is Question.QuestionGroupType)
+                currentTI.currentGroup = (int)(Question.QuestionGroupType)cbItem.Tag;
+            else
+                currentTI.currentGroup = -1;
+            currentTI.currentGroupName = cbItem.Text;
+        }
+
+        /// <summary>
         /// 选择操作组
         /// 注意事项：因为本方法中的设置列值 会更新选中的列表查询方式 cbiCondition_SelectedIndexChanged事件
         /// 若cbiCondition cbiValue 选中的值为其索引-1处的值 即增改查删一样在改变索引
@@ -1312,6 +1327,15 @@ namespace ExamManager.StudentM
         {
         }
 
+        /// <summary>
+        /// 显示后选中第一个科目 (the global roster), which sets the conditions and the current course
+        /// </summary>
+        private void StudentManagerForm_Shown(object sender, EventArgs e)
+        {
+            if (cboQuestionGroup.Items.Count > 0)
+                cboQuestionGroup.SelectedIndex = 0;
+        }
+
         #region 工具条事件
         /// <summary>
         /// 添加学生
@@ -1759,7 +1783,7 @@ namespace ExamManager.StudentM
                         {
                             if (!System.IO.Directory.Exists(dirspath))
                             { System.IO.Directory.CreateDirectory(dirspath); }
-                            ByteHelper.WriteByteToFile(mSPhoto, dirspath + filename + ".png");
+                            Student.StudentManager.WriteByteToFile(mSPhoto, dirspath + filename + ".png");
                         }
                     }
                     MessageBox.Show("照片导出成功！\r\n位置：" + dirspath);

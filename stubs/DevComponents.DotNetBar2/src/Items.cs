@@ -112,7 +112,7 @@ namespace DevComponents.DotNetBar
         public eSymbolSet SymbolSet { get; set; }
         public float SymbolSize { get; set; }
         public Image Image { get; set; }
-        public bool ImageFixedSize { get; set; }
+        public Size ImageFixedSize { get; set; }
         public int ImagePaddingHorizontal { get; set; }
         public int ImagePaddingVertical { get; set; }
         public bool CanCustomize { get; set; }
@@ -252,7 +252,7 @@ namespace DevComponents.DotNetBar
         public int Maximum { get => bar.Maximum; set => bar.Maximum = value; }
         public int Width { get => bar.Width; set => bar.Width = value; }
         public bool TextVisible { get; set; }
-        public int ChunkGradientAngle { get; set; }
+        public float ChunkGradientAngle { get; set; }
         public ElementStyle BackStyle { get; } = new ElementStyle();
         public eMenuVisibility MenuVisibility { get; set; }
         public bool RecentlyUsed { get; set; }

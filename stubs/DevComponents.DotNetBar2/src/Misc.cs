@@ -23,6 +23,7 @@ namespace DevComponents.DotNetBar
             header.Controls.Add(description);
             header.Controls.Add(title);
             footer.Controls.AddRange(new Control[] { cancel, finish, next, back });
+            foreach (Control button in footer.Controls) button.AutoSize = true;
             Controls.Add(header);
             Controls.Add(footer);
             WizardPages = new WizardPageCollection(this);

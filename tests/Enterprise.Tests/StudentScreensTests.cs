@@ -1,0 +1,202 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ExamManager.StudentM;
+using NPOI.SS.UserModel;
+using NPOI.XSSF.UserModel;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// 011's student screens behind the licence check (the forms created directly), with no SQL
+    /// Server: the empty connection string makes every database call fail at once.
+    /// </summary>
+    public class StudentScreensTests : IDisposable
+    {
+        private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "stu15-" + Guid.NewGuid().ToString("N"));
+
+        public StudentScreensTests()
+        {
+            Directory.CreateDirectory(_dir);
+            Login(TeacherManager.UserLoginManager.AdminID, 1, "all purview");
+        }
+
+        public void Dispose() { Directory.Delete(_dir, true); }
+
+        private static void Login(Guid id, int rank, string content)
+        {
+            TeacherManager.UserLoginStruct uls = new TeacherManager.UserLoginStruct();
+            uls.ID = id;
+            uls.Rank = rank;
+            uls.Content = content;
+            typeof(ExamManager.MainUI).Assembly.GetType("ExamManager.Program").GetField("_ULSInfo").SetValue(null, uls);
+        }
+
+        private static T Get<T>(object form, string field) { return (T)form.GetType().GetField(field, Private).GetValue(form); }
+
+        private static void Raise(object form, string handler, EventArgs e = null)
+        {
+            form.GetType().GetMethod(handler, Private).Invoke(form, new object[] { form, e ?? EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Answers the modal windows a job opens: a message box's text is kept and its button of
+        /// the wanted result (else its first) pressed; another modal form is named and closed.
+        /// </summary>
+        private sealed class Modals : IDisposable
+        {
+            private readonly Timer _timer = new Timer { Interval = 50 };
+            private readonly HashSet<Form> _done = new HashSet<Form>();
+            public readonly List<string> Seen = new List<string>();
+            public DialogResult Answer = DialogResult.OK;
+
+            public Modals()
+            {
+                _timer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && _done.Add(f)).ToList())
+                    {
+                        if (f.GetType().Name != "MessageBoxForm")
+                        {
+                            Seen.Add(f.GetType().Name);
+                            f.Close();
+                            continue;
+                        }
+                        Seen.Add(Get<string>(f, "msgbox_text"));
+                        Button[] buttons = Get<Button[]>(f, "buttons").Where(b => b != null).ToArray();
+                        (buttons.FirstOrDefault(b => b.DialogResult == Answer) ?? buttons[0]).PerformClick();
+                    }
+                };
+                _timer.Start();
+            }
+
+            public void Dispose() { _timer.Dispose(); }
+        }
+
+        [Fact]
+        public void RosterImport_RefusesAWrongHeaderAndHandsTheChosenSheetsRowsToTheImport()
+        {
+            string xlsx = Path.Combine(_dir, "roster.xlsx");
+            XSSFWorkbook wb = new XSSFWorkbook();
+            string[][] roster = {
+                new[] { "学号", "姓名", "学院", "专业", "班级", "年级" },
+                new[] { "2024001", "张三", "信息学院", "计算机", "一班", "2024" },
+                new[] { "2024002", "李四", "信息学院", "软件", "二班", "2024" } };
+            foreach (string name in new[] { "名单", "旧表" })
+            {
+                ISheet sheet = wb.CreateSheet(name);
+                for (int r = 0; r < roster.Length; r++)
+                    for (int c = 0; c < roster[r].Length; c++)
+                        (sheet.GetRow(r) ?? sheet.CreateRow(r)).CreateCell(c).SetCellValue(name == "旧表" && r == 0 && c == 3 ? "系" : roster[r][c]);
+            }
+            using (FileStream fs = File.Create(xlsx)) wb.Write(fs);
+
+            using (InportStudentForm form = new InportStudentForm())
+            using (Modals modals = new Modals())
+            {
+                // What the licence-checked Shown lists first: the global roster.
+                Get<ComboBox>(form, "cboQuestionGroup").Items.Add(new DevComponents.Editors.ComboItem { Text = "默认课程", Tag = "global" });
+                Get<ComboBox>(form, "cboQuestionGroup").SelectedIndex = 0;
+                Get<TextBox>(form, "txtExcel").Text = xlsx;
+                form.GetType().GetMethod("ReadSheetNameList", Private).Invoke(form, null);
+                ComboBox sheets = Get<ComboBox>(form, "cboSheetName");
+                ProgressBar progress = Get<ProgressBar>(form, "prbValue");
+                Assert.Equal(new object[] { "名单", "旧表" }, sheets.Items.Cast<object>().ToArray());
+
+                sheets.SelectedIndex = 1;
+                Raise(form, "btnStarImport_Click");
+                Assert.Single(modals.Seen);
+                Assert.StartsWith("Excel文件信息列有错误", modals.Seen[0]);
+                Assert.Equal(100, progress.Maximum);
+
+                sheets.SelectedIndex = 0;
+                modals.Answer = DialogResult.Yes;
+                Raise(form, "btnStarImport_Click");
+                Assert.Equal(3, modals.Seen.Count);
+                Assert.Contains("名单 中共有 2 名学生", modals.Seen[1]);
+                // StudentManager's import was handed both rows, then reached for SQL Server.
+                Assert.Equal(2, progress.Maximum);
+                Assert.StartsWith("导入过程中出现错误", modals.Seen[2]);
+            }
+        }
+
+        [Fact]
+        public void StudentDialog_ShowsTheStudentItEditsAndRefusesAnEmptyNumber()
+        {
+            Student.StudentInfo info = new Student.StudentInfo();
+            info.StudentNumber = "2024001";
+            info.Name = "张三";
+            using (StudentInfoForm edit = new StudentInfoForm { InfoEditState = EditState.Edit, Global = true, Info = info })
+            {
+                edit.Show();
+                TextBox number = (TextBox)edit.Controls.Find("StudentNumber", true)[0];
+                Assert.Equal("2024001", number.Text);
+                Assert.True(number.ReadOnly);
+                Assert.Equal("张三", edit.Controls.Find("Name", true)[0].Text);
+            }
+
+            bool added = false;
+            using (StudentInfoForm add = new StudentInfoForm { InfoEditState = EditState.Add, Global = true })
+            using (Modals modals = new Modals())
+            {
+                add.AddStudentSuccess += delegate { added = true; };
+                add.Show();
+                Assert.False(((TextBox)add.Controls.Find("StudentNumber", true)[0]).ReadOnly);
+                add.Controls.Find("Name", true)[0].Text = "李四";
+                Raise(add, "btnOK_Click");
+                Assert.Equal(new[] { "保存学生信息失败\r\n学生的学号必须填写" }, modals.Seen);
+                Assert.False(added);
+                Assert.NotEqual(DialogResult.OK, add.DialogResult);
+            }
+        }
+
+        [Fact]
+        public void PhotoImport_GoesOnOnlyFromAFolderWithPictures()
+        {
+            string photos = Path.Combine(_dir, "photos");
+            Directory.CreateDirectory(photos);
+            File.WriteAllText(Path.Combine(photos, "readme.txt"), "");
+            using (InportStudentPhotoForm form = new InportStudentPhotoForm())
+            using (Modals modals = new Modals())
+            {
+                form.Show();
+                Get<TextBox>(form, "txtPath").Text = photos;
+                CancelEventArgs next = new CancelEventArgs();
+                Raise(form, "wzdInportPhoto_NextButtonClick", next);
+                Assert.True(next.Cancel);
+                Assert.StartsWith("没有在所选目录中发现图像文件", modals.Seen.Single());
+
+                File.WriteAllBytes(Path.Combine(photos, "2024001.png"), new byte[0]);
+                next = new CancelEventArgs();
+                Raise(form, "wzdInportPhoto_NextButtonClick", next);
+                Assert.False(next.Cancel);
+            }
+        }
+
+        [Fact]
+        public void MainUI_OffersTheStudentAndGradingEntriesByPurviewAndOpensTheImportChooser()
+        {
+            Login(Guid.NewGuid(), 3, "<Purview><ExamManager><SG_StudentManager Authorize='0' /><SG_InportStudent Authorize='1' />"
+                + "<EG_HandlePaper Authorize='1' /></ExamManager></Purview>");
+            using (ExamManager.MainUI main = new ExamManager.MainUI())
+            using (Modals modals = new Modals())
+            {
+                DevComponents.DotNetBar.SubItemsCollection items = Get<DevComponents.DotNetBar.Metro.MetroToolbar>(main, "mtMain").Items;
+                Func<string, bool> offered = name => items.Single(i => i.Name == name).Visible;
+                Assert.False(offered("biStudentManager"));
+                Assert.True(offered("biInportStudent"));
+                Assert.True(offered("biGradeManager"));
+                Assert.True(offered("biTeacherGrade"));
+
+                Raise(main, "biInportStudent_Click");
+                Assert.Equal(new[] { "InportStudentStyleForm" }, modals.Seen);
+            }
+        }
+    }
+}
