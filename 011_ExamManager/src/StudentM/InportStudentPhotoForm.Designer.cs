@@ -91,6 +91,7 @@ namespace ExamManager.StudentM
             this.wizardPage1});
             this.wzdInportPhoto.NextButtonClick += new System.ComponentModel.CancelEventHandler(this.wzdInportPhoto_NextButtonClick);
             this.wzdInportPhoto.FinishButtonClick += new System.ComponentModel.CancelEventHandler(this.wzdInportPhoto_FinishButtonClick);
+            this.wzdInportPhoto.CancelButtonClick += new System.ComponentModel.CancelEventHandler(this.wzdInportPhoto_CancelButtonClick);
             // 
             // wdpFolder
             // 

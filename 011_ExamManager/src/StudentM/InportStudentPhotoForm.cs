@@ -151,6 +151,11 @@ namespace ExamManager.StudentM
             InportStudentPhoto();
         }
 
+        private void wzdInportPhoto_CancelButtonClick(object sender, CancelEventArgs e)
+        {
+            this.Close();
+        }
+
         private void txtPath_ButtonCustomClick(object sender, EventArgs e)
         {
             fbdFolder.Description = "请选择存放照片的路径";
