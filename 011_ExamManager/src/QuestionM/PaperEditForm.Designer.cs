@@ -105,6 +105,7 @@ namespace ExamManager.QuestionM {
             this.PaperEDIT.ShowPaperList = ((System.Collections.Generic.Dictionary<int, BriraVia.PaperMark>)(resources.GetObject("PaperEDIT.ShowPaperList")));
             this.PaperEDIT.Size = new System.Drawing.Size(1054, 588);
             this.PaperEDIT.TabIndex = 1;
+            this.PaperEDIT.FindDNAQuestionEvent += new BriraVia.ControlFindDNAQuestionEventHandle(this.QuestionEDIT_FindDNAQuestionEvent);
             // 
             // PaperEditForm
             // 

@@ -106,6 +106,7 @@ namespace ExamManager.QuestionM {
             this.QuestionEDIT.ShowQuestionList = ((System.Collections.Generic.Dictionary<int, BriraVia.QuestionMark>)(resources.GetObject("QuestionEDIT.ShowQuestionList")));
             this.QuestionEDIT.Size = new System.Drawing.Size(1054, 588);
             this.QuestionEDIT.TabIndex = 1;
+            this.QuestionEDIT.FindDNAQuestionEvent += new BriraVia.ControlFindDNAQuestionEventHandle(this.QuestionEDIT_FindDNAQuestionEvent);
             // 
             // QuestionEditForm
             // 

@@ -2032,6 +2032,34 @@ namespace ExamManager.QuestionM
             SetSelectlsvType();
         }
 
+        /// <summary>
+        /// 选中题型：把选中项的题型（Tag）和所在组的科目（组Tag）交给输出属性并返回OK
+        /// </summary>
+        private void SetSelectlsvType()
+        {
+            if (lsvType.SelectedItems.Count == 0)
+            {
+                return;
+            }
+            _currentSelectedlvi = lsvType.SelectedItems[0];
+            _SelectedQuestionType = (QuestionType)_currentSelectedlvi.Tag;
+            _QuestionName = _currentSelectedlvi.Text;
+            _GroupName = _currentSelectedlvi.Group.Header;
+            // Custom-subject groups carry a CustomSubjectInfo tag, the others a QuestionGroupType.
+            if (_currentSelectedlvi.Group.Tag is CustomSubjectInfo)
+            {
+                _SelectedQuestionGroupType = QuestionGroupType.QGT_CUSTOM;
+                _CustomQuestionGroup = ((CustomSubjectInfo)_currentSelectedlvi.Group.Tag).CSI_Index;
+            }
+            else
+            {
+                _SelectedQuestionGroupType = (QuestionGroupType)_currentSelectedlvi.Group.Tag;
+                _CustomQuestionGroup = 0;
+            }
+            this.DialogResult = DialogResult.OK;
+            this.Close();
+        }
+
         private void butCancel_Click(object sender, EventArgs e)
         {
             // The caller reads Cancel as DialogResult, meaning no type was chosen.

@@ -11,7 +11,7 @@ namespace DevComponents.DotNetBar
     public class ButtonX : Button
     {
         public eButtonColor ColorTable { get; set; }
-        public bool ImageFixedSize { get; set; }
+        public Size ImageFixedSize { get; set; }
         public RoundRectangleShapeDescriptor Shape { get; set; }
         public eDotNetBarStyle Style { get; set; }
         public string Symbol { get; set; }
