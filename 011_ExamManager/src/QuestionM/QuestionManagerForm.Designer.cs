@@ -86,6 +86,7 @@ namespace ExamManager.QuestionM {
             // 
             this.qtClass.BackColor = System.Drawing.Color.White;
             this.qtClass.Dock = System.Windows.Forms.DockStyle.Left;
+            this.qtClass.Enabled = false;
             this.qtClass.Location = new System.Drawing.Point(0, 30);
             this.qtClass.Name = "qtClass";
             this.qtClass.Size = new System.Drawing.Size(280, 588);
@@ -103,6 +104,7 @@ namespace ExamManager.QuestionM {
             // qlQuestion
             // 
             this.qlQuestion.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.qlQuestion.Enabled = false;
             this.qlQuestion.Location = new System.Drawing.Point(284, 30);
             this.qlQuestion.Name = "qlQuestion";
             this.qlQuestion.Size = new System.Drawing.Size(770, 588);

@@ -78,7 +78,7 @@ namespace ExamManager.QuestionM
                 qlQuestion.CustomQuesionGroup = m_CustomQuestionGroup;
                 qlQuestion.SelectedQuestionType = m_QuestionType;
                 qlQuestion.SetSelectedClass(false, Guid.Empty);
-                biQuestionType.Enabled = biNewPaper.Enabled = true;
+                qtClass.Enabled = qlQuestion.Enabled = biQuestionType.Enabled = biNewPaper.Enabled = true;
             }
         }
 
