@@ -565,9 +565,7 @@ namespace BriraVia
         /// <param name="e"></param>
         private void tsbCreateQuestion_Click(object sender, EventArgs e)
         {
-            // The host must subscribe to CreateQuestion, because it is raised without a null
-            // check.
-            CreateQuestion(sender, e);
+            if (CreateQuestion != null) CreateQuestion(sender, e);
         }
         /// <summary>
         /// 修改试题
@@ -595,7 +593,7 @@ namespace BriraVia
                 qListEventArgs.QuestionLocation = dgvQuestionList.SelectedRows[0].Index + 1;
                 qListEventArgs.QuestionID = new System.Guid(dgvQuestionList.SelectedRows[0].Cells["QID"].Value.ToString());
                 qListEventArgs.QuestionNumber = dgvQuestionList.SelectedRows[0].Cells["qNumber"].Value.ToString();
-                EditQuestion(sender, qListEventArgs);
+                if (EditQuestion != null) EditQuestion(sender, qListEventArgs);
             }
         }
         /// <summary>
@@ -1202,17 +1200,15 @@ namespace BriraVia
         #region 工具条
         private void tsmiExportAllNodes_Click(object sender, EventArgs e)
         {
-            // ExportQuestion and ExportSelectNodeQuestion are raised without a null check and need
-            // a subscriber.
-            this.ExportQuestion(sender, e);
+            if (this.ExportQuestion != null) this.ExportQuestion(sender, e);
         }
         private void tsmiExportSelectNode_Click(object sender, EventArgs e)
         {
-            this.ExportSelectNodeQuestion(sender, e);
+            if (this.ExportSelectNodeQuestion != null) this.ExportSelectNodeQuestion(sender, e);
         }
         private void biCreateQuestion_Click(object sender, EventArgs e)
         {
-            CreateQuestion(sender, e);
+            if (CreateQuestion != null) CreateQuestion(sender, e);
         }
         //Excel导入试题
         private void biImportExcel_Click(object sender, EventArgs e)
@@ -1227,12 +1223,12 @@ namespace BriraVia
         //节点导出
         private void biExportSelectNode_Click(object sender, EventArgs e)
         {
-            this.ExportSelectNodeQuestion(sender, e);
+            if (this.ExportSelectNodeQuestion != null) this.ExportSelectNodeQuestion(sender, e);
         }
         //所有节点导出
         private void biExportAllNodes_Click(object sender, EventArgs e)
         {
-            this.ExportQuestion(sender, e);
+            if (this.ExportQuestion != null) this.ExportQuestion(sender, e);
         }
         private void biEditQuestion_Click(object sender, EventArgs e)
         {
@@ -1259,7 +1255,7 @@ namespace BriraVia
                 // This handler also passes the owner of the edited row, unlike
                 // tsbEditQuestion_Click.
                 qListEventArgs.QuestionUser = dgvQuestionList.SelectedRows[rindex].Cells["cUser"].Value.ToString().Trim();
-                EditQuestion(sender, qListEventArgs);
+                if (EditQuestion != null) EditQuestion(sender, qListEventArgs);
             }
         }
         /// <summary>
@@ -1568,7 +1564,7 @@ namespace BriraVia
         {
             // The host handles this event and decides the score and save path passed to
             // ExportQuestionKaoDianList.
-            ExportSelectQuestionKaoDian(sender, e);
+            if (ExportSelectQuestionKaoDian != null) ExportSelectQuestionKaoDian(sender, e);
         }
         public void ExportQuestionKaoDianList(float qScore, bool useQ, string savepath)
         {

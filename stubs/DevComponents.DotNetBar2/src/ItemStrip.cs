@@ -20,6 +20,7 @@ namespace DevComponents.DotNetBar
         {
             StripItems = new SubItemsCollection(this);
             Controls.Add(Strip);
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
         }
 
         /// <summary>Shows the strip on the left, items one under another.</summary>

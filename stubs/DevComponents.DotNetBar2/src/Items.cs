@@ -37,7 +37,7 @@ namespace DevComponents.DotNetBar
 
         public string Name { get; set; }
         public virtual string Text { get => text; set { text = value ?? ""; UpdateView(); } }
-        public bool Visible { get => visible; set { visible = value; UpdateView(); } }
+        public bool Visible { get => visible; set { visible = value; UpdateView(); View?.Owner?.PerformLayout(); } }
         public bool Enabled { get => enabled; set { enabled = value; UpdateView(); } }
         public object Tag { get; set; }
         public string Tooltip { get; set; }

@@ -1,0 +1,189 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using BaseGrid;
+using BriraVia;
+using Question;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    // 017's question editor hosted in a form as 011 hosts it. The question bank is SQL Server,
+    // which these machines lack: the connection string names a closed local port, so Save reaches
+    // QuestionManager's create call and stops at the connection.
+    public class BriraViaTests
+    {
+        private const string Absent = "Data Source=127.0.0.1,1;Initial Catalog=Question;User ID=sa;Password=pw;Connect Timeout=1";
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, Any).GetValue(o);
+        }
+
+        private static void Click(object o, string handler)
+        {
+            o.GetType().GetMethod(handler, Any).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        // What a teacher types into one of the editor's rich text boxes.
+        private static void Type(Control topic, string text)
+        {
+            topic.Controls.Find("rtbSource", true)[0].Text = text;
+        }
+
+        private static string Rtf(string text)
+        {
+            using (RichTextBox rtb = new RichTextBox()) { rtb.Text = text; return rtb.Rtf; }
+        }
+
+        private static QuestionInfo SaveUntilTheServer(QuestionEdit editor)
+        {
+            Exception ex = Assert.ThrowsAny<Exception>(() => editor.Save());
+            Assert.DoesNotContain("NullReference", ex.ToString());
+            Assert.False(editor.SaveSuccessIsExit());
+            // Add mode draws the new id right before QuestionManager's create call.
+            QuestionInfo saved = Field<QuestionInfo>(editor, "m_QI");
+            Assert.NotEqual(Guid.Empty, saved.QuestionID);
+            return saved;
+        }
+
+        private static QuestionEdit Open(Form host, QuestionType type, QuestionGroupType group)
+        {
+            QuestionEdit editor = new QuestionEdit();
+            editor.ExamDataConnectionString = Absent;
+            editor.SelectedQuestionType = type;
+            editor.SelectedQuestionGroupType = group;
+            editor.EditState = BriraViaEditState.BKYQCES_ADD;
+            editor.Creater = "teacher";
+            editor.ClassID = Guid.NewGuid();
+            editor.Dock = DockStyle.Fill;
+            host.Controls.Add(editor);
+            host.Show();
+            editor.Initialize();
+            return editor;
+        }
+
+        [Fact]
+        public void ChoiceQuestion_TheEditorsAnswerGradesTheRightOptionOnly()
+        {
+            using (Form host = new Form())
+            {
+                QuestionEdit editor = Open(host, QuestionType.QT_RADIO, QuestionGroupType.QGT_C);
+                Assert.True(Field<DevComponents.DotNetBar.BaseItem>(editor, "sideObjective").Visible);
+                Assert.False(Field<DevComponents.DotNetBar.BaseItem>(editor, "sideFullAttribute").Visible);
+                Type(Field<Control>(editor, "topicContentText"), "1+1=?");
+                Control answer = Field<Control>(editor, "arQuestionAnswer");
+                Click(answer, "biCreateAnswer_Click");
+                Click(answer, "biCreateAnswer_Click");
+                Control panel = answer.Controls.Find("pnlAnswerPanel", true)[0];
+                // Each option's topic sits before its mark; the first option added sits last.
+                Type(panel.Controls[2], "2");
+                Type(panel.Controls[0], "3");
+                ((RadioButton)panel.Controls[3]).Checked = true;
+
+                QuestionInfo saved = SaveUntilTheServer(editor);
+                Assert.Equal(QuestionType.QT_RADIO, saved.Type);
+                Assert.Equal("1+1=?", saved.ContentText);
+                Assert.Equal("teacher", saved.Creater);
+
+                List<ChangeQuestionAnswerInfo> options = new List<ChangeQuestionAnswerInfo>();
+                string unused = "";
+                ((BriraVia.Edit.Answer)answer).GetChangeQuestionAnswer(ref options, ref unused);
+                ChangeQuestionAnswerInfo right = options.Find(o => o.AIS_CONTENT_TEXT.Trim() == "2");
+                ChangeQuestionAnswerInfo wrong = options.Find(o => o.AIS_CONTENT_TEXT.Trim() == "3");
+                Assert.Equal(right.AIS_GUID.ToString(), saved.Answer);
+
+                string report;
+                float score;
+                new QuestionGrid().GridRadio(saved.Answer, right.AIS_GUID.ToString(), out report, out score, ref options);
+                Assert.Equal(1f, score);
+                new QuestionGrid().GridRadio(saved.Answer, wrong.AIS_GUID.ToString(), out report, out score, ref options);
+                Assert.Equal(0f, score);
+            }
+        }
+
+        [Fact]
+        public void FillInQuestion_TheEditorsAnswerGradesEachBlank()
+        {
+            using (Form host = new Form())
+            {
+                QuestionEdit editor = Open(host, QuestionType.QT_FILL, QuestionGroupType.QGT_C);
+                Assert.True(Field<DevComponents.DotNetBar.BaseItem>(editor, "sideFullAttribute").Visible);
+                Assert.False(Field<DevComponents.DotNetBar.BaseItem>(editor, "sideObjective").Visible);
+                Type(Field<Control>(editor, "topicContentText"), "Capital of France: ____");
+                BriraVia.Edit.FillAnswer fill = Field<BriraVia.Edit.FillAnswer>(editor, "fanContent");
+                Click(fill, "tsbCreateAnswer_Click");
+                BriraVia.Edit.TianKong blank = (BriraVia.Edit.TianKong)fill.Controls.Find("pnlTianKong", true)[0].Controls[0];
+                if (blank.AnswerControl().Count == 0) Click(blank, "tsbAddAnswer_Click");
+                Type(blank.AnswerControl()[0], "Paris");
+
+                QuestionInfo saved = SaveUntilTheServer(editor);
+                Assert.Equal(QuestionType.QT_FILL, saved.Type);
+                Assert.Equal(fill.GetAnswerXML(), saved.Answer);
+
+                const string noMath = "<mathlist></mathlist>";
+                string report;
+                float score;
+                new QuestionGrid().GridFill(saved.Answer, Rtf("Paris") + "■" + noMath, out report, out score);
+                Assert.Equal(1f, score);
+                new QuestionGrid().GridFill(saved.Answer, Rtf("Lyon") + "■" + noMath, out report, out score);
+                Assert.Equal(0f, score);
+            }
+        }
+
+        // The Windows-operation panel reads back the file the setting program wrote
+        // (ControlUI\<Name>.xml beside the program) as points; the checked points are the
+        // question's answer, which grades that same file as fully right.
+        [Fact]
+        public void WindowsQuestion_PointsReadFromTheSettingProgramsFileGradeIt()
+        {
+            string dir = Path.Combine(Application.StartupPath, "ControlUI");
+            string file = Path.Combine(dir, "TimeLanguage.XML");
+            Directory.CreateDirectory(dir);
+            try
+            {
+                Type program = typeof(SystemSetting.TimeLanguage).Assembly.GetType("SystemSetting.Program");
+                program.GetField("TimeLanguageXmlFileName").SetValue(null, file);
+                program.GetField("isRetry").SetValue(null, true);
+                using (SystemSetting.TimeLanguage form = new SystemSetting.TimeLanguage())
+                {
+                    form.Show();
+                    ((ComboBox)form.Controls.Find("cbRegionFormat", true)[0]).SelectedIndex = 3;
+                    form.Close();
+                }
+                using (Form host = new Form())
+                {
+                    QuestionEdit editor = Open(host, QuestionType.QT_WIN_SYSTEM, QuestionGroupType.QGT_WINDOWS10);
+                    Assert.True(Field<DevComponents.DotNetBar.BaseItem>(editor, "sideWindowsControl").Visible);
+                    BriraVia.Edit.WindowsControl panel = Field<BriraVia.Edit.WindowsControl>(editor, "WinControl");
+                    panel.FillItemLst("<TimeLanguage/>");
+                    panel.GetType().GetMethod("ReadXML", Any).Invoke(panel, null);
+                    ListView points = (ListView)panel.Controls.Find("lsvPoint", true)[0];
+                    Assert.True(points.Items.Count > 1);
+                    ListViewItem format = null;
+                    foreach (ListViewItem item in points.Items)
+                    {
+                        item.Checked = true;
+                        if ((string)item.Tag == "cbRegionFormat") format = item;
+                    }
+                    Assert.Equal("德语(德国)", format.SubItems[2].Text);
+
+                    string answer = panel.GetXMLstring();
+                    Assert.StartsWith("<TimeLanguage>", answer);
+                    string report;
+                    float score;
+                    new QuestionGrid().GridTestUI(answer, file, out report, out score);
+                    Assert.Equal(1f, score);
+                    Assert.Contains("【设置:当前格式】\t正确", report);
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+}
