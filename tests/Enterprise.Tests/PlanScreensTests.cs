@@ -2,9 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using DevComponents.DotNetBar;
 using Encryption.Compress;
 using ExamAttribute;
+using ExamManager.PlanM;
 using Question;
 using Solution;
 using Xunit;
@@ -12,8 +16,59 @@ using Xunit;
 namespace Enterprise.Tests
 {
     // 011 PlanM: the exam plan screens, the plan settings tabs (002) and the before-exam package (005 ExamOPManager).
+    // The screens are created directly, behind the licence check of their Shown; with no SQL Server
+    // every database call fails at once.
+    // 011 PlanM: the exam plan screens, the plan settings tabs (002) and the before-exam package (005 ExamOPManager).
+    // The screens are created directly, behind the licence check of their Shown; with no SQL Server
+    // every database call fails at once.
     public class PlanScreensTests
     {
+        const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+
+        public PlanScreensTests()
+        {
+            TeacherManager.UserLoginStruct uls = new TeacherManager.UserLoginStruct { ID = TeacherManager.UserLoginManager.AdminID, Rank = 1, Content = "all purview", Name = "admin" };
+            typeof(ExamManager.MainUI).Assembly.GetType("ExamManager.Program").GetField("_ULSInfo").SetValue(null, uls);
+        }
+
+        static T Get<T>(object form, string field) { return (T)form.GetType().GetField(field, Private).GetValue(form); }
+
+        static object Call(object form, string method, params object[] args)
+        {
+            return form.GetType().GetMethods(Private).Single(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(form, args);
+        }
+
+        // Answers the windows a job opens: message boxes are read and closed (Mono's
+        // MessageBoxForm.msgbox_text), each other modal dialog is handed once to act.
+        sealed class Dialogs : IDisposable
+        {
+            readonly Timer timer = new Timer { Interval = 50 };
+            readonly HashSet<Form> done = new HashSet<Form>();
+            public readonly List<string> Messages = new List<string>();
+
+            public Dialogs(Action<Form> act)
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    {
+                        FieldInfo text = f.GetType().GetField("msgbox_text", Private);
+                        if (text != null) { Messages.Add((string)text.GetValue(f)); f.Close(); return; }
+                    }
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    {
+                        // Posted, so that the message boxes it raises are answered by later ticks.
+                        if (f.Modal && done.Add(f)) { f.BeginInvoke(act, f); return; }
+                    }
+                };
+                timer.Start();
+            }
+
+            public void Dispose() { timer.Dispose(); }
+        }
+
+        static void Click(Form form, string button) { Get<Button>(form, button).PerformClick(); }
+
         // The server's tables for one plan, as SELECT * would return them; the export reads these in place of SQL Server.
         class PlanServer : ExamOPManager
         {
@@ -69,18 +124,144 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void PlanSettingsRefuseAnEmptyOrTakenNameAndNoExamTime()
+        public void MainUIOffersTheExamPlansByPurview()
+        {
+            typeof(ExamManager.MainUI).Assembly.GetType("ExamManager.Program").GetField("_ULSInfo").SetValue(null, new TeacherManager.UserLoginStruct
+            { ID = Guid.NewGuid(), Rank = 3, Content = "<Purview><ExamManager><EG_ExamManager Authorize='1' /><EG_Monitor Authorize='0' /></ExamManager></Purview>" });
+            using (ExamManager.MainUI main = new ExamManager.MainUI())
+            {
+                Assert.True(Get<DevComponents.DotNetBar.Metro.MetroToolbar>(main, "mtMain").Items.Cast<BaseItem>().Single(i => i.Name == "biPlanManager").Visible);
+            }
+            // The plan screen's toolbars as its designer builds them; Shown (licence, plans) is not run here.
+            using (PlanManagerForm plans = new PlanManagerForm())
+            {
+                Assert.Equal("新建", Get<DevComponents.DotNetBar.Metro.MetroToolbar>(plans, "solutionTool").Items.Cast<BaseItem>().First().Text);
+                Assert.Equal("规则", Get<DevComponents.DotNetBar.Metro.MetroToolbar>(plans, "paperTool").Items.Cast<BaseItem>().First().Text);
+                Assert.False(Get<DevComponents.DotNetBar.Metro.MetroToolbar>(plans, "partTool").Visible);
+            }
+        }
+
+        [Fact]
+        public void NewPlanDialogRefusesAnEmptyNameAndNoExamTimeThenHandsThePlanToSolutionManage()
+        {
+            int tabs = 0;
+            using (PlanManagerForm plans = new PlanManagerForm())
+            using (Dialogs dialogs = new Dialogs(f =>
+            {
+                PlanConfigeForm pcf = (PlanConfigeForm)f;
+                tabs = Get<SuperTabControl>(pcf, "SolutionsuperTab").Tabs.Count;
+                Click(pcf, "btnOK");
+                pcf.psBaseInfo.PlanName = "期末考试";
+                pcf.psBaseAttribute.ExamTime = 0;
+                Click(pcf, "btnOK");
+                pcf.psBaseAttribute.ExamTime = 90;
+                Click(pcf, "btnOK");
+            }))
+            {
+                Call(plans, "biPlanNew_Click", plans, EventArgs.Empty);
+                Assert.Equal(8, tabs);
+                Assert.Equal(new[] { "方案名称不能为空", "考试时长必须大于0分钟" }, dialogs.Messages);
+                // OK closed the dialog and the plan went to SolutionManage.CreateSolution, which
+                // reached for SQL Server.
+                Assert.Contains(plans.Controls.OfType<Label>(), l => l.Text.StartsWith("新建方案失败") && l.Text.Contains("ConnectionString"));
+            }
+        }
+
+        [Fact]
+        public void RuleEditorListsTheStoredRulesBesideTheClassTreeAndRenamesTypes()
+        {
+            Guid free = new Guid(Paper.NullClassIDValue);
+            List<PaperRule> rules = new List<PaperRule>
+            {
+                new PaperRule { qgType = QuestionGroupType.QGT_OFFICE_WORD, qType = QuestionType.QT_RADIO, qCount = 10, qScore = 2.5f, qDiff = 0.6f, ClassID = free },
+                new PaperRule { qgType = QuestionGroupType.QGT_OFFICE_WORD, qType = QuestionType.QT_OFFICE_OPERCTIVE, qCount = 5, qScore = 1.25f, qDiff = 0.2f, ClassID = free },
+            };
+            PaperQuestionTypeName names = new PaperQuestionTypeName();
+            PaperPolicy policy = new PaperPolicy { ID = Guid.NewGuid(), PaperRule = new Paper("").BuidlerPaperRuleXML(ref rules, ref names) };
+            string opened = null;
+            using (PaperConfigeForm form = new PaperConfigeForm { SolutionID = Guid.NewGuid(), PaperCount = 0, PaperPolicy = policy })
+            using (Dialogs dialogs = new Dialogs(f =>
+            {
+                if (f is PaperQuestionRuleForm rule)
+                {
+                    opened = rule.Text + "|" + rule.ppqRule.GetType().Name;
+                    Click(rule, "btnCancel");
+                    return;
+                }
+                Get<DataGridView>(f, "dgvTypeName").Rows[0].Cells[1].Value = "一、单项选择题";
+                Click(f, "btnOK");
+            }))
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.IsType<BriraVia.QuestionTree>(Get<object>(form, "qtClass"));
+                ListView list = Get<ListView>(form, "lvwRule");
+                Assert.Equal(new[] { QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO), QuestionTypeManager.GetQuestionGroupName(QuestionGroupType.QGT_OFFICE_WORD), "[自由节点]", "10", "2.50" },
+                    list.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Take(5).Select(i => i.Text));
+                Assert.Equal("卷面总分：<b>31.3</b> ", Get<LabelItem>(form, "lblPaperScore").Text);
+                // Free rules leave no place for rules by class node.
+                Assert.False(Get<SuperTabItem>(form, "tbiClass").Visible);
+
+                list.Items[0].Selected = true;
+                Call(form, "lvwRule_DoubleClick", list, EventArgs.Empty);
+                Assert.Equal("修改组卷规则|PaperQuestion", opened);
+
+                Call(form, "biRename_Click", form, EventArgs.Empty);
+                Assert.Equal("一、单项选择题", Get<PaperQuestionTypeName>(form, "m_PaperQuestionTypeName").RadioName);
+            }
+        }
+
+        [Fact]
+        public void ChosenSubjectListsItsQuestionTypes()
+        {
+            Func<Form, QuestionGroupType, QuestionType[]> types = (form, group) =>
+            {
+                ComboBoxItem groups = Get<ComboBoxItem>(form, "cboQuestionGroup");
+                groups.Items.Clear();
+                groups.Items.Add(new DevComponents.Editors.ComboItem { Text = group.ToString(), Tag = group });
+                groups.SelectedIndex = 0;
+                return Get<ComboBoxItem>(form, "cboQuestionType").Items.Cast<DevComponents.Editors.ComboItem>().Select(i => (QuestionType)i.Tag).ToArray();
+            };
+            using (PaperRuleForm rule = new PaperRuleForm())
+            using (PaperHandFrm hand = new PaperHandFrm())
+            {
+                QuestionType[] word = types(rule, QuestionGroupType.QGT_OFFICE_WORD);
+                Assert.Equal(new[] { QuestionType.QT_RADIO, QuestionType.QT_CHECK, QuestionType.QT_FILL, QuestionType.QT_YESNO, QuestionType.ExtendOne, QuestionType.QT_C_ANALYZE, QuestionType.QT_OFFICE_OPERCTIVE }, word);
+                // Windows 10 is listed with the four plain base types only.
+                QuestionType[] win10 = types(hand, QuestionGroupType.QGT_WINDOWS10);
+                Assert.Equal(new[] { QuestionType.QT_RADIO, QuestionType.QT_YESNO, QuestionType.QT_FILL, QuestionType.QT_C_ANALYZE, QuestionType.QT_WINDOWS_OPERATION }, win10.Take(5).ToArray());
+                Assert.DoesNotContain(QuestionType.ExtendOne, win10);
+            }
+        }
+
+        [Fact]
+        public void ReplaceQuestionShowsTheChosenQuestionAndItsScore()
+        {
+            using (PaperQuestionTimeQuestionForm form = new PaperQuestionTimeQuestionForm())
+            {
+                ListView list = Get<ListView>(form, "lvwQuestions");
+                list.Groups.Add("QT_RADIO", "单选题");
+                Assert.NotEqual(IntPtr.Zero, list.Handle);
+                QuestionInfo qi = new QuestionInfo { QuestionID = Guid.NewGuid(), QuestionNumber = 12, Content = @"{\rtf1\ansi 1+1=?\par}" };
+                form.AddQuestion(qi, "QT_RADIO", false, "5.00");
+                list.Items[0].Selected = true;
+                Assert.Equal("1+1=?", Get<RichTextBox>(form, "rtbQuestion").Text.Trim());
+                Assert.Equal("12", Get<LabelItem>(form, "lblNum").Text);
+                Assert.Equal("5.00", Get<TextBoxItem>(form, "tbQScore").Text);
+            }
+        }
+
+        [Fact]
+        public void PlanSettingsTabsRefuseATakenNameSessionsInExerciseModeAndScalesNotMakingAHundred()
         {
             using (Form form = new Form())
             {
                 PlanBaseInfo info = new PlanBaseInfo();
-                PlanBaseAttribute basic = new PlanBaseAttribute();
-                form.Controls.Add(info);
-                form.Controls.Add(basic);
+                PlanStudentLoginAttribute login = new PlanStudentLoginAttribute();
+                PlanSubmitAttribute submit = new PlanSubmitAttribute();
+                form.Controls.AddRange(new Control[] { info, login, submit });
                 form.Show();
                 bool ok;
-                Assert.Equal("方案名称不能为空", MessageOf(info.CheckInfo, out ok));
-                Assert.False(ok);
 
                 // A new plan may not take a listed plan's name; the plan being modified keeps its own.
                 Guid id = Guid.NewGuid();
@@ -94,9 +275,18 @@ namespace Enterprise.Tests
                 Assert.Null(MessageOf(info.CheckInfo, out ok));
                 Assert.True(ok);
 
-                basic.ExamTime = 0;
-                Assert.Equal("考试时长必须大于0分钟", MessageOf(basic.CheckInfo, out ok));
-                Assert.False(ok);
+                // An exercise plan (mode 0) has no sessions to log in by.
+                login.SequenceLogin = true;
+                login.SequenceInfo = "<SequenceInfoNode xmlns=\"1\" Start=\"2024-06-01 08:00:00\" End=\"2024-06-01 10:00:00\" limit=\"30\" room=\"A101\"/>";
+                Assert.Contains("练习模式", MessageOf(() => login.CheckInfo(0), out ok));
+                Assert.Null(MessageOf(() => login.CheckInfo(1), out ok));
+                Assert.True(ok);
+
+                submit.SumScore = true;
+                submit.psScale = 30;
+                Assert.Contains("100%", MessageOf(submit.CheckInfo, out ok));
+                submit.czScale = 30;
+                Assert.Null(MessageOf(submit.CheckInfo, out ok));
             }
         }
 

@@ -50,13 +50,7 @@ namespace ExamManager.PlanM
             object boxed = m_TypeName;
             foreach (DataGridViewRow row in dgvTypeName.Rows)
             {
-                string name = Convert.ToString(row.Cells[1].Value).Trim();
-                if (name.Equals(""))
-                {
-                    MessageBox.Show("题型名称不能为空", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    return;
-                }
-                typeof(PaperQuestionTypeName).GetField(row.Tag.ToString()).SetValue(boxed, name);
+                typeof(PaperQuestionTypeName).GetField(row.Tag.ToString()).SetValue(boxed, Convert.ToString(row.Cells[1].Value).Trim());
             }
             m_TypeName = (PaperQuestionTypeName)boxed;
             this.DialogResult = DialogResult.OK;

@@ -17,6 +17,8 @@ namespace ExamManager.PlanM
             // 授权检查与可用科目
             InitSubjects();
             BuidlerPaperCount();
+            // 导出方案数据只在 Ctrl+Alt+F8 后出现
+            biExportData.Visible = false;
             // 兼职教师只能启动、停止方案和分配学生
             if (Program._ULSInfo.Rank == 4)
             {
@@ -25,6 +27,8 @@ namespace ExamManager.PlanM
                 paperTool.Visible = false;
             }
             RefreshSolution();
+            // 选中的第一个方案的试卷
+            dgvSolution_CurrentCellChanged(dgvSolution, EventArgs.Empty);
         }
 
         private void biExit_Click(object sender, EventArgs e)
@@ -106,7 +110,7 @@ namespace ExamManager.PlanM
             Color foreColor = dgv.Rows[e.RowIndex].Selected ? dgv.RowHeadersDefaultCellStyle.SelectionForeColor : dgv.RowHeadersDefaultCellStyle.ForeColor;
             using (SolidBrush b = new SolidBrush(foreColor))
             {
-                e.Graphics.DrawString((e.RowIndex + 1).ToString(), e.InheritedRowStyle.Font, b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 4);
+                e.Graphics.DrawString((e.RowIndex + 1).ToString(), dgv.RowHeadersDefaultCellStyle.Font ?? dgv.Font, b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 4);
             }
         }
 
