@@ -168,6 +168,42 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void PlanSettingsChosenInTheTabsReachThePlanWithTheirMeaning()
+        {
+            using (PlanManagerForm plans = new PlanManagerForm())
+            using (PlanConfigeForm pcf = new PlanConfigeForm())
+            {
+                Func<string, string, int> choose = (control, text) =>
+                {
+                    ComboBox box = (ComboBox)pcf.Controls.Find(control, true)[0];
+                    box.SelectedIndex = box.Items.Cast<object>().Select(i => i.ToString()).ToList().IndexOf(text);
+                    return box.SelectedIndex;
+                };
+                choose("cboPlanMode", "作业模式");
+                choose("cboSelectPaperMethod", "学号轮循方式");
+                choose("cboSubmitContent", "只提交成绩");
+                choose("cboSystemControl", "锁定计算机屏幕");
+                pcf.psLoginAttribute.SequenceInfo = "<SequenceInfoNode xmlns=\"1\" Start=\"2024-06-01 08:00:00\" End=\"2024-06-01 10:00:00\" limit=\"30\" room=\"A101\"/>";
+                SolutionInfo si = new SolutionInfo();
+                object[] args = { si, pcf };
+                plans.GetType().GetMethod("GetSolutionAttribute", Private).Invoke(plans, args);
+                si = (SolutionInfo)args[0];
+                Assert.Equal(SolutionUseMode.SUM_TASK, si.UseMode);
+                Assert.Equal(SolutionSelectPaperMethod.SSPM_STUNUM, si.DrawoffOption.SelectPaperMethod);
+                Assert.Equal(SolutionSubmitContent.SSC_ONLYSCORE, si.SubmitOption.SubmitContent);
+                Assert.Equal(SolutionSystemControl.SSC_LOCK_COMPUTER, si.SubmitOption.SystemControl);
+
+                // The sessions as SolutionManage stores and reads them back.
+                SolutionManage sm = new SolutionManage("");
+                string xml = (string)typeof(SolutionManage).GetMethod("BuilderLoginOptionXML", Private).Invoke(sm, new object[] { si.LoginOption });
+                object[] back = { xml, new SolutionLoginOption() };
+                typeof(SolutionManage).GetMethod("BuilderLoginOption", Private).Invoke(sm, back);
+                SequenceOption session = ((SolutionLoginOption)back[1]).SequenceInfoList.Single();
+                Assert.Equal(new object[] { 1, "2024-06-01 08:00:00", 30, "A101" }, new object[] { session.SequenceNO, session.StartTime, session.limitCount, session.ExamRoom });
+            }
+        }
+
+        [Fact]
         public void RuleEditorListsTheStoredRulesBesideTheClassTreeAndRenamesTypes()
         {
             Guid free = new Guid(Paper.NullClassIDValue);
