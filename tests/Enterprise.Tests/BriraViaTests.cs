@@ -141,7 +141,7 @@ namespace Enterprise.Tests
         public void WindowsQuestion_PointsReadFromTheSettingProgramsFileGradeIt()
         {
             string dir = Path.Combine(Application.StartupPath, "ControlUI");
-            string file = Path.Combine(dir, "TimeLanguage.XML");
+            string file = Path.Combine(dir, "TimeLanguage.Xml");
             Directory.CreateDirectory(dir);
             try
             {

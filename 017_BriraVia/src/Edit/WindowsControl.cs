@@ -261,7 +261,7 @@ namespace BriraVia.Edit
         private bool ControlUIExists()
         {
             string sFileName = System.Windows.Forms.Application.StartupPath + "\\ControlUI\\" + sctrlUI + ".exe";
-            string sXMLFileName = System.Windows.Forms.Application.StartupPath + "\\ControlUI\\" + sctrlUI + ".xml";
+            string sXMLFileName = System.Windows.Forms.Application.StartupPath + "\\ControlUI\\" + sctrlUI + ".Xml";
             // Deletes the previous result first, so that ReadXML only finds a file written by this
             // run.
             if (System.IO.File.Exists(sXMLFileName))
@@ -304,9 +304,9 @@ namespace BriraVia.Edit
         {
             string sFileName = "";
             string xmlstr = "Root";
-            // Windows file names are case-insensitive, so ".XML" finds the ".xml" file deleted
-            // earlier.
-            sFileName = System.Windows.Forms.Application.StartupPath + "\\ControlUI\\" + sctrlUI + ".XML";
+            // The setting programs write "<name>.Xml" beside themselves; the same spelling is
+            // deleted before the program starts.
+            sFileName = System.Windows.Forms.Application.StartupPath + "\\ControlUI\\" + sctrlUI + ".Xml";
             if (!System.IO.File.Exists(sFileName))
                 return;
             XmlDocument oDoc = new XmlDocument();
