@@ -13,6 +13,8 @@ using Confige;
 using DorleTra;
 using ExamManager;
 using TeacherManager;
+
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Enterprise.Tests")]
 namespace ExamManager
 {
     static class Program

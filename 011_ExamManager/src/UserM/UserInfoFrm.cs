@@ -44,6 +44,7 @@ namespace ExamManager.UserM
 
         protected UserLoginStruct m_User;
         protected string m_Kind = "教师";
+        private string m_Subjects = "";
         private LabelX lblFaculty;
         private LabelX lblLoginName;
         private LabelX lblPassword;
@@ -133,7 +134,8 @@ namespace ExamManager.UserM
                 lvPurview.Items.Add(item);
             }
             XmlNode subject = content.SelectSingleNode("Purview/Subject");
-            LoadSubjects(subject == null ? "" : subject.InnerText);
+            m_Subjects = subject == null ? "" : subject.InnerText;
+            LoadSubjects(m_Subjects);
         }
 
         /// <summary>
@@ -200,7 +202,8 @@ namespace ExamManager.UserM
                     doc.SelectSingleNode("Purview/" + p[0]).AppendChild(node);
                 }
             }
-            string subjects = "";
+            // Without the licence's list the teacher keeps the subjects held before.
+            string subjects = lvSubject.Items.Count == 0 ? m_Subjects : "";
             foreach (ListViewItem item in lvSubject.CheckedItems)
             {
                 subjects += (string)item.Tag;
