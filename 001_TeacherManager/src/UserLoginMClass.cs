@@ -382,8 +382,8 @@ namespace TeacherManager
             //检测登录名
             this.CheckLoginName(uls.LoginName);
             bool isOk = false;
-            try{
             SqlData SqlD = new SqlData();
+            try{
             SqlD.ShowProcessUI("登录中...");
             SqlD.CustomConnecionString = m_InfoDatabaseConString;
             SqlD.CreateCommand("LoginSystem");
@@ -416,10 +416,13 @@ namespace TeacherManager
                     }
                 }
             }
-            SqlD.CloseProcessUI();
             }
             catch (Exception)
             {
+            }
+            finally
+            {
+                SqlD.CloseProcessUI();
             }
             return isOk;
         }

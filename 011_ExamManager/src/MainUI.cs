@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using DevComponents.DotNetBar;
@@ -114,10 +115,13 @@ namespace ExamManager
         }
 
         /// <summary>
-        /// 打开管理界面 as a dialog; what stops it opening is told to the user
+        /// 打开管理界面 as a dialog; what stops it opening, or fails while it loads, is told to the
+        /// user, and a screen that failed to load stays open
         /// </summary>
         private void ShowScreen(Func<Form> create)
         {
+            ThreadExceptionEventHandler tell = (s, e) => MessageBox.Show("操作失败，原因：" + e.Exception.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            Application.ThreadException += tell;
             Form screen = null;
             try
             {
@@ -130,6 +134,7 @@ namespace ExamManager
             }
             finally
             {
+                Application.ThreadException -= tell;
                 if (screen != null)
                 {
                     screen.Dispose();

@@ -123,6 +123,14 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void Login_ClosesItsProgressWindowWhenTheServerFails()
+        {
+            UserLoginStruct uls = new UserLoginStruct { LoginName = "t01", LoginPassword = "x" };
+            Assert.False(new UserLoginManager(NoServer).UserLogin(ref uls));
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.Text == "请稍候");
+        }
+
+        [Fact]
         public void MainUI_OffersTheAdminEveryEntryAndATeacherThoseHisPurviewAuthorizes()
         {
             Program._ULSInfo = Admin();

@@ -288,8 +288,6 @@ namespace ExamManager.UserM
             this.lvSubject = new ListView();
             this.btnSave = new ButtonX();
             this.btnCancel = new ButtonX();
-            this.gpPurview.SuspendLayout();
-            this.gpSubject.SuspendLayout();
             this.SuspendLayout();
             // 
             // labels
@@ -347,7 +345,7 @@ namespace ExamManager.UserM
             this.gpPurview.Controls.Add(this.lvPurview);
             this.gpPurview.Location = new System.Drawing.Point(334, 10);
             this.gpPurview.Name = "gpPurview";
-            this.gpPurview.Size = new System.Drawing.Size(230, 300);
+            this.gpPurview.Size = new System.Drawing.Size(330, 300);
             this.gpPurview.Text = "权限";
             this.lvPurview.CheckBoxes = true;
             this.lvPurview.Dock = DockStyle.Fill;
@@ -357,7 +355,7 @@ namespace ExamManager.UserM
             // gpSubject, lvSubject
             // 
             this.gpSubject.Controls.Add(this.lvSubject);
-            this.gpSubject.Location = new System.Drawing.Point(574, 10);
+            this.gpSubject.Location = new System.Drawing.Point(674, 10);
             this.gpSubject.Name = "gpSubject";
             this.gpSubject.Size = new System.Drawing.Size(200, 300);
             this.gpSubject.Text = "科目";
@@ -390,7 +388,7 @@ namespace ExamManager.UserM
             // 
             // UserInfoFrm
             // 
-            this.ClientSize = new System.Drawing.Size(790, 322);
+            this.ClientSize = new System.Drawing.Size(890, 322);
             this.Controls.AddRange(new Control[] { this.lblFaculty, this.lblLoginName, this.lblPassword, this.lblName, this.lblTitle, this.lblTele,
                 this.txtLoginName, this.txtPassword, this.txtName, this.txtTitle, this.txtTele, this.gpPurview, this.gpSubject, this.btnSave, this.btnCancel });
             this.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
@@ -402,8 +400,6 @@ namespace ExamManager.UserM
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "教师信息";
             this.Load += new EventHandler(this.UserInfoFrm_Load);
-            this.gpPurview.ResumeLayout(false);
-            this.gpSubject.ResumeLayout(false);
             this.ResumeLayout(false);
         }
     }
