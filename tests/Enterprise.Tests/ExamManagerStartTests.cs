@@ -36,9 +36,12 @@ namespace Enterprise.Tests
             return new UserLoginStruct { ID = UserLoginManager.AdminID, Rank = 1, GroupID = Guid.Empty, LoginName = "admin", Name = "管理员", Content = "all purview" };
         }
 
-        private static UserLoginStruct Teacher(string content)
+        /// <summary>A rank-3 teacher; with a password, logged in as LoginWindow leaves it (the MD5 of ID and password).</summary>
+        private static UserLoginStruct Teacher(string content, string password = null)
         {
-            return new UserLoginStruct { ID = Guid.NewGuid(), Rank = 3, GroupID = Guid.NewGuid(), LoginName = "t01", Name = "张老师", Content = content };
+            Guid id = Guid.NewGuid();
+            return new UserLoginStruct { ID = id, Rank = 3, GroupID = Guid.NewGuid(), LoginName = "t01", Name = "张老师", Content = content,
+                LoginPassword = password == null ? null : Encryption.MD5.MD5Encryptor.Encryptor(id.ToString() + password) };
         }
 
         private static T Find<T>(Control form, string name) where T : Control
@@ -181,8 +184,7 @@ namespace Enterprise.Tests
         [Fact]
         public void MainUI_ReportsUnreadSettingsAndLocksUntilTheUsersPassword()
         {
-            UserLoginStruct t = Teacher("<Purview />");
-            t.LoginPassword = Encryption.MD5.MD5Encryptor.Encryptor(t.ID.ToString() + "pw");
+            UserLoginStruct t = Teacher("<Purview />", "pw");
             Program._ULSInfo = t;
             using (MainUI ui = new MainUI())
             {
@@ -345,8 +347,7 @@ namespace Enterprise.Tests
         [Fact]
         public void PasswordDialog_RefusesAWrongPasswordAndAnUnconfirmedOne()
         {
-            UserLoginStruct t = Teacher("<Purview />");
-            t.LoginPassword = Encryption.MD5.MD5Encryptor.Encryptor(t.ID.ToString() + "old");
+            UserLoginStruct t = Teacher("<Purview />", "old");
             Program._ULSInfo = t;
             using (EditPasswordFrm d = new EditPasswordFrm())
             {
