@@ -46,48 +46,54 @@ namespace Enterprise.Tests
         [Fact]
         public void EveryProcedureTheCodeCallsIsCreatedWithTheParametersItPasses()
         {
-            Dictionary<string, Dictionary<string, bool>> created = ScriptObjects().Procedures;
+            Dictionary<string, Dictionary<string, Parameter>> created = ScriptObjects().Procedures;
             List<string> missing = new List<string>();
             Regex call = new Regex(@"(\w+)\s*\.\s*(?:CreateCommand\(\s*""([^""]+)""|(CreateCommandText)\s*\(|(?:AddParameter|EditParameter)\(\s*""(@\w+)""\s*,\s*(?:System\.Data\.)?SqlDbType\.\w+\s*,\s*(?:System\.Data\.)?ParameterDirection\.(\w+))");
             int calls = 0;
             foreach (string file in CodeFiles())
             {
                 string code = StripComments(File.ReadAllText(file));
-                Dictionary<string, string> current = new Dictionary<string, string>();  // SqlData variable -> procedure
+                Dictionary<string, Call> current = new Dictionary<string, Call>();  // SqlData variable -> the call it builds
                 foreach (Match m in call.Matches(code))
                 {
                     string at = Rel(file) + ":" + (code.Take(m.Index).Count(c => c == '\n') + 1);
                     string receiver = m.Groups[1].Value;
+                    if (m.Groups[2].Success || m.Groups[3].Success)
+                    {
+                        if (current.TryGetValue(receiver, out Call done)) missing.AddRange(done.Unpassed(created));
+                        current.Remove(receiver);
+                    }
                     if (m.Groups[2].Success)
                     {
                         calls++;
-                        current[receiver] = m.Groups[2].Value;
+                        current[receiver] = new Call { Procedure = m.Groups[2].Value, At = at };
                         if (!created.ContainsKey(m.Groups[2].Value))
                         {
                             missing.Add("procedure " + m.Groups[2].Value + " (" + at + ")");
                         }
                     }
-                    else if (m.Groups[3].Success)
-                    {
-                        current.Remove(receiver);
-                    }
-                    else if (current.TryGetValue(receiver, out string proc) && created.TryGetValue(proc, out var parameters))
+                    else if (m.Groups[4].Success && current.TryGetValue(receiver, out Call site))
                     {
                         string name = m.Groups[4].Value;
-                        bool output = m.Groups[5].Value != "Input";
-                        if (!parameters.TryGetValue(name, out bool isOutput))
+                        site.Passed.Add(name);
+                        if (!created.TryGetValue(site.Procedure, out var parameters))
                         {
-                            missing.Add("parameter " + proc + " " + name + " (" + at + ")");
+                            continue;  // reported as a missing procedure
                         }
-                        else if (output && !isOutput)
+                        if (!parameters.TryGetValue(name, out Parameter p))
                         {
-                            missing.Add("OUTPUT parameter " + proc + " " + name + " (" + at + ")");
+                            missing.Add("parameter " + site.Procedure + " " + name + " (" + at + ")");
+                        }
+                        else if (m.Groups[5].Value != "Input" && !p.Output)
+                        {
+                            missing.Add("OUTPUT parameter " + site.Procedure + " " + name + " (" + at + ")");
                         }
                     }
                 }
+                foreach (Call done in current.Values) missing.AddRange(done.Unpassed(created));
             }
             Assert.True(calls > 300, "the code's CreateCommand calls were not found (" + calls + ")");
-            Assert.True(missing.Count == 0, "Database/*.sql lacks:\n" + string.Join("\n", missing.Distinct()));
+            Assert.True(missing.Count == 0, "Database/*.sql lacks (or wants more than the call passes):\n" + string.Join("\n", missing.Distinct()));
         }
 
         [Fact]
@@ -128,16 +134,40 @@ namespace Enterprise.Tests
             Assert.True(missing.Count == 0, "Database/*.sql does not create:\n" + string.Join("\n", missing.Distinct()));
         }
 
+        private class Parameter
+        {
+            public bool Output;
+            public bool HasDefault;
+        }
+
+        /// <summary>One CreateCommand call and the parameters added to it.</summary>
+        private class Call
+        {
+            public string Procedure;
+            public string At;
+            public HashSet<string> Passed = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+
+            /// <summary>The script's parameters with no default that the call does not pass.</summary>
+            public IEnumerable<string> Unpassed(Dictionary<string, Dictionary<string, Parameter>> created)
+            {
+                return created.TryGetValue(Procedure, out var parameters)
+                    ? parameters.Where(p => !p.Value.HasDefault && !Passed.Contains(p.Key))
+                        .Select(p => "a default for " + Procedure + " " + p.Key + ", which " + At + " does not pass")
+                    : Enumerable.Empty<string>();
+            }
+        }
+
         private class Objects : TSqlFragmentVisitor
         {
-            public readonly Dictionary<string, Dictionary<string, bool>> Procedures =
-                new Dictionary<string, Dictionary<string, bool>>(StringComparer.OrdinalIgnoreCase);
+            public readonly Dictionary<string, Dictionary<string, Parameter>> Procedures =
+                new Dictionary<string, Dictionary<string, Parameter>>(StringComparer.OrdinalIgnoreCase);
             public readonly HashSet<string> Tables = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
             private void Add(ProcedureStatementBody body)
             {
                 Procedures[body.ProcedureReference.Name.BaseIdentifier.Value] = body.Parameters.ToDictionary(
-                    p => p.VariableName.Value, p => p.Modifier == ParameterModifier.Output, StringComparer.OrdinalIgnoreCase);
+                    p => p.VariableName.Value, p => new Parameter { Output = p.Modifier == ParameterModifier.Output, HasDefault = p.Value != null },
+                    StringComparer.OrdinalIgnoreCase);
             }
 
             public override void Visit(CreateProcedureStatement node) { Add(node); }
