@@ -1566,14 +1566,9 @@ BEGIN
     WHERE sessionID = @sessionID ORDER BY startTime DESC;
 END
 GO
-/* As WorkDataGetFinal, for the last attempt that was handed in. */
+/* As WorkDataGetFinal (no caller in the repository tells them apart). */
 CREATE OR ALTER PROCEDURE dbo.WorkDataGetFinalTime @sessionID uniqueidentifier, @answerTime int OUTPUT
-AS
-BEGIN
-    SET @answerTime = (SELECT COUNT(*) FROM dbo.WorkDataList WHERE sessionID = @sessionID);
-    SELECT TOP 1 ID, startTime, endTime, score, GETDATE() AS SERVERTIME FROM dbo.WorkDataList
-    WHERE sessionID = @sessionID ORDER BY CASE WHEN endTime IS NULL THEN 1 ELSE 0 END, endTime DESC, startTime DESC;
-END
+AS EXEC dbo.WorkDataGetFinal @sessionID, @answerTime OUTPUT;
 GO
 CREATE OR ALTER PROCEDURE dbo.WorkDataListSelect @sessionID uniqueidentifier
 AS SELECT ID, startTime, endTime, score FROM dbo.WorkDataList WHERE sessionID = @sessionID ORDER BY startTime;
