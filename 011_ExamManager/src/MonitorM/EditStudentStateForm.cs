@@ -1,5 +1,3 @@
-using RALVIRIACommon;
-using RALVIRIACommonControl.MessageBoxList;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;

@@ -8,9 +8,6 @@ using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Metro;
 using ExamManager.Properties;
-using bkytm;
-using TMDataAccess;
-using CommonM;
 using ColumnHeader = System.Windows.Forms.ColumnHeader;
 
 namespace ExamManager.MonitorM

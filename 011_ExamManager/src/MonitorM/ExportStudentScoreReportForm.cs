@@ -678,7 +678,7 @@ namespace ExamManager.MonitorM
             sheet.Cells["F5"].Value = totalScore / (float)finishedCount;
             // The standard deviation range covers every data row, finished or not, starting at row
             // 2 of the total-score sheet.
-            sheet.Cells["J5"].Formula = "=STDEV(总成绩报表!I2:I" + (sDT.Rows.Count + 1).ToString() + ")";
+            sheet.Cells["J5"].Formula = "=STDEV(总成绩!I2:I" + (sDT.Rows.Count + 1).ToString() + ")";
             // The arguments are zero-based rows 16 to 36 and columns 0 to 8, which places the
             // chart below the band table.
             int chartIndex = sheet.Charts.Add(ChartType.Column3DClustered, 16, 0, 36, 8);

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Metro;
-using Lib.SqlServerDAL;
 using System.Data.SqlClient;
 using System.Linq.Expressions;
 using DevComponents.Editors.DateTimeAdv;

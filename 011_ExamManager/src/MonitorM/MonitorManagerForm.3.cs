@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Management;
 using System.Windows.Forms;
 using TeacherManager;
-using RALVIRIACommonControl;
 using Student;
 using Session;
 using Solution;
@@ -558,7 +557,7 @@ namespace ExamManager.MonitorM
                 // by number; the remaining fields come from the grid row.
                 studentManager.GetStudentInfoFromStudentNumber(dbGridMonitor.SelectedRows[0].Cells["studentnumber"].Value.ToString(), ref studentInfo);
 
-                RALVIRIACommonControl.SessEditSessionForm se = new SessEditSessionForm();
+                SessEditSessionForm se = new SessEditSessionForm();
                 se.SessionID = (Guid)dbGridMonitor.SelectedRows[0].Cells["id"].Value;
                 se.SessionName = cboSolution.Text;
                 se.PaperNum = dbGridMonitor.SelectedRows[0].Cells["PaperNum"].Value.ToString();

@@ -45,7 +45,7 @@ namespace ExamManager.MonitorM
 				{
 					if ((int)tsslOverCount.Tag > 0)
 					{
-						ExamManager.Math.ReportConfigForm reportConfigForm = new ExamManager.Math.ReportConfigForm();
+						ReportConfigForm reportConfigForm = new ReportConfigForm();
 						reportConfigForm.SolutionID = this.m_SolutionID[cboSolution.SelectedIndex];
 						reportConfigForm.SolutionCaption = cboSolution.Text;
 						reportConfigForm.ShowDialog();
@@ -124,47 +124,57 @@ namespace ExamManager.MonitorM
 		private void GridRaio(Guid qID, string studentAnswer, out float gridScore, out string Report)
 		{
 			QuestionGrid qg = new QuestionGrid();
-			QuestionManager qm = new QuestionManager(Program._Confige.QuesConnString);
 			QuestionInfo qi = new QuestionInfo();
 			List<ChangeQuestionAnswerInfo> ListCQAI = new List<ChangeQuestionAnswerInfo>();
 			Report = "";
 			gridScore = 0f;
-			qm.GetQuestion(qID, ref qi, ref ListCQAI);
+			this.GetQuestion(qID, ref qi, ref ListCQAI);
 			qg.GridRadio(qi.Answer, studentAnswer, out Report, out gridScore, ref ListCQAI);
 		}
 
 		private void GridChec(Guid qID, string studentAnswer, out float gridScore, out string Report,bool mutiScore,bool jzmutiScore)
 		{
 			QuestionGrid qg = new QuestionGrid();
-			QuestionManager qm = new QuestionManager(Program._Confige.QuesConnString);
 			QuestionInfo qi = new QuestionInfo();
 			List<ChangeQuestionAnswerInfo> ListCQAI = new List<ChangeQuestionAnswerInfo>();
 			Report = "";
 			gridScore = 0f;
-			qm.GetQuestion(qID, ref qi, ref ListCQAI);
+			this.GetQuestion(qID, ref qi, ref ListCQAI);
 			qg.GridCheck(qi.Answer, studentAnswer, out Report, out gridScore, ref ListCQAI,mutiScore,jzmutiScore);
 		}
 
 		private void GridFill(Guid qID, string studentAnswer, out float gridScore, out string Report)
 		{
 			QuestionGrid qg = new QuestionGrid();
-			QuestionManager qm = new QuestionManager(Program._Confige.QuesConnString);
 			QuestionInfo qi = new QuestionInfo();
 			Report = "";
 			gridScore = 0f;
-			qm.GetQuestion(qID, ref qi);
+			this.GetQuestion(qID, ref qi);
 			qg.GridFill(qi.Answer, studentAnswer, out Report, out gridScore);
 		}
 
 		private void GridYesNo(Guid qID, string studentAnswer, out float gridScore, out string Report)
 		{
 			QuestionGrid qg = new QuestionGrid();
-			QuestionManager qm = new QuestionManager(Program._Confige.QuesConnString);
 			QuestionInfo qi = new QuestionInfo();
 			Report = "";
 			gridScore = 0f;
-			qm.GetQuestion(qID, ref qi);
+			this.GetQuestion(qID, ref qi);
 			qg.GridYesNo(qi.Answer, studentAnswer, out Report, out gridScore);
+		}
+
+		/// <summary>
+		/// 读取试题: the question (its standard answer) and the answers it was later corrected to,
+		/// from the question database
+		/// </summary>
+		protected virtual void GetQuestion(Guid qID, ref QuestionInfo qi, ref List<ChangeQuestionAnswerInfo> ListCQAI)
+		{
+			new QuestionManager(Program._Confige.QuesConnString).GetQuestion(qID, ref qi, ref ListCQAI);
+		}
+
+		protected virtual void GetQuestion(Guid qID, ref QuestionInfo qi)
+		{
+			new QuestionManager(Program._Confige.QuesConnString).GetQuestion(qID, ref qi);
 		}
 
 		#endregion

@@ -10,68 +10,20 @@ using System.Linq;
 using System.Xml;
 using DevComponents.DotNetBar;
 using DataAccessLayer;
-using RALVIRIA.Paper;
-using RALVIRIA.Paper.Question;
-using RALVIRIA.Xml;
-using Document;
 using Session;
 using DevComponents.DotNetBar.Controls;
 using Solution;
-using RALVIRIAFileOp;
 using TeacherManager;
-using ExamManager.Math;
-using RALVIRIA.ExceptionManage;
 using Question;
-using RALVIRIACommonControl;
 using DevComponents.Editors;
 using DevComponents.AdvTree;
 using ExamManager.MonitorM;
-using RALVIRIA.MultiLanguage;
 
 
 namespace ExamManager.MonitorM
 {
     public partial class MonitorManagerForm : DevComponents.DotNetBar.Metro.MetroAppForm
     {
-
-        #region 变量
-
-        private DataTable CurrentDataSource;
-
-        private DevComponents.DotNetBar.Controls.DataGridViewX dbGridMonitor;
-
-        private System.Windows.Forms.Timer RefreshTimer;
-        private DevComponents.DotNetBar.ComboBoxItem cboSolution;
-        private DevComponents.DotNetBar.ButtonItem biStartExam;
-        private DevComponents.Editors.DateTimeAdv.DateTimeInput dtiStart;
-        private DevComponents.Editors.DateTimeAdv.DateTimeInput dtiEnd;
-        private DevComponents.DotNetBar.LabelItem tsslOverCount;
-        private DevComponents.DotNetBar.CircularProgressItem cShowCount;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtKeyword;
-        private DevComponents.DotNetBar.TextBoxItem tbSeconds;
-        private DevComponents.DotNetBar.ButtonItem bStart;
-        private DevComponents.DotNetBar.ButtonItem biRefer;
-
-        private DevComponents.DotNetBar.Controls.TokenEditor name;
-        private DevComponents.DotNetBar.Controls.TokenEditor studentNumber;
-
-        /// <summary>
-        /// All three dictionaries are keyed by an item's position in cboSolution. They are only
-        /// valid for the combo contents built by the last search, and the separator headings take
-        /// positions too.
-        /// </summary>
-        private Dictionary<int, Guid> m_SolutionID;
-        private Dictionary<int, int> m_SolutionNum;     // 方案试卷份数
-        private Dictionary<int, bool> SolutionisWork;   // 方案是否允许作业
-
-        /// <summary>
-        /// Combo positions of the exam and homework separator headings. Each is set only when its
-        /// group returned rows.
-        /// </summary>
-        private int m_ExamSplit;
-        private int m_TaskSplit;
-
-        #endregion
 
         #region 事件
 
@@ -112,128 +64,15 @@ namespace ExamManager.MonitorM
                 string org2 = null;
                 string org3 = null;
                 Guid recordID = (Guid)row.Cells["ID"].Value;
-                Guid qID = Guid.Empty;
-                float score = 0.0f;
-                float studentScore = 0;
-                float diff = 0;
-                float count = 0;
-                XmlDocument xdoc = new XmlDocument();
-                XmlDocument xdocAnswer = new XmlDocument();
-                XmlDocument xdocReport = new XmlDocument();
-                XmlDocument buildSession = new XmlDocument();
+                string newReport;
                 string studentNumber = row.Cells["StudentNumber"].Value.ToString().Trim();
                 string studentOld = row.Cells["score"].Value.ToString().Trim();
                 string log = studentNumber + "," + row.Cells["name"].Value.ToString().Trim() + "," + studentOld;
                 Session.ExamSession.GetSessionExamInfo(Program._Confige.InfoConnString, solutionID, recordID, ref ctmp, ref org1, ref org2, ref org3);
-                // The same applies to org2. Its answer-sheet XML must be parsed here, because from
-                // the first question on org2 holds one student's answer text for that question.
-                xdoc.LoadXml(org2);
-                xdocAnswer.LoadXml(org3);
-                xdocReport.LoadXml(@"<answerpaper></answerpaper>");
-                // Loaded before the question loop because org1 is reused inside the loop as the
-                // per-question report text returned by the Grid methods. Loading it later would
-                // parse one question's report instead of the stored answer paper.
-                buildSession.LoadXml(org1);
-                XmlNode answernode = null;
-                float curScore = 0;
-                string answerReport = "";
-                foreach (XmlNode node in xdocAnswer.SelectSingleNode("Paper").ChildNodes)
-                {
-                    qID = new Guid(node.Attributes["qID"].Value);
-                    org2 = xdoc.SelectSingleNode("SA/q_" + qID.ToString() + "_q").InnerText;
-                    score = float.Parse(node.Attributes["score"].Value);
-                    diff = float.Parse(node.Attributes["Diff"].Value);
-                    answernode = null;
-                    answernode = buildSession.SelectSingleNode("answerpaper/q_" + qID.ToString() + "_q");
-                    curScore = 0;
-                    answerReport = "";
-                    if (answernode != null)
-                    {
-                        curScore = float.Parse(answernode.InnerText);
-                        answerReport = answernode.Attributes["qReport"].Value;
-                    }
-                    switch ((QuestionType)Enum.Parse(typeof(QuestionType), node.Attributes["typecode"].Value))
-                    {
-                        case QuestionType.QT_RADIO:
-                            this.GridRaio(qID, org2, out studentScore, out org1);
-                            // If the earlier report held a real answer but re-grading finds the
-                            // question unanswered (未答此题), the earlier report text and score are
-                            // kept. For these four types, a re-grade does not turn an answered
-                            // question into an unanswered one.
-                            if (!string.IsNullOrEmpty(answerReport) && answerReport.IndexOf("未答此题") == -1 && org1.IndexOf("未答此题") > -1)
-                            {
-                                org1 = answerReport;
-                                studentScore = curScore;
-                            }
-                            BuildReportNode(ref xdocReport, qID, score, studentScore, diff, ref count, (QuestionGroupType)Enum.Parse(typeof(QuestionGroupType), node.Attributes["typegroup"].Value), QuestionType.QT_RADIO, org1);
-                            break;
-                        case QuestionType.QT_CHECK:
-                            this.GridChec(qID, org2, out studentScore, out org1, option.MutiScore, option.JZMutiScore);
-                            if (!string.IsNullOrEmpty(answerReport) && answerReport.IndexOf("未答此题") == -1 && org1.IndexOf("未答此题") > -1)
-                            {
-                                org1 = answerReport;
-                                studentScore = curScore;
-                            }
-                            BuildReportNode(ref xdocReport, qID, score, studentScore, diff, ref count, (QuestionGroupType)Enum.Parse(typeof(QuestionGroupType), node.Attributes["typegroup"].Value), QuestionType.QT_CHECK, org1);
-                            break;
-                        case QuestionType.QT_FILL:
-                            this.GridFill(qID, org2, out studentScore, out org1);
-                            if (!string.IsNullOrEmpty(answerReport) && answerReport.IndexOf("未答此题") == -1 && org1.IndexOf("未答此题") > -1)
-                            {
-                                org1 = answerReport;
-                                studentScore = curScore;
-                            }
-                            BuildReportNode(ref xdocReport, qID, score, studentScore, diff, ref count, (QuestionGroupType)Enum.Parse(typeof(QuestionGroupType), node.Attributes["typegroup"].Value), QuestionType.QT_FILL, org1);
-                            break;
-                        case QuestionType.QT_YESNO:
-                            this.GridYesNo(qID, org2, out studentScore, out org1);
-                            if (!string.IsNullOrEmpty(answerReport) && answerReport.IndexOf("未答此题") == -1 && org1.IndexOf("未答此题") > -1)
-                            {
-                                org1 = answerReport;
-                                studentScore = curScore;
-                            }
-                            BuildReportNode(ref xdocReport, qID, score, studentScore, diff, ref count, (QuestionGroupType)Enum.Parse(typeof(QuestionGroupType), node.Attributes["typegroup"].Value), QuestionType.QT_YESNO, org1);
-                            break;
-                        default:
-                            // Other question types are not re-graded. Their stored node from the
-                            // session paper is copied with its five attributes and its text is
-                            // added to the total. When a lookup or parse fails, the empty catch
-                            // skips the rest of the copy, so that question may be missing from the
-                            // report or the total.
-                            try
-                            {
-                                XmlNode nSubNode = xdocReport.CreateNode(XmlNodeType.Element, "q_" + qID.ToString() + "_q", "");
-                                XmlNode nBuildSub = buildSession.SelectSingleNode("answerpaper/q_" + qID.ToString() + "_q");
-                                XmlAttribute nAttribute = xdocReport.CreateAttribute("qTypeValue");
-                                nAttribute.Value = nBuildSub.Attributes["qTypeValue"].Value;
-                                nSubNode.Attributes.Append(nAttribute);
-                                nAttribute = xdocReport.CreateAttribute("qtype");
-                                nAttribute.Value = nBuildSub.Attributes["qtype"].Value;
-                                nSubNode.Attributes.Append(nAttribute);
-                                nAttribute = xdocReport.CreateAttribute("qdiff");
-                                nAttribute.Value = nBuildSub.Attributes["qdiff"].Value;
-                                nSubNode.Attributes.Append(nAttribute);
-                                nAttribute = xdocReport.CreateAttribute("qscore");
-                                nAttribute.Value = nBuildSub.Attributes["qscore"].Value;
-                                nSubNode.Attributes.Append(nAttribute);
-                                nAttribute = xdocReport.CreateAttribute("qReport");
-                                nAttribute.Value = nBuildSub.Attributes["qReport"].Value;
-                                nSubNode.Attributes.Append(nAttribute);
-                                nSubNode.InnerText = nBuildSub.InnerText;
-                                xdocReport.SelectSingleNode("answerpaper").AppendChild(nSubNode);
-                                count += float.Parse(nSubNode.InnerText);
-                            }
-                            catch { }
-                            break;
-                    }
-                }
-                // Rounds the total to one decimal before it is stored, e.g. 86.66 becomes 86.7.
-                // ToString and float.Parse both use the current culture, so the round trip reads
-                // back the same separator it wrote.
-                count = float.Parse(count.ToString("0.0"));
+                float count = ReGridPaper(org1, org2, org3, option, out newReport);
                 // The report and the score are written against the same recordID, so both describe
                 // the same grading pass.
-                Session.ExamSession.UpdateGridReport(Program._Confige.InfoConnString, solutionID, recordID, xdocReport.OuterXml);
+                Session.ExamSession.UpdateGridReport(Program._Confige.InfoConnString, solutionID, recordID, newReport);
                 Session.ExamSession.UpdateScore(Program._Confige.InfoConnString, recordID, count);
                 // Only the score cell is changed; the row is not reloaded, so other columns keep
                 // their earlier values until the list is refreshed.
@@ -252,6 +91,135 @@ namespace ExamManager.MonitorM
             cShowCount.Value = 0;
         }
 
+        /// <summary>
+        /// 重新评阅一份答卷: org1 is the stored grid report, org2 the student's answers (SA) and
+        /// org3 the paper. Radio, check, fill and yes/no questions are graded again with 020's
+        /// QuestionGrid; every other question keeps its stored node. Returns the new total, and
+        /// newReport the new grid report.
+        /// </summary>
+        protected float ReGridPaper(string org1, string org2, string org3, SolutionSubmitOption option, out string newReport)
+        {
+            Guid qID = Guid.Empty;
+            float score = 0.0f;
+            float studentScore = 0;
+            float diff = 0;
+            float count = 0;
+            XmlDocument xdoc = new XmlDocument();
+            XmlDocument xdocAnswer = new XmlDocument();
+            XmlDocument xdocReport = new XmlDocument();
+            XmlDocument buildSession = new XmlDocument();
+            // The same applies to org2. Its answer-sheet XML must be parsed here, because from
+            // the first question on org2 holds one student's answer text for that question.
+            xdoc.LoadXml(org2);
+            xdocAnswer.LoadXml(org3);
+            xdocReport.LoadXml(@"<answerpaper></answerpaper>");
+            // Loaded before the question loop because org1 is reused inside the loop as the
+            // per-question report text returned by the Grid methods. Loading it later would
+            // parse one question's report instead of the stored answer paper.
+            buildSession.LoadXml(org1);
+            XmlNode answernode = null;
+            float curScore = 0;
+            string answerReport = "";
+            foreach (XmlNode node in xdocAnswer.SelectSingleNode("Paper").ChildNodes)
+            {
+                qID = new Guid(node.Attributes["qID"].Value);
+                org2 = xdoc.SelectSingleNode("SA/q_" + qID.ToString() + "_q").InnerText;
+                score = float.Parse(node.Attributes["score"].Value);
+                diff = float.Parse(node.Attributes["Diff"].Value);
+                answernode = null;
+                answernode = buildSession.SelectSingleNode("answerpaper/q_" + qID.ToString() + "_q");
+                curScore = 0;
+                answerReport = "";
+                if (answernode != null)
+                {
+                    // The stored text is the points earned. BuildReportNode multiplies by the
+                    // question's score, so a kept score goes back to it as a share of that score.
+                    curScore = score == 0 ? 0 : float.Parse(answernode.InnerText) / score;
+                    answerReport = answernode.Attributes["qReport"].Value;
+                }
+                switch ((QuestionType)Enum.Parse(typeof(QuestionType), node.Attributes["typecode"].Value))
+                {
+                    case QuestionType.QT_RADIO:
+                        this.GridRaio(qID, org2, out studentScore, out org1);
+                        // If the earlier report held a real answer but re-grading finds the
+                        // question unanswered (未答此题), the earlier report text and score are
+                        // kept. For these four types, a re-grade does not turn an answered
+                        // question into an unanswered one.
+                        if (!string.IsNullOrEmpty(answerReport) && answerReport.IndexOf("未答此题") == -1 && org1.IndexOf("未答此题") > -1)
+                        {
+                            org1 = answerReport;
+                            studentScore = curScore;
+                        }
+                        BuildReportNode(ref xdocReport, qID, score, studentScore, diff, ref count, (QuestionGroupType)Enum.Parse(typeof(QuestionGroupType), node.Attributes["typegroup"].Value), QuestionType.QT_RADIO, org1);
+                        break;
+                    case QuestionType.QT_CHECK:
+                        this.GridChec(qID, org2, out studentScore, out org1, option.MutiScore, option.JZMutiScore);
+                        if (!string.IsNullOrEmpty(answerReport) && answerReport.IndexOf("未答此题") == -1 && org1.IndexOf("未答此题") > -1)
+                        {
+                            org1 = answerReport;
+                            studentScore = curScore;
+                        }
+                        BuildReportNode(ref xdocReport, qID, score, studentScore, diff, ref count, (QuestionGroupType)Enum.Parse(typeof(QuestionGroupType), node.Attributes["typegroup"].Value), QuestionType.QT_CHECK, org1);
+                        break;
+                    case QuestionType.QT_FILL:
+                        this.GridFill(qID, org2, out studentScore, out org1);
+                        if (!string.IsNullOrEmpty(answerReport) && answerReport.IndexOf("未答此题") == -1 && org1.IndexOf("未答此题") > -1)
+                        {
+                            org1 = answerReport;
+                            studentScore = curScore;
+                        }
+                        BuildReportNode(ref xdocReport, qID, score, studentScore, diff, ref count, (QuestionGroupType)Enum.Parse(typeof(QuestionGroupType), node.Attributes["typegroup"].Value), QuestionType.QT_FILL, org1);
+                        break;
+                    case QuestionType.QT_YESNO:
+                        this.GridYesNo(qID, org2, out studentScore, out org1);
+                        if (!string.IsNullOrEmpty(answerReport) && answerReport.IndexOf("未答此题") == -1 && org1.IndexOf("未答此题") > -1)
+                        {
+                            org1 = answerReport;
+                            studentScore = curScore;
+                        }
+                        BuildReportNode(ref xdocReport, qID, score, studentScore, diff, ref count, (QuestionGroupType)Enum.Parse(typeof(QuestionGroupType), node.Attributes["typegroup"].Value), QuestionType.QT_YESNO, org1);
+                        break;
+                    default:
+                        // Other question types are not re-graded. Their stored node from the
+                        // session paper is copied with its five attributes and its text is
+                        // added to the total. When a lookup or parse fails, the empty catch
+                        // skips the rest of the copy, so that question may be missing from the
+                        // report or the total.
+                        try
+                        {
+                            XmlNode nSubNode = xdocReport.CreateNode(XmlNodeType.Element, "q_" + qID.ToString() + "_q", "");
+                            XmlNode nBuildSub = buildSession.SelectSingleNode("answerpaper/q_" + qID.ToString() + "_q");
+                            XmlAttribute nAttribute = xdocReport.CreateAttribute("qTypeValue");
+                            nAttribute.Value = nBuildSub.Attributes["qTypeValue"].Value;
+                            nSubNode.Attributes.Append(nAttribute);
+                            nAttribute = xdocReport.CreateAttribute("qtype");
+                            nAttribute.Value = nBuildSub.Attributes["qtype"].Value;
+                            nSubNode.Attributes.Append(nAttribute);
+                            nAttribute = xdocReport.CreateAttribute("qdiff");
+                            nAttribute.Value = nBuildSub.Attributes["qdiff"].Value;
+                            nSubNode.Attributes.Append(nAttribute);
+                            nAttribute = xdocReport.CreateAttribute("qscore");
+                            nAttribute.Value = nBuildSub.Attributes["qscore"].Value;
+                            nSubNode.Attributes.Append(nAttribute);
+                            nAttribute = xdocReport.CreateAttribute("qReport");
+                            nAttribute.Value = nBuildSub.Attributes["qReport"].Value;
+                            nSubNode.Attributes.Append(nAttribute);
+                            nSubNode.InnerText = nBuildSub.InnerText;
+                            xdocReport.SelectSingleNode("answerpaper").AppendChild(nSubNode);
+                            count += float.Parse(nSubNode.InnerText);
+                        }
+                        catch { }
+                        break;
+                }
+            }
+            // Rounds the total to one decimal before it is stored, e.g. 86.66 becomes 86.7.
+            // ToString and float.Parse both use the current culture, so the round trip reads
+            // back the same separator it wrote.
+            count = float.Parse(count.ToString("0.0"));
+            newReport = xdocReport.OuterXml;
+            return count;
+        }
+
         private void biReport_Click(object sender, EventArgs e)
         {
             try
@@ -268,7 +236,7 @@ namespace ExamManager.MonitorM
                 {
                     if ((int)((BaseItem)tsslOverCount).Tag > 0)
                     {
-                        ExamManager.Math.ReportConfigForm form = new ExamManager.Math.ReportConfigForm();
+                        ReportConfigForm form = new ReportConfigForm();
                         form.SolutionID = m_SolutionID[cboSolution.SelectedIndex];
                         form.SolutionCaption = cboSolution.Text;
                         form.ShowDialog();

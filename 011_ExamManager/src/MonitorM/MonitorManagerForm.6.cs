@@ -362,14 +362,6 @@ namespace ExamManager.MonitorM
             }
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
         #endregion
     }
 }

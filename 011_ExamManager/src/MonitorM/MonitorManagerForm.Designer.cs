@@ -2352,6 +2352,7 @@ namespace ExamManager.MonitorM
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "考试监控";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MonitorManagerForm_FormClosing);
             this.Shown += new System.EventHandler(this.MonitorManagerForm_Shown);
             this.Resize += new System.EventHandler(this.MonitorManagerForm_Resize);
             ((System.ComponentModel.ISupportInitialize)(this.dbGridMonitor)).EndInit();

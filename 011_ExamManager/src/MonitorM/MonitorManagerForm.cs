@@ -51,7 +51,6 @@ namespace ExamManager.MonitorM
         private string filePath;
         private System.Threading.Thread m_ExportThread;
 
-        private System.ComponentModel.IContainer components;
         private SaveFileDialog saveFd;
         private DevComponents.DotNetBar.Controls.DataGridViewX dbGridMonitor;
         private ContextMenuStrip cmsStudentMenu;
@@ -261,6 +260,7 @@ namespace ExamManager.MonitorM
                 cbiSubjects.Visible = true;
                 biSum.Visible = true;
                 mtiStudentOP.Visible = true;
+                LoadSubject();
             }
             // Each drop-down may grow to the full working-area height of the primary screen, so
             // long lists need less scrolling.

@@ -735,7 +735,7 @@ namespace ExamManager.MonitorM
                 // Two photos whose names match after cleaning share one path.
                 fileName = FormatFileName(photototalstr[i]) + ".jpg";
 
-                ExamManager.StudentM.ByteHelper.WriteByteToFile(photonumberList[i], pathTemp + fileName);
+                Student.StudentManager.WriteByteToFile(photonumberList[i], pathTemp + fileName);
                 
                 lvi = new ListViewItem();
                 lvi.Text = fileName;

@@ -277,7 +277,7 @@ namespace ExamManager.MonitorM
             this.InitQuestionList();
             // The previous contents of the "current" folder are removed first, so files from an
             // earlier submission do not mix with this one.
-            Monitor.ManagerIO.DeleteExamFolder(optempPath + "current\\", optempPath + "current\\");
+            ExamManager.ManagerIO.DeleteExamFolder(optempPath + "current\\", optempPath + "current\\");
             byte[] studentPackage = null;
             Session.ExamSession.GetStudentContent(Program._Confige.InfoConnString, this._SolutionID, this._SessionID, ref studentPackage);
             // With no stored submission the folder stays empty and nothing is unpacked.
@@ -285,7 +285,7 @@ namespace ExamManager.MonitorM
             {
                 // The package is written to disk, unpacked into "current" and then deleted,
                 // leaving only the unpacked files.
-                Monitor.ManagerIO.BuilderFile(optempPath, "current.bkypackage", studentPackage);
+                ExamManager.ManagerIO.BuilderFile(optempPath, "current.bkypackage", studentPackage);
                 Encryption.Compress.ZipComress.UNZipFile(optempPath + "current\\", optempPath + "current.bkypackage");
                 File.Delete(optempPath + "current.bkypackage");
             }
@@ -440,22 +440,9 @@ namespace ExamManager.MonitorM
                         }
 
 
-                        float uniteUserScore = 0.0f;
-
-                        System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
-                        doc.LoadXml(cuReport);
-                        // The new total is the sum of every question's score text in the report.
-                        // Each node's InnerText must parse as a float, or the whole operation
-                        // fails before anything is saved.
-                        foreach (XmlNode nn in doc.SelectSingleNode("answerpaper").ChildNodes)
-                        {
-                            uniteUserScore += float.Parse(nn.InnerText);
-                        }
+                        float uniteUserScore = this.ReportTotal(cuReport);
                         Loader.CloseProcessUI();
                         Loader.ShowProcessUI("重新计算总分");
-                        // Rounds the total to one decimal through a string round trip, so 87.46 is
-                        // stored as 87.5.
-                        uniteUserScore = float.Parse(uniteUserScore.ToString("0.0"));
                         Session.ExamSession er = new Session.ExamSession(Program._Confige.InfoConnString);
                         // Saves the total, the report and the SA together. The list and the title
                         // are refreshed only when the save reports success.
@@ -777,11 +764,18 @@ namespace ExamManager.MonitorM
                                 cuReport = this.ReportFormatRefresh(cuReport, qID, changScore, report);
 
                             }
+                            this.currentReport = cuReport;
+                            float uniteUserScore = this.ReportTotal(cuReport);
                             Session.ExamSession er = new Session.ExamSession(Program._Confige.InfoConnString);
-                            int result = 0;
+                            // Saves the total, the report and the edited SA together, as 设为标准答案 does.
+                            bool result = er.SessionCopyByQtype(this._SolutionID, this._SessionID, uniteUserScore, cuReport, this.currentSA);
                             Loader.CloseProcessUI();
                             Loader.Close();
-                            if (result != 0 && MessageBox.Show("作文学生答案设置成功✔，报告也一并更新", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                            if (result)
+                            {
+                                this.groupBox1.Text = "试卷结构-当前学生(机试成绩：" + uniteUserScore.ToString() + " 分)";
+                            }
+                            if (result && MessageBox.Show("作文学生答案设置成功✔，报告也一并更新", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                             {
                                 //刷新报告显示控件
                                 this.InitQuestionList();
@@ -805,6 +799,23 @@ namespace ExamManager.MonitorM
         }
         #endregion
 
+
+        /// <summary>
+        /// The new total is the sum of every question's score text in the report, rounded to one
+        /// decimal through a string round trip, so 87.46 is stored as 87.5. Each node's InnerText
+        /// must parse as a float, or the whole operation fails before anything is saved.
+        /// </summary>
+        private float ReportTotal(string report)
+        {
+            float total = 0.0f;
+            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+            doc.LoadXml(report);
+            foreach (XmlNode nn in doc.SelectSingleNode("answerpaper").ChildNodes)
+            {
+                total += float.Parse(nn.InnerText);
+            }
+            return float.Parse(total.ToString("0.0"));
+        }
 
         /// <summary>
         /// 清理资源

@@ -39,6 +39,7 @@ namespace DevComponents.Editors
         public new double Value { get => (double)base.Value; set => base.Value = Math.Max(Minimum, Math.Min(Maximum, (decimal)value)); }
         public double MinValue { get => (double)Minimum; set => Minimum = (decimal)value; }
         public double MaxValue { get => (double)Maximum; set => Maximum = (decimal)value; }
+        public new double Increment { get => (double)base.Increment; set => base.Increment = (decimal)value; }
         public bool ShowUpDown { get; set; }
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public InputButtonSettings ButtonFreeText { get; } = new InputButtonSettings();
@@ -78,5 +79,25 @@ namespace DevComponents.Editors.DateTimeAdv
     {
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public InputButtonSettings ButtonDropDown { get; } = new InputButtonSettings();
+        public bool IsPopupCalendarOpen { get; set; }
+        public MonthCalendarSettings MonthCalendar { get; } = new MonthCalendarSettings();
+        public eDotNetBarStyle Style { get; set; }
+        public eTimeSelectorFormat TimeSelectorTimeFormat { get; set; }
+        public eTimeSelectorType TimeSelectorType { get; set; }
+    }
+
+    /// <summary>The drop-down calendar's look: plain properties (the picker's own calendar drops down).</summary>
+    public class MonthCalendarSettings
+    {
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public ElementStyle CommandsBackgroundStyle { get; } = new ElementStyle();
+        public ElementStyle NavigationBackgroundStyle { get; } = new ElementStyle();
+        public Size CalendarDimensions { get; set; }
+        public bool ClearButtonVisible { get; set; }
+        public bool TodayButtonVisible { get; set; }
+        public DateTime DisplayMonth { get; set; }
+        public DayOfWeek FirstDayOfWeek { get; set; }
     }
 }

@@ -112,7 +112,7 @@ namespace DevComponents.DotNetBar
         public eSymbolSet SymbolSet { get; set; }
         public float SymbolSize { get; set; }
         public Image Image { get; set; }
-        public bool ImageFixedSize { get; set; }
+        public Size ImageFixedSize { get; set; }
         public int ImagePaddingHorizontal { get; set; }
         public int ImagePaddingVertical { get; set; }
         public bool CanCustomize { get; set; }

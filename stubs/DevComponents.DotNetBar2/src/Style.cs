@@ -30,6 +30,7 @@ namespace DevComponents.DotNetBar
         public int BorderLeftWidth { get; set; }
         public int BorderRightWidth { get; set; }
         public int BorderTopWidth { get; set; }
+        public eColorSchemePart BorderTopColorSchemePart { get; set; }
         public int CornerDiameter { get; set; }
         public eCornerType CornerType { get; set; }
         public int PaddingBottom { get; set; }

@@ -100,6 +100,26 @@ namespace DevComponents.DotNetBar.Metro
         MetroTabPanel panel;
     }
 
+    /// <summary>The shell's ribbon and quick-access-toolbar captions: plain text.</summary>
+    public class MetroShellText
+    {
+        public string MaximizeRibbonText { get; set; }
+        public string MinimizeRibbonText { get; set; }
+        public string QatAddItemText { get; set; }
+        public string QatCustomizeMenuLabel { get; set; }
+        public string QatCustomizeText { get; set; }
+        public string QatDialogAddButton { get; set; }
+        public string QatDialogCancelButton { get; set; }
+        public string QatDialogCaption { get; set; }
+        public string QatDialogCategoriesLabel { get; set; }
+        public string QatDialogOkButton { get; set; }
+        public string QatDialogPlacementCheckbox { get; set; }
+        public string QatDialogRemoveButton { get; set; }
+        public string QatPlaceAboveRibbonText { get; set; }
+        public string QatPlaceBelowRibbonText { get; set; }
+        public string QatRemoveItemText { get; set; }
+    }
+
     public class MetroTabPanel : Panel
     {
         public eDotNetBarStyle ColorSchemeStyle { get; set; }
@@ -120,7 +140,7 @@ namespace DevComponents.DotNetBar.Metro
         public string HelpButtonText { get; set; }
         public bool HelpButtonVisible { get; set; }
         public bool SettingsButtonVisible { get; set; }
-        public string SystemText { get; set; }
+        public MetroShellText SystemText { get; } = new MetroShellText();
         public Font TabStripFont { get; set; }
     }
 }
