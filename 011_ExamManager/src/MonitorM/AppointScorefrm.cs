@@ -94,7 +94,7 @@ namespace ExamManager.MonitorM
             // 
             this.btnOK.Location = new Point(184, 92);
             this.btnOK.Name = "btnOK";
-            this.btnOK.Size = new Size(75, 25);
+            this.btnOK.Size = new Size(80, 28);
             this.btnOK.TabIndex = 2;
             this.btnOK.Text = "确定(&O)";
             this.btnOK.Click += new EventHandler(this.btnOK_Click);
@@ -104,7 +104,7 @@ namespace ExamManager.MonitorM
             this.btnClose.DialogResult = DialogResult.Cancel;
             this.btnClose.Location = new Point(272, 92);
             this.btnClose.Name = "btnClose";
-            this.btnClose.Size = new Size(75, 25);
+            this.btnClose.Size = new Size(80, 28);
             this.btnClose.TabIndex = 3;
             this.btnClose.Text = "取消(&C)";
             // 

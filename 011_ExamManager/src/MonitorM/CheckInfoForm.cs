@@ -39,7 +39,7 @@ namespace ExamManager.MonitorM
             this.btnOK.DialogResult = DialogResult.OK;
             this.btnOK.Location = new Point(180, 90);
             this.btnOK.Name = "btnOK";
-            this.btnOK.Size = new Size(75, 25);
+            this.btnOK.Size = new Size(80, 28);
             this.btnOK.TabIndex = 1;
             this.btnOK.Text = "确定(&O)";
             // 
@@ -48,7 +48,7 @@ namespace ExamManager.MonitorM
             this.btnCancel.DialogResult = DialogResult.Cancel;
             this.btnCancel.Location = new Point(268, 90);
             this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Size = new Size(75, 25);
+            this.btnCancel.Size = new Size(80, 28);
             this.btnCancel.TabIndex = 0;
             this.btnCancel.Text = "取消(&C)";
             // 

@@ -63,7 +63,7 @@ namespace ExamManager.MonitorM
             this.btnOK.DialogResult = DialogResult.OK;
             this.btnOK.Location = new Point(96, 64);
             this.btnOK.Name = "btnOK";
-            this.btnOK.Size = new Size(75, 25);
+            this.btnOK.Size = new Size(80, 28);
             this.btnOK.TabIndex = 1;
             this.btnOK.Text = "确定(&O)";
             // 
@@ -72,7 +72,7 @@ namespace ExamManager.MonitorM
             this.btnClose.DialogResult = DialogResult.Cancel;
             this.btnClose.Location = new Point(184, 64);
             this.btnClose.Name = "btnClose";
-            this.btnClose.Size = new Size(75, 25);
+            this.btnClose.Size = new Size(80, 28);
             this.btnClose.TabIndex = 2;
             this.btnClose.Text = "取消(&C)";
             // 

@@ -139,7 +139,7 @@ namespace ExamManager.MonitorM
             this.btnReport.Enabled = false;
             this.btnReport.Location = new Point(184, 90);
             this.btnReport.Name = "btnReport";
-            this.btnReport.Size = new Size(75, 25);
+            this.btnReport.Size = new Size(80, 28);
             this.btnReport.TabIndex = 1;
             this.btnReport.Text = "统计(&S)";
             this.btnReport.Click += new EventHandler(this.btnReport_Click);
@@ -149,7 +149,7 @@ namespace ExamManager.MonitorM
             this.btnClose.DialogResult = DialogResult.Cancel;
             this.btnClose.Location = new Point(272, 90);
             this.btnClose.Name = "btnClose";
-            this.btnClose.Size = new Size(75, 25);
+            this.btnClose.Size = new Size(80, 28);
             this.btnClose.TabIndex = 2;
             this.btnClose.Text = "关闭(&C)";
             // 

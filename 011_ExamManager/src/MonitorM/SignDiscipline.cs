@@ -129,7 +129,7 @@ namespace ExamManager.MonitorM
             // 
             this.btnOK.Location = new Point(184, 124);
             this.btnOK.Name = "btnOK";
-            this.btnOK.Size = new Size(75, 25);
+            this.btnOK.Size = new Size(80, 28);
             this.btnOK.TabIndex = 3;
             this.btnOK.Text = "标记(&G)";
             this.btnOK.Click += new EventHandler(this.btnOK_Click);
@@ -139,7 +139,7 @@ namespace ExamManager.MonitorM
             this.btnClose.DialogResult = DialogResult.Cancel;
             this.btnClose.Location = new Point(272, 124);
             this.btnClose.Name = "btnClose";
-            this.btnClose.Size = new Size(75, 25);
+            this.btnClose.Size = new Size(80, 28);
             this.btnClose.TabIndex = 4;
             this.btnClose.Text = "关闭(&C)";
             // 

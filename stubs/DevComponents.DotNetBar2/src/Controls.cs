@@ -183,7 +183,15 @@ namespace DevComponents.DotNetBar.Controls
         public string WatermarkText { get; set; }
     }
 
-    public class DataGridViewX : DataGridView { }
+    public class DataGridViewX : DataGridView
+    {
+        /// <summary>Mono hands row painting a style without a font (the screens draw row numbers with it): the cells' font fills it in.</summary>
+        protected override void OnRowPostPaint(DataGridViewRowPostPaintEventArgs e)
+        {
+            if (e.InheritedRowStyle.Font == null) e.InheritedRowStyle.Font = DefaultCellStyle.Font ?? Font;
+            base.OnRowPostPaint(e);
+        }
+    }
 
     public class GroupPanel : GroupBox
     {
