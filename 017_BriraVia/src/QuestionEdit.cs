@@ -5,7 +5,6 @@ using System.Xml;
 using System.Diagnostics;
 using System.Drawing;
 using Question;
-using MathWebControl;
 using System.IO;
 using NPOI.XSSF.UserModel;
 using NPOI.SS.UserModel;
@@ -1504,13 +1503,14 @@ namespace BriraVia
         private void qm_FindDNAQuestion(object sender, Question.FindDNAQuestionEvent e)
         {
             // Nothing is raised when no handler is attached. The bank's result table is passed on
-            // as args.dt.
+            // as args.dt, and the host's choice in args.goON goes back to the bank.
             if (FindDNAQuestionEvent != null)
             {
                 FindDNAQuestionEventArgs args = new FindDNAQuestionEventArgs();
 
                 args.dt = e.findDT;
                  FindDNAQuestionEvent(this, args);
+                e.goON = args.goON;
             }
 
         }
@@ -2270,12 +2270,12 @@ namespace BriraVia
                 }
                 ICellStyle styleCenter = newWBWK.CreateCellStyle();
                 styleCenter.WrapText = true;
-                styleCenter.VerticalAlignment = VerticalAlignment.CENTER;
+                styleCenter.VerticalAlignment = VerticalAlignment.Center;
                 styleCenter.SetFont(dFont);
 
                 ICellStyle styleTop = newWBWK.CreateCellStyle();
                 styleTop.WrapText = true;
-                styleTop.VerticalAlignment = VerticalAlignment.JUSTIFY;
+                styleTop.VerticalAlignment = VerticalAlignment.Justify;
                 styleTop.SetFont(dFont);
 
 
@@ -2300,7 +2300,7 @@ namespace BriraVia
 
                 for (int i = 0; i < mTitleColumns.Count; i++)
                 {
-                    currentCell = kdRow1.CreateCell(i, CellType.STRING);
+                    currentCell = kdRow1.CreateCell(i, CellType.String);
                     currentCell.SetCellValue(mTitleColumns[i]);
                 }
 
@@ -2383,7 +2383,7 @@ namespace BriraVia
                         currentCell.CellStyle = styleTop;
                     }
 
-                    currentCell = kdRow1.CreateCell(2, CellType.NUMERIC);
+                    currentCell = kdRow1.CreateCell(2, CellType.Numeric);
                     if (questionCount == 1)
                         currentCell.SetCellValue((double)qScore);
 
@@ -2440,10 +2440,10 @@ namespace BriraVia
                     MScorePro = currentScore / sTotalPro;
                     keyMScore = MScorePro * qScore;
 
-                    currentCell = kdRow1.CreateCell(7, CellType.NUMERIC);
+                    currentCell = kdRow1.CreateCell(7, CellType.Numeric);
                     currentCell.SetCellValue(keyMScore.ToString("0.00"));//考察分数
 
-                    currentCell = kdRow1.CreateCell(8, CellType.NUMERIC);
+                    currentCell = kdRow1.CreateCell(8, CellType.Numeric);
                     currentCell.SetCellValue((MScorePro * 100).ToString("0.00") + "%");//考察占百分比
 
                     currentCell = kdRow1.CreateCell(9);
