@@ -109,13 +109,14 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// Answers the modal windows a job opens: a message box's text is kept and it is closed;
-        /// the folder dialog chooses Folder.
+        /// the folder dialog chooses Folder; another form is handed to OnForm and closed.
         /// </summary>
         private sealed class Modals : IDisposable
         {
             private readonly Timer _timer = new Timer { Interval = 50 };
             public readonly List<string> Seen = new List<string>();
             public string Folder;
+            public Action<Form> OnForm;
 
             public Modals()
             {
@@ -127,6 +128,12 @@ namespace Enterprise.Tests
                         if (text != null)
                         {
                             Seen.Add((string)text.GetValue(f));
+                            f.Close();
+                            continue;
+                        }
+                        if (OnForm != null && f.GetType().Name != "DialogForm")
+                        {
+                            OnForm(f);
                             f.Close();
                             continue;
                         }
@@ -185,6 +192,31 @@ namespace Enterprise.Tests
                 Assert.Equal(1, report.GetRow(7).GetCell(6).NumericCellValue);
                 Assert.Equal(1, report.GetRow(7).GetCell(10).NumericCellValue);
                 Assert.Equal("STDEV(总成绩!I2:I4)", report.GetRow(4).GetCell(9).CellFormula);
+            }
+        }
+
+        [Fact]
+        public void StatisticsReport_HandsOneClassFinishedStudentsTo024sReport()
+        {
+            DataTable info = Table("StudentNumber,Name,Class,Score:System.Double",
+                new object[] { "2024001", "张三", "一班", 80.0 }, new object[] { "2024002", "李四", "二班", 60.5 }, new object[] { "2024003", "王五", "一班", DBNull.Value });
+            // 王五 finished with no grid report: he is left out.
+            List<string> reports = new List<string> { "<answerpaper><q qtype=\"单选\" qscore=\"2\">1.5</q></answerpaper>", "<answerpaper><q qtype=\"单选\" qscore=\"2\">2</q></answerpaper>" };
+            List<string> numbers = new List<string> { "2024002", "2024001" };
+            using (ReportConfigForm form = new ReportConfigForm())
+            using (Modals modals = new Modals())
+            {
+                form.GetType().GetMethod("LoadFinished", Private).Invoke(form, new object[] { info, reports, numbers });
+                ComboBox classes = Get<ComboBox>(form, "cboClass");
+                Assert.Equal(new object[] { "全部考生", "一班", "二班" }, classes.Items.Cast<object>().ToArray());
+                DataTable shown = null;
+                modals.OnForm = f => shown = ((Statistics.StatisticsReportForm)f).SourceDT;
+                classes.SelectedIndex = 1;
+                form.GetType().GetMethod("btnReport_Click", Private).Invoke(form, new object[] { form, EventArgs.Empty });
+                DataRow row = shown.Rows.Cast<DataRow>().Single();
+                Assert.Equal("张三", row["Name"]);
+                Assert.Equal(80f, row["score"]);
+                Assert.Equal(reports[1], Encryption.Compress.ZipComress.DeCompressString((string)row["GridReport"]));
             }
         }
 
