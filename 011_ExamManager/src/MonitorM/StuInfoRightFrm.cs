@@ -767,7 +767,7 @@ namespace ExamManager.MonitorM
                             this.currentReport = cuReport;
                             float uniteUserScore = this.ReportTotal(cuReport);
                             Session.ExamSession er = new Session.ExamSession(Program._Confige.InfoConnString);
-                            // Saves the total, the report and the edited SA together, as 设为标准答案 does.
+                            // Saves the total, the report and the edited SA together, as 设置为标准答案 does.
                             bool result = er.SessionCopyByQtype(this._SolutionID, this._SessionID, uniteUserScore, cuReport, this.currentSA);
                             Loader.CloseProcessUI();
                             Loader.Close();
