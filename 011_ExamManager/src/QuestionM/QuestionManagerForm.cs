@@ -62,7 +62,11 @@ namespace ExamManager.QuestionM
         private void biSelectType_Click(object sender, EventArgs e)
         {
             QuestionTypeSelectForm typeSelect = new QuestionTypeSelectForm();
-            if (typeSelect.ShowDialog() == DialogResult.OK)
+            if (typeSelect.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            try
             {
                 m_QuestionGroupType = typeSelect.SelectedQuestionGroupType;
                 m_QuestionType = typeSelect.SelectedQuestionType;
@@ -80,6 +84,10 @@ namespace ExamManager.QuestionM
                 qlQuestion.SetSelectedClass(false, Guid.Empty);
                 qtClass.Enabled = qlQuestion.Enabled = biQuestionType.Enabled = biNewPaper.Enabled = true;
             }
+            catch (Exception ex)
+            {
+                MessageBox.Show("加载分类失败，原因：" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>
@@ -87,17 +95,24 @@ namespace ExamManager.QuestionM
         /// </summary>
         private void ReloadQuestion()
         {
-            if (Program._ULSInfo.Rank == 1 || Authorized("Purview/ExamManager/SeeAllQuestion"))
+            try
             {
-                qlQuestion.SetSelectedClass(qtClass.IsSelected, qtClass.SelectedID);
+                if (Program._ULSInfo.Rank == 1 || Authorized("Purview/ExamManager/SeeAllQuestion"))
+                {
+                    qlQuestion.SetSelectedClass(qtClass.IsSelected, qtClass.SelectedID);
+                }
+                else if (Program._ULSInfo.Rank == 2)
+                {
+                    qlQuestion.SetSelectedClass(qtClass.IsSelected, qtClass.SelectedID, Program._ULSInfo.GroupID);
+                }
+                else
+                {
+                    qlQuestion.SetSelectedClass(qtClass.IsSelected, qtClass.SelectedID, Program._ULSInfo.GroupID, Program._ULSInfo.Name);
+                }
             }
-            else if (Program._ULSInfo.Rank == 2)
+            catch (Exception ex)
             {
-                qlQuestion.SetSelectedClass(qtClass.IsSelected, qtClass.SelectedID, Program._ULSInfo.GroupID);
-            }
-            else
-            {
-                qlQuestion.SetSelectedClass(qtClass.IsSelected, qtClass.SelectedID, Program._ULSInfo.GroupID, Program._ULSInfo.Name);
+                MessageBox.Show("加载试题失败，原因：" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -112,6 +127,27 @@ namespace ExamManager.QuestionM
         }
 
         /// <summary>
+        /// 打开子窗口（prepare在显示前运行），打不开的原因告诉用户
+        /// </summary>
+        private DialogResult ShowChild(Form child, Action prepare)
+        {
+            try
+            {
+                if (prepare != null) prepare();
+                return child.ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("打开失败，原因：" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return DialogResult.Cancel;
+            }
+            finally
+            {
+                child.Dispose();
+            }
+        }
+
+        /// <summary>
         /// 打开试题编辑窗口，关闭后刷新列表
         /// </summary>
         private void ShowQuestionEdit(QuestionEditForm qef)
@@ -121,12 +157,14 @@ namespace ExamManager.QuestionM
             qef.QuestionEDIT.SelectedQuestionType = m_QuestionType;
             qef.QuestionEDIT.ClassID = qtClass.SelectedID;
             qef.FormTitle = " [" + m_GroupName + "]";
-            qef.Initialize();
-            if (qef.QuestionEDIT.EditState == BriraVia.BriraViaEditState.BKYQCES_EDIT)
+            ShowChild(qef, () =>
             {
-                qef.QuestionEDIT.LoadQuetion();
-            }
-            qef.ShowDialog();
+                qef.Initialize();
+                if (qef.QuestionEDIT.EditState == BriraVia.BriraViaEditState.BKYQCES_EDIT)
+                {
+                    qef.QuestionEDIT.LoadQuetion();
+                }
+            });
             ReloadQuestion();
         }
 
@@ -157,7 +195,7 @@ namespace ExamManager.QuestionM
             iqf.SelectedQuestionType = m_QuestionType;
             iqf.SelectedCustomQuestionGroup = m_CustomQuestionGroup;
             iqf.SelectedQuestionClassID = qtClass.SelectedID;
-            if (iqf.ShowDialog() == DialogResult.OK) ReloadQuestion();
+            if (ShowChild(iqf, null) == DialogResult.OK) ReloadQuestion();
         }
 
         private void qlQuestion_ImportQuestionFromKnow(object sender, EventArgs e)
@@ -168,7 +206,7 @@ namespace ExamManager.QuestionM
             iqf.SelectedCustomQuestionGroup = m_CustomQuestionGroup;
             iqf.SelectedQuestionClassID = qtClass.SelectedID;
             iqf.NodeTV = qtClass.NodeTV;
-            if (iqf.ShowDialog() == DialogResult.OK) ReloadQuestion();
+            if (ShowChild(iqf, null) == DialogResult.OK) ReloadQuestion();
         }
 
         private void qlQuestion_ExportQuestion(object sender, EventArgs e)
@@ -198,7 +236,7 @@ namespace ExamManager.QuestionM
             QuestionTypeFrm qtf = new QuestionTypeFrm();
             qtf.Group = m_QuestionGroupType == QuestionGroupType.QGT_CUSTOM ? m_CustomQuestionGroup : (int)m_QuestionGroupType;
             qtf.FormText = m_GroupName;
-            qtf.ShowDialog();
+            ShowChild(qtf, null);
         }
 
         /// <summary>
@@ -213,8 +251,7 @@ namespace ExamManager.QuestionM
             pef.PaperEDIT.ClassID = qtClass.SelectedID;
             pef.FormTitle = " [" + m_GroupName + "]";
             pef.Text = "新建试卷" + pef.FormTitle;
-            pef.Initialize();
-            pef.ShowDialog();
+            ShowChild(pef, pef.Initialize);
         }
 
         private void biExit_Click(object sender, EventArgs e)
