@@ -37,7 +37,7 @@ namespace DevComponents.DotNetBar
 
         public string Name { get; set; }
         public virtual string Text { get => text; set { text = value ?? ""; UpdateView(); } }
-        public bool Visible { get => visible; set { visible = value; UpdateView(); } }
+        public bool Visible { get => visible; set { visible = value; UpdateView(); View?.Owner?.PerformLayout(); } }
         public bool Enabled { get => enabled; set { enabled = value; UpdateView(); } }
         public object Tag { get; set; }
         public string Tooltip { get; set; }
@@ -112,7 +112,7 @@ namespace DevComponents.DotNetBar
         public eSymbolSet SymbolSet { get; set; }
         public float SymbolSize { get; set; }
         public Image Image { get; set; }
-        public bool ImageFixedSize { get; set; }
+        public Size ImageFixedSize { get; set; }
         public int ImagePaddingHorizontal { get; set; }
         public int ImagePaddingVertical { get; set; }
         public bool CanCustomize { get; set; }
