@@ -11,7 +11,7 @@ namespace DevComponents.DotNetBar
     public class ButtonX : Button
     {
         public eButtonColor ColorTable { get; set; }
-        public bool ImageFixedSize { get; set; }
+        public Size ImageFixedSize { get; set; }
         public RoundRectangleShapeDescriptor Shape { get; set; }
         public eDotNetBarStyle Style { get; set; }
         public string Symbol { get; set; }
@@ -183,7 +183,15 @@ namespace DevComponents.DotNetBar.Controls
         public string WatermarkText { get; set; }
     }
 
-    public class DataGridViewX : DataGridView { }
+    public class DataGridViewX : DataGridView
+    {
+        /// <summary>Mono hands row painting a style without a font (the screens draw row numbers with it): the cells' font fills it in.</summary>
+        protected override void OnRowPostPaint(DataGridViewRowPostPaintEventArgs e)
+        {
+            if (e.InheritedRowStyle.Font == null) e.InheritedRowStyle.Font = DefaultCellStyle.Font ?? Font;
+            base.OnRowPostPaint(e);
+        }
+    }
 
     public class GroupPanel : GroupBox
     {
