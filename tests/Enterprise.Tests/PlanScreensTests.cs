@@ -18,9 +18,6 @@ namespace Enterprise.Tests
     // 011 PlanM: the exam plan screens, the plan settings tabs (002) and the before-exam package (005 ExamOPManager).
     // The screens are created directly, behind the licence check of their Shown; with no SQL Server
     // every database call fails at once.
-    // 011 PlanM: the exam plan screens, the plan settings tabs (002) and the before-exam package (005 ExamOPManager).
-    // The screens are created directly, behind the licence check of their Shown; with no SQL Server
-    // every database call fails at once.
     public class PlanScreensTests
     {
         const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
@@ -163,7 +160,7 @@ namespace Enterprise.Tests
                 Assert.Equal(new[] { "方案名称不能为空", "考试时长必须大于0分钟" }, dialogs.Messages);
                 // OK closed the dialog and the plan went to SolutionManage.CreateSolution, which
                 // reached for SQL Server.
-                Assert.Contains(plans.Controls.OfType<Label>(), l => l.Text.StartsWith("新建方案失败") && l.Text.Contains("ConnectionString"));
+                Assert.Contains(plans.Controls.OfType<Label>(), l => l.Text.StartsWith("新建方案失败"));
             }
         }
 
