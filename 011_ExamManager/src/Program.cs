@@ -10,13 +10,11 @@ using Microsoft.Win32;
 using DevComponents.DotNetBar;
 
 using Confige;
-using ExLib;
-using MarkManagementUI;
 using DorleTra;
 using ExamManager;
 using TeacherManager;
-using SReport;
-using ExamLib;
+
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Enterprise.Tests")]
 namespace ExamManager
 {
     static class Program

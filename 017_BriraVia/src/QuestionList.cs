@@ -17,18 +17,6 @@ using System.Drawing;
 
 namespace BriraVia
 {
-    #region QuestionListEventArgs
-    public delegate void EditQuestionEventHadler(object sender, EditQuestionEventArgs e);
-    #endregion
-    #region ExportQuestionEventHadler
-    public delegate void ExportQuestionEventHadler(object sender, EventArgs e);
-    public delegate void ExportSelectNodeQuestionEventHadler(object sender, EventArgs e);
-
-    public delegate void ExportSelectOfficeKaoDianEventHandler(object sender, EventArgs e);
-    #endregion
-    #region CreateQuestionEventHadler
-    public delegate void CreateQuestionEventHadler(object sender, EventArgs e);
-    #endregion
     /// <summary>
     /// 试题列表
     /// </summary>
@@ -577,9 +565,7 @@ namespace BriraVia
         /// <param name="e"></param>
         private void tsbCreateQuestion_Click(object sender, EventArgs e)
         {
-            // The host must subscribe to CreateQuestion, because it is raised without a null
-            // check.
-            CreateQuestion(sender, e);
+            if (CreateQuestion != null) CreateQuestion(sender, e);
         }
         /// <summary>
         /// 修改试题
@@ -607,7 +593,7 @@ namespace BriraVia
                 qListEventArgs.QuestionLocation = dgvQuestionList.SelectedRows[0].Index + 1;
                 qListEventArgs.QuestionID = new System.Guid(dgvQuestionList.SelectedRows[0].Cells["QID"].Value.ToString());
                 qListEventArgs.QuestionNumber = dgvQuestionList.SelectedRows[0].Cells["qNumber"].Value.ToString();
-                EditQuestion(sender, qListEventArgs);
+                if (EditQuestion != null) EditQuestion(sender, qListEventArgs);
             }
         }
         /// <summary>
@@ -1214,17 +1200,15 @@ namespace BriraVia
         #region 工具条
         private void tsmiExportAllNodes_Click(object sender, EventArgs e)
         {
-            // ExportQuestion and ExportSelectNodeQuestion are raised without a null check and need
-            // a subscriber.
-            this.ExportQuestion(sender, e);
+            if (this.ExportQuestion != null) this.ExportQuestion(sender, e);
         }
         private void tsmiExportSelectNode_Click(object sender, EventArgs e)
         {
-            this.ExportSelectNodeQuestion(sender, e);
+            if (this.ExportSelectNodeQuestion != null) this.ExportSelectNodeQuestion(sender, e);
         }
         private void biCreateQuestion_Click(object sender, EventArgs e)
         {
-            CreateQuestion(sender, e);
+            if (CreateQuestion != null) CreateQuestion(sender, e);
         }
         //Excel导入试题
         private void biImportExcel_Click(object sender, EventArgs e)
@@ -1239,12 +1223,12 @@ namespace BriraVia
         //节点导出
         private void biExportSelectNode_Click(object sender, EventArgs e)
         {
-            this.ExportSelectNodeQuestion(sender, e);
+            if (this.ExportSelectNodeQuestion != null) this.ExportSelectNodeQuestion(sender, e);
         }
         //所有节点导出
         private void biExportAllNodes_Click(object sender, EventArgs e)
         {
-            this.ExportQuestion(sender, e);
+            if (this.ExportQuestion != null) this.ExportQuestion(sender, e);
         }
         private void biEditQuestion_Click(object sender, EventArgs e)
         {
@@ -1271,7 +1255,7 @@ namespace BriraVia
                 // This handler also passes the owner of the edited row, unlike
                 // tsbEditQuestion_Click.
                 qListEventArgs.QuestionUser = dgvQuestionList.SelectedRows[rindex].Cells["cUser"].Value.ToString().Trim();
-                EditQuestion(sender, qListEventArgs);
+                if (EditQuestion != null) EditQuestion(sender, qListEventArgs);
             }
         }
         /// <summary>
@@ -1580,7 +1564,7 @@ namespace BriraVia
         {
             // The host handles this event and decides the score and save path passed to
             // ExportQuestionKaoDianList.
-            ExportSelectQuestionKaoDian(sender, e);
+            if (ExportSelectQuestionKaoDian != null) ExportSelectQuestionKaoDian(sender, e);
         }
         public void ExportQuestionKaoDianList(float qScore, bool useQ, string savepath)
         {
