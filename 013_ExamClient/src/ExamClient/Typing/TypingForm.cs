@@ -27,6 +27,14 @@ namespace ExamClient.Typing
    
 
         /// <summary>
+        /// 获取考生输入的内容
+        /// </summary>
+        public string TypingAnswer
+        {
+            get { return (this.txtTyping.TypingAnswer); }
+        }
+
+        /// <summary>
         /// 指定输入时限
         /// </summary>
         public int SecondCount
@@ -88,6 +96,8 @@ namespace ExamClient.Typing
         }
         private void TypingForm_Load(object sender, EventArgs e)
         {
+            // Keys go to the typing control, not to the link.
+            this.ActiveControl = this.txtTyping;
         }
         /// <summary>
         /// 点击链接执行显示
