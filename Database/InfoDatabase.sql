@@ -1385,8 +1385,9 @@ GO
 CREATE OR ALTER PROCEDURE dbo.UpdateSessionLeftTime @TableName varchar(50), @ID uniqueidentifier, @LeftTime bigint
 AS EXEC dbo.UpdateSessionColumns_Plan @TableName, @ID, N'LeftTime = @LeftTime', @LeftTime = @LeftTime;
 GO
+/* The monitor's exam delay: @LeftTime minutes added to (or, negative, taken from) the time left. */
 CREATE OR ALTER PROCEDURE dbo.UpdateSessionLeftTimeList @TableName varchar(50), @ID uniqueidentifier, @LeftTime bigint
-AS EXEC dbo.UpdateSessionColumns_Plan @TableName, @ID, N'LeftTime = @LeftTime', @LeftTime = @LeftTime;
+AS EXEC dbo.UpdateSessionColumns_Plan @TableName, @ID, N'LeftTime = LeftTime + @LeftTime', @LeftTime = @LeftTime;
 GO
 CREATE OR ALTER PROCEDURE dbo.UpdateSessionPaperNum @TableName varchar(50), @ID uniqueidentifier, @PaperNum bigint
 AS EXEC dbo.UpdateSessionColumns_Plan @TableName, @ID, N'PaperNum = @PaperNum', @PaperNum = @PaperNum;
