@@ -182,7 +182,8 @@ namespace Enterprise.Tests
             }
             finally
             {
-                Directory.Delete(dir, true);
+                // Only the written file: ControlUI holds the setting programs the client's test starts.
+                File.Delete(file);
             }
         }
     }
