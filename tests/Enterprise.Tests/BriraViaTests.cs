@@ -7,6 +7,7 @@ using BaseGrid;
 using BriraVia;
 using Question;
 using Xunit;
+using static Enterprise.Tests.TestHelpers;
 
 namespace Enterprise.Tests
 {
@@ -18,11 +19,6 @@ namespace Enterprise.Tests
         private const string Absent = "Data Source=127.0.0.1,1;Initial Catalog=Question;User ID=sa;Password=pw;Connect Timeout=1";
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, Any).GetValue(o);
-        }
-
         private static void Click(object o, string handler)
         {
             o.GetType().GetMethod(handler, Any).Invoke(o, new object[] { null, EventArgs.Empty });
@@ -32,11 +28,6 @@ namespace Enterprise.Tests
         private static void Type(Control topic, string text)
         {
             topic.Controls.Find("rtbSource", true)[0].Text = text;
-        }
-
-        private static string Rtf(string text)
-        {
-            using (RichTextBox rtb = new RichTextBox()) { rtb.Text = text; return rtb.Rtf; }
         }
 
         private static QuestionInfo SaveUntilTheServer(QuestionEdit editor)

@@ -8,6 +8,7 @@ using Encryption.Compress;
 using Encryption.DES;
 using Encryption.MD5;
 using Xunit;
+using static Enterprise.Tests.TestHelpers;
 
 namespace Enterprise.Tests
 {
@@ -18,8 +19,6 @@ namespace Enterprise.Tests
         public CoreLibrariesTests() { Directory.CreateDirectory(_dir); }
 
         public void Dispose() { Directory.Delete(_dir, true); }
-
-        private static Control Find(Form form, string name) { return form.Controls.Find(name, true)[0]; }
 
         [Fact]
         public void ConfigeIP_SavedSettingsShowAgainAndGiveConnectionStrings()

@@ -20,6 +20,7 @@ using ExamService;
 using Question;
 using Solution;
 using Xunit;
+using static Enterprise.Tests.TestHelpers;
 
 namespace Enterprise.Tests
 {
@@ -51,31 +52,6 @@ namespace Enterprise.Tests
         static void Set(string field, object value)
         {
             Launcher.GetField(field, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).SetValue(null, value);
-        }
-
-        static T Find<T>(Control form, string name) where T : Control { return (T)form.Controls.Find(name, true)[0]; }
-
-        // Answers every message box (Yes, or OK) from inside its modal loop and keeps its text.
-        System.Windows.Forms.Timer AnswerBoxes()
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
-                if (box != null)
-                {
-                    boxes.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
-                    box.DialogResult = DialogResult.Yes;
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
-        static string OptionXml(string part, object option)
-        {
-            SolutionManage sm = new SolutionManage("");
-            return (string)typeof(SolutionManage).GetMethod("Builder" + part + "OptionXML", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(sm, new[] { option });
         }
 
         // One question of the paper: its type, text, answer, choices and exam file.
@@ -151,7 +127,7 @@ namespace Enterprise.Tests
             Set("SessionToken", password);
             StudentContext.StudentNumber = Number;
             object[] args = { false, false, main };
-            using (AnswerBoxes())
+            using (new Modals { Messages = boxes })
                 return ExamSession2.HS6pk6KDEW() && (bool)Call("PrepareExam", args) ? main : null;
         }
 
@@ -188,7 +164,7 @@ namespace Enterprise.Tests
         // stored answer document.
         XmlDocument Submit(ExamMainForm main)
         {
-            using (AnswerBoxes())
+            using (new Modals { Messages = boxes })
                 Find<Button>(main, "btnSubmit").PerformClick();
             Assert.Equal(new[] { "确定要交卷吗？交卷后不能再修改答案。", "交卷成功！" }, boxes.ToArray());
             Assert.True(main.IsDisposed || !main.Visible);
@@ -215,7 +191,7 @@ namespace Enterprise.Tests
         {
             // Main as ExamClient.exe runs it, with no ECConfige.XML beside the runner: no server,
             // so the licence check refuses, the student is told and the client ends.
-            using (AnswerBoxes())
+            using (new Modals { Messages = boxes })
                 Call("Main", new object[] { new string[0] });
             Assert.Equal(new[] { "远程服务器授权失败！" }, boxes.ToArray());
             Assert.Equal("", ConnectionSettings.InfoConnString);
@@ -231,7 +207,7 @@ namespace Enterprise.Tests
             using (LoginForm login = new LoginForm())
             {
                 login.Show();
-                using (AnswerBoxes())
+                using (new Modals { Messages = boxes })
                     Find<Button>(login, "btnLogin").PerformClick();
                 Assert.Equal(new[] { "请输入学号！" }, boxes.ToArray());
                 Assert.Equal(DialogResult.None, login.DialogResult);
@@ -405,7 +381,7 @@ namespace Enterprise.Tests
                 c.Open();
                 new SQLiteCommand("UPDATE [" + plan + "] SET LeftTime = 1", c).ExecuteNonQuery();
             }
-            using (AnswerBoxes())
+            using (new Modals { Messages = boxes })
                 for (int i = 0; i < 60 && !main.IsDisposed; i++)
                     tick.Invoke(main, new object[] { null, EventArgs.Empty });
             Assert.Equal(new[] { "交卷成功！" }, boxes.ToArray());

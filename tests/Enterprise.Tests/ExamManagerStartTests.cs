@@ -9,6 +9,8 @@ using ExamManager.StudentM;
 using ExamManager.UserM;
 using TeacherManager;
 using Xunit;
+using static Enterprise.Tests.Modals;
+using static Enterprise.Tests.TestHelpers;
 
 namespace Enterprise.Tests
 {
@@ -44,11 +46,6 @@ namespace Enterprise.Tests
                 LoginPassword = password == null ? null : Encryption.MD5.MD5Encryptor.Encryptor(id.ToString() + password) };
         }
 
-        private static T Find<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
         private static void Click(Control form, string button)
         {
             Find<Button>(form, button).PerformClick();
@@ -75,36 +72,6 @@ namespace Enterprise.Tests
                 yield return child;
                 foreach (Control d in AllControls(child)) yield return d;
             }
-        }
-
-        /// <summary>
-        /// Runs act; each window it opens modally is handed to answer (then closed if still open).
-        /// Returns what opened: a message box as its text, another window as its type name.
-        /// </summary>
-        private static List<string> Modal(Action act, Action<Form> answer = null)
-        {
-            HashSet<Form> handled = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            List<string> seen = new List<string>();
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !handled.Contains(f)).ToList())
-                {
-                    handled.Add(f);
-                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                    seen.Add(text != null ? (string)text.GetValue(f) : f.GetType().Name);
-                    // Answered after the tick, so that the windows the answer opens are met too.
-                    f.BeginInvoke(new Action(() =>
-                    {
-                        if (text == null && answer != null) answer(f);
-                        if (!f.IsDisposed && f.Visible) f.Close();
-                    }));
-                }
-            };
-            timer.Start();
-            try { act(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            return seen;
         }
 
         [Fact]

@@ -8,6 +8,7 @@ using Encryption.Compress;
 using ProgramGrid;
 using Question;
 using Xunit;
+using static Enterprise.Tests.TestHelpers;
 
 namespace Enterprise.Tests
 {
@@ -22,11 +23,6 @@ namespace Enterprise.Tests
         public GradersTests() { Directory.CreateDirectory(_dir); }
 
         public void Dispose() { Directory.Delete(_dir, true); }
-
-        private static string Rtf(string text)
-        {
-            using (RichTextBox rtb = new RichTextBox()) { rtb.Text = text; return rtb.Rtf; }
-        }
 
         // An option as the editor's RTF box keeps it: characters past ASCII as \uN? escapes.
         private static ChangeQuestionAnswerInfo Option(string text)

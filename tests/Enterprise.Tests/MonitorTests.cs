@@ -13,6 +13,7 @@ using Question;
 using Session;
 using Solution;
 using Xunit;
+using static Enterprise.Tests.TestHelpers;
 
 namespace Enterprise.Tests
 {
@@ -29,7 +30,7 @@ namespace Enterprise.Tests
         public MonitorTests()
         {
             Directory.CreateDirectory(_dir);
-            typeof(ExamManager.MainUI).Assembly.GetType("ExamManager.Program").GetField("_ULSInfo").SetValue(null, new TeacherManager.UserLoginStruct());
+            ExamManager.Program._ULSInfo = new TeacherManager.UserLoginStruct();
         }
 
         public void Dispose() { Directory.Delete(_dir, true); }
@@ -107,51 +108,6 @@ namespace Enterprise.Tests
             }
         }
 
-        /// <summary>
-        /// Answers the modal windows a job opens: a message box's text is kept and it is closed;
-        /// the folder dialog chooses Folder; another form is handed to OnForm and closed.
-        /// </summary>
-        private sealed class Modals : IDisposable
-        {
-            private readonly Timer _timer = new Timer { Interval = 50 };
-            public readonly List<string> Seen = new List<string>();
-            public string Folder;
-            public Action<Form> OnForm;
-
-            public Modals()
-            {
-                _timer.Tick += delegate
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    {
-                        FieldInfo text = f.GetType().GetField("msgbox_text", Private);
-                        if (text != null)
-                        {
-                            Seen.Add((string)text.GetValue(f));
-                            f.Close();
-                            continue;
-                        }
-                        if (OnForm != null && f.GetType().Name != "DialogForm")
-                        {
-                            OnForm(f);
-                            f.Close();
-                            continue;
-                        }
-                        TreeView tree = f.Controls.OfType<TreeView>().FirstOrDefault();
-                        FolderBrowserDialog dialog = tree == null ? null : tree.GetType().GetField("parentDialog", Private).GetValue(tree) as FolderBrowserDialog;
-                        if (dialog != null)
-                        {
-                            dialog.SelectedPath = Folder;
-                            f.DialogResult = DialogResult.OK;
-                        }
-                    }
-                };
-                _timer.Start();
-            }
-
-            public void Dispose() { _timer.Dispose(); }
-        }
-
         [Fact]
         public void ScoreReport_WritesTheScoresAndTheirBandsToAnXlsx()
         {
@@ -172,11 +128,11 @@ namespace Enterprise.Tests
             {
                 form.sourceDT = scores;
                 form.solutionName = "期末考试";
-                CheckBox[] boxes = { Get<CheckBox>(form, "cbStatistics"), Get<CheckBox>(form, "cbQuestion"), Get<CheckBox>(form, "cbTypeScore") };
+                CheckBox[] boxes = { Field<CheckBox>(form, "cbStatistics"), Field<CheckBox>(form, "cbQuestion"), Field<CheckBox>(form, "cbTypeScore") };
                 boxes[0].Checked = true;
                 boxes[1].Checked = boxes[2].Checked = false;
                 form.GetType().GetMethod("BuildReportFile", Private).Invoke(form, null);
-                Assert.Equal(new[] { "保存成功，位置：" + _dir }, modals.Seen);
+                Assert.Equal(new[] { "保存成功，位置：" + _dir }, modals.Messages);
             }
 
             string file = Directory.GetFiles(_dir, "*总成绩和统计报表.xlsx", SearchOption.AllDirectories).Single();
@@ -207,7 +163,7 @@ namespace Enterprise.Tests
             using (Modals modals = new Modals())
             {
                 form.GetType().GetMethod("LoadFinished", Private).Invoke(form, new object[] { info, reports, numbers });
-                ComboBox classes = Get<ComboBox>(form, "cboClass");
+                ComboBox classes = Field<ComboBox>(form, "cboClass");
                 Assert.Equal(new object[] { "全部考生", "一班", "二班" }, classes.Items.Cast<object>().ToArray());
                 DataTable shown = null;
                 modals.OnForm = f => shown = ((Statistics.StatisticsReportForm)f).SourceDT;
@@ -219,8 +175,6 @@ namespace Enterprise.Tests
                 Assert.Equal(reports[1], Encryption.Compress.ZipComress.DeCompressString((string)row["GridReport"]));
             }
         }
-
-        private static T Get<T>(object form, string field) { return (T)form.GetType().GetField(field, Private).GetValue(form); }
 
         /// <summary>
         /// The server, as the package export reads it and the import writes it back.
@@ -248,18 +202,6 @@ namespace Enterprise.Tests
             protected override void SaveLog(string infoConnString, StuTLog stl) { Logs.Add(stl); }
 
             protected override void SavePhotos(string infoConnString, Guid sessionID, List<StudentImageEntity> photos) { Photos[sessionID] = photos; }
-        }
-
-        private static DataTable Table(string columns, params object[][] rows)
-        {
-            DataTable dt = new DataTable();
-            foreach (string c in columns.Split(','))
-            {
-                string[] nt = c.Split(':');
-                dt.Columns.Add(nt[0], nt.Length > 1 ? Type.GetType(nt[1]) : typeof(string));
-            }
-            foreach (object[] r in rows) dt.Rows.Add(r);
-            return dt;
         }
 
         [Fact]

@@ -12,6 +12,7 @@ using ExamManager.PlanM;
 using Question;
 using Solution;
 using Xunit;
+using static Enterprise.Tests.TestHelpers;
 
 namespace Enterprise.Tests
 {
@@ -24,47 +25,15 @@ namespace Enterprise.Tests
 
         public PlanScreensTests()
         {
-            TeacherManager.UserLoginStruct uls = new TeacherManager.UserLoginStruct { ID = TeacherManager.UserLoginManager.AdminID, Rank = 1, Content = "all purview", Name = "admin" };
-            typeof(ExamManager.MainUI).Assembly.GetType("ExamManager.Program").GetField("_ULSInfo").SetValue(null, uls);
+            ExamManager.Program._ULSInfo = new TeacherManager.UserLoginStruct { ID = TeacherManager.UserLoginManager.AdminID, Rank = 1, Content = "all purview", Name = "admin" };
         }
-
-        static T Get<T>(object form, string field) { return (T)form.GetType().GetField(field, Private).GetValue(form); }
 
         static object Call(object form, string method, params object[] args)
         {
             return form.GetType().GetMethods(Private).Single(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(form, args);
         }
 
-        // Answers the windows a job opens: message boxes are read and closed (Mono's
-        // MessageBoxForm.msgbox_text), each other modal dialog is handed once to act.
-        sealed class Dialogs : IDisposable
-        {
-            readonly Timer timer = new Timer { Interval = 50 };
-            readonly HashSet<Form> done = new HashSet<Form>();
-            public readonly List<string> Messages = new List<string>();
-
-            public Dialogs(Action<Form> act)
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                    {
-                        FieldInfo text = f.GetType().GetField("msgbox_text", Private);
-                        if (text != null) { Messages.Add((string)text.GetValue(f)); f.Close(); return; }
-                    }
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                    {
-                        // Posted, so that the message boxes it raises are answered by later ticks.
-                        if (f.Modal && done.Add(f)) { f.BeginInvoke(act, f); return; }
-                    }
-                };
-                timer.Start();
-            }
-
-            public void Dispose() { timer.Dispose(); }
-        }
-
-        static void Click(Form form, string button) { Get<Button>(form, button).PerformClick(); }
+        static void Click(Form form, string button) { Field<Button>(form, button).PerformClick(); }
 
         // The server's tables for one plan, as SELECT * would return them; the export reads these in place of SQL Server.
         class PlanServer : ExamOPManager
@@ -86,55 +55,31 @@ namespace Enterprise.Tests
             }
         }
 
-        static DataTable Table(string columns, params object[][] rows)
-        {
-            DataTable dt = new DataTable();
-            foreach (string c in columns.Split(','))
-            {
-                string[] nt = c.Split(':');
-                dt.Columns.Add(nt[0], Type.GetType(nt[1]));
-            }
-            foreach (object[] r in rows) dt.Rows.Add(r);
-            return dt;
-        }
-
-        // Runs a check that may show a message box; the box is closed and its text (Mono's MessageBoxForm.msgbox_text) returned.
+        // Runs a check that may show a message box; the box is answered and its text returned.
         static string MessageOf(Func<bool> check, out bool result)
         {
-            string text = null;
-            Timer t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
+            using (Modals modals = new Modals())
             {
-                foreach (Form f in Application.OpenForms)
-                {
-                    System.Reflection.FieldInfo fi = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                    if (fi == null) continue;
-                    text = (string)fi.GetValue(f);
-                    f.Close();
-                    return;
-                }
-            };
-            t.Start();
-            result = check();
-            t.Stop();
-            return text;
+                result = check();
+                return modals.Messages.LastOrDefault();
+            }
         }
 
         [Fact]
         public void MainUIOffersTheExamPlansByPurview()
         {
-            typeof(ExamManager.MainUI).Assembly.GetType("ExamManager.Program").GetField("_ULSInfo").SetValue(null, new TeacherManager.UserLoginStruct
-            { ID = Guid.NewGuid(), Rank = 3, Content = "<Purview><ExamManager><EG_ExamManager Authorize='1' /><EG_Monitor Authorize='0' /></ExamManager></Purview>" });
+            ExamManager.Program._ULSInfo = new TeacherManager.UserLoginStruct
+            { ID = Guid.NewGuid(), Rank = 3, Content = "<Purview><ExamManager><EG_ExamManager Authorize='1' /><EG_Monitor Authorize='0' /></ExamManager></Purview>" };
             using (ExamManager.MainUI main = new ExamManager.MainUI())
             {
-                Assert.True(Get<DevComponents.DotNetBar.Metro.MetroToolbar>(main, "mtMain").Items.Cast<BaseItem>().Single(i => i.Name == "biPlanManager").Visible);
+                Assert.True(Field<DevComponents.DotNetBar.Metro.MetroToolbar>(main, "mtMain").Items.Cast<BaseItem>().Single(i => i.Name == "biPlanManager").Visible);
             }
             // The plan screen's toolbars as its designer builds them; Shown (licence, plans) is not run here.
             using (PlanManagerForm plans = new PlanManagerForm())
             {
-                Assert.Equal("新建", Get<DevComponents.DotNetBar.Metro.MetroToolbar>(plans, "solutionTool").Items.Cast<BaseItem>().First().Text);
-                Assert.Equal("规则", Get<DevComponents.DotNetBar.Metro.MetroToolbar>(plans, "paperTool").Items.Cast<BaseItem>().First().Text);
-                Assert.False(Get<DevComponents.DotNetBar.Metro.MetroToolbar>(plans, "partTool").Visible);
+                Assert.Equal("新建", Field<DevComponents.DotNetBar.Metro.MetroToolbar>(plans, "solutionTool").Items.Cast<BaseItem>().First().Text);
+                Assert.Equal("规则", Field<DevComponents.DotNetBar.Metro.MetroToolbar>(plans, "paperTool").Items.Cast<BaseItem>().First().Text);
+                Assert.False(Field<DevComponents.DotNetBar.Metro.MetroToolbar>(plans, "partTool").Visible);
             }
         }
 
@@ -143,17 +88,17 @@ namespace Enterprise.Tests
         {
             int tabs = 0;
             using (PlanManagerForm plans = new PlanManagerForm())
-            using (Dialogs dialogs = new Dialogs(f =>
+            using (Modals dialogs = new Modals { OnForm = f =>
             {
                 PlanConfigeForm pcf = (PlanConfigeForm)f;
-                tabs = Get<SuperTabControl>(pcf, "SolutionsuperTab").Tabs.Count;
+                tabs = Field<SuperTabControl>(pcf, "SolutionsuperTab").Tabs.Count;
                 Click(pcf, "btnOK");
                 pcf.psBaseInfo.PlanName = "期末考试";
                 pcf.psBaseAttribute.ExamTime = 0;
                 Click(pcf, "btnOK");
                 pcf.psBaseAttribute.ExamTime = 90;
                 Click(pcf, "btnOK");
-            }))
+            } })
             {
                 Call(plans, "biPlanNew_Click", plans, EventArgs.Empty);
                 Assert.Equal(8, tabs);
@@ -192,7 +137,7 @@ namespace Enterprise.Tests
 
                 // The sessions as SolutionManage stores and reads them back.
                 SolutionManage sm = new SolutionManage("");
-                string xml = (string)typeof(SolutionManage).GetMethod("BuilderLoginOptionXML", Private).Invoke(sm, new object[] { si.LoginOption });
+                string xml = OptionXml("Login", si.LoginOption);
                 object[] back = { xml, new SolutionLoginOption() };
                 typeof(SolutionManage).GetMethod("BuilderLoginOption", Private).Invoke(sm, back);
                 SequenceOption session = ((SolutionLoginOption)back[1]).SequenceInfoList.Single();
@@ -213,7 +158,7 @@ namespace Enterprise.Tests
             PaperPolicy policy = new PaperPolicy { ID = Guid.NewGuid(), PaperRule = new Paper("").BuidlerPaperRuleXML(ref rules, ref names) };
             string opened = null;
             using (PaperConfigeForm form = new PaperConfigeForm { SolutionID = Guid.NewGuid(), PaperCount = 0, PaperPolicy = policy })
-            using (Dialogs dialogs = new Dialogs(f =>
+            using (Modals dialogs = new Modals { OnForm = f =>
             {
                 if (f is PaperQuestionRuleForm rule)
                 {
@@ -221,26 +166,26 @@ namespace Enterprise.Tests
                     Click(rule, "btnCancel");
                     return;
                 }
-                Get<DataGridView>(f, "dgvTypeName").Rows[0].Cells[1].Value = "一、单项选择题";
+                Field<DataGridView>(f, "dgvTypeName").Rows[0].Cells[1].Value = "一、单项选择题";
                 Click(f, "btnOK");
-            }))
+            } })
             {
                 form.Show();
                 Application.DoEvents();
-                Assert.IsType<BriraVia.QuestionTree>(Get<object>(form, "qtClass"));
-                ListView list = Get<ListView>(form, "lvwRule");
+                Assert.IsType<BriraVia.QuestionTree>(Field<object>(form, "qtClass"));
+                ListView list = Field<ListView>(form, "lvwRule");
                 Assert.Equal(new[] { QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_RADIO), QuestionTypeManager.GetQuestionGroupName(QuestionGroupType.QGT_OFFICE_WORD), "[自由节点]", "10", "2.50" },
                     list.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Take(5).Select(i => i.Text));
-                Assert.Equal("卷面总分：<b>31.3</b> ", Get<LabelItem>(form, "lblPaperScore").Text);
+                Assert.Equal("卷面总分：<b>31.3</b> ", Field<LabelItem>(form, "lblPaperScore").Text);
                 // Free rules leave no place for rules by class node.
-                Assert.False(Get<SuperTabItem>(form, "tbiClass").Visible);
+                Assert.False(Field<SuperTabItem>(form, "tbiClass").Visible);
 
                 list.Items[0].Selected = true;
                 Call(form, "lvwRule_DoubleClick", list, EventArgs.Empty);
                 Assert.Equal("修改组卷规则|PaperQuestion", opened);
 
                 Call(form, "biRename_Click", form, EventArgs.Empty);
-                Assert.Equal("一、单项选择题", Get<PaperQuestionTypeName>(form, "m_PaperQuestionTypeName").RadioName);
+                Assert.Equal("一、单项选择题", Field<PaperQuestionTypeName>(form, "m_PaperQuestionTypeName").RadioName);
             }
         }
 
@@ -249,11 +194,11 @@ namespace Enterprise.Tests
         {
             Func<Form, QuestionGroupType, QuestionType[]> types = (form, group) =>
             {
-                ComboBoxItem groups = Get<ComboBoxItem>(form, "cboQuestionGroup");
+                ComboBoxItem groups = Field<ComboBoxItem>(form, "cboQuestionGroup");
                 groups.Items.Clear();
                 groups.Items.Add(new DevComponents.Editors.ComboItem { Text = group.ToString(), Tag = group });
                 groups.SelectedIndex = 0;
-                return Get<ComboBoxItem>(form, "cboQuestionType").Items.Cast<DevComponents.Editors.ComboItem>().Select(i => (QuestionType)i.Tag).ToArray();
+                return Field<ComboBoxItem>(form, "cboQuestionType").Items.Cast<DevComponents.Editors.ComboItem>().Select(i => (QuestionType)i.Tag).ToArray();
             };
             using (PaperRuleForm rule = new PaperRuleForm())
             using (PaperHandFrm hand = new PaperHandFrm())
@@ -272,15 +217,15 @@ namespace Enterprise.Tests
         {
             using (PaperQuestionTimeQuestionForm form = new PaperQuestionTimeQuestionForm())
             {
-                ListView list = Get<ListView>(form, "lvwQuestions");
+                ListView list = Field<ListView>(form, "lvwQuestions");
                 list.Groups.Add("QT_RADIO", "单选题");
                 Assert.NotEqual(IntPtr.Zero, list.Handle);
                 QuestionInfo qi = new QuestionInfo { QuestionID = Guid.NewGuid(), QuestionNumber = 12, Content = @"{\rtf1\ansi 1+1=?\par}" };
                 form.AddQuestion(qi, "QT_RADIO", false, "5.00");
                 list.Items[0].Selected = true;
-                Assert.Equal("1+1=?", Get<RichTextBox>(form, "rtbQuestion").Text.Trim());
-                Assert.Equal("12", Get<LabelItem>(form, "lblNum").Text);
-                Assert.Equal("5.00", Get<TextBoxItem>(form, "tbQScore").Text);
+                Assert.Equal("1+1=?", Field<RichTextBox>(form, "rtbQuestion").Text.Trim());
+                Assert.Equal("12", Field<LabelItem>(form, "lblNum").Text);
+                Assert.Equal("5.00", Field<TextBoxItem>(form, "tbQScore").Text);
             }
         }
 
@@ -342,16 +287,13 @@ namespace Enterprise.Tests
             si.BaseOption.ExamTime = 45;
             si.DrawoffOption.SelectPaperMethod = SolutionSelectPaperMethod.SSPM_AB;
             SolutionEntity se = new SolutionEntity { id = planID, solutionName = "期末", useMode = 1, creater = "admin", createTime = DateTime.Now, lasteditTime = DateTime.Now, CourseNum = -1 };
-            SolutionManage options = new SolutionManage("", "");
-            Func<string, object, string> xml = (part, option) => (string)typeof(SolutionManage)
-                .GetMethod("Builder" + part + "OptionXML", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(options, new[] { option });
-            se.BaseOption = xml("Base", si.BaseOption);
-            se.AnswerOption = xml("Answer", si.AnswerOption);
-            se.SafeOption = xml("Safe", si.SafeOption);
-            se.SubmitOption = xml("Submit", si.SubmitOption);
-            se.DrawoffOption = xml("Drawoff", si.DrawoffOption);
-            se.LoginOption = xml("Login", si.LoginOption);
-            se.NetOption = xml("Net", si.NetOption);
+            se.BaseOption = OptionXml("Base", si.BaseOption);
+            se.AnswerOption = OptionXml("Answer", si.AnswerOption);
+            se.SafeOption = OptionXml("Safe", si.SafeOption);
+            se.SubmitOption = OptionXml("Submit", si.SubmitOption);
+            se.DrawoffOption = OptionXml("Drawoff", si.DrawoffOption);
+            se.LoginOption = OptionXml("Login", si.LoginOption);
+            se.NetOption = OptionXml("Net", si.NetOption);
 
             string dir = Path.GetTempPath(), file = "plan17-" + planID.ToString("N") + ".db";
             string conn = string.Format("Data Source={0};Version=3;BinaryGUID=False;FailIfMissing=True;", Path.Combine(dir, file));

@@ -1,15 +1,13 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
 using ExamManager.QuestionM;
-using NPOI.HSSF.UserModel;
-using NPOI.SS.UserModel;
 using Question;
 using Xunit;
+using static Enterprise.Tests.TestHelpers;
 
 namespace Enterprise.Tests
 {
@@ -18,24 +16,7 @@ namespace Enterprise.Tests
     {
         const BindingFlags Own = BindingFlags.NonPublic | BindingFlags.Instance;
 
-        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Own).GetValue(o);
-
         static void Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Own).Invoke(o, args);
-
-        // A first sheet with the given rows (row 0 is the header), as the tester makes one in Excel.
-        static string Sheet(string name, params string[][] rows)
-        {
-            string path = Path.Combine(Path.GetTempPath(), "qbank_" + name);
-            IWorkbook wb = new HSSFWorkbook();
-            ISheet sheet = wb.CreateSheet("Sheet1");
-            for (int r = 0; r < rows.Length; r++)
-            {
-                IRow row = sheet.CreateRow(r);
-                for (int c = 0; c < rows[r].Length; c++) row.CreateCell(c).SetCellValue(rows[r][c]);
-            }
-            using (FileStream fs = File.Create(path)) wb.Write(fs);
-            return path;
-        }
 
         // The picker's constructor asks the licence server for the subjects; the test starts behind
         // it: the form as its designer builds it, with one built-in and one custom subject group
@@ -89,7 +70,7 @@ namespace Enterprise.Tests
             form.SelectedQuestionGroupType = QuestionGroupType.QGT_OFFICE_WORD;
             form.SelectedQuestionType = QuestionType.QT_RADIO;
             form.CreateControl();
-            string sheet = Sheet("radio.xls", new[] { "题干", "答案", "难度", "A", "B" },
+            string sheet = Sheet("qbank_radio.xls", new[] { "题干", "答案", "难度", "A", "B" },
                 new[] { "1+1=?", "B", "0.5", "1", "2" }, new[] { "2+2=?", "", "0.5", "3", "4" });
             Field<TextBox>(form, "txtFilePath").Text = sheet;
 
@@ -108,7 +89,7 @@ namespace Enterprise.Tests
             form.SelectedQuestionGroupType = QuestionGroupType.QGT_OFFICE_WORD;
             form.SelectedQuestionType = QuestionType.QT_YESNO;
             form.CreateControl();
-            string sheet = Sheet("unit_yesno.xls", new[] { "章节", "题干", "答案", "难度", "文件" },
+            string sheet = Sheet("qbank_unit_yesno.xls", new[] { "章节", "题干", "答案", "难度", "文件" },
                 new[] { "1.2", "地球是圆的", "对", "0.5", "" }, new[] { "", "水往低处流", "对", "0.5", "" });
             Field<TextBox>(form, "txtFilePath").Text = sheet;
 

@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using Xunit;
+using static Enterprise.Tests.TestHelpers;
 
 namespace Enterprise.Tests
 {
@@ -19,8 +20,6 @@ namespace Enterprise.Tests
         public SettingWindowsA_Tests() { Directory.CreateDirectory(_dir); }
 
         public void Dispose() { Directory.Delete(_dir, true); }
-
-        private static T Find<T>(Form form, string name) where T : Control { return (T)form.Controls.Find(name, true)[0]; }
 
         // The handlers are private, as the designer wires them: raise one as the control would.
         private static void Raise(Form form, string handler, object sender, EventArgs e = null)
@@ -37,13 +36,6 @@ namespace Enterprise.Tests
             program.GetField(fileField).SetValue(null, file);
             program.GetField("isRetry").SetValue(null, retry);
             return file;
-        }
-
-        private static string PropValue(string file, string element)
-        {
-            XmlDocument doc = new XmlDocument();
-            doc.Load(file);
-            return doc.SelectSingleNode("Root/" + element).Attributes["PropValue"].Value;
         }
 
         [Fact]

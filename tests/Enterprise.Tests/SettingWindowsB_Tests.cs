@@ -5,8 +5,8 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using System.Xml;
 using Xunit;
+using static Enterprise.Tests.TestHelpers;
 
 namespace Enterprise.Tests
 {
@@ -82,11 +82,6 @@ namespace Enterprise.Tests
             return file;
         }
 
-        private static Control Find(Form form, string name)
-        {
-            return form.Controls.Find(name, true)[0];
-        }
-
         private static void Click(Control control)
         {
             Raise(control, "OnClick");
@@ -96,13 +91,6 @@ namespace Enterprise.Tests
         {
             control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(control, new object[] { EventArgs.Empty });
-        }
-
-        private static string PropValue(string file, string field)
-        {
-            var doc = new XmlDocument();
-            doc.Load(file);
-            return doc.SelectSingleNode("Root/" + field).Attributes["PropValue"].Value;
         }
     }
 }

@@ -2,48 +2,30 @@ using System;
 using System.Data;
 using System.Data.SQLite;
 using System.IO;
-using System.Reflection;
-using NPOI.HSSF.UserModel;
-using NPOI.SS.UserModel;
-using NPOI.XSSF.UserModel;
 using Question;
 using Solution;
 using Student;
 using Xunit;
+using static Enterprise.Tests.TestHelpers;
 
 namespace Enterprise.Tests
 {
     // 003 Student, 004 Question, 005 Solution: the jobs that run without SQL Server.
     public class StudentQuestionSolutionTests
     {
-        // Writes a first sheet with the given rows (row 0 is the header) as .xls or .xlsx by the extension.
-        static string Sheet(string name, params string[][] rows)
-        {
-            string path = Path.Combine(Path.GetTempPath(), "core5_" + name);
-            IWorkbook wb = name.EndsWith(".xls") ? (IWorkbook)new HSSFWorkbook() : new XSSFWorkbook();
-            ISheet sheet = wb.CreateSheet("Sheet1");
-            for (int r = 0; r < rows.Length; r++)
-            {
-                IRow row = sheet.CreateRow(r);
-                for (int c = 0; c < rows[r].Length; c++) row.CreateCell(c).SetCellValue(rows[r][c]);
-            }
-            using (FileStream fs = File.Create(path)) wb.Write(fs);
-            return path;
-        }
-
         static readonly string[] Roster = { "学号", "姓名", "学院", "专业", "班级", "场次", "备注" };
 
         [Fact]
         public void PlanRosterReadersTakeXlsAndXlsx()
         {
             StudentManager sm = new StudentManager("");
-            string xls = Sheet("roster.xls", Roster, new[] { "2024001", "张三", "信息学院", "计算机", "一班", "1", "" });
+            string xls = Sheet("core5_roster.xls", Roster, new[] { "2024001", "张三", "信息学院", "计算机", "一班", "1", "" });
             Assert.True(sm.CheckExamFileColumns(xls, 0));
             DataTable dt = sm.ReadXlsExamStudent(xls, 0);
             Assert.Single(dt.Rows);
             Assert.Equal("张三", dt.Rows[0]["姓名"].ToString());
 
-            string xlsx = Sheet("numbers.xlsx", new[] { "学号" }, new[] { "2024001" }, new[] { "2024002" });
+            string xlsx = Sheet("core5_numbers.xlsx", new[] { "学号" }, new[] { "2024001" }, new[] { "2024002" });
             Assert.True(sm.CheckExamFileStudentNumberColumns(xlsx, 0));
             DataTable numbers = sm.ReadXlsExamStudentNumber(xlsx, 0);
             Assert.Equal("2024002", numbers.Rows[1]["学号"].ToString());
@@ -55,7 +37,7 @@ namespace Enterprise.Tests
             StudentManager sm = new StudentManager("");
             string[] header = (string[])Roster.Clone();
             header[3] = "系";
-            string xlsx = Sheet("wrong.xlsx", header, new[] { "2024001", "张三", "信息学院", "计算机", "一班", "1", "" });
+            string xlsx = Sheet("core5_wrong.xlsx", header, new[] { "2024001", "张三", "信息学院", "计算机", "一班", "1", "" });
             Assert.False(sm.CheckExamFileColumns(xlsx, 0));
             Exception e = Assert.Throws<Exception>(() => sm.ReadXlsExamStudent(xlsx, 0));
             Assert.Contains("列名称错误", e.Message);
@@ -65,14 +47,14 @@ namespace Enterprise.Tests
         public void QuestionSheetReadersCheckTheHeaderForTheType()
         {
             QuestionManager qm = new QuestionManager("");
-            string radio = Sheet("radio.xls", new[] { "题干", "答案", "难度", "A", "B" }, new[] { "1+1=?", "B", "0.5", "1", "2" });
+            string radio = Sheet("core5_radio.xls", new[] { "题干", "答案", "难度", "A", "B" }, new[] { "1+1=?", "B", "0.5", "1", "2" });
             DataTable dt = qm.ReadXlsQuestionInfo(radio, QuestionType.QT_RADIO, 0);
             Assert.Equal("1+1=?", dt.Rows[0]["题干"].ToString());
             // An Office sheet needs 考试文件/结果文件 besides; the chapter layout needs 章节 in A1.
             Assert.Throws<Exception>(() => qm.ReadXlsQuestionInfo(radio, QuestionType.QT_WORD_OPERCTIVE, 0));
             Assert.Throws<Exception>(() => qm.ReadUnitXlsQuestionInfo(radio, QuestionType.QT_RADIO, 0));
 
-            string unit = Sheet("unit.xlsx", new[] { "章节", "题干", "答案", "难度", "文件", "A", "B" }, new[] { "第一章", "1+1=?", "B", "0.5", "", "1", "2" });
+            string unit = Sheet("core5_unit.xlsx", new[] { "章节", "题干", "答案", "难度", "文件", "A", "B" }, new[] { "第一章", "1+1=?", "B", "0.5", "", "1", "2" });
             Assert.Equal("第一章", qm.ReadUnitXlsQuestionInfo(unit, QuestionType.QT_RADIO, 0).Rows[0]["章节"].ToString());
         }
 
@@ -83,8 +65,6 @@ namespace Enterprise.Tests
             File.Delete(db);
             string conn = "Data Source=" + db;
             SolutionManage sm = new SolutionManage(conn, "");
-            Func<string, object, string> xml = (part, option) => (string)typeof(SolutionManage)
-                .GetMethod("Builder" + part + "OptionXML", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(sm, new[] { option });
 
             SolutionInfo si = new SolutionInfo();
             si.BaseOption.ExamTime = 90;
@@ -101,12 +81,12 @@ namespace Enterprise.Tests
                 new SQLiteCommand("CREATE TABLE Solution(ID GUID, baseOption TEXT, answerOption TEXT, safeOption TEXT, submitOption TEXT, drawoffOption TEXT, loginOption TEXT)", c).ExecuteNonQuery();
                 SQLiteCommand insert = new SQLiteCommand("INSERT INTO Solution VALUES(@ID,@b,@a,@s,@u,@d,@l)", c);
                 insert.Parameters.Add("@ID", DbType.Guid).Value = id;
-                insert.Parameters.AddWithValue("@b", xml("Base", si.BaseOption));
-                insert.Parameters.AddWithValue("@a", xml("Answer", si.AnswerOption));
-                insert.Parameters.AddWithValue("@s", xml("Safe", si.SafeOption));
-                insert.Parameters.AddWithValue("@u", xml("Submit", si.SubmitOption));
-                insert.Parameters.AddWithValue("@d", xml("Drawoff", si.DrawoffOption));
-                insert.Parameters.AddWithValue("@l", xml("Login", si.LoginOption));
+                insert.Parameters.AddWithValue("@b", OptionXml("Base", si.BaseOption));
+                insert.Parameters.AddWithValue("@a", OptionXml("Answer", si.AnswerOption));
+                insert.Parameters.AddWithValue("@s", OptionXml("Safe", si.SafeOption));
+                insert.Parameters.AddWithValue("@u", OptionXml("Submit", si.SubmitOption));
+                insert.Parameters.AddWithValue("@d", OptionXml("Drawoff", si.DrawoffOption));
+                insert.Parameters.AddWithValue("@l", OptionXml("Login", si.LoginOption));
                 insert.ExecuteNonQuery();
             }
 

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
@@ -9,6 +8,7 @@ using ExamManager.StudentM;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using Xunit;
+using static Enterprise.Tests.TestHelpers;
 
 namespace Enterprise.Tests
 {
@@ -35,48 +35,12 @@ namespace Enterprise.Tests
             uls.ID = id;
             uls.Rank = rank;
             uls.Content = content;
-            typeof(ExamManager.MainUI).Assembly.GetType("ExamManager.Program").GetField("_ULSInfo").SetValue(null, uls);
+            ExamManager.Program._ULSInfo = uls;
         }
-
-        private static T Get<T>(object form, string field) { return (T)form.GetType().GetField(field, Private).GetValue(form); }
 
         private static void Raise(object form, string handler, EventArgs e = null)
         {
             form.GetType().GetMethod(handler, Private).Invoke(form, new object[] { form, e ?? EventArgs.Empty });
-        }
-
-        /// <summary>
-        /// Answers the modal windows a job opens: a message box's text is kept and its button of
-        /// the wanted result (else its first) pressed; another modal form is named and closed.
-        /// </summary>
-        private sealed class Modals : IDisposable
-        {
-            private readonly Timer _timer = new Timer { Interval = 50 };
-            private readonly HashSet<Form> _done = new HashSet<Form>();
-            public readonly List<string> Seen = new List<string>();
-            public DialogResult Answer = DialogResult.OK;
-
-            public Modals()
-            {
-                _timer.Tick += delegate
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && _done.Add(f)).ToList())
-                    {
-                        if (f.GetType().Name != "MessageBoxForm")
-                        {
-                            Seen.Add(f.GetType().Name);
-                            f.Close();
-                            continue;
-                        }
-                        Seen.Add(Get<string>(f, "msgbox_text"));
-                        Button[] buttons = Get<Button[]>(f, "buttons").Where(b => b != null).ToArray();
-                        (buttons.FirstOrDefault(b => b.DialogResult == Answer) ?? buttons[0]).PerformClick();
-                    }
-                };
-                _timer.Start();
-            }
-
-            public void Dispose() { _timer.Dispose(); }
         }
 
         [Fact]
@@ -101,12 +65,12 @@ namespace Enterprise.Tests
             using (Modals modals = new Modals())
             {
                 // What the licence-checked Shown lists first: the global roster.
-                Get<ComboBox>(form, "cboQuestionGroup").Items.Add(new DevComponents.Editors.ComboItem { Text = "默认课程", Tag = "global" });
-                Get<ComboBox>(form, "cboQuestionGroup").SelectedIndex = 0;
-                Get<TextBox>(form, "txtExcel").Text = xlsx;
+                Field<ComboBox>(form, "cboQuestionGroup").Items.Add(new DevComponents.Editors.ComboItem { Text = "默认课程", Tag = "global" });
+                Field<ComboBox>(form, "cboQuestionGroup").SelectedIndex = 0;
+                Field<TextBox>(form, "txtExcel").Text = xlsx;
                 form.GetType().GetMethod("ReadSheetNameList", Private).Invoke(form, null);
-                ComboBox sheets = Get<ComboBox>(form, "cboSheetName");
-                ProgressBar progress = Get<ProgressBar>(form, "prbValue");
+                ComboBox sheets = Field<ComboBox>(form, "cboSheetName");
+                ProgressBar progress = Field<ProgressBar>(form, "prbValue");
                 Assert.Equal(new object[] { "名单", "旧表" }, sheets.Items.Cast<object>().ToArray());
 
                 sheets.SelectedIndex = 1;
@@ -116,7 +80,7 @@ namespace Enterprise.Tests
                 Assert.Equal(100, progress.Maximum);
 
                 sheets.SelectedIndex = 0;
-                modals.Answer = DialogResult.Yes;
+                // The box's first button, Yes: the listed students' rows replace those stored.
                 Raise(form, "btnStarImport_Click");
                 Assert.Equal(3, modals.Seen.Count);
                 Assert.Contains("名单 中共有 2 名学生", modals.Seen[1]);
@@ -166,7 +130,7 @@ namespace Enterprise.Tests
             using (Modals modals = new Modals())
             {
                 form.Show();
-                Get<TextBox>(form, "txtPath").Text = photos;
+                Field<TextBox>(form, "txtPath").Text = photos;
                 CancelEventArgs next = new CancelEventArgs();
                 Raise(form, "wzdInportPhoto_NextButtonClick", next);
                 Assert.True(next.Cancel);
@@ -187,7 +151,7 @@ namespace Enterprise.Tests
             using (ExamManager.MainUI main = new ExamManager.MainUI())
             using (Modals modals = new Modals())
             {
-                DevComponents.DotNetBar.SubItemsCollection items = Get<DevComponents.DotNetBar.Metro.MetroToolbar>(main, "mtMain").Items;
+                DevComponents.DotNetBar.SubItemsCollection items = Field<DevComponents.DotNetBar.Metro.MetroToolbar>(main, "mtMain").Items;
                 Func<string, bool> offered = name => items.Single(i => i.Name == name).Visible;
                 Assert.False(offered("biStudentManager"));
                 Assert.True(offered("biInportStudent"));
