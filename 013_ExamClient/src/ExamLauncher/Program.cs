@@ -891,9 +891,14 @@ namespace ExamLauncher
             }
             Solution.SolutionSafeOption safe = ExamService.ExamSession2.SafeOption;
             string xml = "<ExamClient>";
-            foreach (string soft in (safe.CloseSoftList ?? "").Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
+            System.Xml.XmlDocument softs = new System.Xml.XmlDocument();
+            if (!string.IsNullOrEmpty(safe.CloseSoftList))
             {
-                xml += "<Process>" + System.Security.SecurityElement.Escape(Path.GetFileNameWithoutExtension(soft)) + "</Process>";
+                softs.LoadXml(safe.CloseSoftList);
+            }
+            foreach (System.Xml.XmlNode soft in softs.SelectNodes("CloseSoftList/Soft/@Name"))
+            {
+                xml += "<Process>" + System.Security.SecurityElement.Escape(Path.GetFileNameWithoutExtension(soft.Value)) + "</Process>";
             }
             safeControl = new ExamClient.SafeControl.SafeControlThread();
             safeControl.CheckUSB = safe.CloseUSB;
