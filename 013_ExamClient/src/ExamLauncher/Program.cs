@@ -796,7 +796,6 @@ namespace ExamLauncher
                     {
                         mLP4kiLQDM = default(Student.StudentInfo);
                         ExamService.ExamSession2.GetStudent(login.StudentNumber, ref mLP4kiLQDM);
-                        ExamState.StudentNumber = mLP4kiLQDM.StudentNumber;
                         SessionToken = login.Password;
                         ExamService.ExamSession2.dtT4pjSvDe(string.Format("{0} -{1},准备进入系统", mLP4kiLQDM.StudentNumber, mLP4kiLQDM.Name), true);
                         return true;
