@@ -4,35 +4,18 @@ using Win32;
 namespace ExamClient.SafeControl.UsbEject
 {
     /// <summary>
-    /// 一个设备: one device of a DeviceClass's list, with its interface path and the description
-    /// Windows gives it, and the call that ejects it.
+    /// 一个设备: one device of a DeviceClass's list, with the description Windows gives it, and
+    /// the call that ejects it (DeviceClass also hands in its interface path and index).
     /// </summary>
     public class Device
     {
         private readonly DeviceClass deviceClass;
         private SetupApi.DeviceInfoData deviceInfoData;
-        private readonly string path;
-        private readonly int index;
 
         public Device(DeviceClass deviceClass, SetupApi.DeviceInfoData deviceInfoData, string path, int index)
         {
             this.deviceClass = deviceClass;
             this.deviceInfoData = deviceInfoData;
-            this.path = path;
-            this.index = index;
-        }
-
-        /// <summary>
-        /// 设备接口路径
-        /// </summary>
-        public string Path
-        {
-            get { return path; }
-        }
-
-        public int Index
-        {
-            get { return index; }
         }
 
         /// <summary>
