@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using DataAccessLayer;
 
 using DevComponents.AdvTree;
+using DevComponents.DotNetBar.Rendering;
 using Microsoft.Win32;
 using Encryption.Compress;
 

@@ -1707,7 +1707,7 @@ namespace BaseGrid
 
                 switch (qii.QII_ItemShowType)
                 {
-                    case QuestionItemShowType.QIST_RADIO:
+                    case QuestionItemShowType.CheckBox:
                         {
                             itemAnswer = qii.QII_AnswerString;
                             System.Text.StringBuilder ownInfo = new StringBuilder("【学生答案】\r\n");
@@ -1750,7 +1750,7 @@ namespace BaseGrid
                             info.Append("\r\n");
                             break;
                         }
-                    case QuestionItemShowType.QIST_FILLBLANK:
+                    case QuestionItemShowType.Write:
                         {
                             itemAnswer = IgnoreSpaceCase(bf.RtfConvertStr(qii.QII_ItemAnswer));
                             itemActAnswer = IgnoreSpaceCase(itemActAnswer);
@@ -1907,7 +1907,7 @@ namespace BaseGrid
                             }
                             break;
                         }
-                    case QuestionItemShowType.QIST_TORF: 
+                    case QuestionItemShowType.YesOrNo: 
                         {
                             itemAnswer = qii.QII_ItemAnswer;
                             info.Append("【参考答案】\t错误");
@@ -3017,22 +3017,22 @@ namespace BaseGrid
             switch (qgt)
             {
 
-                case QuestionGroupType.QGT_C:
-                case QuestionGroupType.QGT_CPLUS:
+                case QuestionGroupType.C_Computer:
+                case QuestionGroupType.C_Applied:
                     ProgramGrid.CLanguage.CProgram cprogram = new ProgramGrid.CLanguage.CProgram();
                     // C and Java graders get the full path, while the VB and VB.NET graders get
                     // the folder path.
                     cprogram.GridFill(FullName, RightAnswer, out Score, out Report, IsApply);
                     break;
-                case QuestionGroupType.QGT_JAVA:
+                case QuestionGroupType.Java:
                     ProgramGrid.Java.JavaProgram jprogram = new ProgramGrid.Java.JavaProgram();
                     jprogram.GridFill(FullName, RightAnswer, out Score, out Report, IsApply);
                     break;
-                case QuestionGroupType.QGT_VISUALBASIC6:
+                case QuestionGroupType.VBasic:
                     ProgramGrid.VBLanguage.VBProgram vbprogram = new ProgramGrid.VBLanguage.VBProgram();
                     vbprogram.GridFill(FilePath, RightAnswer, out Score, out Report, IsApply);
                     break;
-                case QuestionGroupType.QGT_VISUALBASIC_NET:
+                case QuestionGroupType.VBNET:
                     ProgramGrid.VB.NET.VBNetProgram vbnetprogram = new ProgramGrid.VB.NET.VBNetProgram();
                     vbnetprogram.GridFill(FilePath, RightAnswer, out Score, out Report, IsApply);
                     break;
@@ -3061,20 +3061,20 @@ namespace BaseGrid
             switch (qgt)
             {
 
-                case QuestionGroupType.QGT_C:
-                case QuestionGroupType.QGT_CPLUS:
+                case QuestionGroupType.C_Computer:
+                case QuestionGroupType.C_Applied:
                     ProgramGrid.CLanguage.CProgram cprogram = new ProgramGrid.CLanguage.CProgram();
                     cprogram.GridError(FullName, RightAnswer, out Score, out Report);
                     break;
-                case QuestionGroupType.QGT_JAVA:
+                case QuestionGroupType.Java:
                     ProgramGrid.Java.JavaProgram jprogram = new ProgramGrid.Java.JavaProgram();
                     jprogram.GridError(FullName, RightAnswer, out Score, out Report);
                     break;
-                case QuestionGroupType.QGT_VISUALBASIC6:
+                case QuestionGroupType.VBasic:
                     ProgramGrid.VBLanguage.VBProgram vbprogram = new ProgramGrid.VBLanguage.VBProgram();
                     vbprogram.GridError(FilePath, RightAnswer, out Score, out Report);
                     break;
-                case QuestionGroupType.QGT_VISUALBASIC_NET:
+                case QuestionGroupType.VBNET:
                     ProgramGrid.VB.NET.VBNetProgram vbnetprogram = new ProgramGrid.VB.NET.VBNetProgram();
                     vbnetprogram.GridError(FilePath, RightAnswer, out Score, out Report);
                     break;
@@ -3102,18 +3102,18 @@ namespace BaseGrid
             switch (qgt)
             {
 
-                case QuestionGroupType.QGT_C:
-                case QuestionGroupType.QGT_CPLUS:
+                case QuestionGroupType.C_Computer:
+                case QuestionGroupType.C_Applied:
                     // C-type groups use the C++ grader here. VB.NET has no case, so the score
                     // stays 0.
                     ProgramGrid.CPP.CPP cprogram = new ProgramGrid.CPP.CPP();
                     cprogram.GridError(FullName, RightAnswer, out Score, out Report);
                     break;
-                case QuestionGroupType.QGT_JAVA:
+                case QuestionGroupType.Java:
                     ProgramGrid.Java.JavaProgram jprogram = new ProgramGrid.Java.JavaProgram();
                     jprogram.GridError(FullName, RightAnswer, out Score, out Report);
                     break;
-                case QuestionGroupType.QGT_VISUALBASIC6:
+                case QuestionGroupType.VBasic:
                     ProgramGrid.VBLanguage.VBProgram vbprogram = new ProgramGrid.VBLanguage.VBProgram();
                     vbprogram.GridError(FilePath, RightAnswer, out Score, out Report);
                     break;
@@ -3145,8 +3145,8 @@ namespace BaseGrid
             switch (qgt)
             {
                 //VFP
-                case QuestionGroupType.QGT_VISUALFOXPRO6:
-                case QuestionGroupType.QGT_VISUALFOXPRO9:
+                case QuestionGroupType.VFForPro:
+                case QuestionGroupType.F_XP:
                     VFProgram.VFStruct vfs = new VFProgram.VFStruct();
                     vfs.GetGrid(path, RightAnswer, out Score, out Report);
                     break;
@@ -3167,7 +3167,7 @@ namespace BaseGrid
         {
             Report = "";
             Score = 0;
-            MSSQLProgram.MSSQL vfs = new MSSQLProgram.MSSQL();
+            MSSQLProgram.SQLStruct vfs = new MSSQLProgram.SQLStruct();
             vfs.GetSQLGrid(path, RightAnswer, out Score, out Report);
         }
 
@@ -3186,7 +3186,7 @@ namespace BaseGrid
 
             switch (qgt)
             {
-                case QuestionGroupType.QGT_VISUALBASIC6:
+                case QuestionGroupType.VBasic:
                     ProgramGrid.VBLanguage.VBStructAnalyze vbs = new ProgramGrid.VBLanguage.VBStructAnalyze();
                     vbs.ProjectPath = FilePath;
                     vbs.CheckProjectSturct(RightAnswer,out Score);

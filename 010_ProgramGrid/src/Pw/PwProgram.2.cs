@@ -1367,7 +1367,7 @@ namespace ProgramGrid.Pw
                 this.xmlDoc.Load(xmlDir);
                 XmlNode tmpxDoc = this.xmlDoc.SelectSingleNode("AnswerEnvironment/Python");
                 string getPath = "";
-                if (_PWIDE == SolutionPwIDE.PY2IDE_IDLE)
+                if (_PWIDE == SolutionPwIDE.PIDE_PY2)
                 {
                     getPath = tmpxDoc.SelectSingleNode("py2").InnerText;                    
                     local_pyDir = Directory.GetParent(Environment.GetFolderPath(Environment.SpecialFolder.Personal)).FullName + "\\.idlerc\\config-main.cfg";
@@ -1378,7 +1378,7 @@ namespace ProgramGrid.Pw
                         File.Move(local_pyDir, local_pyDir + "0");
                     }
                 }
-                else if (_PWIDE == SolutionPwIDE.PWIDE_IDLE)
+                else if (_PWIDE == SolutionPwIDE.PIDE_PY3)
                 {
                     getPath = tmpxDoc.SelectSingleNode("py3").InnerText;
                 }
