@@ -172,15 +172,10 @@ namespace ExamManager.PlanM
         }
 
         /// <summary>
-        /// 把规则加入规则列表。题量不能超过可用试题数；已保存或导入的规则传 int.MaxValue
+        /// 把规则加入规则列表（题量已由规则控件的 CheckInfo 检查过；已保存或导入的规则传 int.MaxValue）
         /// </summary>
         private void InsertPaperRule(ref PaperRule pr, bool bIsRootClass, string sClassName, int nFindCount)
         {
-            if (pr.qCount > nFindCount)
-            {
-                MessageBox.Show(string.Format("可用试题只有 {0} 道，不能抽取 {1} 道", nFindCount, pr.qCount), "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                return;
-            }
             this.lvwRule.Items.Add(PaperQuestionRuleForm.RuleListItem(pr, bIsRootClass, sClassName));
             // 一套规则只能全部按节点或全部自由出题
             if (bIsRootClass) tbiClass.Visible = false; else tbiFree.Visible = false;
