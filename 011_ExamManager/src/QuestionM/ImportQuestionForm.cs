@@ -924,10 +924,7 @@ namespace ExamManager.QuestionM
             this.lblCTime.Text = System.DateTime.Now.ToString("yyyy年MM月dd日 hh:mm:ss");
             this.lblETime.Text = System.DateTime.Now.ToString("yyyy年MM月dd日 hh:mm:ss");
 
-            if (_SelectedQuestionType == QuestionType.QT_FILL ||
-                _SelectedQuestionType == QuestionType.QT_FILL ||
-                _SelectedQuestionType == QuestionType.QT_FILL || 
-                _SelectedQuestionType == QuestionType.QT_FILL )
+            if (_SelectedQuestionType == QuestionType.QT_FILL)
             {
                 this.gFillChar.Visible = true;
             }
@@ -989,12 +986,9 @@ namespace ExamManager.QuestionM
                 return;
             }
 
-            // These are the same four fill types that show the separator box in the Shown handler;
-            // only they need a separator.
-            if (_SelectedQuestionType == QuestionType.QT_FILL ||
-                _SelectedQuestionType == QuestionType.QT_FILL ||
-                _SelectedQuestionType == QuestionType.QT_FILL ||
-                _SelectedQuestionType == QuestionType.QT_FILL)
+            // The same fill type that shows the separator box in the Shown handler; only it needs
+            // a separator.
+            if (_SelectedQuestionType == QuestionType.QT_FILL)
             {
                 if (this.cboChar.Text == "")
                 {
@@ -1047,10 +1041,7 @@ namespace ExamManager.QuestionM
                 qm.InportOver +=new InportQuestionOverEventHandle(qm_InportOver);
 
                 qm.FindDNAQuestion += new FindDNAQuestionEventHandle(qm_FindDNAQuestion);
-                if (_SelectedQuestionType  == QuestionType.QT_FILL
-                    || _SelectedQuestionType ==  QuestionType.QT_FILL 
-                    || _SelectedQuestionType ==  QuestionType.QT_FILL
-                    || _SelectedQuestionType == QuestionType.QT_FILL)
+                if (_SelectedQuestionType == QuestionType.QT_FILL)
                 {
                     // For fill types the Answer field of the shared template carries the
                     // separator, not an answer. Only the first character after trimming is kept,

@@ -209,11 +209,9 @@ namespace ExamManager.QuestionM
             lblCUser.Text = Program._ULSInfo.Name;
             lblCTime.Text = DateTime.Now.ToString("yyyy年MM月dd日 hh:mm:ss");
             lblETime.Text = DateTime.Now.ToString("yyyy年MM月dd日 hh:mm:ss");
-            // The separator group is shown only for the four fill types that btnStartImport checks
+            // The separator group is shown only for the two fill types that btnStartImport checks
             // for a separator.
             if (_SelectedQuestionType == Question.QuestionType.QT_FILL
-                || _SelectedQuestionType == Question.QuestionType.QT_FILL
-                || _SelectedQuestionType == Question.QuestionType.QT_SYNTHESIS_FILL_ANSWER
                 || _SelectedQuestionType == Question.QuestionType.QT_SYNTHESIS_FILL_ANSWER)
             {
                 gFillChar.Visible = true;
@@ -279,11 +277,9 @@ namespace ExamManager.QuestionM
                 return;
             }
             if (_SelectedQuestionType == Question.QuestionType.QT_FILL
-                || _SelectedQuestionType == Question.QuestionType.QT_SYNTHESIS_FILL_ANSWER 
-                || _SelectedQuestionType == Question.QuestionType.QT_FILL
                 || _SelectedQuestionType == Question.QuestionType.QT_SYNTHESIS_FILL_ANSWER)
             {
-                // Only the four fill types need a separator, and an empty box stops the import
+                // Only the two fill types need a separator, and an empty box stops the import
                 // before anything is changed.
                 if (this.cboChar.Text == "")
                 {
@@ -333,9 +329,7 @@ namespace ExamManager.QuestionM
                
                 //填空题全部答案
                 if (_SelectedQuestionType == Question.QuestionType.QT_FILL
-                   || _SelectedQuestionType == Question.QuestionType.QT_SYNTHESIS_FILL_ANSWER 
-                    || _SelectedQuestionType == Question.QuestionType.QT_FILL
-                    || _SelectedQuestionType == Question.QuestionType.QT_SYNTHESIS_FILL_ANSWER)
+                   || _SelectedQuestionType == Question.QuestionType.QT_SYNTHESIS_FILL_ANSWER)
                 {
                     // The separator is the first character after trimming. cboChar.MaxLength only
                     // limits typed text. An entry of only spaces passes the check above but throws
