@@ -194,7 +194,7 @@ namespace Solution
             foreach (DataColumn dc in dt.Columns)
             {
                 if (columns.Length > 0) { columns.Append(","); values.Append(","); }
-                columns.AppendFormat("[{0}] {1}", dc.ColumnName, SQLiteTypeName(dc.DataType));
+                columns.AppendFormat("[{0}] {1}", dc.ColumnName, SQLiteType(dc.DataType).Key);
                 values.Append("@p" + dc.Ordinal);
             }
             sqlite.ExecuteTSqlNonQuery(string.Format("CREATE TABLE IF NOT EXISTS [{0}]({1})", tableName, columns));
@@ -204,43 +204,34 @@ namespace Solution
                 sqlite.CreateCommandText(insert);
                 foreach (DataColumn dc in dt.Columns)
                 {
-                    sqlite.AddParameter("@p" + dc.Ordinal, SQLiteDbType(dc.DataType), dr[dc]);
+                    sqlite.AddParameter("@p" + dc.Ordinal, SQLiteType(dc.DataType).Value, dr[dc]);
                 }
                 sqlite.ExecuteCommand();
             }
         }
 
         /// <summary>
-        /// 列类型名，System.Data.SQLite 读回时按此名还原为同一 .NET 类型
+        /// 列类型名（System.Data.SQLite 读回时按此名还原为同一 .NET 类型）和写入时的参数类型；其他类型按文本
         /// </summary>
-        private static string SQLiteTypeName(Type t)
+        private static readonly Dictionary<Type, KeyValuePair<string, DbType>> SQLiteTypes = new Dictionary<Type, KeyValuePair<string, DbType>>
         {
-            if (t == typeof(Guid)) return "GUID";
-            if (t == typeof(bool)) return "BIT";
-            if (t == typeof(byte)) return "TINYINT";
-            if (t == typeof(short)) return "SMALLINT";
-            if (t == typeof(int)) return "INT";
-            if (t == typeof(long)) return "BIGINT";
-            if (t == typeof(decimal)) return "DECIMAL";
-            if (t == typeof(float) || t == typeof(double)) return "FLOAT";
-            if (t == typeof(DateTime)) return "DATETIME";
-            if (t == typeof(byte[])) return "BLOB";
-            return "TEXT";
-        }
+            { typeof(Guid), new KeyValuePair<string, DbType>("GUID", DbType.Guid) },
+            { typeof(bool), new KeyValuePair<string, DbType>("BIT", DbType.Boolean) },
+            { typeof(byte), new KeyValuePair<string, DbType>("TINYINT", DbType.Byte) },
+            { typeof(short), new KeyValuePair<string, DbType>("SMALLINT", DbType.Int16) },
+            { typeof(int), new KeyValuePair<string, DbType>("INT", DbType.Int32) },
+            { typeof(long), new KeyValuePair<string, DbType>("BIGINT", DbType.Int64) },
+            { typeof(decimal), new KeyValuePair<string, DbType>("DECIMAL", DbType.Decimal) },
+            { typeof(float), new KeyValuePair<string, DbType>("FLOAT", DbType.Double) },
+            { typeof(double), new KeyValuePair<string, DbType>("FLOAT", DbType.Double) },
+            { typeof(DateTime), new KeyValuePair<string, DbType>("DATETIME", DbType.DateTime) },
+            { typeof(byte[]), new KeyValuePair<string, DbType>("BLOB", DbType.Binary) },
+        };
 
-        private static DbType SQLiteDbType(Type t)
+        private static KeyValuePair<string, DbType> SQLiteType(Type t)
         {
-            if (t == typeof(Guid)) return DbType.Guid;
-            if (t == typeof(bool)) return DbType.Boolean;
-            if (t == typeof(byte)) return DbType.Byte;
-            if (t == typeof(short)) return DbType.Int16;
-            if (t == typeof(int)) return DbType.Int32;
-            if (t == typeof(long)) return DbType.Int64;
-            if (t == typeof(decimal)) return DbType.Decimal;
-            if (t == typeof(float) || t == typeof(double)) return DbType.Double;
-            if (t == typeof(DateTime)) return DbType.DateTime;
-            if (t == typeof(byte[])) return DbType.Binary;
-            return DbType.String;
+            KeyValuePair<string, DbType> type;
+            return SQLiteTypes.TryGetValue(t, out type) ? type : new KeyValuePair<string, DbType>("TEXT", DbType.String);
         }
     }
 }
