@@ -505,7 +505,7 @@ GO
 CREATE OR ALTER PROCEDURE dbo.StudentList_Select
     @course bit = 0, @examsem int = NULL, @courseno smallint = NULL, @CT varchar(50) = NULL, @baseInfo varchar(10) = '1',
     @filter nvarchar(max) = NULL, @colValue varchar(200) = NULL, @solutionName nvarchar(200) = NULL,
-    @exerciseName varchar(200) = NULL, @inTasking bit = 0, @havePhoto bit = NULL
+    @exerciseName varchar(200) = NULL, @inTasking bit = 0, @havePhoto bit = NULL, @colName varchar(100) = NULL, @fuzzyQ bit = 0
 AS
 BEGIN
     DECLARE @sql nvarchar(max);
@@ -538,6 +538,9 @@ BEGIN
             + N' INNER JOIN dbo.Solution so ON so.ID = a.ExamSolution WHERE so.useMode = 2 AND so.IsStarted = 1)';
     IF @havePhoto IS NOT NULL
         SET @sql += CASE WHEN @havePhoto = 1 THEN N' AND st.photo IS NOT NULL' ELSE N' AND st.photo IS NULL' END;
+    /* @colName 'ALL' lists everyone; else the rows whose column @colName holds (@fuzzyQ = 1) or equals @colValue. */
+    IF @colName IS NOT NULL AND @colName <> 'ALL'
+        SET @filter = @colName + CASE WHEN @fuzzyQ = 1 THEN N' LIKE ''%'' + @colValue + ''%''' ELSE N' = @colValue' END;
     IF ISNULL(@filter, N'') <> N''
         SET @sql += N' AND (' + @filter + N')';
     SET @sql += N' ORDER BY studentNumber';
@@ -546,37 +549,24 @@ BEGIN
         @examsem, @courseno, @CT, @colValue, @solutionName, @exerciseName;
 END
 GO
-/* @colName 'ALL' lists everyone; else the rows whose column @colName holds (@fuzzyQ = 1) or equals @colValue.
-   @baseInfo: 0 every column, 1 without the photo, 99 only the IDs and numbers. */
+/* @baseInfo: 0 every column, 1 without the photo, 99 only the IDs and numbers. */
 CREATE OR ALTER PROCEDURE dbo.SelectStudentInfo @colName varchar(100), @colValue varchar(200), @fuzzyQ bit = 0, @baseInfo varchar(10)
 AS
-BEGIN
-    DECLARE @filter nvarchar(max) = CASE WHEN @colName = 'ALL' THEN NULL
-        WHEN @fuzzyQ = 1 THEN @colName + N' LIKE ''%'' + @colValue + ''%''' ELSE @colName + N' = @colValue' END;
-    EXEC dbo.StudentList_Select @baseInfo = @baseInfo, @filter = @filter, @colValue = @colValue;
-END
+EXEC dbo.StudentList_Select @baseInfo = @baseInfo, @colName = @colName, @fuzzyQ = @fuzzyQ, @colValue = @colValue;
 GO
 CREATE OR ALTER PROCEDURE dbo.SelectStudentCourseInfo
     @examsem int, @courseno smallint, @colName varchar(100), @colValue varchar(200), @fuzzyQ bit = 0, @baseInfo varchar(10)
 AS
-BEGIN
-    DECLARE @filter nvarchar(max) = CASE WHEN @colName = 'ALL' THEN NULL
-        WHEN @fuzzyQ = 1 THEN @colName + N' LIKE ''%'' + @colValue + ''%''' ELSE @colName + N' = @colValue' END;
-    EXEC dbo.StudentList_Select @course = 1, @examsem = @examsem, @courseno = @courseno, @baseInfo = @baseInfo,
-        @filter = @filter, @colValue = @colValue;
-END
+EXEC dbo.StudentList_Select @course = 1, @examsem = @examsem, @courseno = @courseno, @baseInfo = @baseInfo,
+    @colName = @colName, @fuzzyQ = @fuzzyQ, @colValue = @colValue;
 GO
 /* As SelectStudentCourseInfo, only the students whose course teacher is @CT. */
 CREATE OR ALTER PROCEDURE dbo.SelectStudentCourseInfoCT
     @examsem int, @CT varchar(50), @courseno smallint, @colName varchar(100), @colValue varchar(200), @fuzzyQ bit = 0,
     @baseInfo varchar(10)
 AS
-BEGIN
-    DECLARE @filter nvarchar(max) = CASE WHEN @colName = 'ALL' THEN NULL
-        WHEN @fuzzyQ = 1 THEN @colName + N' LIKE ''%'' + @colValue + ''%''' ELSE @colName + N' = @colValue' END;
-    EXEC dbo.StudentList_Select @course = 1, @examsem = @examsem, @courseno = @courseno, @CT = @CT, @baseInfo = @baseInfo,
-        @filter = @filter, @colValue = @colValue;
-END
+EXEC dbo.StudentList_Select @course = 1, @examsem = @examsem, @courseno = @courseno, @CT = @CT, @baseInfo = @baseInfo,
+    @colName = @colName, @fuzzyQ = @fuzzyQ, @colValue = @colValue;
 GO
 /* @where: the search form's condition on st.* (and si.* for a course). */
 CREATE OR ALTER PROCEDURE dbo.SelectStudentInfoWhereSearch @where varchar(max)
@@ -1402,8 +1392,7 @@ CREATE OR ALTER PROCEDURE dbo.UpdateSessionHandle @TableName varchar(50), @ID un
 AS
 BEGIN
     UPDATE dbo.[Session] SET tHandleState = @HandleState WHERE ID = @ID;
-    DECLARE @hs float = @HandleScore;
-    EXEC dbo.UpdateSessionColumns_Plan @TableName, @ID, N'HandleScore = @HandleScore', @HandleScore = @hs;
+    EXEC dbo.UpdateSessionColumns_Plan @TableName, @ID, N'HandleScore = @HandleScore', @HandleScore = @HandleScore;
 END
 GO
 /* A score set by the teacher, with the reason in the remark. */
@@ -1411,8 +1400,7 @@ CREATE OR ALTER PROCEDURE dbo.UpdateSessionAppointScore @TableName varchar(50), 
 AS
 BEGIN
     UPDATE dbo.[Session] SET Score = @Score WHERE ID = @ID;
-    DECLARE @r nvarchar(500) = @Remark;
-    EXEC dbo.UpdateSessionColumns_Plan @TableName, @ID, N'Remark = @Remark', @Remark = @r;
+    EXEC dbo.UpdateSessionColumns_Plan @TableName, @ID, N'Remark = @Remark', @Remark = @Remark;
 END
 GO
 /* A breach of discipline: the state, the score when @SetScore, and the reason in the remark. */
@@ -1421,8 +1409,7 @@ CREATE OR ALTER PROCEDURE dbo.UpdateSessionDiscipline
 AS
 BEGIN
     UPDATE dbo.[Session] SET State = @State, Score = CASE WHEN @SetScore = 1 THEN @Score ELSE Score END WHERE ID = @ID;
-    DECLARE @r nvarchar(500) = @Remark;
-    EXEC dbo.UpdateSessionColumns_Plan @TableName, @ID, N'Remark = @Remark', @Remark = @r;
+    EXEC dbo.UpdateSessionColumns_Plan @TableName, @ID, N'Remark = @Remark', @Remark = @Remark;
 END
 GO
 CREATE OR ALTER PROCEDURE dbo.GetServerDateTime
