@@ -796,7 +796,6 @@ namespace ExamLauncher
                     {
                         mLP4kiLQDM = default(Student.StudentInfo);
                         ExamService.ExamSession2.GetStudent(login.StudentNumber, ref mLP4kiLQDM);
-                        ExamState.StudentNumber = mLP4kiLQDM.StudentNumber;
                         SessionToken = login.Password;
                         ExamService.ExamSession2.dtT4pjSvDe(string.Format("{0} -{1},准备进入系统", mLP4kiLQDM.StudentNumber, mLP4kiLQDM.Name), true);
                         return true;
@@ -891,9 +890,14 @@ namespace ExamLauncher
             }
             Solution.SolutionSafeOption safe = ExamService.ExamSession2.SafeOption;
             string xml = "<ExamClient>";
-            foreach (string soft in (safe.CloseSoftList ?? "").Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
+            System.Xml.XmlDocument softs = new System.Xml.XmlDocument();
+            if (!string.IsNullOrEmpty(safe.CloseSoftList))
             {
-                xml += "<Process>" + System.Security.SecurityElement.Escape(Path.GetFileNameWithoutExtension(soft)) + "</Process>";
+                softs.LoadXml(safe.CloseSoftList);
+            }
+            foreach (System.Xml.XmlNode soft in softs.SelectNodes("CloseSoftList/Soft/@Name"))
+            {
+                xml += "<Process>" + System.Security.SecurityElement.Escape(Path.GetFileNameWithoutExtension(soft.Value)) + "</Process>";
             }
             safeControl = new ExamClient.SafeControl.SafeControlThread();
             safeControl.CheckUSB = safe.CloseUSB;
