@@ -4,8 +4,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
-using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
+using BriraVia.InputTagValue;
 
 namespace BriraVia.Classification
 {
@@ -13,16 +12,18 @@ namespace BriraVia.Classification
     /// 公式输入：以MathML录入公式，确定时把公式的文字排成一张图片（MathImagePath）供题干插入。
     /// 不做MathML的二维排版，公式按其各元素的文字依次写出。
     /// </summary>
-    public class MathMLForm : OfficeForm
+    public class MathMLForm : InputValueForm
     {
-        private TextBoxX txtMathML;
-        private ButtonX btnOK;
-        private ButtonX btnCancel;
         private string _MathImagePath = "";
 
         public MathMLForm()
         {
-            InitializeComponent();
+            txtValue.AcceptsReturn = false;
+            txtValue.ResetFont();
+            btnOK.Text = "插入";
+            Name = "MathMLForm";
+            Text = "插入公式（MathML）";
+            Value = "<math><mi>x</mi><mo>=</mo><mn>1</mn></math>";
         }
 
         /// <summary>
@@ -30,7 +31,7 @@ namespace BriraVia.Classification
         /// </summary>
         public string MathXML
         {
-            get { return txtMathML.Text; }
+            get { return Value; }
         }
 
         /// <summary>
@@ -41,20 +42,20 @@ namespace BriraVia.Classification
             get { return _MathImagePath; }
         }
 
-        private void btnOK_Click(object sender, EventArgs e)
+        protected override bool CheckValue()
         {
             string text;
             try
             {
                 XmlDocument doc = new XmlDocument();
                 doc.XmlResolver = null;
-                doc.LoadXml(txtMathML.Text);
+                doc.LoadXml(Value);
                 text = doc.DocumentElement.InnerText.Trim();
             }
             catch (XmlException ex)
             {
                 MessageBox.Show("公式不是有效的MathML\r\n" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
+                return false;
             }
             using (Font font = new Font("Times New Roman", 14F))
             {
@@ -68,54 +69,7 @@ namespace BriraVia.Classification
                     bmp.Save(_MathImagePath, ImageFormat.Png);
                 }
             }
-            DialogResult = DialogResult.OK;
-        }
-
-        private void InitializeComponent()
-        {
-            txtMathML = new TextBoxX();
-            btnOK = new ButtonX();
-            btnCancel = new ButtonX();
-            SuspendLayout();
-            // txtMathML
-            txtMathML.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            txtMathML.Multiline = true;
-            txtMathML.ScrollBars = ScrollBars.Both;
-            txtMathML.Location = new Point(12, 12);
-            txtMathML.Size = new Size(456, 180);
-            txtMathML.Name = "txtMathML";
-            txtMathML.TabIndex = 0;
-            txtMathML.Text = "<math><mi>x</mi><mo>=</mo><mn>1</mn></math>";
-            // btnOK
-            btnOK.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            btnOK.Location = new Point(302, 204);
-            btnOK.Size = new Size(80, 28);
-            btnOK.Name = "btnOK";
-            btnOK.TabIndex = 1;
-            btnOK.Text = "插入";
-            btnOK.Click += new EventHandler(btnOK_Click);
-            // btnCancel
-            btnCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            btnCancel.DialogResult = DialogResult.Cancel;
-            btnCancel.Location = new Point(388, 204);
-            btnCancel.Size = new Size(80, 28);
-            btnCancel.Name = "btnCancel";
-            btnCancel.TabIndex = 2;
-            btnCancel.Text = "取消";
-            // MathMLForm
-            CancelButton = btnCancel;
-            ClientSize = new Size(480, 244);
-            Controls.Add(txtMathML);
-            Controls.Add(btnOK);
-            Controls.Add(btnCancel);
-            Font = new Font("微软雅黑", 9F);
-            MaximizeBox = false;
-            MinimizeBox = false;
-            Name = "MathMLForm";
-            ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
-            Text = "插入公式（MathML）";
-            ResumeLayout(false);
+            return true;
         }
     }
 }

@@ -12,7 +12,7 @@ namespace BriraVia.InputTagValue
     public class InputValueForm : OfficeForm
     {
         protected TextBoxX txtValue;
-        private ButtonX btnOK;
+        protected ButtonX btnOK;
         private ButtonX btnCancel;
 
         public InputValueForm()
