@@ -144,7 +144,7 @@ CREATE TABLE dbo.Solution (                       -- exam plans; useMode 0 exerc
     isPublic bit NOT NULL DEFAULT 0,
     CourseNum smallint NOT NULL DEFAULT 0,
     SCOREOPTION text NULL,
-    HANDLEOPTION text NULL,
+    HANDLEOPTION text NULL DEFAULT '<handleoption/>',
     isDel bit NOT NULL DEFAULT 0);
 
 IF OBJECT_ID(N'dbo.PaperPolicy', N'U') IS NULL

@@ -128,8 +128,8 @@ namespace Student
                 {
                     while (dr.Read())
                     {
-                        string k = DESEncryptor.DecryptDES(dr["k"].ToString(), "KEY_HERE");
-                        string v = DESEncryptor.DecryptDES(dr["v"].ToString(), "KEY_HERE");
+                        string k = DESEncryptor.DecryptDES(dr["k"].ToString(), "89754623");
+                        string v = DESEncryptor.DecryptDES(dr["v"].ToString(), "89754623");
 
                         if (kvl.ContainsKey(k))
                         {
@@ -4905,8 +4905,8 @@ namespace Student
                 {
                     while (dr.Read())
                     {
-                        string k = DESEncryptor.DecryptDES(dr["k"].ToString(), "KEY_HERE");
-                        string v = DESEncryptor.DecryptDES(dr["v"].ToString(), "KEY_HERE");
+                        string k = DESEncryptor.DecryptDES(dr["k"].ToString(), "89754623");
+                        string v = DESEncryptor.DecryptDES(dr["v"].ToString(), "89754623");
 
                         if (kvl.ContainsKey(k))
                         {

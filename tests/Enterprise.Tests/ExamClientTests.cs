@@ -388,5 +388,26 @@ namespace Enterprise.Tests
             Assert.Equal("2", Row()["State"].ToString());
             Assert.Equal("0", Row()["LeftTime"].ToString());
         }
+
+        [Fact]
+        public void SafetyThreadListsThisStationWithNoDriveAllowedAndKeepsCheckingUntilStopped()
+        {
+            ExamSession2.SafeOption = new SolutionSafeOption { CloseUSB = true, CloseSoft = true, CloseSoftList = "<CloseSoftList><Soft Name=\"qq.exe\"/></CloseSoftList>" };
+            Set("IsSafeControlEnabled", true);
+            Call("StartMonitoring");
+            object control = Launcher.GetField("safeControl", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            Call("StopMonitoring");
+            string ip = ((ExamClient.SafeControl.SafeControlThread)control).GetIPAddress();
+            Assert.Equal("<ExamClient><Process>qq</Process><IPAddress IP=\"" + ip + "\"/></ExamClient>", control.GetType().GetField("strXmlState", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control));
+
+            // Without the USB watch holding it, the forbidden programs are checked until the exam ends.
+            ExamSession2.SafeOption.CloseUSB = false;
+            Call("StartMonitoring");
+            Thread worker = (Thread)Launcher.GetField("safeControlWorker", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            Thread.Sleep(1500);
+            Assert.True(worker.IsAlive);
+            Call("StopMonitoring");
+            Assert.True(worker.Join(3000));
+        }
     }
 }

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -41,6 +43,25 @@ namespace Enterprise.Tests
         private static void Raise(object form, string handler, EventArgs e = null)
         {
             form.GetType().GetMethod(handler, Private).Invoke(form, new object[] { form, e ?? EventArgs.Empty });
+        }
+
+        [Fact]
+        public void GlobalSettingsReaderDecryptsWhatTheSettingsWriterEncrypts()
+        {
+            // 001 UserLoginManager.EditSetting encrypts each CycleSetting key and value with this key.
+            string conn = "Data Source=" + Path.Combine(_dir, "set.db");
+            using (SQLiteConnection c = new SQLiteConnection(conn))
+            {
+                c.Open();
+                new SQLiteCommand("CREATE TABLE CycleSetting (CS_ID INTEGER PRIMARY KEY, CS_Key TEXT, CS_Value TEXT)", c).ExecuteNonQuery();
+                SQLiteCommand insert = new SQLiteCommand("INSERT INTO CycleSetting (CS_Key, CS_Value) VALUES (@k, @v)", c);
+                insert.Parameters.AddWithValue("@k", Encryption.DES.DESEncryptor.EncryptDES("SCOREENCODE", "89754623"));
+                insert.Parameters.AddWithValue("@v", Encryption.DES.DESEncryptor.EncryptDES("1", "89754623"));
+                insert.ExecuteNonQuery();
+            }
+            Dictionary<string, string> settings = new Dictionary<string, string> { { "SCOREENCODE", "0" } };
+            new Student.StudentManager(conn, "").CycleLocalSelect(ref settings);
+            Assert.Equal("1", settings["SCOREENCODE"]);
         }
 
         [Fact]

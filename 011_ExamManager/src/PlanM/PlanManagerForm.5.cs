@@ -66,10 +66,10 @@ namespace ExamManager.PlanM
                     dgvSolution.SelectedRows[0].Cells["solutionName"].Value.ToString();
                 if (solutionName.IndexOf("复制-") > -1)
                 {
-                    // A name that already holds the copy prefix loses everything up to and just
-                    // past that prefix before being prefixed again, so copies of copies don't
+                    // A name that already holds the copy prefix loses everything up to and including
+                    // that prefix before being prefixed again, so copies of copies don't
                     // stack prefixes.
-                    solutionName = solutionName.Substring(solutionName.IndexOf("复制-") + 4);
+                    solutionName = solutionName.Substring(solutionName.IndexOf("复制-") + "复制-".Length);
                 }
                 else
                 {

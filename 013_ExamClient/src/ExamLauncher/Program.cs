@@ -903,12 +903,23 @@ namespace ExamLauncher
             safeControl.CheckUSB = safe.CloseUSB;
             safeControl.CheckSoft = safe.CloseSoft;
             safeControl.CheckShare = safe.CloseShare;
+            if (safe.CloseUSB)
+            {
+                // No station keeps a list of allowed drives: this station is listed with none allowed.
+                xml += "<IPAddress IP=\"" + safeControl.GetIPAddress() + "\"/>";
+            }
             safeControl.CheckSoftXML = xml + "</ExamClient>";
+            ExamClient.SafeControl.SafeControlThread control = safeControl;
             safeControlWorker = new Thread(delegate ()
             {
                 try
                 {
-                    safeControl.CheckSafe();
+                    // Checked again after a short pause until StopMonitoring sets StopThread.
+                    while (!control.StopThread)
+                    {
+                        control.CheckSafe();
+                        Thread.Sleep(1000);
+                    }
                 }
                 catch (Exception ex)
                 {
