@@ -34,7 +34,7 @@ namespace ExamManager.MonitorM
             lblInfo.Text = FilePath;
             ExamSession es = new ExamSession(Program._Confige.InfoConnString);
             es.BeforeInport += (s, be) => Report(() => { pgbTarget.Maximum = be.InportStudentCount; });
-            es.Inporting += (s, ie) => Report(() => { pgbTarget.Value = Math.Min(ie.InportCount, pgbTarget.Maximum); pgbTarget.Text = ie.InportCount + "/" + ie.ListCount; });
+            es.Inporting += (s, ie) => Report(() => { pgbTarget.Value = ie.InportCount; pgbTarget.Text = ie.InportCount + "/" + ie.ListCount; });
             // Both directions end by raising InportError; an empty ErrorInfo means done.
             es.InportError += (s, ee) => Report(() => Finish(ee.ErrorInfo));
             m_Thread = new Thread(() =>

@@ -213,6 +213,8 @@ namespace DevComponents.DotNetBar.Controls
 
     public class ProgressBarX : ProgressBar
     {
+        /// <summary>As DotNetBar's bar: a value outside Minimum..Maximum is held at the nearest bound.</summary>
+        public new int Value { get => base.Value; set => base.Value = Math.Max(Minimum, Math.Min(Maximum, value)); }
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public new eDotNetBarStyle Style { get; set; }
         public bool TextVisible { get; set; }
