@@ -1,5 +1,8 @@
 using System;
+using System.Data.OleDb;
 using System.Drawing;
+using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
@@ -41,6 +44,15 @@ namespace ExamManager.MonitorM
             {
                 if (IsExport)
                 {
+                    try
+                    {
+                        CreatePackage();
+                    }
+                    catch (Exception ex)
+                    {
+                        Report(() => Finish((ex.InnerException ?? ex).Message));
+                        return;
+                    }
                     es.ExportToAccess(SolutionID, FilePath);
                 }
                 else
@@ -49,6 +61,27 @@ namespace ExamManager.MonitorM
                 }
             });
             m_Thread.Start();
+        }
+
+        /// <summary>
+        /// The package ExportToAccess writes to: an empty Access database, made by ADOX (bound late by
+        /// ProgID, as Windows offers it) with the Jet provider ExportToAccess opens it with, holding
+        /// a SESSION table of the columns and types it inserts. A file the user chose to replace goes first.
+        /// </summary>
+        private void CreatePackage()
+        {
+            string connString = "PROVIDER=MICROSOFT.JET.OLEDB.4.0;DATA SOURCE=" + FilePath;
+            File.Delete(FilePath);
+            object catalog = Activator.CreateInstance(Type.GetTypeFromProgID("ADOX.Catalog"));
+            object connection = catalog.GetType().InvokeMember("Create", BindingFlags.InvokeMethod, null, catalog, new object[] { connString });
+            connection.GetType().InvokeMember("Close", BindingFlags.InvokeMethod, null, connection, null);
+            using (OleDbConnection accConnection = new OleDbConnection(connString))
+            {
+                accConnection.Open();
+                OleDbCommand accCmd = accConnection.CreateCommand();
+                accCmd.CommandText = "CREATE TABLE [SESSION](ID GUID,STUDENTNUMBER TEXT(50),EXAMSOLUTION GUID,PAPERNUM DOUBLE,STARTTIME DATETIME,LEFTTIME DOUBLE,STATE INTEGER,SCORE DOUBLE,HANDLESCORE DOUBLE,GRIDREPORT MEMO,CLIENTIP TEXT(50),CLIENTNAME TEXT(200),EXAMTIME DOUBLE,STUDENTANSWER MEMO,STUDENTCONTENT IMAGE,THANDLEID GUID,THANDLESTATE INTEGER,CLIENTVERSION TEXT(50),PSSCORE DOUBLE,REMARK MEMO,SEQUENCE TEXT(50),SESSIONPASSWORD TEXT(50),SESCUSGRADE DOUBLE)";
+                accCmd.ExecuteNonQuery();
+            }
         }
 
         private void Report(MethodInvoker update)
