@@ -189,17 +189,16 @@ namespace ExamManager.MonitorM
 			if (dbGridMonitor.SelectedRows.Count == 0)
 				return;
 
-			CommandSetting cs = new CommandSetting();
-
 			foreach (DataGridViewRow dr in dbGridMonitor.SelectedRows)
 			{
-				// Only rows in the "考试" state with a paper number other than "0" qualify. The
-				// single CommandSetting dialog is refilled and shown once per qualifying row.
+				// Only rows in the "考试" state with a paper number other than "0" qualify. Each
+				// qualifying row gets its own CommandSetting dialog, listing its own paper's questions.
 				if (
 					"考试".Equals(dr.Cells["State"].Value.ToString())
 					&& !dr.Cells["PaperNum"].Value.ToString().Equals("0")
 					)
 				{
+					CommandSetting cs = new CommandSetting();
 					cs.sID = m_SolutionID[cboSolution.SelectedIndex];
 					cs.stuNum = dr.Cells["StudentNumber"].Value.ToString();
 					cs.pNumber = dr.Cells["PaperNum"].Value.ToString();
