@@ -1224,19 +1224,26 @@ BEGIN
     EXEC sp_executesql @sql, N'@teacherID uniqueidentifier, @solutionID uniqueidentifier', @teacherID, @solutionID;
 END
 GO
-/* A student's session in the plan; @sameState 1 starts an existing one afresh, 0 leaves it. */
+/* A student's session in the plan. An existing one keeps its state, time, answers and score; with @sameState 1 it
+   takes the new Sequence and Remark unless it is finished (State 2). */
 CREATE OR ALTER PROCEDURE dbo.CreateNewSession
     @ID uniqueidentifier, @StudentNumber varchar(50), @ExamSolution uniqueidentifier, @TableName varchar(50), @LeftTime bigint,
     @ClientIP varchar(50), @ClientName varchar(200), @Sequence nvarchar(50), @Remark nvarchar(500), @sameState bit
 AS
 BEGIN
-    DECLARE @old uniqueidentifier = (SELECT ID FROM dbo.[Session] WHERE StudentNumber = @StudentNumber AND ExamSolution = @ExamSolution);
-    IF @old IS NOT NULL AND @sameState = 0 RETURN;
+    DECLARE @old uniqueidentifier, @state smallint;
+    SELECT @old = ID, @state = State FROM dbo.[Session] WHERE StudentNumber = @StudentNumber AND ExamSolution = @ExamSolution;
+    IF @old IS NOT NULL AND (@sameState = 0 OR @state = 2) RETURN;
+    IF @old IS NOT NULL
+    BEGIN
+        UPDATE dbo.[Session] SET [Sequence] = @Sequence WHERE ID = @old;
+        DECLARE @setRemark nvarchar(max) = N'UPDATE dbo.' + QUOTENAME(@TableName) + N' SET Remark = @Remark WHERE ID = @ID';
+        EXEC sp_executesql @setRemark, N'@ID uniqueidentifier, @Remark nvarchar(500)', @old, @Remark;
+        RETURN;
+    END
     DECLARE @sql nvarchar(max) = N'DELETE FROM dbo.' + QUOTENAME(@TableName) + N' WHERE StudentNumber = @StudentNumber;
         INSERT INTO dbo.' + QUOTENAME(@TableName) + N' (ID, StudentNumber, PaperNum, LeftTime, ClientIP, ClientName, ExamTime, StudentAnswer, Remark)
         VALUES (@ID, @StudentNumber, 0, @LeftTime, @ClientIP, @ClientName, 0, '''', @Remark);';
-    IF @old IS NOT NULL
-        DELETE FROM dbo.[Session] WHERE ID = @old;
     INSERT INTO dbo.[Session] (ID, StudentNumber, ExamSolution, State, Score, [Sequence])
     VALUES (@ID, @StudentNumber, @ExamSolution, 0, 0, @Sequence);
     EXEC sp_executesql @sql,

@@ -134,6 +134,19 @@ namespace Enterprise.Tests
             Assert.True(missing.Count == 0, "Database/*.sql does not create:\n" + string.Join("\n", missing.Distinct()));
         }
 
+        /// <summary>
+        /// 修改场次 (and import with 覆盖) hand students who already have a session to CreateNewSession with
+        /// @sameState 1: the session is kept, a finished one untouched, the others take the new Sequence.
+        /// </summary>
+        [Fact]
+        public void CreateNewSessionKeepsAnExistingSession()
+        {
+            string proc = Regex.Match(File.ReadAllText(ScriptFiles().First()), @"PROCEDURE dbo\.CreateNewSession\b[\s\S]*?\nGO").Value;
+            Assert.DoesNotMatch(@"DELETE\s+FROM\s+dbo\.\[Session\]", proc);
+            Assert.Matches(@"@state\s*=\s*2\)\s*RETURN", proc);
+            Assert.Matches(@"UPDATE\s+dbo\.\[Session\]\s+SET\s+\[Sequence\]\s*=\s*@Sequence\s+WHERE\s+ID\s*=\s*@old", proc);
+        }
+
         private class Parameter
         {
             public bool Output;
