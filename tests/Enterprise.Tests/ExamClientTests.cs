@@ -63,6 +63,7 @@ namespace Enterprise.Tests
             public string[] Choices = new string[0];
             public Guid[] ChoiceIDs;
             public string FileName;
+            public FileCategory FileType;
         }
 
         // The plan's local copy as the teacher's export leaves it: the plan with its options, the
@@ -73,7 +74,7 @@ namespace Enterprise.Tests
             SQLiteConnection.CreateFile(db);
             string conn = string.Format((string)Launcher.GetField("ReadWriteConnFormat").GetValue(null), db);
             SolutionBaseOption baseOption = new SolutionBaseOption { ExamTime = 90, ExamPath = dir, Notice = "闭卷" };
-            SolutionAnswerOption answerOption = new SolutionAnswerOption { TypeSpeed = 60, TypingCompletion = 100 };
+            SolutionAnswerOption answerOption = new SolutionAnswerOption { TypeSpeed = 60, TypingCompletion = 100, EngPlayCount = 1 };
             using (SQLiteConnection c = new SQLiteConnection(conn))
             {
                 c.Open();
@@ -109,7 +110,7 @@ namespace Enterprise.Tests
                     for (int i = 0; i < q.Choices.Length; i++)
                         run("INSERT INTO CHANGEQUESTIONANSWER VALUES(@p0,@p1,'',@p2,0,@p3)", new object[] { q.ChoiceIDs[i], q.ID, q.Choices[i], i });
                     if (q.FileName != null)
-                        run("INSERT INTO QMEDIA VALUES(@p0,@p1,@p2,'',@p3,0,0)", new object[] { Guid.NewGuid(), q.ID, new byte[] { 1, 2, 3 }, q.FileName });
+                        run("INSERT INTO QMEDIA VALUES(@p0,@p1,@p2,'',@p3,@p4,0)", new object[] { Guid.NewGuid(), q.ID, new byte[] { 1, 2, 3 }, q.FileName, (short)q.FileType });
                 }
                 run("INSERT INTO Paper VALUES(@p0,@p1,1,@p2,0,0,'','')", new object[] { Guid.NewGuid(), plan, paper + "</Paper>" });
             }
@@ -240,10 +241,18 @@ namespace Enterprise.Tests
             Q yesNo = new Q { Type = QuestionType.QT_YESNO, Text = "地球是圆的", Answer = YES };
             Q fill = new Q { Type = QuestionType.QT_FILL, Text = "中国的首都是____", Answer = "<FillAnswer><AG_1_AG ID=\"1\" Scale=\"1\"><x Content=\"北京\"/></AG_1_AG></FillAnswer>" };
             Q word = new Q { Type = QuestionType.QT_WORD_OPERCTIVE, Text = "排版", FileName = "成绩.docx" };
-            ExamMainForm main = Open(radio, check, yesNo, fill, word);
+            // Matching, a listening question's English items and recording (as 017's editor stores
+            // them), and a Windows file operation with no exam files.
+            Q pairs = new Q { Type = QuestionType.QT_PEIDUIRADIO, Text = "配对", Answer = "<list><peidui title=\"苹果\" answer=\"apple\"/><peidui title=\"香蕉\" answer=\"banana\"/></list>" };
+            Q listen = new Q { Type = QuestionType.QT_E_LISTEN, Text = "Listen", FileName = "listen.wav", FileType = FileCategory.FC_AUDIOFILE,
+                Answer = "<list><custom sort=\"1\" title=\"What does he buy?\" answer=\"B\" showtype=\"2\" option=\"apples●bread\"/>"
+                    + "<custom sort=\"2\" title=\"Fruits?\" answer=\"AC\" showtype=\"3\" option=\"pear●tea●plum\"/><custom sort=\"3\" title=\"Where?\" answer=\"market\" showtype=\"1\" option=\"\"/></list>" };
+            Q files = new Q { Type = QuestionType.QT_WINDOWS_FILE, Text = "新建文件夹" };
+            ExamMainForm main = Open(radio, check, yesNo, fill, word, pairs, listen, files);
 
             TreeView tree = Find<TreeView>(main, "tvQuestion");
-            Assert.Equal(new[] { QuestionType.QT_RADIO, QuestionType.QT_CHECK, QuestionType.QT_YESNO, QuestionType.QT_FILL, QuestionType.QT_WORD_OPERCTIVE }
+            Assert.Equal(new[] { QuestionType.QT_RADIO, QuestionType.QT_CHECK, QuestionType.QT_YESNO, QuestionType.QT_FILL, QuestionType.QT_WORD_OPERCTIVE,
+                QuestionType.QT_PEIDUIRADIO, QuestionType.QT_E_LISTEN, QuestionType.QT_WINDOWS_FILE }
                 .Select(QuestionTypeManager.GetQuestionTypeName), tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
             Assert.Equal("第2题（5分）", tree.Nodes[1].Nodes[0].Text);
             Assert.Equal("1+1=?", Find<RichTextBox>(main, "rtbContent").Text);
@@ -260,6 +269,26 @@ namespace Enterprise.Tests
             string docx = Path.Combine(dir, Number, "成绩.docx");
             Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(docx));
             File.WriteAllBytes(docx, new byte[] { 4, 5 });
+            Assert.Contains("打开考生文件夹", Select(main, files).Controls.Cast<Control>().Select(x => x.Text));
+
+            answers = Select(main, pairs);
+            Assert.Equal(new[] { "苹果", "香蕉" }, answers.Controls.OfType<Label>().Select(x => x.Text));
+            answers.Controls.OfType<ComboBox>().First().SelectedItem = "apple";
+            answers.Controls.OfType<ComboBox>().Last().SelectedItem = "banana";
+            // The recording is in the student's folder with a 播放 button (the plan plays it once);
+            // each item shows its options or a text box.
+            answers = Select(main, listen);
+            Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Path.Combine(dir, Number, "listen.wav")));
+            Assert.True(answers.Controls.OfType<Button>().Single(b => b.Text == "播放").Enabled);
+            GroupBox[] items = answers.Controls.OfType<GroupBox>().ToArray();
+            Assert.Equal(new[] { "1. What does he buy?", "2. Fruits?", "3. Where?" }, items.Select(x => x.Text));
+            Assert.Equal(new[] { "A. apples", "B. bread" }, items[0].Controls.OfType<RadioButton>().Select(x => x.Text));
+            items[0].Controls.OfType<RadioButton>().Last().Checked = true;
+            items[1].Controls.OfType<CheckBox>().First().Checked = true;
+            items[1].Controls.OfType<CheckBox>().Last().Checked = true;
+            items[2].Controls.OfType<TextBox>().Single().Text = "market";
+            // Back on the matching question its pairs are as chosen.
+            Assert.Equal(new[] { "apple", "banana" }, Select(main, pairs).Controls.OfType<ComboBox>().Select(x => x.Text));
 
             XmlDocument sa = Submit(main);
             QuestionGrid grid = new QuestionGrid();
@@ -275,6 +304,16 @@ namespace Enterprise.Tests
             grid.GridFill(fill.Answer, Answer(sa, fill), out report, out score);
             Assert.Equal(1f, score);
             Assert.Equal("", Answer(sa, word));
+            grid.GridPeiDuiRadio(pairs.Answer, Answer(sa, pairs), out report, out score);
+            Assert.Equal(1f, score);
+            // GridCustom on the items and reference answer as 011's monitor reads them.
+            QuestionInfo info = new QuestionInfo();
+            List<QuestionFileInfo> media = new List<QuestionFileInfo>();
+            List<EnglishItemInfo> englishItems = new List<EnglishItemInfo>();
+            SQLiteConfigStruct local = (SQLiteConfigStruct)Launcher.GetField("SqliteConfig").GetValue(null);
+            new QuestionManager(local.connString, local.passcode).GetLocalEnglishQuestion(listen.ID, ref info, ref media, ref englishItems);
+            grid.GridCustom(info.Answer, Answer(sa, listen), out report, out score, englishItems);
+            Assert.Equal(1f, score);
 
             // The student's folder is stored as the session's package, as the teacher unpacks it.
             File.WriteAllBytes(Path.Combine(dir, "package.zip"), (byte[])Row()["StudentContent"]);

@@ -34,8 +34,18 @@ namespace ExamClient
         public List<QuestionFileInfo> Files = new List<QuestionFileInfo>();
 
         /// <summary>
+        /// 英语题的小题 (the items 017 stores in the answer)
+        /// </summary>
+        public List<EnglishItemInfo> Items = new List<EnglishItemInfo>();
+
+        /// <summary>
         /// 考生答案
         /// </summary>
         public string Answer = "";
+
+        /// <summary>
+        /// 听力已播放次数
+        /// </summary>
+        public int Played;
     }
 }

@@ -1082,7 +1082,8 @@ namespace ExamLauncher
                 foreach (Question.QuestionFileInfo file in question.Files)
                 {
                     string path = Path.Combine(folder, file.FileName);
-                    if ((file.FileType == Question.FileCategory.FC_EXAMFILE || file.FileType == Question.FileCategory.FC_INPUTFILE) && !File.Exists(path))
+                    if ((file.FileType == Question.FileCategory.FC_EXAMFILE || file.FileType == Question.FileCategory.FC_INPUTFILE
+                        || file.FileType == Question.FileCategory.FC_AUDIOFILE) && !File.Exists(path))
                     {
                         File.WriteAllBytes(path, file.FileContent);
                     }

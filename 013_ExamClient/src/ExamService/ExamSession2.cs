@@ -230,13 +230,31 @@ namespace ExamService
         }
 
         /// <summary>
-        /// 试题 with its options and files
+        /// The English types whose answer 017's editor stores as items (&lt;list&gt;&lt;custom .../&gt;...&lt;/list&gt;).
+        /// </summary>
+        private static readonly List<QuestionType> EnglishTypes = new List<QuestionType>
+        {
+            QuestionType.QT_E_CLOZE, QuestionType.QT_E_XCTK, QuestionType.QT_E_LISTEN, QuestionType.QT_E_KSYD, QuestionType.QT_E_YDLJ,
+            QuestionType.QT_E_WORDS, QuestionType.QT_E_YYH, QuestionType.QT_E_DLPP, QuestionType.QT_E_WRITE, QuestionType.QT_E_MATCHING,
+            QuestionType.QT_E_READCOMPREHENSION, QuestionType.QT_E_READCHOOSE, QuestionType.QT_E_LONGLISTEN, QuestionType.QT_BI_INSIDECLASS,
+        };
+
+        /// <summary>
+        /// 试题 with its options and files; an English question with its items
         /// </summary>
         public static void GetQuestion(Guid qID, StudentQuestion sq)
         {
-            if (IsLocal)
+            if (IsLocal && EnglishTypes.Contains(sq.Type))
+            {
+                new QuestionManager(Program.SqliteConfig.connString, Program.SqliteConfig.passcode).GetLocalEnglishQuestion(qID, ref sq.Info, ref sq.Files, ref sq.Items);
+            }
+            else if (IsLocal)
             {
                 new QuestionManager(Program.SqliteConfig.connString, Program.SqliteConfig.passcode).GetLocalQuestion(qID, ref sq.Info, ref sq.Options, ref sq.Files);
+            }
+            else if (EnglishTypes.Contains(sq.Type))
+            {
+                new QuestionManager(ConnectionSettings.QuesConnString).GetEnglishQuestion(qID, ref sq.Info, ref sq.Files, ref sq.Items);
             }
             else
             {
@@ -270,6 +288,28 @@ namespace ExamService
                 root.AppendChild(doc.CreateElement("q_" + sq.QuestionID + "_q")).InnerText = sq.Answer;
             }
             return doc.OuterXml;
+        }
+
+        /// <summary>
+        /// 听力重播: whether the teacher's monitor sent the student a replay (重播听力) of the question
+        /// that is not used yet; the local copy has no commands.
+        /// </summary>
+        public static bool HasReplay(Guid qID)
+        {
+            List<StudentCommand.StudentCmd> commands = new List<StudentCommand.StudentCmd>();
+            if (!IsLocal)
+            {
+                new StudentCommand.StuCmdManager(ConnectionSettings.InfoConnString).SelectStudentCommand(ref commands, Current.StudentNumber, Current.ExamSolution);
+            }
+            return commands.Exists(c => c.SC_QuestionID == qID && c.SC_CommandName == "重播听力");
+        }
+
+        /// <summary>
+        /// 听力重播 used: the question's replay command is marked done.
+        /// </summary>
+        public static void ReplayDone(Guid qID)
+        {
+            new StudentCommand.StuCmdManager(ConnectionSettings.InfoConnString).UpdateStuCommandFinished(Current.StudentNumber, Current.ExamSolution, qID);
         }
 
         /// <summary>

@@ -2,10 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using System.Xml;
 using DevComponents.DotNetBar;
+using ExamClient.NAudio;
 using ExamClient.Typing;
 using ExamService;
+using NAudio.Wave;
 using Question;
 
 namespace ExamClient.Examing
@@ -15,7 +19,9 @@ namespace ExamClient.Examing
     /// student's answer to it, the time left and Submit. Choice, multiple-choice and true/false
     /// questions are answered by ticking, typing questions in the Typing window, Windows settings
     /// questions in their ControlUI program writing the student's answer file, questions with exam
-    /// files in the student's folder, and the others as text (one line per blank).
+    /// files and Windows file operations in the student's folder, matching questions by choosing
+    /// each title's answer, English questions item by item, and the others as text (one line per
+    /// blank). Listening questions play their recordings.
     /// </summary>
     public class ExamMainForm : OfficeForm
     {
@@ -51,6 +57,15 @@ namespace ExamClient.Examing
         /// </summary>
         private const string YESID = "11111111-1111-1111-1111-111111111111";
         private const string NOID = "22222222-2222-2222-2222-222222222222";
+
+        /// <summary>
+        /// The listening types (those 011's monitor offers 听力重播 for) and the recordings' formats.
+        /// </summary>
+        private static readonly List<QuestionType> ListenTypes = new List<QuestionType>
+        {
+            QuestionType.QT_E_LISTEN, QuestionType.QT_E_NEWSITEMSLISTEN, QuestionType.QT_E_LONGLISTEN, QuestionType.QT_E_PASSAGELISTEN,
+        };
+        private static readonly List<IInputFileFormatPlugin> AudioInputs = new List<IInputFileFormatPlugin> { new Mp3InputFilePlugin(), new WaveInputFilePlugin() };
 
         private List<StudentQuestion> questions = new List<StudentQuestion>();
         private StudentQuestion current;
@@ -129,6 +144,26 @@ namespace ExamClient.Examing
             else
                 rtbContent.Text = sq.Info.ContentText;
             int top = 8;
+            if (ListenTypes.Contains(sq.Type))
+            {
+                // The plan's number of plays, and one more for each replay the teacher sends.
+                bool replay = ExamSession2.HasReplay(sq.QuestionID);
+                Control play = AddAnswerControl(new ButtonX(), "播放", null, ref top);
+                play.Enabled = CanPlay(sq) || replay;
+                play.Click += delegate
+                {
+                    if (!PlayAudio(sq))
+                        return;
+                    if (CanPlay(sq))
+                        sq.Played++;
+                    else
+                    {
+                        ExamSession2.ReplayDone(sq.QuestionID);
+                        replay = false;
+                    }
+                    play.Enabled = CanPlay(sq) || replay;
+                };
+            }
             if (sq.Type == QuestionType.QT_RADIO || sq.Type == QuestionType.QT_CHECK)
             {
                 for (int i = 0; i < sq.Options.Count; i++)
@@ -152,7 +187,51 @@ namespace ExamClient.Examing
             {
                 AddAnswerControl(new ButtonX(), "开始操作", null, ref top).Click += delegate { StartControlUI(); };
             }
-            else if (sq.Files.Exists(f => f.FileType == FileCategory.FC_EXAMFILE))
+            else if (sq.Type == QuestionType.QT_PEIDUIRADIO || sq.Type == QuestionType.QT_PEIDUICHECK)
+            {
+                // Each title with a choice of the answers (in sorted order), as the question
+                // pairs them: <list><peidui title="" answer=""/>...</list>.
+                XmlDocument pairs = new XmlDocument(), chosen = new XmlDocument();
+                pairs.LoadXml(sq.Info.Answer);
+                chosen.LoadXml(sq.Answer == "" ? "<list/>" : sq.Answer);
+                object[] answers = pairs.SelectNodes("list/peidui/@answer").Cast<XmlNode>().Select(a => a.Value).Distinct().OrderBy(a => a).ToArray<object>();
+                XmlNodeList titles = pairs.SelectNodes("list/peidui/@title");
+                for (int i = 0; i < titles.Count; i++)
+                {
+                    ComboBox answer = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 240 };
+                    answer.Items.AddRange(answers);
+                    AddAnswerControl(new Label(), titles[i].Value, null, ref top);
+                    AddAnswerControl(answer, null, titles[i].Value, ref top);
+                    answer.SelectedItem = chosen.DocumentElement.ChildNodes[i] == null ? null : chosen.DocumentElement.ChildNodes[i].Attributes["answer"].Value;
+                }
+            }
+            else if (sq.Items.Count > 0)
+            {
+                // Each English item in a box of its own: its options (by letter) or a text box.
+                XmlDocument chosen = new XmlDocument();
+                chosen.LoadXml(sq.Answer == "" ? "<SA/>" : sq.Answer);
+                for (int i = 0; i < sq.Items.Count; i++)
+                {
+                    EnglishItemInfo item = sq.Items[i];
+                    string answer = chosen.DocumentElement.ChildNodes[i] == null ? "" : chosen.DocumentElement.ChildNodes[i].InnerText;
+                    GroupBox box = new GroupBox { Width = pnlAnswer.ClientSize.Width - 20 - SystemInformation.VerticalScrollBarWidth };
+                    int y = 20;
+                    for (int j = 0; item.EII_OptionList != null && j < item.EII_OptionList.Count; j++)
+                    {
+                        string letter = ((char)('A' + j)).ToString();
+                        AddAnswerControl(item.EII_ItemShowType.Trim() == "2" ? (ButtonBase)new RadioButton { Checked = answer == letter }
+                            : new CheckBox { Checked = answer.Contains(letter) }, letter + ". " + item.EII_OptionList[j], letter, ref y, box);
+                    }
+                    if (item.EII_OptionList == null)
+                    {
+                        bool essay = item.EII_ItemShowType.Trim() == "4";
+                        AddAnswerControl(new TextBox { Multiline = essay, Height = essay ? 80 : 20 }, answer, null, ref y, box).Width = box.Width - 20;
+                    }
+                    box.Height = y + 4;
+                    AddAnswerControl(box, item.EII_ItemNum.Trim() + ". " + item.EII_ItemTitle, item.EII_ItemNum.Trim(), ref top);
+                }
+            }
+            else if (sq.Type == QuestionType.QT_WINDOWS_FILE || sq.Files.Exists(f => f.FileType == FileCategory.FC_EXAMFILE))
             {
                 AddAnswerControl(new ButtonX(), "打开考生文件夹", null, ref top).Click += delegate { Process.Start(ExamSession2.StudentFolder); };
                 foreach (QuestionFileInfo file in sq.Files.FindAll(f => f.FileType == FileCategory.FC_EXAMFILE))
@@ -168,8 +247,9 @@ namespace ExamClient.Examing
             }
         }
 
-        private Control AddAnswerControl(Control control, string text, string answer, ref int top)
+        private Control AddAnswerControl(Control control, string text, string answer, ref int top, Control parent = null)
         {
+            parent = parent ?? pnlAnswer;
             if (text != null)
             {
                 control.Text = text;
@@ -178,20 +258,23 @@ namespace ExamClient.Examing
             control.Location = new System.Drawing.Point(10, top);
             if (control is ButtonBase && !(control is ButtonX))
             {
-                control.Width = pnlAnswer.ClientSize.Width - 20;
+                control.Width = parent.ClientSize.Width - 20;
             }
             else if (control is Label)
             {
                 control.AutoSize = true;
             }
-            pnlAnswer.Controls.Add(control);
+            parent.Controls.Add(control);
             top += control.Height + 6;
             return control;
         }
 
         /// <summary>
         /// Takes the shown question's answer from its controls: the ticked choice, the ticked
-        /// choices joined by ',', or the text's lines joined by '□' (one per blank).
+        /// choices joined by ',', the text's lines joined by '□' (one per blank), the chosen pairs
+        /// (&lt;list&gt;&lt;peidui title="" answer=""/&gt;...&lt;/list&gt;, which 020's GridPeiDuiRadio
+        /// grades) or the English items' answers (&lt;SA&gt;&lt;Answer Num="n"&gt;...&lt;/Answer&gt;...&lt;/SA&gt;,
+        /// 020's GridCustom: the ticked letters or the text).
         /// </summary>
         private void SaveCurrentAnswer()
         {
@@ -201,6 +284,8 @@ namespace ExamClient.Examing
             }
             List<string> chosen = new List<string>();
             bool choice = false;
+            XmlDocument doc = new XmlDocument();
+            XmlElement root = doc.CreateElement(current.Items.Count > 0 ? "SA" : "list");
             foreach (Control c in pnlAnswer.Controls)
             {
                 RadioButton radio = c as RadioButton;
@@ -217,10 +302,30 @@ namespace ExamClient.Examing
                 {
                     current.Answer = string.Join("□", ((TextBox)c).Lines);
                 }
+                else if (c is ComboBox)
+                {
+                    XmlElement pair = (XmlElement)root.AppendChild(doc.CreateElement("peidui"));
+                    pair.SetAttribute("title", (string)c.Tag);
+                    pair.SetAttribute("answer", c.Text);
+                }
+                else if (c is GroupBox)
+                {
+                    XmlElement item = (XmlElement)root.AppendChild(doc.CreateElement("Answer"));
+                    item.SetAttribute("Num", (string)c.Tag);
+                    foreach (Control x in c.Controls)
+                    {
+                        if (x is TextBox || (x is RadioButton && ((RadioButton)x).Checked) || (x is CheckBox && ((CheckBox)x).Checked))
+                            item.InnerText += x is TextBox ? x.Text.Trim() : (string)x.Tag;
+                    }
+                }
             }
             if (choice)
             {
                 current.Answer = string.Join(",", chosen);
+            }
+            if (root.HasChildNodes)
+            {
+                current.Answer = root.OuterXml;
             }
         }
 
@@ -259,6 +364,43 @@ namespace ExamClient.Examing
             string file = Path.Combine(ExamSession2.StudentFolder, fileName);
             current.Answer = fileName;
             Process.Start(exe, "\"" + file + "\"" + (File.Exists(file) ? "" : " RETRY"));
+        }
+
+        private static bool CanPlay(StudentQuestion sq)
+        {
+            return ExamSession2.AnswerOption.EngPlayNoLimit || sq.Played < ExamSession2.AnswerOption.EngPlayCount;
+        }
+
+        /// <summary>
+        /// 播放: the question's recordings in the student's folder, one after the other, through the
+        /// client's NAudio plug-ins; false, after telling the student, when they cannot be played.
+        /// </summary>
+        private bool PlayAudio(StudentQuestion sq)
+        {
+            try
+            {
+                Play(sq.Files.FindAll(f => f.FileType == FileCategory.FC_AUDIOFILE), 0);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                MsgBox.ShowWarninglMsg("听力播放失败：" + ex.Message);
+                return false;
+            }
+        }
+
+        private void Play(List<QuestionFileInfo> files, int index)
+        {
+            if (index == files.Count)
+            {
+                return;
+            }
+            string file = Path.Combine(ExamSession2.StudentFolder, files[index].FileName);
+            WaveStream stream = AudioInputs.Find(p => p.Extension == Path.GetExtension(file).ToLower()).CreateWaveStream(file);
+            IWavePlayer player = new WaveOutPlugin().CreateDevice(300);
+            player.PlaybackStopped += delegate { player.Dispose(); stream.Dispose(); Play(files, index + 1); };
+            player.Init(stream);
+            player.Play();
         }
 
         private void ShowLeftTime()
