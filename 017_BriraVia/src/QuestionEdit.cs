@@ -515,8 +515,9 @@ namespace BriraVia
         /// </summary>
         private void InitializeEngUI()
         {
-            // Only select-fill questions get the file list. The other types routed here have none.
-            if (_SelectedQuestionType == QuestionType.QT_E_READCHOOSE)
+            // Only select-fill and listening questions (their recording) get the file list. The
+            // other types routed here have none.
+            if (_SelectedQuestionType == QuestionType.QT_E_READCHOOSE || _SelectedQuestionType == QuestionType.QT_E_LISTEN || _SelectedQuestionType == QuestionType.QT_E_LONGLISTEN)
             {
                 if (!sideFileSource.Visible)
                     sideFileSource.Visible = true;
@@ -965,6 +966,7 @@ namespace BriraVia
             {
                 case QuestionType.QT_PROCEDURE:
                 case QuestionType.QT_PROGRAM:
+                case QuestionType.QT_VBNET_PROCEDURE:
                     pgmAtt.SetGridXML(qi.Answer);
                     break;
                 case QuestionType.QT_CPLUS_APPLY:
@@ -976,6 +978,9 @@ namespace BriraVia
                 case QuestionType.QT_CPP_ERROR:
                 case QuestionType.QT_CPP_FILL:
                 case QuestionType.QT_CPP_APPLY:
+                case QuestionType.QT_VBNET_ERROR:
+                case QuestionType.QT_VBNET_APPLY:
+                case QuestionType.QT_PY_FILL:
                     pfaAttribute.SetAnswerXML(qi.Answer);
                     pfaAttribute.NodeExpandAll();
                     break;
@@ -1230,9 +1235,9 @@ namespace BriraVia
                 if (this._EditState == BriraViaEditState.BKYQCES_ADD)
                 {
                     m_QI.QuestionID = Guid.NewGuid();
-                    // Only select-fill questions carry files. For the other types, fil and dFl are
-                    // never passed to the bank, yet the delete list is still cleared below.
-                    if (_SelectedQuestionType == QuestionType.QT_E_READCHOOSE)
+                    // Only select-fill and listening questions carry files. For the other types, fil
+                    // and dFl are never passed to the bank, yet the delete list is still cleared below.
+                    if (_SelectedQuestionType == QuestionType.QT_E_READCHOOSE || _SelectedQuestionType == QuestionType.QT_E_LISTEN || _SelectedQuestionType == QuestionType.QT_E_LONGLISTEN)
                     {
                         //选择填空题
                         qm.CreateQuestion(ref m_QI, ref fil);
@@ -1246,7 +1251,7 @@ namespace BriraVia
                 else
                 {
                     m_QI.QuestionID = _EditQuestionID;
-                    if (_SelectedQuestionType == QuestionType.QT_E_READCHOOSE)
+                    if (_SelectedQuestionType == QuestionType.QT_E_READCHOOSE || _SelectedQuestionType == QuestionType.QT_E_LISTEN || _SelectedQuestionType == QuestionType.QT_E_LONGLISTEN)
                     {
                         //选择填空题
                         qm.UpdateQuestion(m_QI, fil,dFl);
@@ -1566,6 +1571,17 @@ namespace BriraVia
                 case Question.QuestionType.QT_WINDOWS_FILE:
                 case Question.QuestionType.QT_WIN_SYSTEM:
                 case Question.QuestionType.QT_WINDOWS_TASK_BAR:
+                case Question.QuestionType.QT_WINDOWS_IME_SETTING:
+                case Question.QuestionType.QT_WINDOWS_AREA_LANGUAGE:
+                case Question.QuestionType.QT_WINDOWS_PRINTER_SETTING:
+                case Question.QuestionType.QT_INTERNET_EXPLORER:
+                case Question.QuestionType.QT_IE_WEB_OPERATION:
+                case Question.QuestionType.QT_WIN_NETWORK:
+                case Question.QuestionType.QT_WIN_PERSONALIZE:
+                case Question.QuestionType.QT_WIN_APPLICATION:
+                case Question.QuestionType.QT_WIN_TIMELANGUAGE:
+                case Question.QuestionType.QT_WIN_EASYTOUSE:
+                case Question.QuestionType.QT_WIN_PRIVACY:
                     InitializeWindowsControlUI();
                     break;
                 case Question.QuestionType.QT_CE_TYPING:
@@ -1578,6 +1594,7 @@ namespace BriraVia
                     break;
                 case Question.QuestionType.QT_PROCEDURE:
                 case Question.QuestionType.QT_PROGRAM:
+                case Question.QuestionType.QT_VBNET_PROCEDURE:
                     InitializeProgramUI();
                     break;
                 case Question.QuestionType.QT_CPPPROCEDURE:
@@ -1592,11 +1609,14 @@ namespace BriraVia
                 case Question.QuestionType.QT_VB_FILL:
                 case Question.QuestionType.QT_PROCEDURE_FILL:
                 case Question.QuestionType.QT_CPP_FILL:
+                case Question.QuestionType.QT_VBNET_FILL:
+                case Question.QuestionType.QT_PY_FILL:
                     InitializeProgramFullUI(true);
                     sideProgramFull.Text = "程序填空";
                     break;
                 case Question.QuestionType.QT_PROCEDURE_ERROR:
                 case Question.QuestionType.QT_VB_ERROR:
+                case Question.QuestionType.QT_VBNET_ERROR:
                     InitializeProgramFullUI(true);
                     sideProgramFull.Text = "程序改错";
                     break;
@@ -1607,6 +1627,7 @@ namespace BriraVia
                     break;
                 case Question.QuestionType.QT_CPLUS_APPLY:
                 case Question.QuestionType.QT_CPP_APPLY:
+                case Question.QuestionType.QT_VBNET_APPLY:
                     InitializeProgramFullUI(true);
                     sideProgramFull.Text = "综合应用[填空、改错]";
                     break;
@@ -1629,6 +1650,11 @@ namespace BriraVia
                 case Question.QuestionType.QT_BI_INSIDECLASS:
                 case Question.QuestionType.QT_E_LONGLISTEN:
                 case Question.QuestionType.QT_E_DLPP:
+                case Question.QuestionType.QT_BI_OUTSIDECLASS:
+                case Question.QuestionType.QT_E_WORDS:
+                case Question.QuestionType.QT_E_XCTK:
+                case Question.QuestionType.QT_E_READCOMPREHENSION:
+                case Question.QuestionType.QT_E_PHRASETRANSTOENG:
                     InitializeEngUI();
                     break;
                 case Question.QuestionType.BKYQT_WORD:
@@ -1643,6 +1669,7 @@ namespace BriraVia
                     InitializeNewPreUI();
                     break;
                 case Question.QuestionType.QT_CUSTOM_OPERCTIVE:
+                case Question.QuestionType.QT_E_WRITING:
                     InitializeCustomOperUI();
                     break;
                 case Question.QuestionType.QT_C_VIDEO:
@@ -1695,6 +1722,11 @@ namespace BriraVia
                 case Question.QuestionType.QT_BI_INSIDECLASS:
                 case Question.QuestionType.QT_E_LONGLISTEN:
                 case Question.QuestionType.QT_E_DLPP:
+                case Question.QuestionType.QT_BI_OUTSIDECLASS:
+                case Question.QuestionType.QT_E_WORDS:
+                case Question.QuestionType.QT_E_XCTK:
+                case Question.QuestionType.QT_E_READCOMPREHENSION:
+                case Question.QuestionType.QT_E_PHRASETRANSTOENG:
                     //配对题
                     LoadPeiDuiQuestion();
                     break;
@@ -1731,6 +1763,10 @@ namespace BriraVia
                 case Question.QuestionType.QT_CPP_ERROR:
                 case Question.QuestionType.QT_CPP_FILL:
                 case Question.QuestionType.QT_CPP_APPLY:
+                case Question.QuestionType.QT_VBNET_PROCEDURE:
+                case Question.QuestionType.QT_VBNET_ERROR:
+                case Question.QuestionType.QT_VBNET_APPLY:
+                case Question.QuestionType.QT_PY_FILL:
                     //程序题界面加载
                     LoadProgramQuestion();
                     break;
@@ -1778,12 +1814,24 @@ namespace BriraVia
                 case Question.QuestionType.QT_WINDOWS_FILE:
                 case Question.QuestionType.QT_WIN_SYSTEM:
                 case Question.QuestionType.QT_WINDOWS_TASK_BAR:
+                case Question.QuestionType.QT_WINDOWS_IME_SETTING:
+                case Question.QuestionType.QT_WINDOWS_AREA_LANGUAGE:
+                case Question.QuestionType.QT_WINDOWS_PRINTER_SETTING:
+                case Question.QuestionType.QT_INTERNET_EXPLORER:
+                case Question.QuestionType.QT_IE_WEB_OPERATION:
+                case Question.QuestionType.QT_WIN_NETWORK:
+                case Question.QuestionType.QT_WIN_PERSONALIZE:
+                case Question.QuestionType.QT_WIN_APPLICATION:
+                case Question.QuestionType.QT_WIN_TIMELANGUAGE:
+                case Question.QuestionType.QT_WIN_EASYTOUSE:
+                case Question.QuestionType.QT_WIN_PRIVACY:
                     LoadWinQuestion();
                     break;
                 case Question.QuestionType.QT_C_VIDEO:
                     LoadVideoQuestion();
                     break;
                 case Question.QuestionType.QT_CUSTOM_OPERCTIVE:
+                case Question.QuestionType.QT_E_WRITING:
                     LoadCustomOperQuestion();
                     break;
                 case Question.QuestionType.QT_MS_CALCULATION:
@@ -1836,6 +1884,11 @@ namespace BriraVia
                 case Question.QuestionType.QT_BI_INSIDECLASS:
                 case Question.QuestionType.QT_E_LONGLISTEN:
                 case Question.QuestionType.QT_E_DLPP:
+                case Question.QuestionType.QT_BI_OUTSIDECLASS:
+                case Question.QuestionType.QT_E_WORDS:
+                case Question.QuestionType.QT_E_XCTK:
+                case Question.QuestionType.QT_E_READCOMPREHENSION:
+                case Question.QuestionType.QT_E_PHRASETRANSTOENG:
                     List<QuestionFileInfo> fil3 = otfSource.GetNewFileList();
                     List<Guid> dFl3 = otfSource.DeleFileIDList;
                     SavePeiDui(ref fil3, ref dFl3);
@@ -1890,6 +1943,7 @@ namespace BriraVia
                     SaveVideo(ref fil10V, ref dFl10V);
                     break;
                 case Question.QuestionType.QT_CUSTOM_OPERCTIVE:
+                case Question.QuestionType.QT_E_WRITING:
                     List<QuestionFileInfo> filAttach = otfSource.GetNewFileList();
                     List<Guid> dFlAttach = otfSource.DeleFileIDList;
                     // Attachment-type answers are stored as RTF taken from arQuestionAnswer.
@@ -1897,6 +1951,7 @@ namespace BriraVia
                     break;
                 case Question.QuestionType.QT_PROCEDURE:
                 case Question.QuestionType.QT_PROGRAM:
+                case Question.QuestionType.QT_VBNET_PROCEDURE:
                     List<QuestionFileInfo> fil5 = otfSource.GetNewFileList();
                     List<Guid> dFl5 = otfSource.DeleFileIDList;
                     SaveQuestion(ref fil5, ref dFl5, pgmAtt.GetGridXML());
@@ -1945,6 +2000,9 @@ namespace BriraVia
                 case Question.QuestionType.QT_CPP_ERROR:
                 case Question.QuestionType.QT_CPP_FILL:
                 case Question.QuestionType.QT_CPP_APPLY:
+                case Question.QuestionType.QT_VBNET_ERROR:
+                case Question.QuestionType.QT_VBNET_APPLY:
+                case Question.QuestionType.QT_PY_FILL:
                     List<QuestionFileInfo> fil9 = otfSource.GetNewFileList();
                     List<Guid> dFl9 = otfSource.DeleFileIDList;
                     SaveQuestion(ref fil9, ref dFl9, pfaAttribute.GetAnswerXML());
@@ -1978,6 +2036,17 @@ namespace BriraVia
                 case Question.QuestionType.QT_WINDOWS_FILE://计算机文件管理
                 case Question.QuestionType.QT_WIN_SYSTEM://控制面板
                 case Question.QuestionType.QT_WINDOWS_TASK_BAR://托盘区
+                case Question.QuestionType.QT_WINDOWS_IME_SETTING:
+                case Question.QuestionType.QT_WINDOWS_AREA_LANGUAGE:
+                case Question.QuestionType.QT_WINDOWS_PRINTER_SETTING:
+                case Question.QuestionType.QT_INTERNET_EXPLORER:
+                case Question.QuestionType.QT_IE_WEB_OPERATION:
+                case Question.QuestionType.QT_WIN_NETWORK:
+                case Question.QuestionType.QT_WIN_PERSONALIZE:
+                case Question.QuestionType.QT_WIN_APPLICATION:
+                case Question.QuestionType.QT_WIN_TIMELANGUAGE:
+                case Question.QuestionType.QT_WIN_EASYTOUSE:
+                case Question.QuestionType.QT_WIN_PRIVACY:
                     // Windows settings are stored without any file lists.
                     SaveQuestion(WinControl.GetXMLstring());
                     break;

@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BaseGrid;
 using BriraVia;
 using Question;
+using ProgramGrid.VBLanguage;
 using Xunit;
 using static Enterprise.Tests.TestHelpers;
 
@@ -39,6 +41,17 @@ namespace Enterprise.Tests
             QuestionInfo saved = Field<QuestionInfo>(editor, "m_QI");
             Assert.NotEqual(Guid.Empty, saved.QuestionID);
             return saved;
+        }
+
+        // Notes the captions of the bank's progress windows while messages are dispatched.
+        private class Progress : IMessageFilter
+        {
+            public readonly List<string> Captions = new List<string>();
+            public bool PreFilterMessage(ref Message m)
+            {
+                Captions.AddRange(Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "ProcessUI").Select(f => f.Controls[0].Text));
+                return false;
+            }
         }
 
         private static QuestionEdit Open(Form host, QuestionType type, QuestionGroupType group)
@@ -94,6 +107,14 @@ namespace Enterprise.Tests
                 new QuestionGrid().GridRadio(saved.Answer, wrong.AIS_GUID.ToString(), out report, out score, ref options);
                 Assert.Equal(0f, score);
             }
+            // A science question's sub-items: 单选, 填空 (a new one has no answer yet) and 判断.
+            using (Form host = new Form())
+            {
+                QuestionEdit editor = Open(host, QuestionType.QT_MS_CALCULATION, QuestionGroupType.QGT_C);
+                Control answer = Field<Control>(editor, "arQuestionAnswer");
+                foreach (string item in new[] { "biMRadio_Click", "biMBlank_Click", "biMToF_Click" }) Click(answer, item);
+                Assert.Equal(3, answer.Controls.Find("pnlAnswerPanel", true)[0].Controls.OfType<BriraVia.Edit.QuestionItem>().Count());
+            }
         }
 
         [Fact]
@@ -123,11 +144,61 @@ namespace Enterprise.Tests
                 new QuestionGrid().GridFill(saved.Answer, Rtf("Lyon") + "■" + noMath, out report, out score);
                 Assert.Equal(0f, score);
             }
+            // An English listening question: its recording goes to the bank with it, and its
+            // fill-in answer grades as 004 hands it to the grader (<Answer> items built from the
+            // stored <custom> answers).
+            string audio = Path.Combine(Path.GetTempPath(), "listen.mp3");
+            File.WriteAllBytes(audio, new byte[] { 1, 2, 3 });
+            try
+            {
+                using (Form host = new Form())
+                {
+                    QuestionEdit editor = Open(host, QuestionType.QT_E_LISTEN, QuestionGroupType.QGT_ENGLISTH);
+                    Assert.True(Field<DevComponents.DotNetBar.BaseItem>(editor, "sideFileSource").Visible);
+                    Control files = Field<Control>(editor, "otfSource");
+                    ToolStripDropDownItem add = (ToolStripDropDownItem)typeof(BriraVia.Edit.PaperFile).GetField("tsbAddFile", Any).GetValue(files);
+                    Modals.Modal(() => add.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "音频文件").PerformClick(),
+                        f =>
+                        {
+                            // Mono's file dialog: the file name typed, then 打开 (Open).
+                            f.Controls.OfType<ComboBox>().Single(c => c.Text == "").Text = audio;
+                            f.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+                        });
+                    Control answer = Field<Control>(editor, "arQuestionAnswer");
+                    Click(answer, "biCreateFill_Click");
+                    Control fill = answer.Controls.Find("pnlAnswerPanel", true)[0].Controls[0];
+                    Field<TextBox>(fill, "answerBox").Text = "Tom & Jerry";
+
+                    // The bank's create that takes the files says so in its progress window.
+                    QuestionInfo saved;
+                    Progress watch = new Progress();
+                    Application.AddMessageFilter(watch);
+                    try { saved = SaveUntilTheServer(editor); }
+                    finally { Application.RemoveMessageFilter(watch); }
+                    Assert.Equal(FileCategory.FC_AUDIOFILE, ((BriraVia.Edit.OtherFile)files).GetNewFileList().Single().FileType);
+                    Assert.Contains("正在保存试题信息...", watch.Captions);
+
+                    System.Xml.XmlDocument list = new System.Xml.XmlDocument();
+                    list.LoadXml(saved.Answer);
+                    System.Xml.XmlElement custom = (System.Xml.XmlElement)list.SelectSingleNode("list/custom");
+                    string right = string.Format("<RA><Answer Num='{0}'>{1}</Answer></RA>", custom.GetAttribute("sort").Trim(), custom.GetAttribute("answer").Trim());
+                    EnglishItemInfo item = new EnglishItemInfo { EII_ItemNum = custom.GetAttribute("sort"), EII_ItemShowType = custom.GetAttribute("showtype"), EII_ItemTitle = "", EII_ItemAnswer = custom.GetAttribute("answer"), EII_ItemPower = "1" };
+                    string report;
+                    float score;
+                    new QuestionGrid().GridCustom(right, "<SA><Answer Num='" + custom.GetAttribute("sort").Trim() + "'>Tom &amp; Jerry</Answer></SA>", out report, out score, new List<EnglishItemInfo> { item });
+                    Assert.Equal(1f, score);
+                }
+            }
+            finally
+            {
+                File.Delete(audio);
+            }
         }
 
         // The Windows-operation panel reads back the file the setting program wrote
         // (ControlUI\<Name>.xml beside the program) as points; the checked points are the
-        // question's answer, which grades that same file as fully right.
+        // question's answer, which grades that same file as fully right. A VB6 form question's
+        // points, picked on the project's structure, grade that project as fully right.
         [Fact]
         public void WindowsQuestion_PointsReadFromTheSettingProgramsFileGradeIt()
         {
@@ -147,8 +218,9 @@ namespace Enterprise.Tests
                 }
                 using (Form host = new Form())
                 {
-                    QuestionEdit editor = Open(host, QuestionType.QT_WIN_SYSTEM, QuestionGroupType.QGT_WINDOWS10);
+                    QuestionEdit editor = Open(host, QuestionType.QT_WIN_TIMELANGUAGE, QuestionGroupType.QGT_WINDOWS10);
                     Assert.True(Field<DevComponents.DotNetBar.BaseItem>(editor, "sideWindowsControl").Visible);
+                    Type(Field<Control>(editor, "topicContentText"), "将区域格式设为德语(德国)");
                     BriraVia.Edit.WindowsControl panel = Field<BriraVia.Edit.WindowsControl>(editor, "WinControl");
                     panel.FillItemLst("<TimeLanguage/>");
                     panel.GetType().GetMethod("ReadXML", Any).Invoke(panel, null);
@@ -169,12 +241,49 @@ namespace Enterprise.Tests
                     new QuestionGrid().GridTestUI(answer, file, out report, out score);
                     Assert.Equal(1f, score);
                     Assert.Contains("【设置:当前格式】\t正确", report);
+
+                    QuestionInfo saved = SaveUntilTheServer(editor);
+                    Assert.Equal(answer, saved.Answer);
+                    using (RichTextBox stem = new RichTextBox { Rtf = saved.Content })
+                        Assert.Equal("将区域格式设为德语(德国)", stem.Text.TrimEnd('\n'));
                 }
             }
             finally
             {
                 // Only the written file: ControlUI holds the setting programs the client's test starts.
                 File.Delete(file);
+            }
+
+            string project = Path.Combine(Path.GetTempPath(), "vb6form");
+            Directory.CreateDirectory(project);
+            try
+            {
+                File.WriteAllText(Path.Combine(project, "Project1.vbp"), "Type=Exe\r\nForm=Form1.frm\r\nStartup=\"Form1\"\r\n");
+                File.WriteAllText(Path.Combine(project, "Form1.frm"), "VERSION 5.00\r\nBegin VB.Form Form1 \r\n   Caption         =   \"Form1\"\r\n"
+                    + "   Begin VB.CommandButton Command1 \r\n      Caption         =   \"OK\"\r\n   End\r\nEnd\r\n"
+                    + "Private Sub Command1_Click()\r\n    Me.Caption = \"Hi\"\r\nEnd Sub\r\n");
+                using (Form host = new Form())
+                {
+                    QuestionEdit editor = Open(host, QuestionType.QT_PROCEDURE_FORM_LAYOUT, QuestionGroupType.QGT_VISUALBASIC6);
+                    BriraVia.Edit.VBFormStruct points = Field<BriraVia.Edit.VBFormStruct>(editor, "vbfsSetting");
+                    points.ProjectPath = project;
+                    points.LoadVBStruct();
+                    TreeView tree = Field<TreeView>(points, "trvStruct");
+                    TreeNode button = tree.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text.StartsWith("VB.CommandButton"));
+                    foreach (TreeNode picked in new[] { button, button.Nodes[0] })
+                        typeof(BriraVia.Edit.GridCodeEditor).GetMethod("trvStruct_NodeMouseDoubleClick", Any).Invoke(points, new object[] { tree, new TreeNodeMouseClickEventArgs(picked, MouseButtons.Left, 2, 0, 0) });
+
+                    VBStructAnalyze grader = new VBStructAnalyze { ProjectPath = project };
+                    float score;
+                    grader.CheckProjectSturct(points.GridCode, out score);
+                    Assert.Equal(1f, score);
+                    Assert.Contains("【控件属性评分】\t正确", grader.Report);
+                    Assert.Contains("【事件评分】\t正确", grader.Report);
+                }
+            }
+            finally
+            {
+                Directory.Delete(project, true);
             }
         }
     }

@@ -480,6 +480,8 @@ namespace BriraVia.Edit
                 case QuestionType.QT_E_READCHOOSE:
                 case QuestionType.QT_E_LONGLISTEN:
                 case QuestionType.QT_BI_INSIDECLASS:
+                case QuestionType.QT_BI_OUTSIDECLASS:
+                case QuestionType.QT_E_PHRASETRANSTOENG:
                     InitializeEngUI();
                     break;
                 case QuestionType.QT_CUSTOM_OPERCTIVE:
@@ -578,6 +580,8 @@ namespace BriraVia.Edit
                     case QuestionType.QT_E_LONGLISTEN:
                     case QuestionType.QT_CUSTOM_OPERCTIVE:
                     case QuestionType.QT_BI_INSIDECLASS:
+                    case QuestionType.QT_BI_OUTSIDECLASS:
+                    case QuestionType.QT_E_PHRASETRANSTOENG:
                         IsEngQuestionSetRightAnswer();
                         peidui = GetCustomAnswerList();
                         break;

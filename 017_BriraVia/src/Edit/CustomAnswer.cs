@@ -160,10 +160,10 @@ namespace BriraVia.Edit
             string str = "";
             try {
                 str = xml.Replace("&", "&amp;");
-                str = xml.Replace("<", "&lt;");
-                str = xml.Replace(">", "&gt;");
-                str = xml.Replace("\"", "&quot;");
-                str = xml.Replace("'", "&apos;");
+                str = str.Replace("<", "&lt;");
+                str = str.Replace(">", "&gt;");
+                str = str.Replace("\"", "&quot;");
+                str = str.Replace("'", "&apos;");
             }catch
             {
                 str = xml;
@@ -177,10 +177,10 @@ namespace BriraVia.Edit
             try
             {
                 str = xml.Replace("&amp;", "&");
-                str = xml.Replace("&lt;", "<");
-                str = xml.Replace("&gt;", ">");
-                str = xml.Replace("&quot;", "\"");
-                str = xml.Replace("&apos;", "'");
+                str = str.Replace("&lt;", "<");
+                str = str.Replace("&gt;", ">");
+                str = str.Replace("&quot;", "\"");
+                str = str.Replace("&apos;", "'");
             }
             catch
             {

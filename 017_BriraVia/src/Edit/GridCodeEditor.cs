@@ -90,17 +90,25 @@ namespace BriraVia.Edit
                 XmlDocument doc = new XmlDocument();
                 doc.XmlResolver = null;
                 doc.LoadXml(txtGridCode.Text);
-                XmlNode point = doc.ImportNode(xn, false);
-                XmlAttribute sp = doc.CreateAttribute("SourceProportion");
-                sp.Value = "1";
-                point.Attributes.Append(sp);
-                doc.DocumentElement.AppendChild(point);
+                AddPoint(doc, xn);
                 txtGridCode.Text = doc.OuterXml;
             }
             catch (XmlException ex)
             {
                 MessageBox.Show("评分代码不是有效的XML\r\n" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
+        }
+
+        /// <summary>
+        /// 把结构节点作为考点（带SourceProportion）加入评分代码
+        /// </summary>
+        protected virtual void AddPoint(XmlDocument doc, XmlNode xn)
+        {
+            XmlNode point = doc.ImportNode(xn, false);
+            XmlAttribute sp = doc.CreateAttribute("SourceProportion");
+            sp.Value = "1";
+            point.Attributes.Append(sp);
+            doc.DocumentElement.AppendChild(point);
         }
 
         private void InitializeComponent()

@@ -309,7 +309,7 @@ namespace BriraVia.Edit
                 this.pBlank.Height = 50;
                 this.Height = pTitle.Height + pBlank.Height;
                 //给此选项区域赋值
-                this.rtbAnswerBlank.Rtf = qii.QII_ItemAnswer;
+                this.rtbAnswerBlank.Rtf = qii.QII_ItemAnswer ?? "";
             }
             else if (this.Q_ShowType == QuestionItemShowType.QIST_TORF)
             {

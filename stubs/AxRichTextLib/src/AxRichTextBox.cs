@@ -41,13 +41,33 @@ namespace AxRichTextLib
 
         public string TextRTF
         {
-            get { return TextLength == 0 && defTextRTF != null ? defTextRTF : Rtf; }
+            get { return TextLength == 0 && defTextRTF != null ? defTextRTF : UnicodeRtf(Rtf, Text); }
             set
             {
                 if (string.IsNullOrEmpty(value) || value == defTextRTF) Clear();
                 else if (value.StartsWith("{\\rtf")) Rtf = value;
                 else Text = value;
             }
+        }
+
+        // Mono's RichTextBox writes each non-ASCII character as \' and its code in hex, which is
+        // RTF only up to U+00FF; the control writes a character above it as \uN? (N its signed
+        // 16-bit code). The characters are met in the text's order, so \'E9 and a following "A"
+        // are told from U+0E9A.
+        private static string UnicodeRtf(string rtf, string text)
+        {
+            int at = 0;
+            foreach (char c in text)
+            {
+                if (c < 0x80) continue;
+                string mono = "\\'" + ((int)c).ToString("X");
+                at = rtf.IndexOf(mono, at, StringComparison.Ordinal);
+                if (at < 0) return rtf;
+                string written = c > 0xFF ? "\\u" + (short)c + "?" : mono;
+                rtf = rtf.Remove(at, mono.Length).Insert(at, written);
+                at += written.Length;
+            }
+            return rtf;
         }
 
         public string SelText
