@@ -627,9 +627,9 @@ namespace BriraVia
         {
             Question.QuestionManager qm = new Question.QuestionManager(_ExamDataConnectionString);
             Question.QuestionInfo qi = new QuestionInfo();
-            // Only select-fill questions have attached files. The other types are loaded without a
-            // file list.
-            if (_SelectedQuestionType == QuestionType.QT_E_READCHOOSE)
+            // Only select-fill and listening questions have attached files. The other types are loaded
+            // without a file list.
+            if (_SelectedQuestionType == QuestionType.QT_E_READCHOOSE || _SelectedQuestionType == QuestionType.QT_E_LISTEN || _SelectedQuestionType == QuestionType.QT_E_LONGLISTEN)
             {
                 List<Question.QuestionFileInfo> lst = new List<QuestionFileInfo>();
                 List<ChangeQuestionAnswerInfo> lstChangeQuestionAnswer = new List<ChangeQuestionAnswerInfo>();
