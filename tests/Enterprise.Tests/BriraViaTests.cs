@@ -260,6 +260,7 @@ namespace Enterprise.Tests
             {
                 File.WriteAllText(Path.Combine(project, "Project1.vbp"), "Type=Exe\r\nForm=Form1.frm\r\nStartup=\"Form1\"\r\n");
                 File.WriteAllText(Path.Combine(project, "Form1.frm"), "VERSION 5.00\r\nBegin VB.Form Form1 \r\n   Caption         =   \"Form1\"\r\n"
+                    + "   BeginProperty Font \r\n      Name            =   \"Arial\"\r\n      Size            =   9\r\n   EndProperty\r\n"
                     + "   Begin VB.CommandButton Command1 \r\n      Caption         =   \"OK\"\r\n   End\r\nEnd\r\n"
                     + "Private Sub Command1_Click()\r\n    Me.Caption = \"Hi\"\r\nEnd Sub\r\n");
                 using (Form host = new Form())
@@ -270,7 +271,8 @@ namespace Enterprise.Tests
                     points.LoadVBStruct();
                     TreeView tree = Field<TreeView>(points, "trvStruct");
                     TreeNode button = tree.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text.StartsWith("VB.CommandButton"));
-                    foreach (TreeNode picked in new[] { button, button.Nodes[0] })
+                    TreeNode font = tree.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text.StartsWith("PropertyGroup"));
+                    foreach (TreeNode picked in new[] { button, button.Nodes[0], font })
                         typeof(BriraVia.Edit.GridCodeEditor).GetMethod("trvStruct_NodeMouseDoubleClick", Any).Invoke(points, new object[] { tree, new TreeNodeMouseClickEventArgs(picked, MouseButtons.Left, 2, 0, 0) });
 
                     VBStructAnalyze grader = new VBStructAnalyze { ProjectPath = project };

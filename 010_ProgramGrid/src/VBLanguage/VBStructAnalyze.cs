@@ -297,7 +297,7 @@ namespace ProgramGrid.VBLanguage
                                 {
                                     foreach (XmlNode node1 in node.ChildNodes)
                                     {
-                                        if (node1.LocalName.ToUpper() == perGroupName.ToUpper())
+                                        if (node1.Name == "PropertyGroup" && node1.Attributes["ProName"].Value.ToUpper() == perGroupName.ToUpper())
                                         {
                                             bo = node1.Attributes[perName].Value.ToUpper().Equals(perValue.ToUpper());
                                             studentValue = node1.Attributes[perName].Value;
