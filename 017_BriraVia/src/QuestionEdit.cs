@@ -517,7 +517,7 @@ namespace BriraVia
         {
             // Only select-fill and listening questions (their recording) get the file list. The
             // other types routed here have none.
-            if (_SelectedQuestionType == QuestionType.QT_E_READCHOOSE || _SelectedQuestionType == QuestionType.QT_E_LISTEN || _SelectedQuestionType == QuestionType.QT_E_LONGLISTEN)
+            if (CarriesFiles)
             {
                 if (!sideFileSource.Visible)
                     sideFileSource.Visible = true;
@@ -621,6 +621,13 @@ namespace BriraVia
             arQuestionAnswer.SetChangeQuestionAnswer(ref lstChangeQuestionAnswer, "");
         }
         /// <summary>
+        /// 选择填空题和听力题带文件（听力题的录音）
+        /// </summary>
+        private bool CarriesFiles
+        {
+            get { return _SelectedQuestionType == QuestionType.QT_E_READCHOOSE || _SelectedQuestionType == QuestionType.QT_E_LISTEN || _SelectedQuestionType == QuestionType.QT_E_LONGLISTEN; }
+        }
+        /// <summary>
         /// 加载配对题和选择填空题
         /// </summary>
         private void LoadPeiDuiQuestion()
@@ -629,7 +636,7 @@ namespace BriraVia
             Question.QuestionInfo qi = new QuestionInfo();
             // Only select-fill and listening questions have attached files. The other types are loaded
             // without a file list.
-            if (_SelectedQuestionType == QuestionType.QT_E_READCHOOSE || _SelectedQuestionType == QuestionType.QT_E_LISTEN || _SelectedQuestionType == QuestionType.QT_E_LONGLISTEN)
+            if (CarriesFiles)
             {
                 List<Question.QuestionFileInfo> lst = new List<QuestionFileInfo>();
                 List<ChangeQuestionAnswerInfo> lstChangeQuestionAnswer = new List<ChangeQuestionAnswerInfo>();
@@ -1237,7 +1244,7 @@ namespace BriraVia
                     m_QI.QuestionID = Guid.NewGuid();
                     // Only select-fill and listening questions carry files. For the other types, fil
                     // and dFl are never passed to the bank, yet the delete list is still cleared below.
-                    if (_SelectedQuestionType == QuestionType.QT_E_READCHOOSE || _SelectedQuestionType == QuestionType.QT_E_LISTEN || _SelectedQuestionType == QuestionType.QT_E_LONGLISTEN)
+                    if (CarriesFiles)
                     {
                         //选择填空题
                         qm.CreateQuestion(ref m_QI, ref fil);
@@ -1251,7 +1258,7 @@ namespace BriraVia
                 else
                 {
                     m_QI.QuestionID = _EditQuestionID;
-                    if (_SelectedQuestionType == QuestionType.QT_E_READCHOOSE || _SelectedQuestionType == QuestionType.QT_E_LISTEN || _SelectedQuestionType == QuestionType.QT_E_LONGLISTEN)
+                    if (CarriesFiles)
                     {
                         //选择填空题
                         qm.UpdateQuestion(m_QI, fil,dFl);
