@@ -157,6 +157,10 @@ namespace Enterprise.Tests
                     Assert.True(Field<DevComponents.DotNetBar.BaseItem>(editor, "sideFileSource").Visible);
                     Control files = Field<Control>(editor, "otfSource");
                     ToolStripDropDownItem add = (ToolStripDropDownItem)typeof(BriraVia.Edit.PaperFile).GetField("tsbAddFile", Any).GetValue(files);
+                    // Mono's file dialog opens in the folder it remembers, and from one that is gone
+                    // it opens nothing; it starts in the current folder here.
+                    typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
+                        .Invoke(null, new object[] { "FileDialog", "LastFolder", Environment.CurrentDirectory });
                     Modals.Modal(() => add.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "音频文件").PerformClick(),
                         f =>
                         {
