@@ -388,7 +388,11 @@ namespace Enterprise.Tests
             }
             finally
             {
+                // The pointer leaves the program's window before it goes, so that no later window
+                // of this process asks X about a window that is gone.
+                Xdotool("mousemove 0 0");
                 program.Kill();
+                program.WaitForExit();
             }
             Assert.Equal(setting.ID + ".xml", Answer(Submit(main), setting));
             string right = "<TimeLanguage><pbTimeAutoSync Description=\"自动设置时间\" CtrlName=\"pbTimeAutoSync\" PropName=\"Checked\" PropValue=\"开\"/>"
