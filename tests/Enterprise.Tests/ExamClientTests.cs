@@ -64,6 +64,23 @@ namespace Enterprise.Tests
             public Guid[] ChoiceIDs;
             public string FileName;
             public FileCategory FileType;
+            public QuestionItemInfo[] Items = new QuestionItemInfo[0];
+        }
+
+        // A science item as 017's editor stores it (power 1), with its options by text.
+        static QuestionItemInfo Item(int num, QuestionItemShowType type, string answer, params string[] options)
+        {
+            return new QuestionItemInfo { QII_ItemID = Guid.NewGuid(), QII_ItemNum = num, QII_ItemTitleText = "item" + num, QII_ItemShowType = type, QII_ItemAnswer = answer, QII_ItemPower = 1,
+                QII_ItemOptionAnswerInfo = options.Select(o => new ItemOptionAnswerInfo { IOA_GUID = Guid.NewGuid(), IOA_OPTION_TEXT = o, IOA_ISRIGHT = o == answer }).ToList() };
+        }
+
+        // A fill-in answer as 017's editor stores it: one group per blank (ID, SubAnswerCount, VER,
+        // Scale) with the accepted answer's compressed RTF and MathML.
+        static string FillAnswer(params string[] blanks)
+        {
+            return "<FillAnswer IgnoreSort=\"False\">" + string.Concat(blanks.Select((b, i) => string.Format("<AG_{0}_AG ID=\"{0}\" SubAnswerCount=\"1\" VER=\"2\" Scale=\"1\">"
+                + "<SA_t_1_SA Content=\"{1}\" RTF=\"{2}\" MATHML=\"{3}\" Upper=\"N\" Trim=\"T\"/></AG_{0}_AG>", i + 1, b, ZipComress.CompressString(Rtf(b)), ZipComress.CompressString("<mathlist></mathlist>"))))
+                + "</FillAnswer>";
         }
 
         // The plan's local copy as the teacher's export leaves it: the plan with its options, the
@@ -91,6 +108,8 @@ namespace Enterprise.Tests
                     + "CREATE TABLE Paper(ID GUID, SolutionID GUID, PaperNum BIGINT, PaperData TEXT, useCount INT, LOCKED INT, Sequence TEXT, ABPaper TEXT);"
                     + "CREATE TABLE QUESTIONCONTENT(QID GUID, answer TEXT, cID GUID, content TEXT, contentText TEXT, cUser TEXT, cTime DATETIME, difficultyCoefficient REAL, eTime DATETIME, qGroup SMALLINT, shield BIT, qType SMALLINT, BloomClass INT, BloomMain INT, qNumber INT, QDNA TEXT, CONTENTTYPE SMALLINT);"
                     + "CREATE TABLE CHANGEQUESTIONANSWER(cqaID GUID, QID GUID, content TEXT, contentText TEXT, hasMedia BIT, cqaSort INT);"
+                    + "CREATE TABLE ItemQuestion(iID GUID, QID GUID, iSort INT, iText TEXT, iContent TEXT, iShowType INT, iAnswer TEXT, iLock BIT, iPower INT, iRemark TEXT);"
+                    + "CREATE TABLE ItemOption(ioID GUID, iID GUID, qID GUID, ioSort INT, ioText TEXT, ioContent TEXT, ioState BIT);"
                     + "CREATE TABLE QMEDIA(mID GUID, QID GUID, FileContent BLOB, FileMD5 TEXT, FileName TEXT, FileType SMALLINT, MediaType SMALLINT);"
                     + "CREATE TABLE STUDENT(studentID GUID, studentNumber TEXT, name TEXT, college TEXT, faculty TEXT, class TEXT, password TEXT, photo BLOB, isCheck INT);", new object[0]);
                 run("INSERT INTO Solution VALUES(@p0,'期末考试',1,1,1,0,@p1,@p2,@p3,@p4,@p5,@p6)", new object[] { plan, OptionXml("Base", baseOption), OptionXml("Answer", answerOption),
@@ -109,6 +128,12 @@ namespace Enterprise.Tests
                     run("INSERT INTO QUESTIONCONTENT VALUES(@p0,@p1,@p2,'',@p3,'t',@p4,0.5,@p4,0,0,@p5,1,1,1,'',0)", new object[] { q.ID, q.Answer, Guid.Empty, q.Text, DateTime.Now, (short)q.Type });
                     for (int i = 0; i < q.Choices.Length; i++)
                         run("INSERT INTO CHANGEQUESTIONANSWER VALUES(@p0,@p1,'',@p2,0,@p3)", new object[] { q.ChoiceIDs[i], q.ID, q.Choices[i], i });
+                    foreach (QuestionItemInfo i in q.Items)
+                    {
+                        run("INSERT INTO ItemQuestion VALUES(@p0,@p1,@p2,@p3,'',@p4,@p5,0,1,'')", new object[] { i.QII_ItemID, q.ID, i.QII_ItemNum, i.QII_ItemTitleText, (int)i.QII_ItemShowType, i.QII_ItemAnswer });
+                        for (int j = 0; j < i.QII_ItemOptionAnswerInfo.Count; j++)
+                            run("INSERT INTO ItemOption VALUES(@p0,@p1,@p2,@p3,@p4,'',@p5)", new object[] { i.QII_ItemOptionAnswerInfo[j].IOA_GUID, i.QII_ItemID, q.ID, j, i.QII_ItemOptionAnswerInfo[j].IOA_OPTION_TEXT, i.QII_ItemOptionAnswerInfo[j].IOA_ISRIGHT });
+                    }
                     if (q.FileName != null)
                         run("INSERT INTO QMEDIA VALUES(@p0,@p1,@p2,'',@p3,@p4,0)", new object[] { Guid.NewGuid(), q.ID, new byte[] { 1, 2, 3 }, q.FileName, (short)q.FileType });
                 }
@@ -239,7 +264,7 @@ namespace Enterprise.Tests
             Q radio = new Q { Type = QuestionType.QT_RADIO, Text = "1+1=?", Choices = new[] { "1", "2" }, Answer = "{1}" };
             Q check = new Q { Type = QuestionType.QT_CHECK, Text = "偶数", Choices = new[] { "2", "3", "4" }, Answer = "{0},{2}" };
             Q yesNo = new Q { Type = QuestionType.QT_YESNO, Text = "地球是圆的", Answer = YES };
-            Q fill = new Q { Type = QuestionType.QT_FILL, Text = "中国的首都是____", Answer = "<FillAnswer><AG_1_AG ID=\"1\" Scale=\"1\"><x Content=\"北京\"/></AG_1_AG></FillAnswer>" };
+            Q fill = new Q { Type = QuestionType.QT_FILL, Text = "Capitals: ____, ____", Answer = FillAnswer("Paris", "Berlin") };
             Q word = new Q { Type = QuestionType.QT_WORD_OPERCTIVE, Text = "排版", FileName = "成绩.docx" };
             // Matching, a listening question's English items and recording (as 017's editor stores
             // them), and a Windows file operation with no exam files.
@@ -248,11 +273,19 @@ namespace Enterprise.Tests
                 Answer = "<list><custom sort=\"1\" title=\"What does he buy?\" answer=\"B\" showtype=\"2\" option=\"apples●bread\"/>"
                     + "<custom sort=\"2\" title=\"Fruits?\" answer=\"AC\" showtype=\"3\" option=\"pear●tea●plum\"/><custom sort=\"3\" title=\"Where?\" answer=\"market\" showtype=\"1\" option=\"\"/></list>" };
             Q files = new Q { Type = QuestionType.QT_WINDOWS_FILE, Text = "新建文件夹" };
-            ExamMainForm main = Open(radio, check, yesNo, fill, word, pairs, listen, files);
+            // A science question's items, a translation question's item, a written answer and a
+            // composition.
+            Q science = new Q { Type = QuestionType.QT_MS_CALCULATION, Text = "Calculate", Items = new[] { Item(1, QuestionItemShowType.QIST_RADIO, "4", "3", "4"),
+                Item(2, QuestionItemShowType.QIST_FILLBLANK, @"{\rtf1\ansi{\fonttbl{\f0 Arial;}}\f0 2\u9679?3}"), Item(3, QuestionItemShowType.QIST_TORF, YES), Item(4, QuestionItemShowType.QIST_AREA, "") } };
+            Q translate = new Q { Type = QuestionType.QT_E_PHRASETRANSTOENG, Text = "Translate", Answer = "<list><custom sort=\"1\" title=\"apple\" answer=\"pingguo\" showtype=\"1\" option=\"\"/></list>" };
+            Q written = new Q { Type = QuestionType.QT_C_GLOSSARY, Text = "Gravity" };
+            Q writing = new Q { Type = QuestionType.QT_E_WRITING, Text = "Write a letter" };
+            ExamMainForm main = Open(radio, check, yesNo, fill, word, pairs, listen, files, science, translate, written, writing);
 
             TreeView tree = Find<TreeView>(main, "tvQuestion");
             Assert.Equal(new[] { QuestionType.QT_RADIO, QuestionType.QT_CHECK, QuestionType.QT_YESNO, QuestionType.QT_FILL, QuestionType.QT_WORD_OPERCTIVE,
-                QuestionType.QT_PEIDUIRADIO, QuestionType.QT_E_LISTEN, QuestionType.QT_WINDOWS_FILE }
+                QuestionType.QT_PEIDUIRADIO, QuestionType.QT_E_LISTEN, QuestionType.QT_WINDOWS_FILE, QuestionType.QT_MS_CALCULATION, QuestionType.QT_E_PHRASETRANSTOENG,
+                QuestionType.QT_C_GLOSSARY, QuestionType.QT_E_WRITING }
                 .Select(QuestionTypeManager.GetQuestionTypeName), tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
             Assert.Equal("第2题（5分）", tree.Nodes[1].Nodes[0].Text);
             Assert.Equal("1+1=?", Find<RichTextBox>(main, "rtbContent").Text);
@@ -264,7 +297,8 @@ namespace Enterprise.Tests
             answers.Controls.OfType<CheckBox>().First().Checked = true;
             answers.Controls.OfType<CheckBox>().Last().Checked = true;
             Select(main, yesNo).Controls.OfType<RadioButton>().Single(r => r.Text == "正确").Checked = true;
-            Select(main, fill).Controls.OfType<TextBox>().Single().Text = "北京";
+            // One line per blank; the Enter after the last adds no blank.
+            Select(main, fill).Controls.OfType<TextBox>().Single().Text = "Paris\r\nRome\r\n";
             Assert.Contains("考生文件：成绩.docx", Select(main, word).Controls.Cast<Control>().Select(x => x.Text));
             string docx = Path.Combine(dir, Number, "成绩.docx");
             Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(docx));
@@ -287,8 +321,26 @@ namespace Enterprise.Tests
             items[1].Controls.OfType<CheckBox>().First().Checked = true;
             items[1].Controls.OfType<CheckBox>().Last().Checked = true;
             items[2].Controls.OfType<TextBox>().Single().Text = "market";
-            // Back on the matching question its pairs are as chosen.
+            // Each science item shows its options, 正确/错误 or a text box.
+            items = Select(main, science).Controls.OfType<GroupBox>().ToArray();
+            Assert.Equal(new[] { "1. item1", "2. item2", "3. item3", "4. item4" }, items.Select(x => x.Text));
+            Assert.Equal(new[] { "A. 3", "B. 4" }, items[0].Controls.OfType<RadioButton>().Select(x => x.Text));
+            items[0].Controls.OfType<RadioButton>().Last().Checked = true;
+            items[1].Controls.OfType<TextBox>().Single().Text = "2\r\n3";
+            items[2].Controls.OfType<RadioButton>().Single(r => r.Text == "错误").Checked = true;
+            items[3].Controls.OfType<TextBox>().Single().Text = "x = 4";
+            Select(main, translate).Controls.OfType<GroupBox>().Single().Controls.OfType<TextBox>().Single().Text = "pingguo";
+            Select(main, written).Controls.OfType<TextBox>().Single().Text = "Gravity pulls it down.";
+            Select(main, writing).Controls.OfType<TextBox>().Single().Text = "Dear Tom,\r\nHello.";
+            // Back on each question its answers are shown as given.
             Assert.Equal(new[] { "apple", "banana" }, Select(main, pairs).Controls.OfType<ComboBox>().Select(x => x.Text));
+            Assert.Equal(new[] { "Paris", "Rome" }, Select(main, fill).Controls.OfType<TextBox>().Single().Lines);
+            Assert.Equal("Gravity pulls it down.", Select(main, written).Controls.OfType<TextBox>().Single().Text);
+            items = Select(main, science).Controls.OfType<GroupBox>().ToArray();
+            Assert.True(items[0].Controls.OfType<RadioButton>().Last().Checked);
+            Assert.Equal(new[] { "2", "3" }, items[1].Controls.OfType<TextBox>().Single().Lines);
+            Assert.True(items[2].Controls.OfType<RadioButton>().Single(r => r.Text == "错误").Checked);
+            Assert.Equal("x = 4", items[3].Controls.OfType<TextBox>().Single().Text);
 
             XmlDocument sa = Submit(main);
             QuestionGrid grid = new QuestionGrid();
@@ -301,8 +353,20 @@ namespace Enterprise.Tests
             Assert.Equal(1f, score);
             grid.GridYesNo(yesNo.Answer, Answer(sa, yesNo), out report, out score);
             Assert.Equal(1f, score);
+            // Blank 1 right, blank 2 wrong; each blank loads as RTF in 003's paper export.
             grid.GridFill(fill.Answer, Answer(sa, fill), out report, out score);
-            Assert.Equal(1f, score);
+            Assert.Equal(0.5f, score);
+            Assert.Equal(new[] { "Paris", "Rome" }, Answer(sa, fill).Split('□').Select(b => { using (RichTextBox rtb = new RichTextBox()) { rtb.SelectedRtf = b.Split('■')[0]; return rtb.Text.Trim(); } }));
+            // The written answer goes into the export as RTF; the composition is kept as typed.
+            Assert.StartsWith("{\\rtf", Answer(sa, written));
+            using (RichTextBox rtb = new RichTextBox { Text = "学生答案：\r\n" })
+            {
+                rtb.Select(rtb.Rtf.Length, 0);
+                rtb.SelectedRtf = Answer(sa, written);
+                Assert.Contains("Gravity pulls it down.", rtb.Text);
+            }
+            Assert.DoesNotContain("□", Answer(sa, writing));
+            Assert.Contains("Hello.", Answer(sa, writing));
             Assert.Equal("", Answer(sa, word));
             grid.GridPeiDuiRadio(pairs.Answer, Answer(sa, pairs), out report, out score);
             Assert.Equal(1f, score);
@@ -314,6 +378,20 @@ namespace Enterprise.Tests
             new QuestionManager(local.connString, local.passcode).GetLocalEnglishQuestion(listen.ID, ref info, ref media, ref englishItems);
             grid.GridCustom(info.Answer, Answer(sa, listen), out report, out score, englishItems);
             Assert.Equal(1f, score);
+            new QuestionManager(local.connString, local.passcode).GetLocalEnglishQuestion(translate.ID, ref info, ref media, ref englishItems);
+            grid.GridCustom(info.Answer, Answer(sa, translate), out report, out score, englishItems);
+            Assert.Equal(1f, score);
+            // The science items as 003 reads them: the option and the blanks right, 正确/错误 wrong,
+            // the text stored (and graded by hand).
+            List<QuestionItemInfo> scienceItems = new List<QuestionItemInfo>();
+            new QuestionManager(local.connString, local.passcode).GetLocalScienceQuestion(science.ID, ref info, ref scienceItems);
+            grid.GridCustomItemList(scienceItems, Answer(sa, science), out report, out score);
+            Assert.Equal(0.5f, score);
+            Assert.Contains("x = 4", Answer(sa, science));
+            // A practised science question is read with its items.
+            Set("PracticeQuestionId", science.ID);
+            Assert.True((bool)Call("LoadPracticeQuestion"));
+            Assert.Equal(4, ((List<StudentQuestion>)Launcher.GetField("nEtDGmKEQa", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null))[0].ScienceItems.Count);
 
             // The student's folder is stored as the session's package, as the teacher unpacks it.
             File.WriteAllBytes(Path.Combine(dir, "package.zip"), (byte[])Row()["StudentContent"]);

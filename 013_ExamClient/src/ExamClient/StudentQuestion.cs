@@ -39,6 +39,11 @@ namespace ExamClient
         public List<EnglishItemInfo> Items = new List<EnglishItemInfo>();
 
         /// <summary>
+        /// 理科题的小题 (the items 017 stores with a calculation or proof question)
+        /// </summary>
+        public List<QuestionItemInfo> ScienceItems = new List<QuestionItemInfo>();
+
+        /// <summary>
         /// 考生答案
         /// </summary>
         public string Answer = "";

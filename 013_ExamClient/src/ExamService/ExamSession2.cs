@@ -237,28 +237,48 @@ namespace ExamService
             QuestionType.QT_E_CLOZE, QuestionType.QT_E_XCTK, QuestionType.QT_E_LISTEN, QuestionType.QT_E_KSYD, QuestionType.QT_E_YDLJ,
             QuestionType.QT_E_WORDS, QuestionType.QT_E_YYH, QuestionType.QT_E_DLPP, QuestionType.QT_E_WRITE, QuestionType.QT_E_MATCHING,
             QuestionType.QT_E_READCOMPREHENSION, QuestionType.QT_E_READCHOOSE, QuestionType.QT_E_LONGLISTEN, QuestionType.QT_BI_INSIDECLASS,
+            QuestionType.QT_E_PHRASETRANSTOENG, QuestionType.QT_BI_OUTSIDECLASS,
         };
 
         /// <summary>
-        /// 试题 with its options and files; an English question with its items
+        /// The science types whose items 017's editor stores with the question (ItemQuestion).
+        /// </summary>
+        private static readonly List<QuestionType> ScienceTypes = new List<QuestionType> { QuestionType.QT_MS_CALCULATION, QuestionType.QT_MS_PROOF };
+
+        /// <summary>
+        /// 试题 with its options and files; an English question with its items, a science question
+        /// with its items. A question read before its type is known (practice) is read again with
+        /// its items once its type shows it has them.
         /// </summary>
         public static void GetQuestion(Guid qID, StudentQuestion sq)
         {
-            if (IsLocal && EnglishTypes.Contains(sq.Type))
+            QuestionManager qm = IsLocal ? new QuestionManager(Program.SqliteConfig.connString, Program.SqliteConfig.passcode)
+                : new QuestionManager(ConnectionSettings.QuesConnString);
+            if (ScienceTypes.Contains(sq.Type))
             {
-                new QuestionManager(Program.SqliteConfig.connString, Program.SqliteConfig.passcode).GetLocalEnglishQuestion(qID, ref sq.Info, ref sq.Files, ref sq.Items);
-            }
-            else if (IsLocal)
-            {
-                new QuestionManager(Program.SqliteConfig.connString, Program.SqliteConfig.passcode).GetLocalQuestion(qID, ref sq.Info, ref sq.Options, ref sq.Files);
+                if (IsLocal)
+                    qm.GetLocalScienceQuestion(qID, ref sq.Info, ref sq.ScienceItems);
+                else
+                    qm.GetScienceQuestion(qID, ref sq.Info, ref sq.ScienceItems);
             }
             else if (EnglishTypes.Contains(sq.Type))
             {
-                new QuestionManager(ConnectionSettings.QuesConnString).GetEnglishQuestion(qID, ref sq.Info, ref sq.Files, ref sq.Items);
+                if (IsLocal)
+                    qm.GetLocalEnglishQuestion(qID, ref sq.Info, ref sq.Files, ref sq.Items);
+                else
+                    qm.GetEnglishQuestion(qID, ref sq.Info, ref sq.Files, ref sq.Items);
             }
             else
             {
-                new QuestionManager(ConnectionSettings.QuesConnString).GetQuestion(qID, ref sq.Info, ref sq.Options, ref sq.Files);
+                if (IsLocal)
+                    qm.GetLocalQuestion(qID, ref sq.Info, ref sq.Options, ref sq.Files);
+                else
+                    qm.GetQuestion(qID, ref sq.Info, ref sq.Options, ref sq.Files);
+                if (sq.Info.Type != sq.Type && (EnglishTypes.Contains(sq.Info.Type) || ScienceTypes.Contains(sq.Info.Type)))
+                {
+                    sq.Type = sq.Info.Type;
+                    GetQuestion(qID, sq);
+                }
             }
         }
 

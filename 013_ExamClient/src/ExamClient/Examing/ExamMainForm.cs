@@ -20,8 +20,8 @@ namespace ExamClient.Examing
     /// questions are answered by ticking, typing questions in the Typing window, Windows settings
     /// questions in their ControlUI program writing the student's answer file, questions with exam
     /// files and Windows file operations in the student's folder, matching questions by choosing
-    /// each title's answer, English questions item by item, and the others as text (one line per
-    /// blank). Listening questions play their recordings.
+    /// each title's answer, English and science questions item by item, and the others as text
+    /// (one line per blank of a fill-in question). Listening questions play their recordings.
     /// </summary>
     public class ExamMainForm : OfficeForm
     {
@@ -66,6 +66,18 @@ namespace ExamClient.Examing
             QuestionType.QT_E_LISTEN, QuestionType.QT_E_NEWSITEMSLISTEN, QuestionType.QT_E_LONGLISTEN, QuestionType.QT_E_PASSAGELISTEN,
         };
         private static readonly List<IInputFileFormatPlugin> AudioInputs = new List<IInputFileFormatPlugin> { new Mp3InputFilePlugin(), new WaveInputFilePlugin() };
+
+        /// <summary>
+        /// The fill-in types, whose blanks 020's GridFill and 003's paper export read as
+        /// RTF■&lt;mathlist&gt;...&lt;/mathlist&gt; joined by '□', and the written types, whose answer 003's
+        /// paper export inserts as RTF.
+        /// </summary>
+        private static readonly List<QuestionType> FillTypes = new List<QuestionType> { QuestionType.QT_FILL, QuestionType.QT_C_SAQFILL };
+        private static readonly List<QuestionType> WrittenTypes = new List<QuestionType>
+        {
+            QuestionType.QT_C_SAQS, QuestionType.QT_C_ZHLS, QuestionType.QT_C_GLOSSARY, QuestionType.QT_C_DEVELOP,
+            QuestionType.QT_C_ANALYZE, QuestionType.QT_C_FUHETI, QuestionType.QT_CUSTOM_OPERCTIVE,
+        };
 
         private List<StudentQuestion> questions = new List<StudentQuestion>();
         private StudentQuestion current;
@@ -231,6 +243,38 @@ namespace ExamClient.Examing
                     AddAnswerControl(box, item.EII_ItemNum.Trim() + ". " + item.EII_ItemTitle, item.EII_ItemNum.Trim(), ref top);
                 }
             }
+            else if (sq.ScienceItems.Count > 0)
+            {
+                // Each science item in a box of its own, as 020's GridCustomItemList reads them
+                // (<Custom><i_{ItemID}_i>...</i_{ItemID}_i>...</Custom>): the chosen option's ID,
+                // 正确/错误, the blanks (one line each) or the text.
+                XmlDocument chosen = new XmlDocument();
+                chosen.LoadXml(sq.Answer == "" ? "<Custom/>" : sq.Answer);
+                foreach (QuestionItemInfo item in sq.ScienceItems.OrderBy(i => i.QII_ItemNum))
+                {
+                    XmlNode node = chosen.DocumentElement.SelectSingleNode("i_" + item.QII_ItemID + "_i");
+                    string answer = node == null ? "" : node.InnerText;
+                    GroupBox box = new GroupBox { Width = pnlAnswer.ClientSize.Width - 20 - SystemInformation.VerticalScrollBarWidth };
+                    int y = 20;
+                    for (int j = 0; item.QII_ItemShowType == QuestionItemShowType.QIST_RADIO && j < item.QII_ItemOptionAnswerInfo.Count; j++)
+                    {
+                        string id = item.QII_ItemOptionAnswerInfo[j].IOA_GUID.ToString();
+                        AddAnswerControl(new RadioButton { Checked = answer == id }, (char)('A' + j) + ". " + item.QII_ItemOptionAnswerInfo[j].IOA_OPTION_TEXT, id, ref y, box);
+                    }
+                    if (item.QII_ItemShowType == QuestionItemShowType.QIST_TORF)
+                    {
+                        AddAnswerControl(new RadioButton { Checked = answer == YESID }, "正确", YESID, ref y, box);
+                        AddAnswerControl(new RadioButton { Checked = answer == NOID }, "错误", NOID, ref y, box);
+                    }
+                    else if (item.QII_ItemShowType != QuestionItemShowType.QIST_RADIO)
+                    {
+                        bool fill = item.QII_ItemShowType == QuestionItemShowType.QIST_FILLBLANK;
+                        AddAnswerControl(new TextBox { Multiline = true, Height = fill ? 40 : 80 }, answer.Replace("●", "\r\n"), fill ? "●" : null, ref y, box).Width = box.Width - 20;
+                    }
+                    box.Height = y + 4;
+                    AddAnswerControl(box, item.QII_ItemNum + ". " + item.QII_ItemTitleText, item.QII_ItemID.ToString(), ref top);
+                }
+            }
             else if (sq.Type == QuestionType.QT_WINDOWS_FILE || sq.Files.Exists(f => f.FileType == FileCategory.FC_EXAMFILE))
             {
                 AddAnswerControl(new ButtonX(), "打开考生文件夹", null, ref top).Click += delegate { Process.Start(ExamSession2.StudentFolder); };
@@ -243,8 +287,46 @@ namespace ExamClient.Examing
             {
                 TextBox answer = new TextBox { Multiline = true, ScrollBars = ScrollBars.Vertical, Height = 120 };
                 AddAnswerControl(answer, null, null, ref top).Width = pnlAnswer.ClientSize.Width - 20;
-                answer.Text = sq.Answer.Replace("□", "\r\n");
+                answer.Text = FillTypes.Contains(sq.Type) ? string.Join("\r\n", sq.Answer.Split('□').Select(b => FromRtf(b.Split('■')[0])))
+                    : IsWritten(sq.Type) ? FromRtf(sq.Answer) : sq.Answer;
             }
+        }
+
+        /// <summary>
+        /// The written types, and the custom types (from 200) that 003's paper export takes as
+        /// QT_CUSTOM_OPERCTIVE.
+        /// </summary>
+        private static bool IsWritten(QuestionType type)
+        {
+            return WrittenTypes.Contains(type) || (int)type >= 200;
+        }
+
+        private static string ToRtf(string text)
+        {
+            using (RichTextBox rtb = new RichTextBox { Text = text })
+                return rtb.Rtf;
+        }
+
+        /// <summary>
+        /// The text of an answer's RTF, without the line end that Mono's RichTextBox reads from
+        /// the closing \par.
+        /// </summary>
+        private static string FromRtf(string rtf)
+        {
+            using (RichTextBox rtb = new RichTextBox())
+            {
+                if (rtf != "")
+                    rtb.Rtf = rtf;
+                return rtb.Text.TrimEnd('\r', '\n');
+            }
+        }
+
+        /// <summary>
+        /// A text box's lines, one per blank, with no blank after the last line the student typed.
+        /// </summary>
+        private static IEnumerable<string> Blanks(TextBox box)
+        {
+            return Enumerable.Reverse(box.Lines).SkipWhile(l => l == "").Reverse();
         }
 
         private Control AddAnswerControl(Control control, string text, string answer, ref int top, Control parent = null)
@@ -271,10 +353,13 @@ namespace ExamClient.Examing
 
         /// <summary>
         /// Takes the shown question's answer from its controls: the ticked choice, the ticked
-        /// choices joined by ',', the text's lines joined by '□' (one per blank), the chosen pairs
+        /// choices joined by ',', a fill-in question's blanks (each line's RTF■&lt;mathlist&gt;&lt;/mathlist&gt;,
+        /// joined by '□'), a written answer's RTF, other text as typed, the chosen pairs
         /// (&lt;list&gt;&lt;peidui title="" answer=""/&gt;...&lt;/list&gt;, which 020's GridPeiDuiRadio
-        /// grades) or the English items' answers (&lt;SA&gt;&lt;Answer Num="n"&gt;...&lt;/Answer&gt;...&lt;/SA&gt;,
-        /// 020's GridCustom: the ticked letters or the text).
+        /// grades), the English items' answers (&lt;SA&gt;&lt;Answer Num="n"&gt;...&lt;/Answer&gt;...&lt;/SA&gt;,
+        /// 020's GridCustom: the ticked letters or the text) or the science items' answers
+        /// (&lt;Custom&gt;&lt;i_{ItemID}_i&gt;...&lt;/i_{ItemID}_i&gt;...&lt;/Custom&gt;: the ticked ID, the blanks
+        /// joined by '●' or the text).
         /// </summary>
         private void SaveCurrentAnswer()
         {
@@ -285,7 +370,7 @@ namespace ExamClient.Examing
             List<string> chosen = new List<string>();
             bool choice = false;
             XmlDocument doc = new XmlDocument();
-            XmlElement root = doc.CreateElement(current.Items.Count > 0 ? "SA" : "list");
+            XmlElement root = doc.CreateElement(current.Items.Count > 0 ? "SA" : current.ScienceItems.Count > 0 ? "Custom" : "list");
             foreach (Control c in pnlAnswer.Controls)
             {
                 RadioButton radio = c as RadioButton;
@@ -300,7 +385,8 @@ namespace ExamClient.Examing
                 }
                 else if (c is TextBox)
                 {
-                    current.Answer = string.Join("□", ((TextBox)c).Lines);
+                    current.Answer = FillTypes.Contains(current.Type) ? string.Join("□", Blanks((TextBox)c).Select(b => ToRtf(b) + "■<mathlist></mathlist>"))
+                        : IsWritten(current.Type) && c.Text != "" ? ToRtf(c.Text) : c.Text;
                 }
                 else if (c is ComboBox)
                 {
@@ -310,12 +396,13 @@ namespace ExamClient.Examing
                 }
                 else if (c is GroupBox)
                 {
-                    XmlElement item = (XmlElement)root.AppendChild(doc.CreateElement("Answer"));
-                    item.SetAttribute("Num", (string)c.Tag);
+                    XmlElement item = (XmlElement)root.AppendChild(doc.CreateElement(current.Items.Count > 0 ? "Answer" : "i_" + c.Tag + "_i"));
+                    if (current.Items.Count > 0)
+                        item.SetAttribute("Num", (string)c.Tag);
                     foreach (Control x in c.Controls)
                     {
                         if (x is TextBox || (x is RadioButton && ((RadioButton)x).Checked) || (x is CheckBox && ((CheckBox)x).Checked))
-                            item.InnerText += x is TextBox ? x.Text.Trim() : (string)x.Tag;
+                            item.InnerText += !(x is TextBox) ? (string)x.Tag : x.Tag == null ? x.Text.Trim() : string.Join("●", Blanks((TextBox)x));
                     }
                 }
             }
