@@ -256,17 +256,20 @@ namespace ExamClient.Examing
                     string answer = node == null ? "" : node.InnerText;
                     GroupBox box = new GroupBox { Width = pnlAnswer.ClientSize.Width - 20 - SystemInformation.VerticalScrollBarWidth };
                     int y = 20;
-                    for (int j = 0; item.QII_ItemShowType == QuestionItemShowType.QIST_RADIO && j < item.QII_ItemOptionAnswerInfo.Count; j++)
+                    if (item.QII_ItemShowType == QuestionItemShowType.QIST_RADIO)
                     {
-                        string id = item.QII_ItemOptionAnswerInfo[j].IOA_GUID.ToString();
-                        AddAnswerControl(new RadioButton { Checked = answer == id }, (char)('A' + j) + ". " + item.QII_ItemOptionAnswerInfo[j].IOA_OPTION_TEXT, id, ref y, box);
+                        for (int j = 0; j < item.QII_ItemOptionAnswerInfo.Count; j++)
+                        {
+                            string id = item.QII_ItemOptionAnswerInfo[j].IOA_GUID.ToString();
+                            AddAnswerControl(new RadioButton { Checked = answer == id }, (char)('A' + j) + ". " + item.QII_ItemOptionAnswerInfo[j].IOA_OPTION_TEXT, id, ref y, box);
+                        }
                     }
-                    if (item.QII_ItemShowType == QuestionItemShowType.QIST_TORF)
+                    else if (item.QII_ItemShowType == QuestionItemShowType.QIST_TORF)
                     {
                         AddAnswerControl(new RadioButton { Checked = answer == YESID }, "正确", YESID, ref y, box);
                         AddAnswerControl(new RadioButton { Checked = answer == NOID }, "错误", NOID, ref y, box);
                     }
-                    else if (item.QII_ItemShowType != QuestionItemShowType.QIST_RADIO)
+                    else
                     {
                         bool fill = item.QII_ItemShowType == QuestionItemShowType.QIST_FILLBLANK;
                         AddAnswerControl(new TextBox { Multiline = true, Height = fill ? 40 : 80 }, answer.Replace("●", "\r\n"), fill ? "●" : null, ref y, box).Width = box.Width - 20;
