@@ -824,7 +824,7 @@ namespace ExamAttribute
                 return;
             }
             //阻止添加重复HOST
-            if (lvNoHostList.FindItemWithText(tbHostName.Text) == null)
+            if (lvNoHostList.Items.Count == 0 || lvNoHostList.FindItemWithText(tbHostName.Text, false, 0, false) == null)
             {
                 ListViewItem Item = new ListViewItem();
                 Item.Text = tbHostName.Text;
@@ -846,7 +846,7 @@ namespace ExamAttribute
                 return;
             }
             //阻止添加重复HOST
-            if (lvYesHostList.FindItemWithText(tbHostName.Text) == null)
+            if (lvYesHostList.Items.Count == 0 || lvYesHostList.FindItemWithText(tbHostName.Text, false, 0, false) == null)
             {
                 ListViewItem Item = new ListViewItem();
                 Item.Text = tbHostName.Text;
@@ -927,7 +927,7 @@ namespace ExamAttribute
                         while ((txt = sr.ReadLine()) != null)
                         {
                             //阻止添加重复HOST
-                            if (!txt.Trim().Equals("") && lvNoHostList.FindItemWithText(txt) == null)
+                            if (!txt.Trim().Equals("") && (lvNoHostList.Items.Count == 0 || lvNoHostList.FindItemWithText(txt, false, 0, false) == null))
                             {
                                 ListViewItem Item = new ListViewItem();
                                 Item.Text = txt;
@@ -996,7 +996,7 @@ namespace ExamAttribute
                         while ((txt = sr.ReadLine()) != null)
                         {
                             //阻止添加重复HOST
-                            if (!txt.Trim().Equals("") && lvYesHostList.FindItemWithText(txt) == null)
+                            if (!txt.Trim().Equals("") && (lvYesHostList.Items.Count == 0 || lvYesHostList.FindItemWithText(txt, false, 0, false) == null))
                             {
                                 ListViewItem Item = new ListViewItem();
                                 Item.Text = txt;
