@@ -1546,6 +1546,8 @@ namespace Student
 
                 string sqlstring = "";
                 DataRow[] drs;
+                int j = 0;
+                int k = 0;
 
 
                 foreach (string s in tableNameList)
@@ -1591,8 +1593,6 @@ namespace Student
 
                     d.Clear();
                     int i = 0;
-                    int j = 0;
-                    int k = 0;
 
                     #region 历次成绩轮
                     List<string> GridList = new List<string>();
@@ -1830,7 +1830,7 @@ namespace Student
                             float tempdr0012 = Single.Parse(dr["CZSCORE"].ToString());
                             float tempdr002 = totalScore;
                             float tempdr003 = Single.Parse(dr["HANDLESCORE"].ToString());
-                            if (tabQt.Rows[0]["STATE"].ToString() == "2" & usePSS)
+                            if (tabQt.Rows.Count > 0 && tabQt.Rows[0]["STATE"].ToString() == "2" & usePSS)
                             {
                                 if (tempdr0011 == -1 && tempdr0012 == -1)
                                 {
@@ -1918,7 +1918,7 @@ namespace Student
                                 worksheet.Cells[i, campus].PutValue(tt[campus], true, true);
                             }
 
-                            if (tabQt.Rows[0]["STATE"].ToString() == "2" & ShowQS)
+                            if (tabQt.Rows.Count > 0 && tabQt.Rows[0]["STATE"].ToString() == "2" & ShowQS)
                             {
                                 j++;
 
@@ -4664,7 +4664,7 @@ namespace Student
                         {
                             si.StudentID = new Guid(dr["ID"].ToString());
                             si.College = dr[StudentManager.STUDENT_COLLEGE_COLUMN_NAME].ToString();
-                            si.Faculty = dr[StudentManager.STUDENT_FACULTY_COLUMN_NAME].ToString();
+                            si.Faculty = dr[StudentManager.STUDENT_FAULTY_COLUMN_NAME].ToString();
                             si.Class = dr[StudentManager.STUDENT_CLASS_COLUMN_NAME].ToString();
                             si.StudentNumber = stNum;
                             si.CourseNo = num;
@@ -4867,7 +4867,7 @@ namespace Student
                 scd.CreateCommandText("SELECT college,faulty,class FROM STUDENTINFO WHERE STUDENTNUMBER = @studentNumber AND CourseNo=@num");
 
                 scd.AddParameter("@studentNumber", DbType.String, si.StudentNumber);
-                scd.AddParameter("@num", DbType.Int32, si.Courseno);
+                scd.AddParameter("@num", DbType.Int32, Courseno);
                 using (SQLiteDataReader dr = scd.ExecuteCommandSQLiteDataReader())
                 {
                     if (dr.Read())
