@@ -100,8 +100,8 @@ namespace Question
                         Guid gid = Guid.Empty;
                         if (gid.Equals(unitID))
                         {
-                            // A chapter that is not found only sets the message. The question is
-                            // still created, with whatever ClassID qi already holds.
+                            // A chapter that is not found only sets the message, and the question
+                            // is not created.
                             info = "章节" + unitContent + "不存在";
                         }
                         else
@@ -110,11 +110,11 @@ namespace Question
                         }
                         // A row is saved only when its stem is non-empty. Otherwise the message is
                         // reported and nothing is written.
-                        if (!qi.ContentText.Equals(""))
+                        if (!gid.Equals(unitID) && !qi.ContentText.Equals(""))
                         {
                             CreateQuestion(ref oSqlData, ref qi);
                         }
-                        else
+                        else if (!gid.Equals(unitID))
                         {
                             info = "题干不能为空";
                         }
@@ -627,7 +627,7 @@ namespace Question
                 }
 
                 // strList, list and qi.ContentText build up across several rows. They are reset
-                // only after a question is saved, or after its save throws.
+                // whenever a terminator row closes a question.
                 string strList = "<list>";
                 // i counts saved matching questions, not table rows. It starts at 1 and advances
                 // only after a successful CreateQuestion.
@@ -719,6 +719,9 @@ namespace Question
                             }
                             else
                             {
+                                list.Clear();
+                                strList = "<list>";
+                                qi.ContentText = "";
                                 info = "没有设置试题答案";
                             }
                         }
@@ -830,10 +833,9 @@ namespace Question
                     XmlDocument xd = new XmlDocument();
                     xd.LoadXml("<list><custom weight='1' sort='' title='' answer='' showtype='2' option=''></custom></list>");
                     XmlNode xn = xd.SelectSingleNode("list").SelectSingleNode("custom");
-                    // This drops the trailing '●'. If no option column had text, the length is -1
-                    // and Substring throws. The outer catch reports it and no further rows are
-                    // imported.
-                    xn.Attributes["option"].Value = selectListstr.Substring(0, selectListstr.Length - 1);
+                    // This drops the trailing '●'. If no option column had text, the option is
+                    // left empty.
+                    xn.Attributes["option"].Value = selectListstr.Length > 0 ? selectListstr.Substring(0, selectListstr.Length - 1) : "";
                     xn.Attributes["answer"].Value = answer;
                     xn.Attributes["sort"].Value = "1";
 
@@ -1029,8 +1031,8 @@ namespace Question
                         Guid gid = Guid.Empty;
                         if (gid.Equals(unitId))
                         {
-                            // A chapter that is not found only sets the message. The question is
-                            // still created, with whatever ClassID qi already holds.
+                            // A chapter that is not found only sets the message, and the question
+                            // is not created.
                             info = "章节" + unitContent + "不存在";
                         }
                         else
@@ -1038,11 +1040,11 @@ namespace Question
                             qi.ClassID = unitId;
                         }
 
-                        if (oXmlDoc.SelectSingleNode("FillAnswer").ChildNodes.Count > 0)
+                        if (!gid.Equals(unitId) && oXmlDoc.SelectSingleNode("FillAnswer").ChildNodes.Count > 0)
                         {
                             CreateQuestion(ref oSqlData, ref qi);
                         }
-                        else
+                        else if (!gid.Equals(unitId))
                         {
                             info = "没有设置填空答案";
                         }
@@ -1186,8 +1188,8 @@ namespace Question
                         Guid gid = Guid.Empty;
                         if (gid.Equals(unitId))
                         {
-                            // A chapter that is not found only sets the message. The question is
-                            // still created, with whatever ClassID qi already holds.
+                            // A chapter that is not found only sets the message, and the question
+                            // is not created.
                             info = "章节" + unitContent + "不存在";
                         }
                         else
@@ -1195,11 +1197,11 @@ namespace Question
                             qi.ClassID = unitId;
                         }
 
-                        if (oXmlDoc.SelectSingleNode("ProgramAnswer").ChildNodes.Count > 0)
+                        if (!gid.Equals(unitId) && oXmlDoc.SelectSingleNode("ProgramAnswer").ChildNodes.Count > 0)
                         {
                             CreateQuestion(ref oSqlData, ref qi);
                         }
-                        else
+                        else if (!gid.Equals(unitId))
                         {
                             info = "没有设置填空答案";
                         }
