@@ -102,11 +102,11 @@ namespace Question
                             qi.ClassID = class_ID;
                         }
                         // An empty stem is not stored and is reported as 题干不能为空.
-                        if (!qi.ContentText.Equals(""))
+                        if (error.Equals("") && !qi.ContentText.Equals(""))
                         {
                             CreateQuestion(ref m_sq,ref qi);
                         }
-                        else
+                        else if (error.Equals(""))
                         {
                             error = "题干不能为空";
                         }
@@ -821,7 +821,7 @@ namespace Question
                     qi.Answer = selectslist.OuterXml;
                     try
                     {
-                        if (qi.Answer.Length > 90)
+                        if (qi.Answer.Length > 90 && !answer.Trim().Equals(""))
                         {
                             // QuestionID is assigned only when the row is about to be stored.
                             qi.QuestionID = Guid.NewGuid();
@@ -1013,11 +1013,11 @@ namespace Question
                         }
                         // Same rule as ImportFillQuestion: at least one 空 column with a non-blank
                         // cell.
-                        if (falseAnswerDoc.SelectSingleNode("FillAnswer").ChildNodes.Count > 0)
+                        if (error.Equals("") && falseAnswerDoc.SelectSingleNode("FillAnswer").ChildNodes.Count > 0)
                         {
                             CreateQuestion(ref m_sq, ref qi);
                         }
-                        else
+                        else if (error.Equals(""))
                         {
                             error = "没有设置填空答案";
                         }
@@ -1146,11 +1146,11 @@ namespace Question
                         {
                             qi.ClassID = class_ID;
                         }
-                        if (falseAnswerDoc.SelectSingleNode("ProgramAnswer").ChildNodes.Count > 0)
+                        if (error.Equals("") && falseAnswerDoc.SelectSingleNode("ProgramAnswer").ChildNodes.Count > 0)
                         {
                             CreateQuestion(ref m_sq,ref qi);
                         }
-                        else
+                        else if (error.Equals(""))
                         {
                             error = "没有设置填空答案";
                         }
