@@ -70,8 +70,7 @@ namespace Question
                     eventResult.InportingQuestionIndex = index;
                     try
                     {
-                        // An unknown chapter is reported, but the row is still saved when it has
-                        // an answer. ClassID then keeps its previous value.
+                        // An unknown chapter is reported and the row is not saved.
                         if (Guid.Empty.Equals(guid))
                         {
                             errorInfo = "章节" + unitName + "不存在";
@@ -83,11 +82,11 @@ namespace Question
                         // Only an empty 题干 cell leads to this branch. If the sheet has no 题干
                         // column at all, Answer carries over from the previous row or from the
                         // caller.
-                        if (!qi.Answer.Equals(""))
+                        if (errorInfo == "" && !qi.Answer.Equals(""))
                         {
                             CreateQuestion(ref sd, ref qi);
                         }
-                        else
+                        else if (errorInfo == "")
                         {
                             errorInfo = "没有设置试题答案";
                         }
@@ -238,9 +237,8 @@ namespace Question
                         {
                             if (Guid.Empty.Equals(guid))
                             {
-                                // A missing chapter only sets the error message; the save below
-                                // still runs. In that case qi.ClassID keeps whatever value it held
-                                // before, possibly from an earlier question.
+                                // A missing chapter sets the error message and the save below is
+                                // skipped.
                                 errorInfo = "章节不存在";
                             }
                             else
@@ -249,7 +247,7 @@ namespace Question
                             }
                             // The empty answer "<list></list>" is exactly 13 characters long, so a
                             // length above 13 means at least one pair was collected.
-                            if (qi.Answer.Length > 13)
+                            if (errorInfo == "" && qi.Answer.Length > 13)
                             {
                                 qi.QuestionID = System.Guid.NewGuid();
                                 CreateQuestion(ref sd, ref qi);
@@ -260,10 +258,15 @@ namespace Question
                             }
                             else
                             {
-                                // On this path the pair list, answerString and ContentText are not
-                                // reset. The pairs and text of the failed group are therefore
-                                // carried into the next group.
-                                errorInfo = "没有设置试题答案";
+                                // On this path the pair list, answerString and ContentText are
+                                // reset, so nothing of the failed group reaches the next group.
+                                if (errorInfo == "")
+                                {
+                                    errorInfo = "没有设置试题答案";
+                                }
+                                peiduiList.Clear();
+                                answerString = "<list>";
+                                qi.ContentText = "";
                             }
                         }
                         catch (Exception exception)
@@ -363,15 +366,12 @@ namespace Question
                     }
                     eventResult.InportingQuestionIndex = index;
                     XmlDocument xmlDocument = new XmlDocument();
-                    // The answer wraps one custom node with weight 1, showtype 2 and sort 1. The
-                    // template itself is 87 characters, and the limit of 90 below relies on that
-                    // length.
+                    // The answer wraps one custom node with weight 1, showtype 2 and sort 1.
                     xmlDocument.LoadXml("<list><custom weight='1' sort='' title='' answer='' showtype='2' option=''></custom></list>");
                     XmlNode node = xmlDocument.SelectSingleNode("list").SelectSingleNode("custom");
                     // The final "●" separator is removed here. If a row has no non-blank option
-                    // cell, optionString is empty, Substring(0, -1) throws, and the outer catch
-                    // ends the import of all remaining rows.
-                    node.Attributes["option"].Value = optionString.Substring(0, optionString.Length - 1);
+                    // cell, the option stays empty.
+                    node.Attributes["option"].Value = optionString.Length > 0 ? optionString.Substring(0, optionString.Length - 1) : "";
                     node.Attributes["answer"].Value = answerString;
                     node.Attributes["sort"].Value = "1";
                     qi.Answer = xmlDocument.OuterXml;
@@ -385,11 +385,9 @@ namespace Question
                         {
                             qi.ClassID = guid;
                         }
-                        // The Answer XML without any answer or options is already longer than 87
-                        // characters, so this check passes only when answer and option text add
-                        // more than 3 characters. For example, the answer "a" with the option "a"
-                        // gives 89 characters and is rejected.
-                        if (qi.Answer.Length > 90)
+                        // The Answer XML without any answer or options is already longer than 90
+                        // characters, so a blank answer cell is checked on its own.
+                        if (errorInfo == "" && !answerString.Replace(" ", "").Equals("") && qi.Answer.Length > 90)
                         {
                             qi.QuestionID = System.Guid.NewGuid();
                             CreateQuestion(ref sd, ref qi);
@@ -398,7 +396,7 @@ namespace Question
                             index=index+1;
                             qi.ContentText = "";
                         }
-                        else
+                        else if (errorInfo == "")
                         {
                             errorInfo = "没有设置试题答案";
                         }
@@ -643,6 +641,8 @@ namespace Question
                     case QuestionType.QT_C_SAQS:
                     case QuestionType.QT_C_FUHETI:
                     case QuestionType.QT_CUSTOM_OPERCTIVE:
+                    case QuestionType.QT_BI_INSIDECLASS:
+                    case QuestionType.QT_BI_OUTSIDECLASS:
                         if (count >= 4)
                         {
                             return ds;
