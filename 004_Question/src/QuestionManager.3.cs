@@ -86,11 +86,11 @@ namespace Question
                         {
                             qi.ClassID = UnitID;
                         }
-                        if (!qi.Answer.Equals(""))
+                        if (info == "" && !qi.Answer.Equals(""))
                         {
                             CreateQuestion(ref s, ref qi);
                         }
-                        else
+                        else if (info == "")
                         {
                             info = "没有设置试题答案";
                         }
@@ -264,7 +264,7 @@ namespace Question
 
                             // "<list></list>" is exactly 13 characters, so this passes only when
                             // at least one pair row was appended before the ### row.
-                            if (qi.Answer.Length > 13)
+                            if (info == "" && qi.Answer.Length > 13)
                             {
                                 // Each saved group gets a fresh ID.
                                 qi.QuestionID = Guid.NewGuid();
@@ -276,7 +276,7 @@ namespace Question
                                 answerXml = "<list>";
                                 qi.ContentText = "";
                             }
-                            else
+                            else if (info == "")
                             {
                                 info = "没有设置试题答案";
                             }
@@ -292,6 +292,9 @@ namespace Question
                         }
                         finally
                         {
+                            answerList.Clear();
+                            answerXml = "<list>";
+                            qi.ContentText = "";
                             //触发导入完成事件
                             if (InportingQuestion != null)
                             {
@@ -393,9 +396,8 @@ namespace Question
                     xd.LoadXml("<list><custom weight='1' sort='' title='' answer='' showtype='2' option=''></custom></list>");
                     XmlNode m_custom = xd.SelectSingleNode("list").SelectSingleNode("custom");
                     // Drops the trailing ●, so words "a●b●" become option "a●b". A row with no
-                    // word cells leaves words empty and Substring(0, -1) throws; this is outside
-                    // the per-row try, so the outer catch ends the whole import.
-                    m_custom.Attributes["option"].Value = words.Substring(0, words.Length - 1);
+                    // word cells gets an empty option.
+                    m_custom.Attributes["option"].Value = words.Length > 0 ? words.Substring(0, words.Length - 1) : "";
                     m_custom.Attributes["answer"].Value = answer;
                     m_custom.Attributes["sort"].Value = "1";
                     qi.Answer = xd.OuterXml;
@@ -410,7 +412,7 @@ namespace Question
                         {
                             qi.ClassID = UnitID;
                         }
-                        if (qi.Answer.Length > 90)
+                        if (info == "" && !answer.Trim().Equals(""))
                         {
                             qi.QuestionID = Guid.NewGuid();
                             CreateQuestion(ref s, ref qi);
@@ -419,7 +421,7 @@ namespace Question
                             i++;                            
                             qi.ContentText = "";
                         }
-                        else
+                        else if (info == "")
                         {
                             info = "没有设置试题答案";
                         }
@@ -653,8 +655,8 @@ namespace Question
                             }
                             break;
 
-                        // QT_C_DEVELOP, QT_C_ANALYZE and the QT_BI types have no case in this
-                        // method, so they always reach the throw below.
+                        // QT_C_DEVELOP and QT_C_ANALYZE have no case in this method, so they
+                        // always reach the throw below.
                         case QuestionType.QT_TYPING:
                         case QuestionType.QT_C_TYPING:
                         case QuestionType.QT_CE_TYPING:
@@ -666,6 +668,8 @@ namespace Question
                         case QuestionType.QT_C_SAQS:
                         case QuestionType.QT_C_FUHETI:
                         case QuestionType.QT_CUSTOM_OPERCTIVE:
+                        case QuestionType.QT_BI_INSIDECLASS:
+                        case QuestionType.QT_BI_OUTSIDECLASS:
                             if (iCol >= 4)
                             {
                                 return dt;
