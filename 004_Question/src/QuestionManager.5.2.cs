@@ -187,10 +187,10 @@ namespace Question
                 qIDList = new StringBuilder(qIDList.ToString().Substring(0, qIDList.Length - 4));
 
                 DateTime dtNow = DateTime.Now;
-                    string cmd = "INSERT INTO QUESTIONCONTENT " +
+                    string cmd = "INSERT INTO QUESTIONCONTENT(qID,cID,contentText,content,answer,qGroup,qType,cTime,eTime,cUser,shield,difficultyCoefficient,bloomMain,bloomClass,qDNA,contentType,useCount,qKnow,qAnalyze,isPrivate,isDel) " +
                     "SELECT NEWID(),'" + classID.ToString() + "'," +
                     "contentText,content,answer,qGroup,qType,'" + dtNow.ToString() + "','" + dtNow.ToString() + "'," +
-                    "cUser,shield,difficultyCoefficient,bloomMain,bloomClass,qDNA,contentType,useCount,qKnow,qAnalyze " +
+                    "cUser,shield,difficultyCoefficient,bloomMain,bloomClass,qDNA,contentType,useCount,qKnow,qAnalyze,isPrivate,isDel " +
                     "FROM QuestionContent WHERE " + qIDList.ToString();
                 da.ExecuteTSql(cmd);
             }
@@ -512,7 +512,14 @@ namespace Question
                 dt = new System.Data.DataTable();
                 da.CustomConnecionString = m_examDataConnectionString;
                 da.CreateCommand("TypeQuestionList_GetAll");
-                da.AddParameter("@qgType", SqlDbType.SmallInt, ParameterDirection.Input, qgt);
+                if (qgt == QuestionGroupType.QGT_CUSTOM)
+                {
+                    da.AddParameter("@qgType", SqlDbType.SmallInt, ParameterDirection.Input, cgt);
+                }
+                else
+                {
+                    da.AddParameter("@qgType", SqlDbType.SmallInt, ParameterDirection.Input, qgt);
+                }
                 da.AddParameter("@qType", SqlDbType.SmallInt, ParameterDirection.Input, qt);
                 dt = da.ExecuteCommandDataTable();
             }
