@@ -17,7 +17,7 @@ GO
 /* ---------------------------------------------------------------- tables */
 
 IF OBJECT_ID(N'dbo.QuestionContent', N'U') IS NULL
-CREATE TABLE dbo.QuestionContent (                -- the columns up to qAnalyze in this order: CopyQuestion inserts by position
+CREATE TABLE dbo.QuestionContent (
     qID uniqueidentifier NOT NULL PRIMARY KEY,
     cID uniqueidentifier NOT NULL,                -- class
     contentText text NULL,

@@ -310,9 +310,10 @@ namespace Question
                 sd.CustomConnecionString = m_examDataConnectionString;
                 qIDList = new StringBuilder(qIDList.ToString().Substring(0, qIDList.Length - 4));
                 DateTime curDT = DateTime.Now;
-                string sqlString = "INSERT INTO QUESTIONCONTENT SELECT NEWID(),'" + classID.ToString() +
+                string sqlString = "INSERT INTO QUESTIONCONTENT(qID,cID,contentText,content,answer,qGroup,qType,cTime,eTime,cUser,"
+                    + "shield,difficultyCoefficient,bloomMain,bloomClass,qDNA,contentType,useCount,qKnow,qAnalyze,isPrivate,isDel) SELECT NEWID(),'" + classID.ToString() +
                     "',contentText,content,answer,qGroup,qType,'" + curDT.ToString() + "','" + curDT.ToString() + "',cUser,"
-                    + "shield,difficultyCoefficient,bloomMain,bloomClass,qDNA,contentType,useCount,qKnow,qAnalyze FROM QuestionContent WHERE " + qIDList.ToString();
+                    + "shield,difficultyCoefficient,bloomMain,bloomClass,qDNA,contentType,useCount,qKnow,qAnalyze,isPrivate,isDel FROM QuestionContent WHERE " + qIDList.ToString();
                 sd.ExecuteTSql(sqlString);
             }
             catch (Exception ex)
