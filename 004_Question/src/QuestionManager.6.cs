@@ -299,7 +299,7 @@ namespace Question
                 dt = new DataTable();
                 sql.CustomConnecionString = m_examDataConnectionString;
                 sql.CreateCommand("TypeQuestionList_GetAll");
-                sql.AddParameter("@qgType", SqlDbType.SmallInt, ParameterDirection.Input, qgt);
+                sql.AddParameter("@qgType", SqlDbType.SmallInt, ParameterDirection.Input, qgt == QuestionGroupType.QGT_CUSTOM ? cgt : (short)qgt);
                 sql.AddParameter("@qType", SqlDbType.SmallInt, ParameterDirection.Input, qt);
                 dt = sql.ExecuteCommandDataTable();
             }
