@@ -804,9 +804,8 @@ namespace Question
                     eInporting.InportingQuestionIndex = index;
                     try
                     {
-                        // An unknown chapter sets the message but does not stop the save. ClassID
-                        // then keeps the caller's value or the previous row's value, and a later
-                        // message in this block replaces this one.
+                        // An unknown chapter sets the message and the row is not saved, so the
+                        // question never lands under the caller's or the previous row's ClassID.
                         if (Guid.Empty.Equals(unit))
                         {
                             info = "章节" + sUnit + "不存在";
@@ -815,12 +814,12 @@ namespace Question
                         {
                             qi.ClassID = unit;
                         }
-                        if (cqail.Count > 0 && qi.Answer.Length > 0)
+                        if (info.Length == 0 && cqail.Count > 0 && qi.Answer.Length > 0)
                         {
                             qi.Answer = qi.Answer.Substring(0, qi.Answer.Length - 1);
                             CreateQuestion(ref sd, ref qi, ref cqail, true);
                         }
-                        else
+                        else if (info.Length == 0)
                         {
                             info = "没有找到可用的备选答案";
                         }
