@@ -860,11 +860,12 @@ namespace Question
                     try
                     {
                         Guid unit = Guid.Empty;
-                        // Guid.Empty means the chapter text could not be resolved. The row is not
-                        // stopped here, and a later message for the same row replaces this one.
+                        // Guid.Empty means the chapter text could not be resolved. The row is
+                        // reported with this message and not saved.
                         if (unit.Equals(unitID))
                         {
                             Info = "章节" + unitValue + "不存在";
+                            continue;
                         }
                         else
                         {
@@ -971,11 +972,12 @@ namespace Question
                     try
                     {
                         Guid unit = Guid.Empty;
-                        // Guid.Empty marks a chapter that could not be resolved. Any later answer
-                        // message for this row overwrites this one.
+                        // Guid.Empty marks a chapter that could not be resolved. The row is
+                        // reported with this message and not saved.
                         if (unit.Equals(unitID))
                         {
                             Info = "章节" + unitValue + "不存在";
+                            continue;
                         }
                         else
                         {
@@ -1138,11 +1140,12 @@ namespace Question
                     try
                     {
                         Guid unit = Guid.Empty;
-                        // Guid.Empty marks an unresolved chapter. The file check that follows can
-                        // replace this message.
+                        // Guid.Empty marks an unresolved chapter. The row is reported with this
+                        // message and not saved.
                         if (unit.Equals(unitID))
                         {
                             Info ="章节"+ unitValue + "不存在";
+                            continue;
                         }
                         else
                         {
