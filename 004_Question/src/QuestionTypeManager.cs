@@ -520,7 +520,7 @@ namespace Question
             QuestionTypeManager.AddAdvTreeNode(ref advTree, QuestionType.QT_CHECK.ToString(), QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_CHECK), ref Columns, ref ColumnsWidth);
             QuestionTypeManager.AddAdvTreeNode(ref advTree, QuestionType.QT_YESNO.ToString(), QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_YESNO), ref Columns, ref ColumnsWidth);
             QuestionTypeManager.AddAdvTreeNode(ref advTree, QuestionType.QT_FILL.ToString(), QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_FILL), ref Columns, ref ColumnsWidth);
-            QuestionTypeManager.AddAdvTreeNode(ref advTree, QuestionType.QT_PEIDUICHECK.ToString(), QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_PEIDUIRADIO), ref Columns, ref ColumnsWidth);
+            QuestionTypeManager.AddAdvTreeNode(ref advTree, QuestionType.QT_PEIDUIRADIO.ToString(), QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_PEIDUIRADIO), ref Columns, ref ColumnsWidth);
             QuestionTypeManager.AddAdvTreeNode(ref advTree, QuestionType.QT_PEIDUICHECK.ToString(), QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_PEIDUICHECK), ref Columns, ref ColumnsWidth);
             QuestionTypeManager.AddAdvTreeNode(ref advTree, QuestionType.QT_TYPING.ToString(), QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_TYPING), ref Columns, ref ColumnsWidth);
             QuestionTypeManager.AddAdvTreeNode(ref advTree, QuestionType.QT_CE_TYPING.ToString(), QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_CE_TYPING), ref Columns, ref ColumnsWidth);
@@ -564,7 +564,7 @@ namespace Question
             QuestionTypeManager.AddAdvTreeNode(ref advTree, QuestionType.QT_PROCEDURE.ToString(), QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_PROCEDURE), ref Columns, ref ColumnsWidth);
             QuestionTypeManager.AddAdvTreeNode(ref advTree, QuestionType.QT_PROGRAM.ToString(), QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_PROGRAM), ref Columns, ref ColumnsWidth);
             QuestionTypeManager.AddAdvTreeNode(ref advTree, QuestionType.QT_PROCEDURE_ERROR.ToString(), QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_PROCEDURE_ERROR), ref Columns, ref ColumnsWidth);
-            QuestionTypeManager.AddAdvTreeNode(ref advTree, QuestionType.QT_PROCEDURE_ERROR.ToString(), QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_PROGRAM_ERROR), ref Columns, ref ColumnsWidth);
+            QuestionTypeManager.AddAdvTreeNode(ref advTree, QuestionType.QT_PROGRAM_ERROR.ToString(), QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_PROGRAM_ERROR), ref Columns, ref ColumnsWidth);
             QuestionTypeManager.AddAdvTreeNode(ref advTree, QuestionType.QT_PROCEDURE_FILL.ToString(), QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_PROCEDURE_FILL), ref Columns, ref ColumnsWidth);
             QuestionTypeManager.AddAdvTreeNode(ref advTree, QuestionType.QT_PROCEDURE_FORM_LAYOUT.ToString(), QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_PROCEDURE_FORM_LAYOUT), ref Columns, ref ColumnsWidth);
             QuestionTypeManager.AddAdvTreeNode(ref advTree, QuestionType.QT_PROCEDURE_APPLY.ToString(), QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_PROCEDURE_APPLY), ref Columns, ref ColumnsWidth);
@@ -637,7 +637,6 @@ namespace Question
                         if (lockPurview.IndexOf(ccsi.CSI_Index.ToString()) > -1)
                         {
                             QuestionTypeManager.AddAdvTreeNode(ref advTree, ccsi.CSI_Index.ToString(), ccsi.CSI_Show, ref Columns, ref ColumnsWidth);
-                            return;
                         }
                     }
                     // As in the ListView version, only the first "99" entry is processed. With no
@@ -660,7 +659,7 @@ namespace Question
             QuestionTypeManager.AddAdvTreeNode(ref advTree, QuestionType.QT_CHECK.ToString(), QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_CHECK), ref Columns, ref ColumnsWidth);
             QuestionTypeManager.AddAdvTreeNode(ref advTree, QuestionType.QT_YESNO.ToString(), QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_YESNO), ref Columns, ref ColumnsWidth);
             QuestionTypeManager.AddAdvTreeNode(ref advTree, QuestionType.QT_FILL.ToString(), QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_FILL), ref Columns, ref ColumnsWidth);
-            QuestionTypeManager.AddAdvTreeNode(ref advTree, QuestionType.QT_PEIDUICHECK.ToString(), QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_PEIDUIRADIO), ref Columns, ref ColumnsWidth);
+            QuestionTypeManager.AddAdvTreeNode(ref advTree, QuestionType.QT_PEIDUIRADIO.ToString(), QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_PEIDUIRADIO), ref Columns, ref ColumnsWidth);
             QuestionTypeManager.AddAdvTreeNode(ref advTree, QuestionType.QT_PEIDUICHECK.ToString(), QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_PEIDUICHECK), ref Columns, ref ColumnsWidth);
             QuestionTypeManager.AddAdvTreeNode(ref advTree, QuestionType.QT_TYPING.ToString(), QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_TYPING), ref Columns, ref ColumnsWidth);
             QuestionTypeManager.AddAdvTreeNode(ref advTree, QuestionType.QT_CE_TYPING.ToString(), QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_CE_TYPING), ref Columns, ref ColumnsWidth);
@@ -704,7 +703,7 @@ namespace Question
             QuestionTypeManager.AddAdvTreeNode(ref advTree, QuestionType.QT_PROCEDURE.ToString(), QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_PROCEDURE), ref Columns, ref ColumnsWidth);
             QuestionTypeManager.AddAdvTreeNode(ref advTree, QuestionType.QT_PROGRAM.ToString(), QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_PROGRAM), ref Columns, ref ColumnsWidth);
             QuestionTypeManager.AddAdvTreeNode(ref advTree, QuestionType.QT_PROCEDURE_ERROR.ToString(), QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_PROCEDURE_ERROR), ref Columns, ref ColumnsWidth);
-            QuestionTypeManager.AddAdvTreeNode(ref advTree, QuestionType.QT_PROCEDURE_ERROR.ToString(), QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_PROGRAM_ERROR), ref Columns, ref ColumnsWidth);
+            QuestionTypeManager.AddAdvTreeNode(ref advTree, QuestionType.QT_PROGRAM_ERROR.ToString(), QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_PROGRAM_ERROR), ref Columns, ref ColumnsWidth);
             QuestionTypeManager.AddAdvTreeNode(ref advTree, QuestionType.QT_PROCEDURE_FILL.ToString(), QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_PROCEDURE_FILL), ref Columns, ref ColumnsWidth);
             QuestionTypeManager.AddAdvTreeNode(ref advTree, QuestionType.QT_PROCEDURE_FORM_LAYOUT.ToString(), QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_PROCEDURE_FORM_LAYOUT), ref Columns, ref ColumnsWidth);
             QuestionTypeManager.AddAdvTreeNode(ref advTree, QuestionType.QT_PROCEDURE_APPLY.ToString(), QuestionTypeManager.GetQuestionTypeName(QuestionType.QT_PROCEDURE_APPLY), ref Columns, ref ColumnsWidth);
@@ -775,7 +774,6 @@ namespace Question
                             // The node key is the index digits, and the text is CSI_Show alone,
                             // without CSI_Name.
                             QuestionTypeManager.AddAdvTreeNode(ref advTree, ccsi.CSI_Index.ToString(), ccsi.CSI_Show, ref Columns, ref ColumnsWidth);
-                            return;
                         }
                     }
                     // Only the first slList child whose "no" is "99" is looked at.
