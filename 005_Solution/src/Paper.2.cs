@@ -878,7 +878,7 @@ namespace Solution
         private void listRandom(ref List<string> ls)
         {
             // An empty list or a single-item list comes back unchanged.
-            Random random = new Random();
+            Random random = new Random(Guid.NewGuid().GetHashCode());
             int RandInt = 0;
             string tempStr = "";
 
@@ -1944,6 +1944,10 @@ namespace Solution
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                sqlData.Close();
             }
         }
         #endregion
