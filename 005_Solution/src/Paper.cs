@@ -1089,7 +1089,7 @@ namespace Solution
         private void listRandom(ref List<string> ls)
         {
 
-            Random random = new Random();
+            Random random = new Random(Guid.NewGuid().GetHashCode());
             int ranValue = 0;
             string tempValue = "";
             for (int i = 0; i < ls.Count; i++)
@@ -2255,6 +2255,10 @@ namespace Solution
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                sql.Close();
             }
         }
         public void FormatPaperColumnName(DataColumnCollection dtc)
