@@ -2518,7 +2518,7 @@ namespace Session
             {
                 Myconn.CustomConnecionString = conString;
                 string stName = SolutionID.ToString().ToUpper();
-                string sqlText = string.Format("SELECT TOP 1 GRIDREPORT FROM [{0}] WHERE STATE=2", stName);
+                string sqlText = string.Format("SELECT TOP 1 b.GRIDREPORT FROM [Session] a INNER JOIN [{0}] b ON a.ID=b.ID WHERE a.STATE=2", stName);
                 dt = Myconn.ExecuteTSqlDataTable(sqlText);
                 if (dt.Rows.Count > 0)
                 {
