@@ -2192,7 +2192,7 @@ namespace Session
                 foreach (DataGridViewRow dgvr in dgvc)
                 {
                     Guid dvcID = new Guid(dgvr.Cells[IDName].Value.ToString());
-                    per.EditParameter("@sessionID",SqlDbType.VarChar,ParameterDirection.Input,dvcID);
+                    per.EditParameter("@sessionID",SqlDbType.UniqueIdentifier,ParameterDirection.Input,dvcID);
                     per.ExecuteCommand();
                 }
             }
