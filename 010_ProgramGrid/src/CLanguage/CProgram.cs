@@ -77,10 +77,10 @@ namespace ProgramGrid.CLanguage
         const string PROGRAM_IF_CHUNK_1 = @"if(\(.*\))";
 
         /// <summary>
-        /// Only "switch" followed by exactly one whitespace character and '(' counts. "switch("
-        /// with no gap does not match.
+        /// Only "switch" followed by at most one whitespace character and '(' counts. "switch("
+        /// with no gap also matches.
         /// </summary>
-        const string PROGRAM_SWITCH_CHUNK = @"switch(\s\(.*\))";
+        const string PROGRAM_SWITCH_CHUNK = @"switch(\s?\(.*\))";
 
         const string PROGRAM_FILL_CHUNK = @"/\*..*FILL.*\*/";
 
@@ -111,11 +111,10 @@ namespace ProgramGrid.CLanguage
         const string PROGRAM_FILL_CHUNK2 = @"/\*.*FILL\*.*/[\r]{0,}[\n]{0,}(\\par){1}";
 
         /// <summary>
-        /// string.Format puts the question number inside a character class, so it matches a single
-        /// character. Question 3 gives "[3]", but question 12 gives "[12]", which accepts a marker
-        /// holding either '1' or '2'.
+        /// string.Format puts the question number in as literal digits, so question 3 needs "3"
+        /// and question 12 needs "12" in the marker.
         /// </summary>
-        const string PROGRAM_APPLY_CHUNK = @"/\*.*[{0}]\*.*/";
+        const string PROGRAM_APPLY_CHUNK = @"/\*.*{0}\*.*/";
 
         #region 构建xml数据
         /// <summary>
@@ -797,7 +796,7 @@ namespace ProgramGrid.CLanguage
                     }
                 }
                 batchString.Append(_ProgramFormat.ResultFormat.ResultFileName);
-                if (!File.Exists(batchString.ToString()) && !File.Exists(batchString.ToString().Replace(@"\Debug", "")))
+                if (!File.Exists(batchString.ToString()) && File.Exists(batchString.ToString().Replace(@"\Debug", "")))
                 {
                     batchString = new StringBuilder(batchString.ToString().Replace(@"\Debug", ""));
                 }
