@@ -52,7 +52,7 @@ namespace ProgramGrid.CPP
         /// <summary>
         /// {0} is replaced with the question number through string.Format in GridFill.
         /// </summary>
-        private const string PROGRAM_APPLY_CHUNK = @"/\*.*[{0}]\*.*/";
+        private const string PROGRAM_APPLY_CHUNK = @"/\*.*{0}\*.*/";
 
         /// <summary>
         /// Placeholder in ResultFunction that GridCode replaces with the student's extracted code.
@@ -960,8 +960,8 @@ namespace ProgramGrid.CPP
                     // before comparing.
                     StudentAnswer = StudentAnswer.Replace(" ", "");
                     StudentAnswer = StudentAnswer.Replace("\t", "");
-                    Count++;
                 }
+                Count++;
                 info_str.Append("【参考答案】\r\n");
                 bool ispass = false;
                 // Each child node is an accepted alternative. The first one that passes awards the
