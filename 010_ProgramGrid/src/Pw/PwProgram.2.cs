@@ -48,7 +48,7 @@ namespace ProgramGrid.Pw
         /// <summary>
         /// 应用题标记
         /// </summary>
-        private const string PROGRAM_APPLY_CHUNK = "#.*[{0}].*";
+        private const string PROGRAM_APPLY_CHUNK = @"#.*(?<!\d){0}(?!\d).*";
         /// <summary>
         /// 编程题计算格式
         /// </summary>
@@ -729,9 +729,8 @@ namespace ProgramGrid.Pw
                 else
                 {
                     standard.Append("【第 " + local_iValue.ToString() + " 问】\t错误\r\n");
-                    // PROGRAM_APPLY_CHUNK puts the question number inside a character class. A
-                    // two-digit number such as 12 therefore matches a comment containing either a
-                    // 1 or a 2, not the text "12".
+                    // PROGRAM_APPLY_CHUNK matches a comment containing the question number as a
+                    // whole number, so 12 does not match a comment containing only a 1 or a 2.
                     String _PROGRAM_APPLY_CHUNK = String.Format(PROGRAM_APPLY_CHUNK, local_iValue);
                     local_match = Regex.Match(local_code, _PROGRAM_APPLY_CHUNK, RegexOptions.IgnoreCase);
                 }
@@ -863,6 +862,10 @@ namespace ProgramGrid.Pw
                                 standard = standard.Replace("\t错误", "\t正确");
                                 break;
                             }
+                        }
+                        if (ishas == true)
+                        {
+                            break;
                         }
                     }
                     else
@@ -1062,15 +1065,21 @@ namespace ProgramGrid.Pw
                                 }
                                 CheckStrList.Add(CheckStr);
                             }
+                            bool found = false;
                             foreach (var item1 in CheckStrList)
                             {
                                 if (local_code.Replace(" ", "").Contains(item1))
                                 {
                                     score += float.Parse(node.Attributes["Proportion"].Value);
                                     standard = standard.Replace("\t错误", "\t正确");
+                                    found = true;
                                     break;
                                 }
 
+                            }
+                            if (found)
+                            {
+                                break;
                             }
                         }
                         else
@@ -1202,6 +1211,10 @@ namespace ProgramGrid.Pw
                                         break;
                                     }
 
+                                }
+                                if (ishas)
+                                {
+                                    break;
                                 }
                             }
                             else
