@@ -54,10 +54,10 @@ namespace ProgramGrid.Pw
         /// </summary>
         private const string PROGRAM_SINGLE_COMMENT = "#.*[\\s\\S]";
 
-        private const string PROGRAM_COMMENT_CHUNK_0 = "\\'{3}[.*[\\s\\S]*.*]*\\'{3}.*";
-        private const string PROGRAM_COMMENT_CHUNK_1 = "\\'{3}[.*[\\s\\S]*.*]*\\'{3}.*[\\s\\S]{1}";
+        private const string PROGRAM_COMMENT_CHUNK_0 = "\\'{3}[.*[\\s\\S]*?.*?]*?\\'{3}.*";
+        private const string PROGRAM_COMMENT_CHUNK_1 = "\\'{3}[.*[\\s\\S]*?.*?]*?\\'{3}.*[\\s\\S]{1}";
 
-        private const string PROGRAM_COMMENT_CHUNK_2 = "\"{3}[.*[\\s\\S]*.*]*\"{3}[\\s\\S]";
+        private const string PROGRAM_COMMENT_CHUNK_2 = "\"{3}[.*[\\s\\S]*?.*?]*?\"{3}[\\s\\S]";
 
 
         /// <summary>
@@ -1844,6 +1844,8 @@ namespace ProgramGrid.Pw
                                 break;
                             }
                         }
+                        if (rightSorce)
+                            break;
                     }
                     else
                     {
@@ -2036,15 +2038,19 @@ namespace ProgramGrid.Pw
                                 }
                                 tlist0.Add(tstr);
                             }
+                            bool rightSorce = false;
                             foreach (string tone in tlist0)
                             {
                                 if (ci.Replace(" ", "").Contains(tone))
                                 {
                                     score = score + float.Parse(node.Attributes["Proportion"].Value);
                                     repnode = repnode.Replace("\t错误", "\t正确");
+                                    rightSorce = true;
                                     break;
                                 }
                             }
+                            if (rightSorce)
+                                break;
                         }
                         else
                         {
@@ -2175,6 +2181,8 @@ namespace ProgramGrid.Pw
                                         break;
                                     }
                                 }
+                                if (rightSorce)
+                                    break;
                             }
                             else
                             {
