@@ -455,9 +455,9 @@ namespace ProgramGrid.VB.NET
                             content = reader.ReadToEnd();
                             foreach (ResultRow row in _ProgramFormat.ResultFormat.Row)
                             {
-                                // Rows are checked in order and the first missing one stops the
-                                // check, so later rows score nothing even if present.
-                                if (content.Trim().IndexOf(row.Content.Trim()) == -1) { break; };
+                                // Each row is checked on its own; a missing row scores nothing
+                                // but later rows are still checked.
+                                if (content.Trim().IndexOf(row.Content.Trim()) == -1) { continue; };
                                 fscore += row.Scale;
                             }
                             break;
@@ -823,10 +823,9 @@ namespace ProgramGrid.VB.NET
                     result += new string('=', 60);
                     result += "\r\n\r\n";
                     Report += result;
-                    // The counter only advances when a marker matched, so a missing marker makes
-                    // later questions reuse the same number.
-                    ++i;
                 }
+                // The counter advances for every question, whether or not its marker matched.
+                ++i;
                 if (!IsApply)
                 {
                     // In fill mode the answer nodes are paired with FILL markers strictly in file
