@@ -150,7 +150,7 @@ namespace ProgramGrid.VB.NET
                             slnName,
                             proName,
                             fileName,
-                            eventFullName,
+                            eventFullName ?? funcFullName ?? subFullName,
                             eventCode,out studentValue))
                         {
                             // The weight is parsed again from the attribute rather than reused.
@@ -425,11 +425,10 @@ namespace ProgramGrid.VB.NET
                             {
                                 foreach (XmlNode node in fileNode.ChildNodes)
                                 {
-                                    // The "Private Sub Form_" prefix marks a form-level handler.
-                                    // Those handlers are stored directly under the form node,
-                                    // while control handlers, functions and subs sit one level
-                                    // lower under each control node.
-                                    if (EventFullName.Contains("Private Sub Form_"))
+                                    // An Event element directly under the form node is a
+                                    // form-level handler, while control handlers, functions and
+                                    // subs sit one level lower under each control node.
+                                    if (node.Name.Equals("Event"))
                                     {
                                         if (node.Name.Equals("Event"))
                                         {
@@ -1277,9 +1276,10 @@ namespace ProgramGrid.VB.NET
                     xEventNode = xmlDoc.CreateNode(XmlNodeType.Element, "Event", "");
 
                     XmlAttribute xAttrTemp = xmlDoc.CreateAttribute("EventName");
-                    // The event name is the text between the last '_' and the first '(' after it.
+                    // The event name is the text between the '_' that follows the object name and
+                    // the first '(' after it.
                     // For example, "Private Sub Button1_Click(sender ..." gives "Click".
-                    xAttrTemp.Value = line.Substring(line.LastIndexOf("_") + 1);
+                    xAttrTemp.Value = line.Substring(line.IndexOf("Sub " + objName + "_") + ("Sub " + objName + "_").Length);
                     xAttrTemp.Value = xAttrTemp.Value.Substring(0, xAttrTemp.Value.IndexOf("("));
                     xEventNode.Attributes.Append(xAttrTemp);
 
@@ -1298,6 +1298,7 @@ namespace ProgramGrid.VB.NET
 
                         objNode.AppendChild(xEventNode);
                         xEventNode = null;
+                        code = null;
                     }
 
                 }
