@@ -834,6 +834,7 @@ namespace ProgramGrid.VBLanguage
                     flag++;
 
                 }
+                else if (IsApply) flag++;
                 // In fill mode the markers are matched to answers in order, so the n-th FILL
                 // marker goes with the n-th answer node. In apply mode each question searches for
                 // its own numbered marker instead.
@@ -1061,6 +1062,7 @@ namespace ProgramGrid.VBLanguage
                                 }
                                 // When the multi-position form is used, the plain comparison below
                                 // is skipped for this answer.
+                                if (_BOK) break;
                                 continue;
                             }
 
