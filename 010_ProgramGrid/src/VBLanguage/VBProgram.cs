@@ -420,7 +420,7 @@ namespace ProgramGrid.VBLanguage
                                     {
                                         if (row.Content == fileContent)
                                         {
-                                            break;
+                                            continue;
                                         }
                                         isRight = false;
                                         break;
@@ -839,6 +839,10 @@ namespace ProgramGrid.VBLanguage
                 if (!IsApply)
                 {
                     match = match.NextMatch();
+                }
+                else if (!match.Success)
+                {
+                    i++;
                 }
             }
             // Earned Proportion over total Proportion; with blanks worth 2 and 3 and only the
