@@ -817,6 +817,11 @@ namespace ExamManager.GradePaper
             float wuchacount = 0;
             SolutionManage Solmanager = new SolutionManage(Program._Confige.InfoConnString); 
             string xml = "";
+            if (!m_SolutionID.ContainsKey(tscboSolution.SelectedIndex))
+            {
+                MessageBox.Show("请先选择一个考试方案", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
             Solmanager.GetSolutionHandleGridOption((m_SolutionID[tscboSolution.SelectedIndex]), ref xml);
             XmlDocument doc = new XmlDocument();
             // Leaves external DTDs and entities unresolved while loading the option XML. The
