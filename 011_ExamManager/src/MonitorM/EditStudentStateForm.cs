@@ -121,7 +121,7 @@ namespace ExamManager.MonitorM
                 // refer to a different list afterwards.
                 ExamSession.UpdateStateList(Program._Confige.InfoConnString, m_SolutionID, ref _ExamGuidList, (short)cboState.SelectedIndex);
                 Program.SLog.uEvent = "转换状态";
-                Program.SLog.uContent = "考试状态转换为考试" + _Elist;
+                Program.SLog.uContent = "考试状态转换为" + (cboState.SelectedIndex == 0 ? "待考" : cboState.SelectedIndex == 1 ? "考试" : "完成") + _Elist;
                 UserLogM.LogSync(Program._Confige.InfoConnString, Program.SLog);
             }
 
