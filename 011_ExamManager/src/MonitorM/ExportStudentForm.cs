@@ -253,7 +253,17 @@ namespace ExamManager.MonitorM
         #region ExportHTML
         private void StarExportToPackage()
         {
-            string exportFolder = this.txtHTMLExportFolder.Text;
+            string exportFolder = null;
+            bool titleScore = false, questionScore = false, tLog = false, byClass = false, unRar = false;
+            this.Invoke(new MethodInvoker(delegate
+            {
+                exportFolder = this.txtHTMLExportFolder.Text;
+                titleScore = this.cbPaperTitleScore.Checked;
+                questionScore = cbPaperQuestionScore.Checked;
+                tLog = cbTLogOption.Checked;
+                byClass = this.cbClass.Checked;
+                unRar = this.cbUnRar.Checked;
+            }));
 
             Student.StudentManager sm = new Student.StudentManager(Program._Confige.InfoConnString);
             sm.BeforeExport += new Student.BeforeExportEventHadler(sm_BeforeExport);
@@ -261,9 +271,9 @@ namespace ExamManager.MonitorM
             sm.ExportOver += new Student.ExportOverEventHandler(sm_ExportOver);
             sm.ExportError += new Student.ExportErrorEventHadler(sm_ExportError);
 
-            sm.ExportStuExamPackage(Program._Confige.QuesConnString, this.txtHTMLExportFolder.Text, this._SolutionName, ref _SourceDataTable, this._SolutionName
-                , this.cbPaperTitleScore.Checked, cbPaperQuestionScore.Checked, cbTLogOption.Checked, this.cbClass.Checked, (Student.ExportPackageClassStyle)this.PackageStyle,
-                this.cbUnRar.Checked, this._SolutionID, exportPaper, this.exportExamDir);
+            sm.ExportStuExamPackage(Program._Confige.QuesConnString, exportFolder, this._SolutionName, ref _SourceDataTable, this._SolutionName
+                , titleScore, questionScore, tLog, byClass, (Student.ExportPackageClassStyle)this.PackageStyle,
+                unRar, this._SolutionID, exportPaper, this.exportExamDir);
 
             Program.SLog.uEvent = "导出试卷包";
             Program.SLog.uContent = "导出试卷包" + exportFolder;
@@ -341,7 +351,8 @@ namespace ExamManager.MonitorM
             else
             {
                 // An empty state closes the form without a message; any other text is shown first.
-                // Both branches close the form.
+                // Both branches close the form. The export has ended, so closing must not abort it.
+                m_ExportThread = null;
                 if (state.Equals(""))
                 {
                     this.Close();
@@ -561,7 +572,7 @@ namespace ExamManager.MonitorM
         /// </summary>
         private void ExportStudentForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (m_ExportThread != null && m_ExportThread.ThreadState == ThreadState.Running)
+            if (m_ExportThread != null && m_ExportThread.IsAlive)
             {
                 m_ExportThread.Abort();
             }
