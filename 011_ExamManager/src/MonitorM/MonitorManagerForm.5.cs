@@ -280,13 +280,14 @@ namespace ExamManager.MonitorM
                 if (bStart.Text.Equals("启动"))
                 {
                     int value = 0;
-                    int.TryParse(tbSeconds.Text, out value);
+                    if (!int.TryParse(tbSeconds.Text, out value) || value <= 0)
+                        return;
                     // The seconds box is locked while the timer runs, so the shown interval
                     // matches the one in use.
                     tbSeconds.Enabled = false;
                     bStart.Text = "停止";
                     // tbSeconds is read as whole seconds, e.g. 15 gives 15000 ms. Text that does
-                    // not parse leaves value at 0, while Timer.Interval must be greater than zero.
+                    // not parse as a positive number starts nothing.
                     RefreshTimer.Interval = value * 1000;
                     RefreshTimer.Start();
                     this.bStart.Symbol = "57398";
@@ -372,6 +373,8 @@ namespace ExamManager.MonitorM
             m_SolutionNum.Clear();
             cboSolution.Items.Clear();
             SolutionisWork.Clear();
+            m_ExamSplit = -1;
+            m_TaskSplit = -1;
             SolutionManage sm = new SolutionManage(Program._Confige.InfoConnString);
             DataTable data = new DataTable();
             // Rank decides scope. Rank 1 without a group and part-time rank 4 see every solution;
