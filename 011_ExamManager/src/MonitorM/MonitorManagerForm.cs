@@ -467,6 +467,7 @@ namespace ExamManager.MonitorM
             List<string> oList = new List<string>();
             // Re-enabled on every call; only the 全部 case disables it again.
             cbiValue.Enabled = true;
+            cbiValue.Items.Clear();
             try
             {
                 StudentManager oSA = new StudentManager(Program._Confige.InfoConnString);
