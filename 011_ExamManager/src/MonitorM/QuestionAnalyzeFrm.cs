@@ -129,6 +129,7 @@ namespace ExamManager.MonitorM
             es.GetStudentReport(c_SolutionID, ref Reports, ref Stus);
             pb.Maximum = Reports.Count;
             pb.Minimum = 0;
+            pb.Value = 0;
             var xd = new XmlDocument();
             //一共Stus.Count，此处每一个学号的成绩可以计算，耦合这个循环进行分析即可！
             for (var i = 0; i < Reports.Count; i++)
@@ -317,8 +318,11 @@ namespace ExamManager.MonitorM
                     }
                 }
                 //保存日志,移动新建节点
-                LogRecords(textBoxX1.Text + "\\难度调整列表.txt", logInfo);
-                LogRecords(textBoxX1.Text + "\\难度未调整列表.txt", unLogInfo);
+                if (textBoxX1.Text.Trim().Length > 0)
+                {
+                    LogRecords(textBoxX1.Text + "\\难度调整列表.txt", logInfo);
+                    LogRecords(textBoxX1.Text + "\\难度未调整列表.txt", unLogInfo);
+                }
                 // A class is created only when at least one coefficient changed.
                 if (flag)
                 {
