@@ -483,9 +483,11 @@ namespace ExamManager.MonitorM
                         if ((report.Contains('\t' + "正确" + '\t' + '\t') || report.Contains('\t' + "错误" + '\t' + '\t')) && report.Contains("分"))
                             break;
 
-                        // Column 2 holds the student score as added by AddQuestionItem, and it
-                        // must parse as a float.
-                        float itemscore = float.Parse(lsvQuestion.SelectedItems[0].SubItems[2].Text);
+                        // Column 2 holds the student score as added by AddQuestionItem. When it
+                        // holds the masked text instead, the report is shown as is.
+                        float itemscore;
+                        if (!float.TryParse(lsvQuestion.SelectedItems[0].SubItems[2].Text, out itemscore))
+                            break;
 
                         // The row Name is the question ID set in AddQuestionItem.
                         Guid qId = new Guid(lsvQuestion.SelectedItems[0].Name);
