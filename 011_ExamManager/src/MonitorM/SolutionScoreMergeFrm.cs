@@ -258,9 +258,8 @@ namespace ExamManager.MonitorM
                 string ratio = this.doubleInput1.Value.ToString("0.00");
                 if (this.lvExamList.Items.Count > 0)
                 {
-                    // FindItemWithText also searches subitems and matches by prefix. The plan is
-                    // skipped when any cell in the list starts with its name.
-                    if (!string.IsNullOrEmpty(_name) && this.lvExamList.FindItemWithText(_name, true, 0) == null)
+                    // The plan is skipped when a row with the same plan ID is already in the list.
+                    if (!string.IsNullOrEmpty(_name) && !this.lvExamList.Items.Cast<ListViewItem>().Any(li => li.Tag != null && string.Equals(li.Tag.ToString(), solutionID.ToString(), StringComparison.OrdinalIgnoreCase)))
                     {
                         ListViewItem _Item = new ListViewItem();
 
