@@ -356,7 +356,7 @@ namespace ExamManager.MonitorM
                         string currentSAtmp = currentSA;
                         // These are working copies, swapped once per selected question so several
                         // questions apply in one pass. currentSA and currentReport themselves
-                        // change only when InitQuestionList runs again.
+                        // take these values once the save below succeeds.
                         string currentReporttmp = currentReport;
 
                         bool hasEachDir = false;
@@ -408,6 +408,11 @@ namespace ExamManager.MonitorM
                         // result only decides whether the success prompt appears; the upload below
                         // runs either way.
                         Boolean result = obj.SessionCopyByQtype(_SolutionID, _SessionID, cnScore, currentReporttmp, currentSAtmp);
+                        if (result)
+                        {
+                            currentSA = currentSAtmp;
+                            currentReport = currentReporttmp;
+                        }
 
                         // Folders are zipped and uploaded only if at least one source question
                         // folder existed. The whole Temp\current folder is uploaded, not just the
