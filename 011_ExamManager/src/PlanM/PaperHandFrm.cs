@@ -36,6 +36,10 @@ namespace ExamManager.PlanM
         /// 是否允许手动选题组卷
         /// </summary>
         bool m_IsEditPaperPolicy = false;
+        /// <summary>
+        /// 试题ID对应的分类ID
+        /// </summary>
+        private Dictionary<string, string> m_QuestionClassIDs = new Dictionary<string, string>();
 
         /// <summary>
         /// 当Solution更新后发生的委托
@@ -378,9 +382,8 @@ namespace ExamManager.PlanM
                     node1.Attributes.Append(attr1);
 
                     attr1 = doc.CreateAttribute("CID");
-                    // CID comes from the tree's current selection when saving, so every q element
-                    // in this paper gets the same CID.
-                    attr1.Value = this.qtClass.SelectedID.ToString();
+                    // CID is the class that was selected in the tree when the question was added.
+                    attr1.Value = this.m_QuestionClassIDs[qId];
                     node1.Attributes.Append(attr1);
 
                     attr1 = doc.CreateAttribute("typecode");
@@ -1495,6 +1498,7 @@ namespace ExamManager.PlanM
                     // Tag keeps the raw double. btnCreate_Click writes it out as the score
                     // attribute, and the total below sums it.
                     lvItem.Tag = diScore.Value;
+                    this.m_QuestionClassIDs[qid] = this.qtClass.SelectedID.ToString();
                     this.lvQuestion.Items.Add(lvItem);
                 }
             }
