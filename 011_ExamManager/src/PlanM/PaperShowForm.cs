@@ -30,6 +30,8 @@ namespace ExamManager.PlanM
         /// Separates accepted alternatives within a single blank.
         /// </summary>
         private const char m_splitMutiChar = '‖';
+        // Set when the form starts closing: Close does not dispose a modal form.
+        private bool m_Closing;
 
         #endregion 变量
 
@@ -54,6 +56,7 @@ namespace ExamManager.PlanM
         public PaperShowForm()
         {
             InitializeComponent();
+            this.FormClosing += delegate { m_Closing = true; };
         }
 
         #endregion 构造
@@ -138,6 +141,8 @@ namespace ExamManager.PlanM
             float totalScore = 0;
             foreach (XmlNode node in nodes.ChildNodes)
             {
+                if (this.IsDisposed || m_Closing)
+                    return;
                 this.pbBuilder.Value++;
                 string TypeName = Question.QuestionTypeManager.GetQuestionTypeName((QuestionType)Enum.Parse(typeof(QuestionType), node.Attributes["typecode"].Value));
                 // typecode may hold either an enum name or its numeric value, since Enum.Parse
@@ -146,6 +151,8 @@ namespace ExamManager.PlanM
                 string typeCode = Enum.GetName(typeof(QuestionType), Enum.Parse(typeof(QuestionType), node.Attributes["typecode"].Value));
                 QuestionType type = (QuestionType)Enum.Parse(typeof(QuestionType), node.Attributes["typecode"].Value);
                 QuestionGroupType typeGroup = (QuestionGroupType)Enum.Parse(typeof(QuestionGroupType), node.Attributes["typegroup"].Value);
+                if (type == QuestionType.QT_OFFICE_OPERCTIVE)
+                    typeCode = typeGroup.ToString();
                 Guid qID = new Guid(node.Attributes["qID"].Value);
                 string score = node.Attributes["score"].Value;
                 totalScore += float.Parse(score);
@@ -1167,6 +1174,7 @@ namespace ExamManager.PlanM
 
             string paperContent = "";
             paper.GetPaper(_PaperID, out paperContent);
+            m_Closing = false;
             // Groups from an earlier click are removed so each build starts from the current paper
             // layout.
             if (lvwQuestions.Groups.Count > 0)
@@ -1175,6 +1183,8 @@ namespace ExamManager.PlanM
             // needs it to exist already.
             FillQType(paperContent);
             BuilderPaper(paperContent);
+            if (this.IsDisposed || m_Closing)
+                return;
             ShowPaper();
         }
 
@@ -1190,6 +1200,8 @@ namespace ExamManager.PlanM
             lvwQuestions.Groups.Clear();
             FillQType(paperContent);
             BuilderPaper(paperContent);
+            if (this.IsDisposed)
+                return;
             using (RichTextBox rtb = new RichTextBox())
             {
                 rtb.SelectedText = heading + "\r\n";
