@@ -183,7 +183,7 @@ namespace ExamManager.PlanM
 
         void biPaperReplaceQuestion_Click(object sender, EventArgs e)
         {
-            if (dgvPaper.Rows.Count > 0)
+            if (dgvPaper.SelectedRows.Count > 0)
             {
                 PaperQuestionTimeQuestionForm form = new PaperQuestionTimeQuestionForm();
                 form.PaperID = (Guid)dgvPaper.SelectedRows[0].Cells[0].Value;
@@ -561,9 +561,11 @@ namespace ExamManager.PlanM
             if (!string.IsNullOrEmpty(questionNum) && dgvPaper.Rows.Count > 0)
             {
                 QuestionManager qManager = new QuestionManager(Program._Confige.QuesConnString);
-                // The entered number must be a decimal integer; int.Parse throws FormatException
-                // otherwise.
-                string questionID = qManager.FindQuestionID(int.Parse(questionNum));
+                // The entered number must be a decimal integer; other input ends the search.
+                int qNum;
+                if (!int.TryParse(questionNum, out qNum))
+                    return;
+                string questionID = qManager.FindQuestionID(qNum);
                 List<string> paperNums = new List<string>();
                 string paperViewIds = "";
                 for (int i = 0; i < dgvPaper.Rows.Count; i++)
