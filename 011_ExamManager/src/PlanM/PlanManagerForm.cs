@@ -293,6 +293,12 @@ namespace ExamManager.PlanM
                 dt = sm.GetAllSolutionBaseInfo(false);
             }
             // Any user that matches no branch keeps the new empty DataTable, which has no columns.
+            if (dt.Columns.Count == 0)
+            {
+                this.dgvSolution.DataSource = dt;
+                SolutionToolBoxState();
+                return;
+            }
             sm.FormatSolutionColumnName(dt.Columns);
             this.dgvSolution.DataSource = dt;
             // The grid's column indexer returns null for a missing name. The bound table must
