@@ -54,6 +54,10 @@ namespace ExamManager.PlanM
             // ID stays bound but hidden, because the show button reads the plan's ID from the
             // selected row.
             dgPlanVisibled.DataSource = dt;
+            if (!dgPlanVisibled.Columns.Contains("ID"))
+            {
+                return;
+            }
             //仅显示部分重要信息
             dgPlanVisibled.Columns["ID"].Visible = false;
             dgPlanVisibled.Columns["SOLUTIONNAME"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
