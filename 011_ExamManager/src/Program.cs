@@ -110,8 +110,13 @@ namespace ExamManager
         [DllImport("ExamLib.dll")]
         public static extern int DllRegisterServer();
 
-        [DllImport("WPSExamLib.dll")]
-        public static extern int DllRegisterServer(string wps);
+        [DllImport("WPSExamLib.dll", EntryPoint = "DllRegisterServer")]
+        private static extern int WpsDllRegisterServer();
+
+        public static int DllRegisterServer(string wps)
+        {
+            return WpsDllRegisterServer();
+        }
 
         [DllImport("Kernel32.dll")]
         public static extern void SetSystemTime(SystemTime st);//设置系统时间调用的WINDOWS上的实现方法 
