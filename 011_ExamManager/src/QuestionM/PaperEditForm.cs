@@ -152,6 +152,7 @@ namespace ExamManager.QuestionM
                 this.PaperEDIT.QuestionID = PaperEDIT.ShowPaperList[PaperEDIT.QuestionLocation].PaperID;
                 this.Text = "编辑试卷 - " + PaperEDIT.ShowPaperList[PaperEDIT.QuestionLocation].PaperNumber + FormTitle;
                 this.PaperEDIT.QuestionNumber = PaperEDIT.ShowPaperList[PaperEDIT.QuestionLocation].PaperNumber;
+                this.pNumber = PaperEDIT.ShowPaperList[PaperEDIT.QuestionLocation].PaperNumber;
                 this.Initialize();
                 this.PaperEDIT.LoadQuetion();
                 // Read after the load and before CtrlCmd(true), so the save test uses the newly
@@ -182,6 +183,7 @@ namespace ExamManager.QuestionM
                 CtrlCmd(false);
                 this.PaperEDIT.QuestionID = PaperEDIT.ShowPaperList[PaperEDIT.QuestionLocation].PaperID;
                 this.Text = "编辑试卷 - " + PaperEDIT.ShowPaperList[PaperEDIT.QuestionLocation].PaperNumber + FormTitle;
+                this.pNumber = PaperEDIT.ShowPaperList[PaperEDIT.QuestionLocation].PaperNumber;
                 this.Initialize();
                 this.PaperEDIT.LoadQuetion();
                 PaperUser = PaperEDIT.ShowPaperList[PaperEDIT.QuestionLocation].PaperUser;
