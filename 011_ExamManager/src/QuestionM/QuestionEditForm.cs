@@ -155,7 +155,7 @@ namespace ExamManager.QuestionM
                 this.QuestionEDIT.ClearObject();
                 this.QuestionEDIT.QuestionID = QuestionEDIT.ShowQuestionList[QuestionEDIT.QuestionLocation].QuestionID;
                 this.Text = "编辑试题 - " + QuestionEDIT.ShowQuestionList[QuestionEDIT.QuestionLocation].QuestionNumber + FormTitle;
-                this.QuestionEDIT.QuestionNumber = QuestionEDIT.ShowQuestionList[QuestionEDIT.QuestionLocation].QuestionNumber;
+                this.qNumber = QuestionEDIT.ShowQuestionList[QuestionEDIT.QuestionLocation].QuestionNumber;
                 this.Initialize();
                 this.QuestionEDIT.LoadQuetion();
                 // Read after the load and before CtrlCmd(true), so the save test uses the newly
@@ -186,6 +186,7 @@ namespace ExamManager.QuestionM
                 this.QuestionEDIT.ClearObject();
                 this.QuestionEDIT.QuestionID = QuestionEDIT.ShowQuestionList[QuestionEDIT.QuestionLocation].QuestionID;
                 this.Text = "编辑试题 - " + QuestionEDIT.ShowQuestionList[QuestionEDIT.QuestionLocation].QuestionNumber + FormTitle;
+                this.qNumber = QuestionEDIT.ShowQuestionList[QuestionEDIT.QuestionLocation].QuestionNumber;
                 this.Initialize();
                 this.QuestionEDIT.LoadQuetion();
                 QuestionUser = QuestionEDIT.ShowQuestionList[QuestionEDIT.QuestionLocation].QuestionUser;
