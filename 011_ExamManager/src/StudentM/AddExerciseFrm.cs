@@ -138,7 +138,7 @@ namespace ExamManager.StudentM
             }
             if (solutionNumber > 0)
             {
-                prbTarget.Maximum = solutionNumber;
+                prbTarget.Maximum = _SelectedStudent.Count;
                 prbTarget.Value = 0;
                 prbTarget.Visible = true;
                 Solution.SolutionManage sManage = new Solution.SolutionManage(ExamManager.Program._Confige.InfoConnString);
