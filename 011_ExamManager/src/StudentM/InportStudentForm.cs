@@ -46,9 +46,17 @@ namespace ExamManager.StudentM
                 // ReadSheetNameList only appends, so the list is cleared first. Otherwise sheets
                 // from the previous file would remain.
                 this.cboSheetName.Items.Clear();  //将工作表列表中的项目清空
-                ReadSheetNameList(); //重新读取工作表列表
-                // Import starts disabled and is enabled only once a workbook's sheets are listed.
-                this.btnStarImport.Enabled = true; //允许开始导入
+                try
+                {
+                    ReadSheetNameList(); //重新读取工作表列表
+                    // Import starts disabled and is enabled only once a workbook's sheets are listed.
+                    this.btnStarImport.Enabled = true; //允许开始导入
+                }
+                catch (Exception ex)
+                {
+                    this.btnStarImport.Enabled = false;
+                    MessageBox.Show("读取Excel文件失败;\r\n原因：" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
         }
 
