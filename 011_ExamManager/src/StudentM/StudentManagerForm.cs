@@ -826,7 +826,7 @@ namespace ExamManager.StudentM
                         case 0: sm.GetCollege(ref mValueStringList); break;
                         case 1: sm.GetFaculty(ref mValueStringList); break;
                         case 2: sm.GetClass(ref mValueStringList); break;
-                        case 15:
+                        case 16:
                             {
                                 DataTable mDTable = GetSolutionListByMode(1);
                                 mValueStringList.Clear();
@@ -836,7 +836,7 @@ namespace ExamManager.StudentM
                                 }
                                 break;
                             }
-                        case 16:
+                        case 17:
                             {
                                 DataTable mDTable = GetSolutionListByMode(2);
                                 mValueStringList.Clear();
@@ -846,7 +846,7 @@ namespace ExamManager.StudentM
                                 }
                                 break;
                             }
-                        case 17:
+                        case 18:
                             {
                                 DataTable mDTable = GetSolutionListByMode(3);
                                 mValueStringList.Clear();
@@ -856,7 +856,7 @@ namespace ExamManager.StudentM
                                 }
                                 break;
                             }
-                        case 18:
+                        case 19:
                             {
                                 DataTable mDTable = GetSolutionListByMode(0);
                                 mValueStringList.Clear();
@@ -876,7 +876,7 @@ namespace ExamManager.StudentM
 
                 if (mValueStringList.Count > 0 || mValuGDList.Count > 0)
                 {
-                    RunTask(true, "正在装载可用查询项...", mValueStringList.Count);
+                    RunTask(true, "正在装载可用查询项...", mValueStringList.Count + mValuGDList.Count);
                     foreach (string strOne in mValueStringList)
                     {
                         cbiValue.Items.Add(strOne);
@@ -1477,8 +1477,9 @@ namespace ExamManager.StudentM
                     workbook.Save(savedName, Aspose.Cells.SaveFormat.Xlsx);
                     MessageBox.Show("导出成功，位置：" + savedName);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show("导出失败\r\n" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
             }
@@ -1832,7 +1833,6 @@ namespace ExamManager.StudentM
         private string formatInput(string input)
         {
             input = input.ToLower();
-            input = input.Replace("?", "_");
             input = input.Replace("'", "");
             input = input.Replace(" or ", "");
             input = input.Replace(" and ", "");
@@ -1843,6 +1843,7 @@ namespace ExamManager.StudentM
             input = input.Replace("_", "/_");
             input = input.Replace("^", "/^");
             input = input.Replace("!", "/!");
+            input = input.Replace("?", "_");
             input = input.Trim();
             return input;
         }
@@ -1871,9 +1872,9 @@ namespace ExamManager.StudentM
                 if (mCtrl is TokenEditor)
                 {
                     TokenEditor mCON = (TokenEditor)mCtrl;
-                    if (mCON != null && !string.IsNullOrEmpty(mCON.Text))
+                    if (mCON != null && !string.IsNullOrEmpty(mCON.Text) && mCON.Text.Trim(' ', splitchar).Length > 0)
                     {
-                        itemstring = mCON.Text.ToString();               //获取输入框的查询条件   例1附近1中
+                        itemstring = mCON.Text.ToString().Trim(' ', splitchar);               //获取输入框的查询条件   例1附近1中
                         if (nCONUTOSBuilder.ToString().Trim() != null && nCONUTOSBuilder.ToString().Trim().Length > 2)
                         {
                             mCONUTOSBuilder.Append(" AND "); //添加AND
@@ -1915,7 +1916,7 @@ namespace ExamManager.StudentM
                                     mCONUTOSBuilder.Append(string.Format("{0}", formatInput(arrSouce[j])));
                                     if ("!".Equals(p))
                                     {
-                                        mCONUTOSBuilder.Append(@"' " );
+                                        mCONUTOSBuilder.Append(@"' escape '/'" );
                                     }
                                     else
                                     {
@@ -1948,7 +1949,7 @@ namespace ExamManager.StudentM
                                 mCONUTOSBuilder.Append(string.Format("{0}", formatInput(itemstring)));
                                 if ("!".Equals(p))
                                 {
-                                    mCONUTOSBuilder.Append(@"' ");
+                                    mCONUTOSBuilder.Append(@"' escape '/'");
                                 }
                                 else
                                 {
@@ -2042,7 +2043,7 @@ namespace ExamManager.StudentM
                 return;
             }
 
-            biGetStudent.Text = "获取中";
+            this.Invoke((MethodInvoker)delegate { biGetStudent.Text = "获取中"; });
             Dictionary<string, string> parameters = new Dictionary<string, string>();
             parameters.Add("signature", Encryption.MD5.MD5Encryptor.NEUMD5("YOUR_SIGNATURE_SECRET"));
             var uri = PrexUri + "getstudentlist";
