@@ -34,7 +34,7 @@ namespace ExamManager.SystemConfige
         }
 
         /// <summary>
-        /// Overwrites six entries, then stores the whole set. Cancel only closes, leaving both the
+        /// Overwrites seven entries, then stores the whole set. Cancel only closes, leaving both the
         /// set and the database as they were.
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
@@ -115,6 +115,13 @@ namespace ExamManager.SystemConfige
             }
             Program._GlobalSet.Add(ScoreEncode.Name.ToUpper(), value);
 
+            value = sbSolutionCategory.Value ? sbSolutionCategory.ValueTrue.ToString() : sbSolutionCategory.ValueFalse.ToString();
+            if (Program._GlobalSet.ContainsKey(ClientSolutionCategory.Name.ToUpper()))
+            {
+                Program._GlobalSet.Remove(ClientSolutionCategory.Name.ToUpper());
+            }
+            Program._GlobalSet.Add(ClientSolutionCategory.Name.ToUpper(), value);
+
             // Leading, trailing and inner spaces are all dropped, so " ab c " is saved as "abc".
             // An empty box saves an empty password.
             value = tbEncodePwd.Text.Trim().Replace(" ", "").ToString();
@@ -175,6 +182,12 @@ namespace ExamManager.SystemConfige
             if (!String.IsNullOrEmpty(value))
             {
                 sbScoreEncode.Value = bool.Parse(value);
+            }
+
+            Program._GlobalSet.TryGetValue(ClientSolutionCategory.Name.ToUpper(), out value);
+            if (!String.IsNullOrEmpty(value))
+            {
+                sbSolutionCategory.Value = bool.Parse(value);
             }
 
             Program._GlobalSet.TryGetValue(EncodePwd.Name.ToUpper(), out value);
