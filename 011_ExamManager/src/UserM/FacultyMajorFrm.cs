@@ -999,6 +999,10 @@ namespace ExamManager.UserM
                 if (!string.IsNullOrEmpty(responjzgresult))
                 {
                     JZGDataTable = JsonToDataTable(responjzgresult);
+                    if (JZGDataTable == null)
+                    {
+                        return;
+                    }
 
                     DataTable dtXY = JZGDataTable.DefaultView.ToTable(true, "XY");
                     XYDict.Clear();
