@@ -175,11 +175,10 @@ namespace MSSQLProgram.DB
             string strDetach = "USE [master];\r\nIF Exists(SELECT * from sysdatabases WHERE Name = '{1}') \r\nBEGIN \r\n"
                     + "ALTER DATABASE[{0}] SET SINGLE_USER WITH ROLLBACK IMMEDIATE; \r\nEXEC master.dbo.sp_detach_db @dbname = N'{1}', @skipchecks = 'false'; \r\nEND \r\n";
 
-            // Walks mdfList rather than DBNames, so it also tries files that never attached. The
-            // IF Exists guard makes those a no-op, and other errors are ignored.
-            foreach (string mdb in mdfList)
+            // Walks DBNames, so only databases attached in the constructor are detached. The
+            // IF Exists guard makes a missing one a no-op, and other errors are ignored.
+            foreach (string dbname in DBNames)
             {
-                string dbname = System.IO.Path.GetFileNameWithoutExtension(mdb);
                 string sqlstr = string.Format(strDetach, EscapeIdentifier(dbname), EscapeLiteral(dbname));
                 try
                 {
