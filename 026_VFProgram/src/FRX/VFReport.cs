@@ -223,7 +223,7 @@ namespace VFProgram.FRX
             }
             else
             {
-                elementAttr.Value = "SELECT Tag FROM " + reportFileName + " WHERE OBJTYPE=9 AND OBJCODE=" + objcode.ToString() + " AND " + propertyName + "=" + value.ToString();
+                elementAttr.Value = "SELECT Tag FROM " + reportFileName + " WHERE OBJTYPE=9 AND OBJCODE=" + objcode.ToString() + " AND " + propertyName + "=" + (value is bool ? ((bool)value ? ".T." : ".F.") : value.ToString());
             }
             xmlNodeTemp.Attributes.Append(elementAttr);
 
@@ -261,7 +261,7 @@ namespace VFProgram.FRX
                 }
                 else
                 {
-                    elementAttr.Value = "SELECT Tag FROM " + reportFileName + " WHERE OBJTYPE=" + objType.ToString() + " AND " + propertyName + "=" + value.ToString();
+                    elementAttr.Value = "SELECT Tag FROM " + reportFileName + " WHERE OBJTYPE=" + objType.ToString() + " AND " + propertyName + "=" + (value is bool ? ((bool)value ? ".T." : ".F.") : value.ToString());
                 }
             }
             else
