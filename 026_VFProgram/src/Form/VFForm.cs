@@ -210,7 +210,7 @@ namespace VFProgram.Form
 
             XmlNode pointNodeTmp = xmlDoc.CreateNode(XmlNodeType.Element, "OneManyStyle", "");
             XmlAttribute attr = xmlDoc.CreateAttribute("value");
-            attr.Value = (myDataTable.Rows.Count == 1) ? "单一表单" : "一对多表单";
+            attr.Value = (myDataTable.Rows.Count <= 1) ? "单一表单" : "一对多表单";
             pointNodeTmp.Attributes.Append(attr);
             attr = xmlDoc.CreateAttribute("des");
             attr.Value = "表单数据方式";
