@@ -86,10 +86,9 @@ namespace VFProgram.Mnx
                         AddPoint(ref submenuPointList, ref xmlDoc, "name", menuRow["Name"].ToString().Trim(), "主菜单名称", "SELECT * FROM " + menuFileName + " WHERE OBJCODE=" + menuRow["Objcode"].ToString() + " AND UPPER(Name)=" + QuoteLiteral(menuRow["Name"].ToString().Trim().ToUpper()));
                         AddPoint(ref submenuPointList, ref xmlDoc, "prompt", menuRow["Prompt"].ToString(), "菜单名称", "SELECT * FROM " + menuFileName + " WHERE OBJCODE=" + menuRow["Objcode"].ToString() + " AND UPPER(prompt)=" + QuoteLiteral(menuRow["Prompt"].ToString().ToUpper()));
                         AddPoint(ref submenuPointList, ref xmlDoc, "command", menuRow["Command"].ToString(), "命令", "SELECT * FROM " + menuFileName + " WHERE OBJCODE=" + menuRow["Objcode"].ToString() + " AND UPPER(Command)=" + QuoteLiteral(menuRow["Command"].ToString().ToUpper()));
-                        // Only the message lookup uses LIKE with % on both sides, so any message
-                        // containing this text matches. The other lookups, and the message lookup
-                        // in the item branch, need equality.
-                        AddPoint(ref submenuPointList, ref xmlDoc, "message", menuRow["Message"].ToString(), "信息", "SELECT * FROM " + menuFileName + " WHERE OBJCODE=" + menuRow["Objcode"].ToString() + " AND UPPER(Message) LIKE " + QuoteLiteral("%" + menuRow["Message"].ToString().ToUpper() + "%"));
+                        // The message lookup uses equality, as the other lookups and the message
+                        // lookup in the item branch do.
+                        AddPoint(ref submenuPointList, ref xmlDoc, "message", menuRow["Message"].ToString(), "信息", "SELECT * FROM " + menuFileName + " WHERE OBJCODE=" + menuRow["Objcode"].ToString() + " AND UPPER(Message)=" + QuoteLiteral(menuRow["Message"].ToString().ToUpper()));
                         AddPoint(ref submenuPointList, ref xmlDoc, "keyname", menuRow["Keyname"].ToString(), "快捷方式-键标签", "SELECT * FROM " + menuFileName + " WHERE OBJCODE=" + menuRow["Objcode"].ToString() + " AND UPPER(Keyname)=" + QuoteLiteral(menuRow["Keyname"].ToString().ToUpper()));
                         AddPoint(ref submenuPointList, ref xmlDoc, "keylabel", menuRow["Keylabel"].ToString(), "快捷方式-键说明", "SELECT * FROM " + menuFileName + " WHERE OBJCODE=" + menuRow["Objcode"].ToString() + " AND UPPER(Keylabel)=" + QuoteLiteral(menuRow["Keylabel"].ToString().ToUpper()));
                         AddPoint(ref submenuPointList, ref xmlDoc, "skipfor", menuRow["Skipfor"].ToString(), "跳过", "SELECT * FROM " + menuFileName + " WHERE OBJCODE=" + menuRow["Objcode"].ToString() + " AND UPPER(SKIPFOR)=" + QuoteLiteral(menuRow["Skipfor"].ToString().ToUpper()));
