@@ -67,10 +67,6 @@ namespace MSSQLProgram.PJX
                 foreach (string mdf in mdfList)
                 {
                     string dbName = Path.GetFileNameWithoutExtension(mdf);
-                    if (dbName.IndexOf('_') > -1)
-                    {
-                        dbName = dbName.Substring(0, dbName.IndexOf('_') - 1);
-                    }
                     string sql = string.Format(attachSql, SqlLiteral(dbName), SqlIdentifier(dbName), SqlLiteral(mdf));
                     sd.ExecuteTSql(sql);
                 }
