@@ -211,7 +211,7 @@ namespace MSSQLProgram.Table
                     + "SELECT name FROM [sys].[columns] WHERE object_id IN("
                                     + "SELECT id FROM [sys].[sysobjects] WHERE name = '{1}'"
                                     + ");", SqlIdentifier(dbname), SqlLiteral(tablename));
-                p1Value = sd.ExecuteSqlGetString(sql);
+                p1Value = sd.ExecuteSqlGetRowsString(sql);
                 pNode = xmlDoc.CreateNode(XmlNodeType.Element, "ColumnNames", "");
                 xa = xmlDoc.CreateAttribute("value");
                 xa.Value = p1Value;
