@@ -344,7 +344,7 @@ namespace MSSQLProgram.Table
                                     {
                                         rowString = rowString + item[dc.ColumnName].ToString() + "|";
                                     }
-                                    descDataString += dc.ColumnName + "={^" + item[dc.ColumnName].ToString() + "} AND ";
+                                    descDataString += dc.ColumnName + "={^" + ((DateTime)item[dc.ColumnName]).ToString("yyyy/MM/dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "} AND ";
                                 }
                                 break;
                         }
