@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Runtime.InteropServices;
 
 namespace ExamClient.SafeControl
 {
@@ -53,19 +54,26 @@ namespace ExamClient.SafeControl
             {
                 if (m_bCheckForbidClipBoard)
                 {
-                    // Any non-blank text empties the whole clipboard. Text made only of whitespace
-                    // is left alone.
-                    if (Clipboard.GetText().Trim() != "")
-                        Clipboard.Clear();
-
-                    // Images are replaced by the embedded logo when it loaded, and cleared
-                    // otherwise.
-                    if (Clipboard.ContainsImage())
+                    try
                     {
-                        if (img != null)
-                            Clipboard.SetDataObject(img);
-                        else
+                        // Any non-blank text empties the whole clipboard. Text made only of whitespace
+                        // is left alone.
+                        if (Clipboard.GetText().Trim() != "")
                             Clipboard.Clear();
+
+                        // Images are replaced by the embedded logo when it loaded, and cleared
+                        // otherwise.
+                        if (Clipboard.ContainsImage())
+                        {
+                            if (img != null)
+                                Clipboard.SetDataObject(img);
+                            else
+                                Clipboard.Clear();
+                        }
+                    }
+                    catch (ExternalException)
+                    {
+                        // The clipboard is held by another program; try again on the next pass.
                     }
                 }
                 Thread.Sleep(0);
@@ -75,7 +83,14 @@ namespace ExamClient.SafeControl
         private void ClearClipboard()
         {
             // 清空剪贴板
-            Clipboard.Clear();
+            try
+            {
+                Clipboard.Clear();
+            }
+            catch (ExternalException)
+            {
+                // Held by another program; the polling loop checks it again.
+            }
         }
 
         #endregion
