@@ -240,10 +240,10 @@ namespace ExamClient.SafeControl
                                 else
                                 {
                                     // After a drive has been closed, finding the allowed drive
-                                    // ends this pass early and skips drives not yet enumerated.
+                                    // moves on to the drives not yet enumerated.
                                     if (blCloseUsb == true)
                                     {
-                                        break;
+                                        continue;
                                     }
                                 }
                             }
