@@ -19,11 +19,12 @@ namespace ExamClient.SafeControl.UsbEject
         }
 
         /// <summary>
-        /// 设备描述 (the device's registry property read by DeviceClass)
+        /// 设备描述: the device's hardware id (e.g. "USBSTOR\DiskKingstonDataTraveler_3.0..."), which
+        /// holds the drive model CloseUSB looks for; the device description is only "Disk drive".
         /// </summary>
         public string Description
         {
-            get { return deviceClass.GetDeviceStringProperty(deviceInfoData, (int)SetupApi.SPDRP.SPDRP_DEVICEDESC, ""); }
+            get { return deviceClass.GetDeviceStringProperty(deviceInfoData, (int)SetupApi.SPDRP.SPDRP_HARDWAREID, ""); }
         }
 
         /// <summary>

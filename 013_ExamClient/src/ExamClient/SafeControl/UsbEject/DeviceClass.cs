@@ -106,9 +106,9 @@ namespace ExamClient.SafeControl.UsbEject
         internal string GetDeviceStringProperty(SetupApi.DeviceInfoData deviceInfoData, int index,string dmy)
         {
             UInt32 RequiredSize = (uint) ((300)*Marshal.SystemDefaultCharSize);
-            // Always reads SPDRP_HARDWAREID, whatever index is passed; RegType then receives the
+            // Reads the property named by index; RegType then receives the
             // registry data type.
-            UInt32 RegType = (uint)SetupApi.SPDRP.SPDRP_HARDWAREID;
+            UInt32 RegType = (uint)index;
             UInt32 PropertyBufferSize = 255; // bytes
             IntPtr PropertyBuffer;
 
@@ -130,7 +130,7 @@ namespace ExamClient.SafeControl.UsbEject
         internal int GetDeviceIntProperty(SetupApi.DeviceInfoData deviceInfoData, int index,int qd)
         {
             UInt32 RequiredSize = (uint) ((300)*Marshal.SystemDefaultCharSize);
-            UInt32 RegType = (uint)SetupApi.SPDRP.SPDRP_CONFIGFLAGS;
+            UInt32 RegType = (uint)index;
             UInt32 PropertyBufferSize = 255; // bytes
             IntPtr PropertyBuffer;
 
@@ -141,8 +141,8 @@ namespace ExamClient.SafeControl.UsbEject
             if (SetupApi.SetupDiGetDeviceRegistryProperty(deviceInfoToken, ref deviceInfoData, RegType, out RegType,
                 PropertyBuffer, PropertyBufferSize, out RequiredSize))
             {
-                // The first four bytes of SPDRP_CONFIGFLAGS. A failed read returns 0, the same
-                // value as no flags set.
+                // The first four bytes of the property named by index. A failed read returns 0,
+                // the same value as no flags set.
                 ret = Marshal.ReadInt32(PropertyBuffer);
             }
             Marshal.FreeHGlobal(PropertyBuffer);
