@@ -579,7 +579,7 @@ namespace ExamClient.Typing
                         case (int)Keys.End:
                             // The target is the left edge of the entry's last character. For
                             // example, _X 10, 5 characters and width 12 give 10 + 5·12 − 12 = 58.
-                            while (curWidth != TypingCodeArray[m_iStrNumber]._X + TypingCodeArray[m_iStrNumber].ShowStr.Length * fFontWidth - fFontWidth)
+                            while (curWidth < TypingCodeArray[m_iStrNumber]._X + TypingCodeArray[m_iStrNumber].ShowStr.Length * fFontWidth - fFontWidth)
                                 CurIncreaseDirection();
 
                             CreateGraphicsDrawString(Graphics.FromHwnd(pictureBoxMain.Handle));
@@ -636,6 +636,8 @@ namespace ExamClient.Typing
                                 for (i = m_iStrNumber; i < iSpliteCount + 1 && TypingCodeArray[i]._X <= TypingCodeArray[m_iStrNumber]._X; i++) ;
                                 m_iStrNumber = i;
                                 CurCreateCaret();
+                                while (curWidth < TypingCodeArray[m_iStrNumber]._X)
+                                    CurIncreaseDirection();
                                 while (curWidth != TypingCodeArray[m_iStrNumber]._X)
                                     CurDecreaseDirection();
 
