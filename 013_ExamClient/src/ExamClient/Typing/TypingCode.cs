@@ -434,10 +434,10 @@ namespace ExamClient.Typing
                 //WM_IME_COMPOSITION
                 case 0x010F:
                     //GCS_COMPSTR
-                    if ((int)m.LParam == 0x0008)
+                    if (((int)m.LParam & 0x0008) != 0)
                     {
-                        // Reached only when LParam is exactly GCS_COMPSTR. A composition message
-                        // with other flags set alongside it skips the scan.
+                        // Reached whenever LParam includes the GCS_COMPSTR bit, whether or not
+                        // other flags are set alongside it.
                         IntPtr hIMC = ImmGetContext(this._imeWnd);
                         if (hIMC != IntPtr.Zero)
                         {
