@@ -477,8 +477,7 @@ namespace ExamLauncher
                     // may replace the instance that Application.Run later shows.
                     ExamClient.Examing.ExamMainForm main = new ExamClient.Examing.ExamMainForm();
                     // The loop ends only when flag is true. In exam mode every branch sets it
-                    // true, so the body runs once. In practice mode it repeats for as long as
-                    // LoadPracticeQuestion returns false.
+                    // true, so the body runs once. In practice mode the body also runs once.
                     while (!flag)
                     {
                         ExamState.ClientVersion = Application.ProductVersion;
@@ -539,9 +538,10 @@ namespace ExamLauncher
                                     // taken only after the question has loaded.
                                     ShouldCheckStatus = false;
                                     ExamState.StartTime = DateTime.Now;
-                                    // Follows the load result, so a failed load neither opens the
-                                    // window nor ends the loop.
+                                    // Follows the load result, so a failed load does not open the
+                                    // window.
                                     isRemove = flag;
+                                    flag = true;
                                 }
                                 else
                                 {
