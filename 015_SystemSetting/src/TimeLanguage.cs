@@ -373,8 +373,12 @@ namespace SystemSetting
         {
             DataFormat df = new DataFormat();
             this.Visible = false;
-            // This form is made visible again only when the dialog returns OK.
+            // This form is made visible again when the dialog closes, whatever it returns.
             if (df.ShowDialog() == DialogResult.OK)
+            {
+                this.Visible = true;
+            }
+            else
             {
                 this.Visible = true;
             }
@@ -385,6 +389,10 @@ namespace SystemSetting
             this.Visible = false;
             LanguageKeyboard lk = new LanguageKeyboard();
             if (lk.ShowDialog() == DialogResult.OK)
+            {
+                this.Visible = true;
+            }
+            else
             {
                 this.Visible = true;
             }
