@@ -835,11 +835,12 @@ namespace BriraVia.Edit
             }
             while (true)
             {
-                int keyIndex = text.IndexOf(key);
                 int showType = 2;
                 // Full-width text is normalised first, so a key written with a full-width colon
                 // still matches key + ":" below.
                 text = SBCToDBC(text).Trim();
+                int keyIndex = text.IndexOf(key);
+                if (keyIndex == -1) break;
                 int lineEnd = text.IndexOf("\r\n", keyIndex);
                 // The line runs from the start of the remaining text to the end of the line
                 // holding the key. A question's stem, option lines and key line thus become one
