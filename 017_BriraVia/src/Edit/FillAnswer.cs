@@ -163,6 +163,8 @@ namespace BriraVia.Edit
             // below the others on screen but at Controls index 0. After adding blanks 1, 2 and 3,
             // Controls holds 3, 2, 1.
             control.BringToFront();
+            if (KongIndex >= 0)
+            { KongIndex++; }
             return control;
         }
 
@@ -205,6 +207,10 @@ namespace BriraVia.Edit
                     , MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.OK)
                 {
                     pnlTianKong.Controls.RemoveAt(KongIndex);
+                    for (int i = 0; i < pnlTianKong.Controls.Count; i++)
+                    {
+                        ((TianKong)pnlTianKong.Controls[i]).FillIndex = pnlTianKong.Controls.Count - i;
+                    }
                     // Reset so another delete needs a fresh selection.
                     KongIndex = -1;
                 }
