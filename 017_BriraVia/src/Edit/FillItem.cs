@@ -10,12 +10,12 @@ namespace BriraVia.Edit
         public string AnswerNumber
         {
             get { return lblNum.Text; }
-            set { FillNumber = value; }
+            set { FillNumber = value; lblNum.Text = value; }
         }
         public string AnswerContent
         {
             get { return rtbContent.Rtf; }
-            set { FillContent = value; }
+            set { FillContent = value; rtbContent.Rtf = value; }
         }
         public FillItem()
         {
