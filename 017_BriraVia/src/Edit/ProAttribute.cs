@@ -718,9 +718,9 @@ namespace BriraVia.Edit
             {
                 foreach (ListViewItem item in this.lvwResult.SelectedItems)
                 {
-                    // Only rows whose content parses as an int take the new precision. Other rows
+                    // Only rows whose content parses as a number take the new precision. Other rows
                     // keep the value they already have, which is 0 for imported rows.
-                    if (IsNumeric(item.SubItems[1].Text) == true)
+                    if (double.TryParse(item.SubItems[1].Text, out double number) == true)
                     {
                         this.lvwResult.Items[item.Index].SubItems[3].Text = form.Value.ToString();
                     }
