@@ -507,7 +507,7 @@ namespace BriraVia.Edit
 			{
 				if (this.lsvSubAnswer.SelectedItems.Count > 0)
 				{
-					if (this.CheckSubAnswer())
+					if (this.txtSubAnswer.Text.Replace(" ", "").Equals(this.lsvSubAnswer.SelectedItems[0].Text.Replace(" ", "")) || this.CheckSubAnswer())
 					{
 						this.lsvSubAnswer.SelectedItems[0].Text = this.txtSubAnswer.Text;
 						this.lsvSubAnswer.SelectedItems[0].SubItems[1].Text = this.tscbModel.Text;
