@@ -272,9 +272,9 @@ namespace BriraVia.Edit
         {
             try
             {
-                // int.Parse accepts surrounding white space and a sign. Text outside the int range
-                // counts as not numeric.
-                int i = int.Parse(value);
+                // double.Parse accepts surrounding white space, a sign and a decimal part, so both
+                // integers and decimals count as numeric.
+                double i = double.Parse(value);
                 return true;
             }
             catch { return false; }
@@ -594,7 +594,7 @@ namespace BriraVia.Edit
             {
                 foreach (ListViewItem item in this.lvwResult.SelectedItems)
                 {
-                    // Only rows whose content parses as an int take the new precision; other rows
+                    // Only rows whose content parses as a number take the new precision; other rows
                     // keep theirs. The dialog opens even with nothing selected, and in that case
                     // nothing changes.
                     if (this.IsNumeric(item.SubItems[1].Text))
