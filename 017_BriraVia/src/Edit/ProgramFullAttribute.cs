@@ -8,6 +8,9 @@ namespace BriraVia.Edit
 {
     public partial class ProgramFullAttribute : UserControl
     {
+        // The list item being overwritten by "修改子答案", or null when a new answer is added.
+        private ListViewItem editingSubAnswer;
+
         public ProgramFullAttribute()
         {
             InitializeComponent();
@@ -250,17 +253,13 @@ namespace BriraVia.Edit
                 return false;
             }
 
-            // Tag holds "ADD" or "EDIT", set when the edit panel is opened. The duplicate scan
-            // runs only in "ADD" mode.
-            if (tsbOKSubAnswer.Tag.ToString() == "ADD")
+            // The duplicate scan skips only the answer being overwritten, if any.
+            foreach (ListViewItem lviItem in lsvSubAnswer.Items)
             {
-                foreach (ListViewItem lviItem in lsvSubAnswer.Items)
+                if (lviItem != editingSubAnswer && lviItem.Text.Replace(" ", "").Equals(strAnswer))
                 {
-                    if (lviItem.Text.Replace(" ", "").Equals(strAnswer))
-                    {
-                        MessageBox.Show("多个可用的标准答案在同一个空当中不能重复", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                        return false;
-                    }
+                    MessageBox.Show("多个可用的标准答案在同一个空当中不能重复", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return false;
                 }
             }
 
@@ -510,7 +509,10 @@ namespace BriraVia.Edit
             {
                 if (lsvSubAnswer.SelectedItems.Count > 0)
                 {
-                    if (CheckSubAnswer())
+                    editingSubAnswer = lsvSubAnswer.SelectedItems[0];
+                    bool valid = CheckSubAnswer();
+                    editingSubAnswer = null;
+                    if (valid)
                     {
                         lsvSubAnswer.SelectedItems[0].Text = txtSubAnswer.Text;
                         lsvSubAnswer.SelectedItems[0].SubItems[1].Text = tscbModel.Text;
