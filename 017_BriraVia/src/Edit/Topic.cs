@@ -47,8 +47,8 @@ namespace BriraVia.Edit
         private const string C_CPLUS_APPLY_TAG = "\n/**********{0}**********/\n";
         private const string VB_CPLUS_APPLY_TAG = "\n'**********{0}**********\n";
         //检测是否包含有数字标志的填空标志
-        private const string C_CPLUS_APPLY_TAG_FIND = @"/\*.*[1-9]\*.*/";
-        private const string VB_CPLUS_APPLY_TAG_FIND = @"'\*.*[1-9]\*.*";
+        private const string C_CPLUS_APPLY_TAG_FIND = @"/\*.*[0-9]\*.*/";
+        private const string VB_CPLUS_APPLY_TAG_FIND = @"'\*.*[0-9]\*.*";
 
         /// <summary>
         /// PY填空标记
@@ -229,13 +229,21 @@ namespace BriraVia.Edit
         {
             if (rtbSource != null && rtbSource.Font != null)
             {
-                biBold.Checked = (bool)rtbSource.SelBold;
-                biItalic.Checked = (bool)rtbSource.SelItalic;
-                biUnderline.Checked = (bool)rtbSource.SelUnderline;
-                cbiFontName.Text = rtbSource.SelFontName.ToString();
+                biBold.Checked = Equals(rtbSource.SelBold, true);
+                biItalic.Checked = Equals(rtbSource.SelItalic, true);
+                biUnderline.Checked = Equals(rtbSource.SelUnderline, true);
+                string selFontName = Convert.ToString(rtbSource.SelFontName);
+                if (selFontName != "")
+                {
+                    cbiFontName.Text = selFontName;
+                }
                 // SelAlignment comes back as an object, so its string form is parsed. The values
                 // 0, 1 and 2 follow rtfLeft, rtfRight and rtfCenter.
-                int align = int.Parse(rtbSource.SelAlignment.ToString());
+                int align;
+                if (!int.TryParse(Convert.ToString(rtbSource.SelAlignment), out align))
+                {
+                    align = -1;
+                }
                 // All three buttons are cleared first so at most one stays checked; an alignment
                 // outside 0 to 2 leaves none checked.
                 biLeftAlignment.Checked = false;
@@ -739,9 +747,10 @@ namespace BriraVia.Edit
                             macthStr = System.Text.RegularExpressions.Regex.Replace(macthStr, @"[']", "", RegexOptions.IgnoreCase);
                             // The # is stripped as well, so "######2######" parses as 2.
                             macthStr = System.Text.RegularExpressions.Regex.Replace(macthStr, @"[#]", "", RegexOptions.IgnoreCase);
-                            if (findMax <= int.Parse(macthStr.Trim()))
+                            int tagNo;
+                            if (int.TryParse(macthStr.Trim(), out tagNo) && findMax <= tagNo)
                             {
-                                findMax = int.Parse(macthStr) + 1;
+                                findMax = tagNo + 1;
                             }
                         }
 
