@@ -144,7 +144,7 @@ namespace BriraVia.Edit
                                 tnForm.SelectedImageKey = tnForm.ImageKey;
                                 //添加子对象
                                 AddControlTreeNode(tnForm, xnodeForm);
-                                TreeNode tfClassify = null;
+                                TreeNode tfClassify = tnChild;
                                 if (xnodeForm.Name.ToUpper() == "FORM")
                                 {
                                     // All forms of a project share one 窗体 folder, created the
@@ -410,7 +410,7 @@ namespace BriraVia.Edit
             {
                 if (item.ImageKey.Equals("Event") || item.ImageKey.Equals("Func") || item.ImageKey.Equals("Sub"))
                 {
-                    if (item.Text.Equals(lvi.Text) && item.SubItems[2].Text.Equals(lvi.SubItems[1].Text) && item.SubItems[2].Text.Equals(lvi.SubItems[2].Text))
+                    if (item.Text.Equals(lvi.Text) && item.ImageKey.Equals(lvi.ImageKey) && item.SubItems[2].Text.Equals(lvi.SubItems[2].Text))
                     {
                         lvi = item;
                         bFind = true;
@@ -418,11 +418,12 @@ namespace BriraVia.Edit
                     }
                 }
             }
-            // A matching code check point keeps its place and weight; only its code column is
-            // replaced.
+            // A matching code check point keeps its place and weight; its code column and the
+            // check point text that GetGridXML writes are replaced.
             if (bFind)
             {
                 lvi.SubItems[1].Text = strCode;
+                lvi.ToolTipText = Title;
             }
             else
             {
