@@ -830,14 +830,16 @@ namespace BriraVia.Edit
         }
 
         /// <summary>
-        /// Needs tsmiMethodList.Tag to hold the method or program node picked in methodItem_Click,
-        /// and that node must have a GridCode attribute; otherwise the cast or the lookup throws.
+        /// Does nothing unless tsmiMethodList.Tag holds the method or program node picked in
+        /// methodItem_Click, and that node must have a GridCode attribute; otherwise the lookup throws.
         /// The result is &lt;Code&gt;&lt;GridCode Type Score Name ShowTxt
         /// codeType&gt;&lt;GetCode/&gt;&lt;MainCode/&gt;&lt;/GridCode&gt;&lt;/Code&gt;, kept as a
         /// string in the row's Tag.
         /// </summary>
         private void AddCodeToList(string codeType, string codetypeTag, string code, string showCode, string score)
         {
+            if (!(tsmiMethodList.Tag is System.Xml.XmlNode))
+                return;
             System.Windows.Forms.ListViewItem item = new System.Windows.Forms.ListViewItem();
             item.Text = codeType;
             var codeDoc = new System.Xml.XmlDocument();
@@ -1008,6 +1010,7 @@ namespace BriraVia.Edit
             lsvData.Columns.Clear();
             lsvData.Items.Clear();
             tsmiMethodList.DropDownItems.Clear();
+            tsmiMethodList.Tag = null;
             tbiProperty.Text = "属性考点";
             tbiCode.Text = "代码考点";
             tbiRecordset.Text = "记录集考点";
@@ -1263,7 +1266,15 @@ namespace BriraVia.Edit
                     {
                         var tmpStr = fom.Value.Replace("\r\n", "|");
 
-                        lsvCode.SelectedItems[0].SubItems[1].Text = lsvCode.SelectedItems[0].SubItems[2].Text = tmpStr;
+                        var selItem = lsvCode.SelectedItems[0];
+                        selItem.SubItems[1].Text = tmpStr;
+                        selItem.SubItems[1].Tag = tmpStr;
+                        var codeDoc = new System.Xml.XmlDocument();
+                        codeDoc.LoadXml(selItem.Tag.ToString());
+                        var gridNode = codeDoc.SelectSingleNode("Code/GridCode");
+                        gridNode.Attributes["ShowTxt"].Value = tmpStr;
+                        gridNode.SelectSingleNode("MainCode").InnerText = tmpStr;
+                        selItem.Tag = codeDoc.OuterXml;
                     }
                 }
                 else
