@@ -680,7 +680,7 @@ namespace BriraVia
                     xlSheet.Name = qgroupName;
                     string nulllist = "";
                     RichTextBox rtb = new RichTextBox();
-                    pbItem.Minimum = 0; pbItem.Maximum = dt.Rows.Count;
+                    pbItem.Minimum = 0; pbItem.Value = 0; pbItem.Maximum = dt.Rows.Count;
                     bool isRepeat = false;
                     switch (_SelectedQuestionType)
                     {
@@ -700,7 +700,7 @@ namespace BriraVia
                                 difficulty = dt.Rows[i]["difficultyCoefficient"].ToString().Trim();
                                 string name = dt.Rows[i]["name"].ToString().Trim();
                                 // The shield value is cast straight to bool here. The other export
-                                // branches instead compare its text with "1".
+                                // branches instead compare its text with "1" or "True".
                                 string shield = (bool)dt.Rows[i]["shield"] ? "是" : "否";
                                 // Only 0.2, 0.6 and 1 have their own label here. 0.4, 0.8 and any
                                 // other value are exported as 中.
@@ -871,7 +871,7 @@ namespace BriraVia
                                     catch { }
                                 }
                                 string shield = dt.Rows[i]["shield"].ToString().Trim();
-                                shield = shield == "1" ? "是" : "否";
+                                shield = (shield == "1" || shield.Equals("True", StringComparison.OrdinalIgnoreCase)) ? "是" : "否";
                                 string difficulty = dt.Rows[i]["difficultyCoefficient"].ToString().Trim();
                                 string name = dt.Rows[i]["name"].ToString().Trim();
                                 if (difficulty.Equals("0.6"))
@@ -984,7 +984,7 @@ namespace BriraVia
                                 else difficulty = "中";
                                 content[3] = difficulty;
                                 string shield = dt.Rows[i]["shield"].ToString().Trim();
-                                shield = shield == "1" ? "是" : "否";
+                                shield = (shield == "1" || shield.Equals("True", StringComparison.OrdinalIgnoreCase)) ? "是" : "否";
                                 content[4] = shield;
                                 string name = dt.Rows[i]["name"].ToString().Trim();
                                 content[5] = name;
@@ -1038,7 +1038,7 @@ namespace BriraVia
                                     else difficulty = "中";
                                     content[3] = difficulty;
                                     string shield = dt.Rows[i]["shield"].ToString().Trim();
-                                    shield = shield == "1" ? "是" : "否";
+                                    shield = (shield == "1" || shield.Equals("True", StringComparison.OrdinalIgnoreCase)) ? "是" : "否";
                                     content[4] = shield;
                                     string name = dt.Rows[i]["name"].ToString().Trim();
                                     content[5] = name;
@@ -1063,10 +1063,11 @@ namespace BriraVia
                     pbItem.Minimum = 0;
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
                 loading.CloseProcessUI();
                 loading.Close();
+                MessageBox.Show("导出失败，原因：\r\n" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             finally
@@ -1466,7 +1467,8 @@ namespace BriraVia
         #region 右键菜单
         private void tsmiCopyContent_Click(object sender, EventArgs e)
         {
-            Clipboard.SetDataObject(this.dgvQuestionList.SelectedRows.ToString());
+            DataObject selContent = this.dgvQuestionList.GetClipboardContent();
+            if (selContent != null) Clipboard.SetDataObject(selContent);
             ToastNotification.Show(this, "选中试题已经复制到系统剪贴板，请在Excel文件中-选择性粘贴!", (global::BriraVia.Properties.Resources.ToastTip),
                                                  3000, eToastGlowColor.Green, eToastPosition.TopCenter);
         }
