@@ -527,11 +527,14 @@ namespace BaseGrid
             List<bool> studentFlag = new List<bool>();
 
 
-            // Both flag lists are sized by the reference blank count. studentFlag is indexed by
-            // student segment, so more segments than blanks throws.
+            // answerFlag is sized by the reference blank count and studentFlag by the student
+            // segment count, since it is indexed by student segment.
             for (int m = 0; m < fillanswer.ChildNodes.Count; m++)
             {
                 answerFlag.Add(false);
+            }
+            for (int m = 0; m < sa.Length; m++)
+            {
                 studentFlag.Add(false);
             }
 
@@ -1679,11 +1682,11 @@ namespace BaseGrid
             float items = 0f;
 
             Score = 0f;
-            // An empty answer only sets the report text and does not return, so the LoadXml call
-            // below still runs on the empty string.
+            // An empty answer sets the report text and returns with a score of 0.
             if (StudentAnswer.Equals(""))
             {
                 Report = "学生未答此题";
+                return;
             }
 
             // This uses the shared field document with no resolver, so each call replaces what the
