@@ -374,12 +374,12 @@ namespace BaseGrid
                                         // The student's text and formula are joined in both orders
                                         // and then compared with the reference formula text.
                                         // Example: text "x" and formula "=1" give "X=1" and "=1X".
-                                        // Only the student side is upper-cased and stripped of
-                                        // spaces, so a match needs a reference formula text that
-                                        // is already upper-case with no spaces.
+                                        // Both sides are upper-cased and stripped of spaces
+                                        // before the comparison.
                                         string right = (rtb.Text + this.mathToString(strsMath[1])).Trim().Replace(" ", "").ToUpper();
                                         string right1 = (this.mathToString(strsMath[1]) + rtb.Text).Trim().Replace(" ", "").ToUpper();
-                                        if (right.Equals(this.mathToString(rightmath)) || right1.Equals(this.mathToString(rightmath)))
+                                        string rightText = this.mathToString(rightmath).Trim().Replace(" ", "").ToUpper();
+                                        if (right.Equals(rightText) || right1.Equals(rightText))
                                         {
                                             blankScore = true;
                                             BestAnswer.Add(rtb.Text);
@@ -604,7 +604,7 @@ namespace BaseGrid
                         // Collects the text of every student part tried for this blank; the report
                         // shows that text as the student answer.
                         string stuAll="";
-                        for (int j = 0; j < StudentAnswers.Length; j++)
+                        for (int j = 0; j < StudentAnswers.Length && !blankScore; j++)
                         {
                             // A part already credited to an earlier blank is skipped, so one
                             // student answer cannot score two blanks. Example: reference A,B and
@@ -681,8 +681,8 @@ namespace BaseGrid
                                             BlankReport = BlankReport.Replace("\t错误", "\t正确");
                                             studentS[j] = true;
                                             // The break leaves only the scan over student parts.
-                                            // The next accepted answer of the same group scans
-                                            // again and can mark another part as used.
+                                            // Later accepted answers of the same group skip the
+                                            // scan once the blank has scored.
                                             break;
                                         }
                                         else//数学表达式为空时只要纯文本相同就为正确
@@ -1582,7 +1582,7 @@ namespace BaseGrid
             if (StudentAnswer.Equals(""))
             {
                 Report = "学生未答此题";
-
+                return;
             }
 
             // The student answer is a Custom element holding one child per sub-item, named
@@ -2589,9 +2589,9 @@ namespace BaseGrid
                     Report = "";
                 }
 
-                // FirstChild is the first node of the file. A student file that starts with an XML
-                // declaration would hand that declaration to the lookups below.
-                XmlNode xdStuTrue = xdStu.FirstChild;
+                // DocumentElement is the root element of the file, so an XML declaration before it
+                // is not used by the lookups below.
+                XmlNode xdStuTrue = xdStu.DocumentElement;
 
                 int truecount = 0;
                 string sAnswer = "";
@@ -2634,7 +2634,7 @@ namespace BaseGrid
                 foreach (XmlNode xdProp in xdRight.ChildNodes[0].SelectNodes("Child"))
                 {
                     bool isErr = true;
-                    foreach (XmlNode propList in xdStu.ChildNodes[0].SelectSingleNode("TreeViewData").ChildNodes)
+                    foreach (XmlNode propList in xdStu.DocumentElement.SelectSingleNode("TreeViewData").ChildNodes)
                     {
                         try
                         {
@@ -2660,12 +2660,14 @@ namespace BaseGrid
                                         Report = Report + "\t学生设置:" + childNode.Attributes["tag"].Value + "\r\n";
                                         truecount = truecount + 1;
                                         // This break leaves only the loop over the Parent's
-                                        // children. Later Parent elements are still searched and
-                                        // can add to truecount again.
+                                        // children; the check after that loop then ends the
+                                        // search over the remaining Parent elements.
                                         break;
                                     }
 
                                 }
+                                if (!isErr)
+                                    break;
                             }
                         }
                         catch { }
@@ -2873,7 +2875,7 @@ namespace BaseGrid
                 Score = float.Parse((TempScore / TotalScore).ToString("0.00"));
             }
             // Below full marks, the check runs again against the current user's Favorites folder
-            // and adds that ratio. The sum can exceed 1; for example 0.5 + 1.00 gives 1.5. The
+            // and the higher of the two ratios is kept; for example 0.5 and 1.00 give 1.00. The
             // report then comes from the second run.
             if (Score != 1)
             {
@@ -2884,7 +2886,7 @@ namespace BaseGrid
                 TempScore = float.Parse(Report.Substring(0, 3));
                 if (!TotalScore.Equals(0f))
                 {
-                    Score = Score + float.Parse((TempScore / TotalScore).ToString("0.00"));
+                    Score = Math.Max(Score, float.Parse((TempScore / TotalScore).ToString("0.00")));
                 }
             }
             Report = Report.Substring(3);
