@@ -36,16 +36,21 @@ namespace Individuation
         public static void ImageToByte(ref byte[] photo, Image image)
         {
             System.IO.MemoryStream memStrm = new System.IO.MemoryStream();
-            // The bytes keep the image's original format instead of being converted to JPEG.
-            image.Save(memStrm, image.RawFormat); 
+            // The bytes keep the image's original format instead of being converted to JPEG;
+            // in-memory bitmaps have no encoder for their format and are saved as PNG.
+            System.Drawing.Imaging.ImageFormat format = image.RawFormat;
+            if (System.Drawing.Imaging.ImageFormat.MemoryBmp.Equals(format))
+                format = System.Drawing.Imaging.ImageFormat.Png;
+            image.Save(memStrm, format); 
             photo = memStrm.ToArray();
             memStrm.Flush();
         }
 
         public static void ByteArrayToImage(byte[] photo, ref Image iphoto)
         {
-            using (System.IO.MemoryStream strMS = new System.IO.MemoryStream(photo))
-                iphoto = Image.FromStream(strMS);
+            // The stream stays open for the lifetime of the image, as GDI+ requires.
+            System.IO.MemoryStream strMS = new System.IO.MemoryStream(photo);
+            iphoto = Image.FromStream(strMS);
         }
     }
 }
