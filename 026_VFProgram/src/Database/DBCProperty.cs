@@ -244,9 +244,11 @@ namespace VFProgram.Database
                     // condition.
                     ReadStringValue(ref Property, Index, out OverIndex, ref parentNode, ref xmlDoc, ",");
                     break;
+                case 35://35 01 更新表名UPDATENAME Hash Byte
                 case 54://54 01 格式FORMATByte 
                 case 55://55 01 输入遮蔽位INPUTMARKBytev
                 case 56://56 01 显示标题CAPTIONBytev
+                case 77://77 01 字段值HASHValuenByte
                     ReadStringValue(ref Property, Index, out OverIndex, ref parentNode, ref xmlDoc,"");
                     break;
             }
