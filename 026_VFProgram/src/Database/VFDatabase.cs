@@ -62,9 +62,9 @@ namespace VFProgram.Database
                     XmlNode tesPNode= null;
                     VFProgram.Command.VFXmlCommand.AddPointNode(ref xnField, ref xmlDoc, ref tesPNode, "Field");
 
-                    // The field check query filters only by object type, not by owning table, so
-                    // it matches the value in any field.
-                    DBCProperty dbcp = new DBCProperty(dbcPath," WHERE Objecttype='Field' ");
+                    // The field check query is tied to this field and its table by name, as a
+                    // student's container numbers its objects in its own order.
+                    DBCProperty dbcp = new DBCProperty(dbcPath," WHERE Objecttype='Field' and UPPER(Objectname)='" + CheckObjectName(dr["Objectname"].ToString().Trim()).ToUpper() + "' and Parentid IN (SELECT Objectid FROM " + dbcPath + " WHERE Objecttype='Table' and UPPER(Objectname)='" + CheckObjectName(tableFileName).ToUpper() + "') ");
                     dbcp.GetDatabasePropertyStruct(ref pA, PropertyObjectEnum.PTY_Field, ref tesPNode, ref xmlDoc);
 
                     parentNode.AppendChild(xnField);
@@ -157,7 +157,7 @@ namespace VFProgram.Database
                     cdx.GetIndexStruct(cdxFilePathName, ref xn, ref xmlDoc, exprIndexSql);
                 }
                 #endregion
-                GetDatabaseTableFieldStruct(desFolderPath,dbcName, dr["Objectid"].ToString(), "", ref xn, ref xmlDoc);
+                GetDatabaseTableFieldStruct(desFolderPath,dbcName, dr["Objectid"].ToString(), dr["Objectname"].ToString().Trim(), ref xn, ref xmlDoc);
                 VFProgram.Table.VFTable.GetTableStruct(desFolderPath,srcFolderPath, xn.SelectSingleNode("PointList/PATH").Attributes["value"].Value, ref xn, ref xmlDoc, ref hasFileList);
 
 
@@ -243,8 +243,12 @@ namespace VFProgram.Database
                     XmlNode tesPNode = null;
                     VFProgram.Command.VFXmlCommand.AddPointNode(ref xnView, ref xmlDoc, ref tesPNode, "Relation");
 
+                    // Tied to the relations of its child table by name, as the student's
+                    // container numbers its objects in its own order.
+                    DataTable childTable = new DataTable();
+                    VFProgram.Command.FileData.OpenFileRecordset(desFolderPath, "SELECT Objectname FROM " + dbcPath + " WHERE Objectid=" + dr["Parentid"].ToString(), ref childTable);
                     DBCProperty dbcp = new DBCProperty(dbcPath,
-                        " WHERE Objecttype='Relation' ");
+                        " WHERE Objecttype='Relation' and Parentid IN (SELECT Objectid FROM " + dbcPath + " WHERE Objecttype='Table' and UPPER(Objectname)='" + CheckObjectName(childTable.Rows[0][0].ToString().Trim()).ToUpper() + "') ");
                     dbcp.GetDatabasePropertyStruct(ref pA, PropertyObjectEnum.PTY_Relation, ref tesPNode, ref xmlDoc);
                     //RIINFO翻译子表、父表删除、插入、更新规则
                     string riinfo =dr["RIINFO"].ToString().Trim();
