@@ -14,11 +14,11 @@ namespace VFProgram.PRG
         /// <summary>
         /// 程序编写允许使用这段做函数标记
         /// </summary>
-        const string PROGRAM_BEGIN_CODE = "/*.*Program.*";
+        const string PROGRAM_BEGIN_CODE = @"/\*.*Program.*";
         /// <summary>
         /// 程序编写使用这段做函数标记结束符
         /// </summary>
-        const string PROGRAM_END_CODE = "/*.*End.*";
+        const string PROGRAM_END_CODE = @"/\*.*End.*";
 
         /// <summary>
         /// 获取PRG文件源码
