@@ -438,15 +438,15 @@ namespace VFProgram.Table
                         case "Int32":
                             // Numbers with a known decimal count are formatted to that many places
                             // and compared after ROUND. For example, 3.14159 with 2 decimals gives
-                            // "3.14" and ROUND(col,2)=3.14. The value passes through float, so
+                            // "3.14" and ROUND(col,2)=3.14. The value passes through double, so
                             // very large or very precise values can lose digits.
                             if (decimallCount != null)
                             {
                                 if (decimallCount.ContainsKey(dc.ColumnName.ToUpper()))
                                 {
-                                    rowValue += float.Parse(dr[dc.ColumnName].ToString()).ToString("F" + decimallCount[dc.ColumnName.ToUpper()]) + "|";
+                                    rowValue += double.Parse(dr[dc.ColumnName].ToString()).ToString("F" + decimallCount[dc.ColumnName.ToUpper()]) + "|";
                                     whereValue += "ROUND(" + dc.ColumnName + "," + decimallCount[dc.ColumnName.ToUpper()] + ")="
-                                        + float.Parse(dr[dc.ColumnName].ToString()).ToString("F" + decimallCount[dc.ColumnName.ToUpper()])
+                                        + double.Parse(dr[dc.ColumnName].ToString()).ToString("F" + decimallCount[dc.ColumnName.ToUpper()])
                                         + " AND ";
                                     break;
                                 }
