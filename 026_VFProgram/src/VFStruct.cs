@@ -356,7 +356,7 @@ namespace VFProgram
                 resultReport += selectSQL;
                 resultReport += "\r\n"+new string('-', 30)+"\r\n";
                 selectSQL = selectSQL.ToUpper().Replace(" ","");
-                checkSQL = checkSQL.ToUpper().Replace(" ", "");
+                checkSQL = checkType.ToUpper() == "REX" ? checkSQL.Replace(" ", "") : checkSQL.ToUpper().Replace(" ", "");
                 switch (checkType.ToUpper())
                 {
                     case "STR":
