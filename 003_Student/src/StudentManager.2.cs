@@ -2735,7 +2735,7 @@ namespace Student
                         float js_TargetScore = float.Parse(dr["CZSCORE"].ToString());
                         float js_AutoScore = TotalScore;
                         float hd_ArtifScore = float.Parse(dr["HANDLESCORE"].ToString());
-                        if (gridReportDataTable.Rows[0]["STATE"].ToString() == "2" && usePSS)
+                        if (gridReportDataTable.Rows.Count > 0 && gridReportDataTable.Rows[0]["STATE"].ToString() == "2" && usePSS)
                         {
                             if (ps_TargetScore == -1 && js_TargetScore == -1)
                             {
@@ -2806,7 +2806,7 @@ namespace Student
                         try
                         {
                             od.ExecuteTSql(sqlStr);
-                            if ((gridReportDataTable.Rows[0]["STATE"].ToString() == "2") && (ShowQS == true))
+                            if (gridReportDataTable.Rows.Count > 0 && (gridReportDataTable.Rows[0]["STATE"].ToString() == "2") && (ShowQS == true))
                             {
                                 od.ExecuteTSql(addSqlStr);
                             }
