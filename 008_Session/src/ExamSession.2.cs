@@ -1344,7 +1344,7 @@ namespace Session
                 foreach (DataGridViewRow dgvr in dgvc)
                 {
                     Guid id = new Guid(dgvr.Cells[IDName].Value.ToString());
-                    Myconn.EditParameter("@sessionID", SqlDbType.VarChar, ParameterDirection.Input, id);
+                    Myconn.EditParameter("@sessionID", SqlDbType.UniqueIdentifier, ParameterDirection.Input, id);
                     Myconn.ExecuteCommand();
                 }
             }
