@@ -3840,7 +3840,7 @@ namespace Session
             {
                 per.CustomConnecionString = conString;
                 string solutionName = SolutionID.ToString().ToUpper();
-                string cmd = string.Format("SELECT TOP 1 GRIDREPORT FROM [{0}] WHERE STATE=2",solutionName);
+                string cmd = string.Format("SELECT TOP 1 b.GRIDREPORT FROM [Session] a INNER JOIN [{0}] b ON a.ID=b.ID WHERE a.STATE=2",solutionName);
                 dt = per.ExecuteTSqlDataTable(cmd);
                 if (dt.Rows.Count>0)
                 {
