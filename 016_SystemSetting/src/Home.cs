@@ -792,7 +792,7 @@ namespace SystemSetting
                             favicon = null;
                         }
                     }
-                    stream.Dispose();
+                    // Not disposed: a Bitmap read from the stream needs it open for the image's lifetime.
                     stream = null;
                 }
                 // Only images larger than 16 in both width and height are scaled down to 16x16.
