@@ -61,6 +61,11 @@ namespace Enterprise.Tests
                     lk.Show();
                     Raise(lk, "pbMiddleContentCheckedUnChecked_Click", Find<PictureBox>(lk, "pbKeyboardUseDesktopLanguageBar"));
                 }
+                // A dialog closed without its return button brings the main window back too.
+                Modals.Modal(() => Raise(form, "llChangeDataFormat_LinkClicked", null, new LinkLabelLinkClickedEventArgs(null)));
+                Assert.True(form.Visible);
+                Modals.Modal(() => Raise(form, "pbKeyboard_Click", null));
+                Assert.True(form.Visible);
                 form.Close();
             }
             Assert.Equal("开", PropValue(file, "pbTimeAutoSync"));
