@@ -824,10 +824,6 @@ namespace Question
                             // Custom subject nodes are named by their index as text. They show
                             // only the display text, without the subject name.
                             AddAdvTreeNode(ref advTree, info.CSI_Index.ToString(), info.CSI_Show, ref Columns, ref ColumnsWidth);
-                            // This break leaves the subject loop, so at most one custom subject
-                            // node is added: the first subject in list order that passes the test
-                            // above.
-                            break;
                         }
                     }
                     // As in the list view version, only the first "99" entry is read.
