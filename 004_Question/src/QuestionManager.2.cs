@@ -812,10 +812,8 @@ namespace Question
                     XmlDocument selectslist = new XmlDocument();
                     selectslist.LoadXml("<list><custom weight='1' sort='' title='' answer='' showtype='2' option=''></custom></list>");
                     XmlNode node = selectslist.SelectSingleNode("list").SelectSingleNode("custom");
-                    // Cuts the trailing ●. Each row needs at least one non-blank option cell: with
-                    // none, selects is empty and Substring(0, -1) throws. This is outside the
-                    // per-row try, so the outer catch ends the import.
-                    node.Attributes["option"].Value = selects.Substring(0, selects.Length - 1);
+                    // Cuts the trailing ●. A row with no non-blank option cell gets an empty option.
+                    node.Attributes["option"].Value = selects.Length > 0 ? selects.Substring(0, selects.Length - 1) : "";
                     node.Attributes["answer"].Value = answer;                   
                     node.Attributes["sort"].Value = "1";
                     qi.Answer = selectslist.OuterXml;
