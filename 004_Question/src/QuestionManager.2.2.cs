@@ -844,7 +844,7 @@ namespace Question
                     {
                         // The check is on the length of the serialized XML, so it counts the
                         // markup as well as the option and answer text.
-                        if (qi.Answer.Length > 90)
+                        if (qi.Answer.Length > 90 && !answer.Trim().Equals(""))
                         {
                             qi.QuestionID = Guid.NewGuid();
                             CreateQuestion(ref oSqlData, ref qi);
