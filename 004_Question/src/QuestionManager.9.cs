@@ -919,11 +919,11 @@ namespace Question
                         {
                             qi.ClassID = unit;
                         }
-                        if (qi.Answer.Equals("") == false)
+                        if (info.Length == 0 && qi.Answer.Equals("") == false)
                         {
                             CreateQuestion(ref sd, ref qi);
                         }
-                        else
+                        else if (info.Length == 0)
                         {
                             info = "没有设置试题答案";
                         }
@@ -1068,8 +1068,7 @@ namespace Question
                     eInporting.InportingQuestionIndex = index;
                     try
                     {
-                        // The chapter message can be overwritten by the file-path message, and the
-                        // question is still saved when the files are present.
+                        // An unknown chapter sets the message and the row is not saved.
                         if (Guid.Empty.Equals(unit))
                         {
                             info = "章节" + sUnit + "不存在";
@@ -1078,11 +1077,11 @@ namespace Question
                         {
                             qi.ClassID = unit;
                         }
-                        if (examFiles.Count > 0 && resultFiles.Count > 0)
+                        if (info.Length == 0 && examFiles.Count > 0 && resultFiles.Count > 0)
                         {
                             CreateQuestion(ref qi, ref qfil);
                         }
-                        else
+                        else if (info.Length == 0)
                         {
                             info = "没有设置正确的考试和结果文件路径";
                         }
