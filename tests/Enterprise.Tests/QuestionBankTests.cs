@@ -99,6 +99,16 @@ namespace Enterprise.Tests
             Assert.NotEqual(Color.Red, grid.Rows[0].DefaultCellStyle.BackColor);
             Assert.Equal(Color.Red, grid.Rows[1].DefaultCellStyle.BackColor);
             form.Dispose();
+
+            // A translation (BI) type is imported by chapter from the short-answer template.
+            form = new ImportQuestionFormKnow();
+            form.SelectedQuestionGroupType = QuestionGroupType.QGT_INTERPRETATION;
+            form.SelectedQuestionType = QuestionType.QT_BI_INSIDECLASS;
+            form.CreateControl();
+            string template = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Template", "QTK", "简答类按章节导入模板.xls");
+            Assert.Empty(Modals.Modal(() => Field<TextBox>(form, "txtFilePath").Text = template));
+            Assert.Equal("章节", Field<DataGridView>(form, "dgvQuestionList").Columns[0].Name);
+            form.Dispose();
         }
     }
 }
