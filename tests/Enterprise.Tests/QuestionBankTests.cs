@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -98,6 +100,15 @@ namespace Enterprise.Tests
             Assert.Equal("1.2", grid.Rows[0].Cells["章节"].Value.ToString());
             Assert.NotEqual(Color.Red, grid.Rows[0].DefaultCellStyle.BackColor);
             Assert.Equal(Color.Red, grid.Rows[1].DefaultCellStyle.BackColor);
+
+            // Imported into a tree without those chapters, each row is reported as such and not
+            // saved (a save would reach for the server, which the test has none of).
+            QuestionManager qm = new QuestionManager("");
+            List<string> infos = new List<string>();
+            qm.InportingQuestion += (s, e) => infos.Add(e.InportingInfo);
+            DataTable dt = (DataTable)grid.DataSource;
+            qm.ImportUnitQuestion(ref dt, new QuestionInfo { Type = QuestionType.QT_YESNO }, "", new TreeView());
+            Assert.Equal(new[] { "章节1.2不存在", "章节不存在" }, infos);
             form.Dispose();
 
             // A translation (BI) type is imported by chapter from the short-answer template.
