@@ -1436,9 +1436,8 @@ namespace ProgramGrid.CLanguage
                     else
                     {
                         sbReport.Append("【第 " + index.ToString() + " 问】\t错误\r\n");
-                         // Finds this question's own numbered marker. The index only moves on when
-                         // a marker is found, so after a missing marker the next question searches
-                         // for the same number again.
+                         // Finds this question's own numbered marker. The index moves on for every
+                         // question, whether or not its marker is found.
                          string ass = string.Format(PROGRAM_APPLY_CHUNK, index.ToString());
                          match = Regex.Match(code, ass, RegexOptions.IgnoreCase);
                     }
@@ -1468,8 +1467,8 @@ namespace ProgramGrid.CLanguage
                         // reference at the lines below, so spacing never affects the result.
                         studentAnswer = studentAnswer.Replace(" ", "");
                         studentAnswer = studentAnswer.Replace("\t", "");
-                        index++;
                     }
+                    index++;
                     sbReport.Append("【参考答案】\r\n");
                     foreach (System.Xml.XmlNode node1 in node.ChildNodes)
                     {
