@@ -44,7 +44,7 @@ namespace ProgramGrid.CPP
         private const string PROGRAM_IF_CHUNK_1 = @"if(\(.*\))";
 
         //程序的SWITCH代码块
-        private const string PROGRAM_SWITCH_CHUNK = @"switch(\s\(.*\))";
+        private const string PROGRAM_SWITCH_CHUNK = @"switch(\s?\(.*\))";
         //程序填空标识
         private const string PROGRAM_FILL_CHUNK = @"/\*.*FILL\*.*/";
         //改错标识
@@ -730,8 +730,8 @@ namespace ProgramGrid.CPP
                     // tempCount counts every enabled check and every Main/RegExp item. It becomes
                     // the divisor only when ProportionCount is 0.
                     tempCount++;
-                    // The switch pattern needs exactly one whitespace character between switch and
-                    // '('.
+                    // The switch pattern allows at most one whitespace character between switch
+                    // and '('.
                     if (Regex.IsMatch(str, PROGRAM_SWITCH_CHUNK, RegexOptions.None))
                     {
                         score += _ProgramFormat.CodeFormat.BranchesCode.Scale;
