@@ -92,10 +92,9 @@ namespace ProgramGrid.Pw
 
         private const string PROGRAM_FILL_CHUNK2 = "#.*FILL.*[\r]{0,}[\n]{0,}(\\\\par){1}";
         /// <summary>
-        /// "{0}" receives the item number and sits inside a character class, so each of its digits
-        /// is matched on its own.
+        /// "{0}" receives the item number, matched as a whole number in the comment.
         /// </summary>
-        private const string PROGRAM_APPLY_CHUNK = "#.*[{0}].*";
+        private const string PROGRAM_APPLY_CHUNK = @"#.*(?<!\d){0}(?!\d).*";
 
         private const string PROGRAM_REPLACE_CHUNK = "input[ ]*\\([ ]*(\\u0022|').*(\\u0022|')[ ]*\\)";
 
@@ -1710,9 +1709,8 @@ namespace ProgramGrid.Pw
                 else
                 {
                     repnode.Append("【第 " + fillcount.ToString() + " 问】\t错误\r\n");
-                    // The item number goes inside a character class. For 3 the pattern is
-                    // "#.*[3].*", which matches the first comment anywhere in the file that
-                    // contains a '3'. For 12 it matches any comment containing '1' or '2'.
+                    // The pattern matches the first comment that holds the item number as a
+                    // whole number, so 12 does not match a comment holding only a 1 or a 2.
                     string fillmask = string.Format(PROGRAM_APPLY_CHUNK, fillcount);
                     tmps = Regex.Match(ci, fillmask, RegexOptions.IgnoreCase);
                 }
@@ -1744,11 +1742,9 @@ namespace ProgramGrid.Pw
                     // Fill answers lose spaces and tabs before comparison. The report above keeps
                     // the text as the student wrote it.
                     tmps2 = tmps2.Replace("\t", "");
-
-                    // The counter advances only when a marker was found. In numbered mode, a
-                    // missing comment makes the next item search for the same number again.
-                    fillcount = fillcount + 1;
                 }
+                // The counter advances for every item, whether or not its marker was found.
+                fillcount = fillcount + 1;
 
                 repnode.Append("【参考答案】\r\n");
                 foreach (XmlNode node1 in node.ChildNodes)
