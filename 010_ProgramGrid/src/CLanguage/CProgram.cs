@@ -1374,15 +1374,21 @@ namespace ProgramGrid.CLanguage
                                 zc.Add(tempmutchtr);
                             }
 
+                            bool isOk = false;
                             foreach (string _zqq in zc)
                             {
                                 if (code.Replace(" ", "").Contains(_zqq))
                                 {
                                     score = score + float.Parse(node.Attributes["Proportion"].Value);
                                     sbReport = sbReport.Replace("\t错误", "\t正确");
+                                    isOk = true;
                                     break;
 
                                 }
+                            }
+                            if (isOk)
+                            {
+                                break;
                             }
 
 
@@ -1560,6 +1566,10 @@ namespace ProgramGrid.CLanguage
 
                                 }
                             }
+                            if (isOk)
+                            {
+                                break;
+                            }
 
                         }
 
@@ -1725,15 +1735,21 @@ namespace ProgramGrid.CLanguage
                                 zc.Add(tempmutchtr);
                             }
 
+                            bool isOk = false;
                             foreach (string _zqq in zc)
                             {
                                 if (code.Replace(" ", "").Contains(_zqq))
                                 {
                                     score = score + float.Parse(node.Attributes["Proportion"].Value);
                                     sbReport = sbReport.Replace("\t错误", "\t正确");
+                                    isOk = true;
                                     break;
 
                                 }
+                            }
+                            if (isOk)
+                            {
+                                break;
                             }
 
 
@@ -1885,6 +1901,10 @@ namespace ProgramGrid.CLanguage
                                         break;
 
                                     }
+                                }
+                                if (isOk)
+                                {
+                                    break;
                                 }
 
                             }
