@@ -73,7 +73,7 @@ namespace ProgramGrid.VB.NET
         /// <summary>
         /// 综合应用题填空
         /// </summary>
-        private const string PROGRAM_APPLY_CHUNK = @"'\*.*[{0}]\*.*";
+        private const string PROGRAM_APPLY_CHUNK = @"'\*.*{0}\*.*";
 
 
         /// <summary>
@@ -764,8 +764,7 @@ namespace ProgramGrid.VB.NET
                     result += "【第 " + i + " 问】\t错误\r\n";
                     #region 根据序号重新构造正则
                     // In apply mode the marker is rebuilt per question from its number, so
-                    // question 2 looks for a comment containing "2" inside a character class;
-                    // numbers of two or more digits turn into a class of single digits.
+                    // question 12 looks for a comment containing "12" as literal digits.
                     Regex ApplyRegex = new Regex(string.Format(PROGRAM_APPLY_CHUNK, i), RegexOptions.IgnoreCase);
                     match = ApplyRegex.Match(code);
                     #endregion
