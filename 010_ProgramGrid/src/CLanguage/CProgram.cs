@@ -872,9 +872,9 @@ namespace ProgramGrid.CLanguage
                             {
                                 if (lineString.IndexOf(rr.Content) == -1)
                                 {
-                                    // Scoring stops at the first row not found. With rows A, B and
-                                    // C and B missing, only A scores, even if C is present.
-                                    break;
+                                    // A row not found scores nothing; later rows are still
+                                    // checked.
+                                    continue;
                                 }
                                 //匹配一行得到分数
                                 sscore = sscore + rr.Scale;
