@@ -597,9 +597,8 @@ namespace ProgramGrid.CPP
                             }
                             break;
                         case ResultCheckStyle.RCS_CHECK_HAS:
-                            // Rows are searched in the whole output with spaces kept. The loop
-                            // stops at the first row not found, so later rows earn nothing even if
-                            // present.
+                            // Rows are searched in the whole output with spaces kept. Each row
+                            // found earns its Scale, whether or not an earlier row was found.
                             line = sr.ReadToEnd();
                             foreach (ResultRow rr in _ProgramFormat.ResultFormat.Row)
                             {
@@ -609,7 +608,7 @@ namespace ProgramGrid.CPP
                                 }
                                 else
                                 {
-                                    break;
+                                    continue;
                                 }
                             }
                             break;
