@@ -1022,8 +1022,8 @@ namespace ProgramGrid.Pw
                                     break;
 
                                 // Rows are searched for in the whole output with spaces removed,
-                                // in list order, and the first missing row stops the scan. Rows A
-                                // (2), B (3), C (5) with B absent score 2, even if C is present.
+                                // in list order, and a missing row is skipped. Rows A (2), B (3),
+                                // C (5) with B absent score 7.
                                 case ResultCheckStyle.RCS_CHECK_HAS:
                                     tempStr = sr.ReadToEnd();
                                     foreach (ResultRow row in _ProgramPwFormat.ResultFormat.Row)
@@ -1031,7 +1031,7 @@ namespace ProgramGrid.Pw
                                         string tmp1 = row.Content.Replace(" ", "");
                                         tempStr = tempStr.Replace(" ", "");
                                         if (tempStr.IndexOf(tmp1) == -1)
-                                            break;
+                                            continue;
                                         tmpScore = tmpScore + row.Scale;
                                     }
                                     break;
