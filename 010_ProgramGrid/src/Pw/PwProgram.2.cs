@@ -448,9 +448,9 @@ namespace ProgramGrid.Pw
                             tmpContent = sr.ReadToEnd();
                             foreach (ResultRow row in _ProgramPwFormat.ResultFormat.Row)
                             {
-                                // Containment mode stops at the first row that is not found, so
-                                // only the leading run of found rows scores.
-                                if (tmpContent.IndexOf(row.Content) == -1) { break; }
+                                // Containment mode skips a row that is not found, so every found
+                                // row scores.
+                                if (tmpContent.IndexOf(row.Content) == -1) { continue; }
                                 local_res += row.Scale;
                             }
                             break;
