@@ -460,16 +460,16 @@ namespace ProgramGrid.VBLanguage
                                 rowNumber++;
                             }
                             break;
-                        // Rows are searched for anywhere in the whole file, in list order. The
-                        // first row not found stops the search, so with rows A, B and C where B is
-                        // missing, only A's Scale counts even if C is present.
+                        // Rows are searched for anywhere in the whole file, in list order. A row
+                        // not found scores nothing, so with rows A, B and C where B is missing,
+                        // A's and C's Scale count.
                         case ResultCheckStyle.RCS_CHECK_HAS:
                             fileContent = reader.ReadToEnd();
                             foreach (ResultRow row in _ProgramFormat.ResultFormat.Row)
                             {
                                 if (fileContent.Trim().IndexOf(row.Content.Trim()) == -1)
                                 {
-                                    break;
+                                    continue;
                                 }
                                 realScore += row.Scale;
                             }
