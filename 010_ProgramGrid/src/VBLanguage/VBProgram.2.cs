@@ -458,13 +458,13 @@ namespace ProgramGrid.VBLanguage
                             line = _sr.ReadToEnd();
                             foreach (ResultRow t in _ProgramFormat.ResultFormat.Row)
                             {
-                                // Containment mode stops at the first expected row missing from
-                                // the whole output, so later rows can't score.
+                                // Containment mode skips an expected row missing from the whole
+                                // output; later rows can still score.
                                 if (line.Trim().IndexOf(t.Content.Trim()) > -1)
                                 {
                                     _score += t.Scale;
                                 }
-                                else { break; }
+                                else { continue; }
                             }
                             break;
                         case ResultCheckStyle.RCS_CHECKROW_HAS:
