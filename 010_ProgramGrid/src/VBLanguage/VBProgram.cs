@@ -46,7 +46,7 @@ namespace ProgramGrid.VBLanguage
         //'*ERROR*
         private const string PROGRAM_ERROR_CHUNK = @"'\*.*ERROR\*.*";
         //'*[xx]* Unicode字母表示*
-        private const string PROGRAM_APPLY_CHUNK = @"'\*.*[{0}]\*.*";
+        private const string PROGRAM_APPLY_CHUNK = @"'\*.*{0}\*.*";
         #endregion
 
         #region 属性接口
