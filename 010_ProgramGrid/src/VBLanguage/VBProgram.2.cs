@@ -74,10 +74,10 @@ namespace ProgramGrid.VBLanguage
         private const string PROGRAM_ERROR_CHUNK = @"'\*.*ERROR\*.*";
 
         /// <summary>
-        /// {0} is replaced with the question number, so the class [{0}] matches one character of
-        /// that number. For example, question 1 matches '*1*.
+        /// {0} is replaced with the question number as literal digits. For example, question 1
+        /// matches '*1*.
         /// </summary>
-        private const string PROGRAM_APPLY_CHUNK = @"'\*.*[{0}]\*.*";
+        private const string PROGRAM_APPLY_CHUNK = @"'\*.*{0}\*.*";
 
         #endregion
 
