@@ -418,11 +418,10 @@ namespace ProgramGrid.VBLanguage
                                 {
                                     if (!t.Content.Equals(line.Trim()))
                                     {
-                                        // A text row that only matches untrimmed ends the
-                                        // comparison early while keeping flag. Rows after it are
-                                        // not checked.
+                                        // A text row that only matches untrimmed still counts,
+                                        // and the rows after it are checked.
                                         if (t.Content.Equals(line))
-                                            break;
+                                            continue;
                                         flag = false;
                                         break;
                                     }
