@@ -22,9 +22,9 @@ namespace ProgramGrid.Pw
         /// <summary>
         /// 多行注释
         /// </summary>
-        private const string PROGRAM_COMMENT_CHUNK_0 = @"\'{3}[.*[\s\S]*.*]*\'{3}.*";
-        private const string PROGRAM_COMMENT_CHUNK_1 = @"\'{3}[.*[\s\S]*.*]*\'{3}.*[\s\S]{1}";
-        private const string PROGRAM_COMMENT_CHUNK_2 = "\"{3}[.*[\\s\\S]*.*]*\"{3}[\\s\\S]";
+        private const string PROGRAM_COMMENT_CHUNK_0 = @"\'{3}[.*[\s\S]*?.*?]*?\'{3}.*";
+        private const string PROGRAM_COMMENT_CHUNK_1 = @"\'{3}[.*[\s\S]*?.*?]*?\'{3}.*[\s\S]{1}";
+        private const string PROGRAM_COMMENT_CHUNK_2 = "\"{3}[.*[\\s\\S]*?.*?]*?\"{3}[\\s\\S]";
         /// <summary>
         /// 循环语句
         /// </summary>
