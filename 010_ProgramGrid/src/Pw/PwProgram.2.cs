@@ -761,11 +761,10 @@ namespace ProgramGrid.Pw
                     standard.Append(studentStr + "\r\n\r\n");
                     studentStr = studentStr.Replace(" ", "");
                     studentStr = studentStr.Replace("\t", "");//分屏换行符、Tab埴空处理
-                    // The blank counter advances only when a marker was found. It also drives the
-                    // apply-question pattern, so a missing marker leaves the next node looking for
-                    // the same question number.
-                    local_iValue++;
                 }
+                // The blank counter advances for every node, marker found or not. It also drives
+                // the apply-question pattern.
+                local_iValue++;
                 standard.Append("【参考答案】\r\n");
                 foreach (XmlNode item in node.ChildNodes)
                 {
