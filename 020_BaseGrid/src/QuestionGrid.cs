@@ -814,7 +814,8 @@ namespace BaseGrid
                                             {
                                                 string right = (rtb.Text + this.mathToString(strsMath[1])).Trim().Replace(" ", "").ToUpper();
                                                 string right1 = (this.mathToString(strsMath[1]) + rtb.Text).Trim().Replace(" ", "").ToUpper();
-                                                if (right.Equals(this.mathToString(rightmath)) || right1.Equals(this.mathToString(rightmath)))
+                                                string rightText = this.mathToString(rightmath).Trim().Replace(" ", "").ToUpper();
+                                                if (right.Equals(rightText) || right1.Equals(rightText))
                                                 {
                                                     blankScore = true;
                                                     BestAnswer.Add(rtb.Text);
@@ -1022,7 +1023,8 @@ namespace BaseGrid
                                     {
                                         string right = (rtb.Text + this.mathToString(strsMath[1])).Trim().Replace(" ", "").ToUpper();
                                         string right1 = (this.mathToString(strsMath[1]) + rtb.Text).Trim().Replace(" ", "").ToUpper();
-                                        if (right.Equals(this.mathToString(rightmath)) || right1.Equals(this.mathToString(rightmath)))
+                                        string rightText = this.mathToString(rightmath).Trim().Replace(" ", "").ToUpper();
+                                        if (right.Equals(rightText) || right1.Equals(rightText))
                                         {
                                             blankScore = true;
                                             BestAnswer.Add(rtb.Text);
@@ -1344,7 +1346,8 @@ namespace BaseGrid
                                     {
                                         string right = (rtb.Text + this.mathToString(strsMath[1])).Trim().Replace(" ", "").ToUpper();
                                         string right1 = (this.mathToString(strsMath[1]) + rtb.Text).Trim().Replace(" ", "").ToUpper();
-                                        if (right.Equals(this.mathToString(rightmath)) || right1.Equals(this.mathToString(rightmath)))
+                                        string rightText = this.mathToString(rightmath).Trim().Replace(" ", "").ToUpper();
+                                        if (right.Equals(rightText) || right1.Equals(rightText))
                                         {
                                             blankScore = true;
                                             BestAnswer.Add(rtb.Text);
