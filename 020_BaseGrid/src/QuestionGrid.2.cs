@@ -2732,7 +2732,7 @@ namespace BaseGrid
 
 
                 Report = "";
-                XmlNode StuNode = StuconfigDoc.FirstChild;
+                XmlNode StuNode = StuconfigDoc.DocumentElement;
 
                 int score = 0;
                 foreach (XmlNode RucnNode in RuconfigDoc.ChildNodes[0].ChildNodes)
@@ -2766,7 +2766,7 @@ namespace BaseGrid
                 foreach (XmlNode xn in RuconfigDoc.ChildNodes[0].SelectNodes("Child"))
                 {
                     bool flag = true;
-                    foreach (XmlNode stu in StuconfigDoc.ChildNodes[0].SelectSingleNode("TreeViewData").ChildNodes)
+                    foreach (XmlNode stu in StuconfigDoc.DocumentElement.SelectSingleNode("TreeViewData").ChildNodes)
                     {
                         try
                         {
@@ -2797,6 +2797,8 @@ namespace BaseGrid
                                         break;
                                     }
                                 }
+                                if (!flag)
+                                    break;
                             }
                         }
                         catch
@@ -2947,8 +2949,7 @@ namespace BaseGrid
             }
 
             // When the first pass is not a full score, the same checks run again against the
-            // current user's Favorites folder, and that ratio is added to the first one. Because
-            // both ratios are added, the sum is not capped at 1 here.
+            // current user's Favorites folder, and the higher of the two ratios is kept.
             if (Score != 1)
             {
                 //获取收藏夹地址
@@ -2959,7 +2960,7 @@ namespace BaseGrid
                 ok = float.Parse(Report.Substring(0, 3));
                 if (!total.Equals(0f))
                 {
-                    Score = Score + float.Parse((ok / total).ToString("0.00"));
+                    Score = Math.Max(Score, float.Parse((ok / total).ToString("0.00")));
                 }
             }
 
