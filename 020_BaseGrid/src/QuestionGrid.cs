@@ -512,8 +512,8 @@ namespace BaseGrid
             int SumBlankProportion = 0;
             int Scale = 1;                      // 每空比例默认为1
 
-            // Both lists are sized to the number of reference groups, and studentS is indexed by
-            // student part.
+            // blankS is sized to the number of reference groups and studentS to the number of
+            // student parts, since it is indexed by student part.
             List<bool> blankS = new List<bool>();// 记录空是否被判断过
             List<bool> studentS = new List<bool>();// 记录考生是否被判断过
 
@@ -524,6 +524,9 @@ namespace BaseGrid
             for (int i = 0; i < rightNode.ChildNodes.Count; i++)
             {
                 blankS.Add(false);
+            }
+            for (int i = 0; i < StudentAnswers.Length; i++)
+            {
                 studentS.Add(false);
             }
 
