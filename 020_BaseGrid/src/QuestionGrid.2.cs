@@ -617,8 +617,9 @@ namespace BaseGrid
                             {
                                 string ts = "";
                                 // Each student segment can satisfy only one blank. The first
-                                // matching unused segment is marked and the search stops.
-                                for (int k = 0; k < sa.Length; k++)
+                                // matching unused segment is marked and the search stops; later
+                                // reference answers of a blank that scored do not search again.
+                                for (int k = 0; k < sa.Length && !correct; k++)
                                 {
                                     if (studentFlag[k])
                                         continue;
