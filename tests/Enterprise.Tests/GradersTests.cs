@@ -387,6 +387,26 @@ namespace Enterprise.Tests
                 Assert.Equal(print.Contains("println") ? 1f : 0.25f, score);
                 Assert.StartsWith("【空 1 】\t正确\r\n【学生答案】\r\ns = i + s;  // add", report);
             }
+            // A blank with two accepted answers that both match scores once.
+            new QuestionGrid().GridProgramFill(answer.Replace("</y></x><x", "</y><y Model=\"包含\">※i※ + ※s※</y></x><x"), QuestionGroupType.QGT_JAVA, _dir, file, out score, out report, false);
+            Assert.Equal(0.25f, score);
+        }
+
+        // A Python answer's code check: docstrings are left out, the code between them is checked.
+        [Fact]
+        public void PythonCode_ChecksTheCodeBetweenDocstrings()
+        {
+            string file = Path.Combine(_dir, "count.py");
+            File.WriteAllText(file, "'''Counts to 3.'''\r\nn = 0\r\nwhile n < 3:\r\n    n += 1\r\ndef f():\r\n    '''Gives n.'''\r\n    return n\r\n");
+            ProgramGrid.Pw.PwProgram pw = new ProgramGrid.Pw.PwProgram();
+            pw.ProgramPwFormat = new ProgramPwCheckFormat { ProgramCode = new CheckStyle { Check = true, Scale = 1 }, CodeFormat = new CodeCheckFormat {
+                ProportionCount = 1, CodePercent = 100, ConditionCode = new CheckStyle(), LoopCode = new CheckStyle { Check = true, Scale = 1 }, LoopStyle = "CLF_WHILE" } };
+            float score, bilv;
+            string code;
+            bool check;
+            pw.GridCode(file, out score, out code, out bilv, out check);
+            Assert.Equal(1f, score);
+            Assert.Contains("while n < 3:", code);
         }
     }
 }
