@@ -290,7 +290,7 @@ namespace ExamManager.MonitorM
         {
             if (m_ExportThread != null)
             {
-                if (m_ExportThread.ThreadState == ThreadState.Running)
+                if (m_ExportThread.IsAlive)
                 {
                     m_ExportThread.Abort();
                 }
