@@ -109,12 +109,14 @@ namespace ExamManager.MonitorM
             {
                 MessageBox.Show(this.Text + "失败，原因：" + error, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            // The transfer has ended, so closing must not abort it.
+            m_Thread = null;
             this.Close();
         }
 
         private void ExportSessionPackageForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (m_Thread != null && m_Thread.ThreadState == ThreadState.Running)
+            if (m_Thread != null && m_Thread.IsAlive)
             {
                 m_Thread.Abort();
             }
