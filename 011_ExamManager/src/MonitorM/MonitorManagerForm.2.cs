@@ -270,6 +270,8 @@ namespace ExamManager.MonitorM
             m_SolutionNum.Clear();
             SolutionManage sm = new SolutionManage(Program._Confige.InfoConnString);
             cboSolution.Items.Clear();
+            m_ExamSplit = -1;
+            m_TaskSplit = -1;
             DataTable SignalDt = new DataTable();
 
             SolutionisWork.Clear();
