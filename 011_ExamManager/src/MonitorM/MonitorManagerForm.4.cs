@@ -253,6 +253,8 @@ namespace ExamManager.MonitorM
 				// items.
 				cboSolution.Items.Clear();
 				this.m_SolutionID.Clear();
+				this.m_ExamSplit = -1;
+				this.m_TaskSplit = -1;
 				SolutionManage _SM = new SolutionManage(Program._Confige.InfoConnString);
 				DataTable DT = new DataTable();
 				// Only the admin account loads solutions. For any other user the table stays
