@@ -137,7 +137,7 @@ namespace ExamManager.MonitorM
                     ExamSession.UpdateSessionLeftTimeList(Program._Confige.InfoConnString,this.m_SolutionID,this._OverGuidList,(long)iitValue.Value);
                 }
                 Program.SLog.uEvent = "考试延时";
-                Program.SLog.uContent = "考试状态转换为完成" + _Olist + "并延时" + iitValue.Value + "分钟";
+                Program.SLog.uContent = "考试状态转换为" + (cboState.SelectedIndex == 0 ? "待考" : cboState.SelectedIndex == 1 ? "考试" : "完成") + _Olist + "并延时" + iitValue.Value + "分钟";
                 UserLogM.LogSync(Program._Confige.InfoConnString, Program.SLog);
             }
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
