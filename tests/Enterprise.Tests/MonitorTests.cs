@@ -109,6 +109,24 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void AutoRefresh_AnEmptySecondsBoxStartsNothing()
+        {
+            using (Monitor monitor = new Monitor())
+            using (Modals modals = new Modals())
+            {
+                Func<string, object> field = name => typeof(MonitorManagerForm).GetField(name, Private).GetValue(monitor);
+                DevComponents.DotNetBar.ComboBoxItem plans = (DevComponents.DotNetBar.ComboBoxItem)field("cboSolution");
+                plans.Items.Add("期末");
+                plans.SelectedIndex = 0;
+                DevComponents.DotNetBar.TextBoxItem seconds = (DevComponents.DotNetBar.TextBoxItem)field("tbSeconds");
+                seconds.Text = "";
+                typeof(MonitorManagerForm).GetMethod("biStart_Click", Private).Invoke(monitor, new object[] { monitor, EventArgs.Empty });
+                Assert.Equal("启动", ((DevComponents.DotNetBar.ButtonItem)field("bStart")).Text);
+                Assert.True(seconds.Enabled);
+            }
+        }
+
+        [Fact]
         public void ScoreReport_WritesTheScoresAndTheirBandsToAnXlsx()
         {
             DataTable scores = new DataTable();
