@@ -127,6 +127,29 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void SessionEdit_AMaskedOfficeScoreShowsItsReportAsItIs()
+        {
+            ExamManager.Program._GlobalSet["SCOREENCODE"] = "True";
+            try
+            {
+                using (SessEditSessionForm form = new SessEditSessionForm())
+                {
+                    const string report = "【1】插入表格\t正确\r\n【2】设置标题\t错误";
+                    form.GetType().GetMethod("AddQuestionItem", Private).Invoke(form, new object[] { Guid.NewGuid(), "1", "8", "10", "中", "QGT_OFFICE_WORD", report });
+                    ListView list = Field<ListView>(form, "lsvQuestion");
+                    // Mono's list keeps a selection only once it has its window.
+                    Assert.NotEqual(IntPtr.Zero, list.Handle);
+                    list.Items[0].Selected = true;
+                    Assert.Equal(report, Field<RichTextBox>(form, "rtbReport").Text);
+                }
+            }
+            finally
+            {
+                ExamManager.Program._GlobalSet.Remove("SCOREENCODE");
+            }
+        }
+
+        [Fact]
         public void ScoreReport_WritesTheScoresAndTheirBandsToAnXlsx()
         {
             DataTable scores = new DataTable();
