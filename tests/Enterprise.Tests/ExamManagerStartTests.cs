@@ -143,7 +143,12 @@ namespace Enterprise.Tests
             Program._ULSInfo = Admin();
             using (MainUI ui = new MainUI())
             {
-                Assert.Equal(new[] { "SysSetting" }, Modal(() => ClickItem(ui, "biSysSetting")));
+                // The saved solution-category choice shows again.
+                Program._GlobalSet["CLIENTSOLUTIONCATEGORY"] = "True";
+                bool category = false;
+                Assert.Equal(new[] { "SysSetting" }, Modal(() => ClickItem(ui, "biSysSetting"), d => category = Find<DevComponents.DotNetBar.Controls.SwitchButton>(d, "sbSolutionCategory").Value));
+                Program._GlobalSet.Remove("CLIENTSOLUTIONCATEGORY");
+                Assert.True(category);
                 Assert.Equal(new[] { "ConfigForm" }, Modal(() => ClickItem(ui, "biConfige")));
             }
         }
