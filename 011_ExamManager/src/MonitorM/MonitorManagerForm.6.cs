@@ -30,9 +30,9 @@ namespace ExamManager.MonitorM
                 if (ctl is TokenEditor)
                 {
                     tok = (TokenEditor)ctl;
-                    if (tok != null && !string.IsNullOrEmpty(tok.Text))
+                    if (tok != null && !string.IsNullOrEmpty(tok.Text) && tok.Text.Trim(' ', cSplit).Length > 0)
                     {
-                        filter = tok.Text.ToString();
+                        filter = tok.Text.ToString().Trim(' ', cSplit);
                         if (!string.IsNullOrEmpty(theFilterStr.ToString().Trim()) && theFilterStr.ToString().Trim().Length > 2)
                         {
                             theSQLWhereStr.Append(" AND ");
@@ -73,7 +73,7 @@ namespace ExamManager.MonitorM
                                     theSQLWhereStr.Append(string.Format("{0}", formatInput(theStr[i])));
                                     if ("!".Equals(theTailStr))
                                     {
-                                        theSQLWhereStr.Append("' ");
+                                        theSQLWhereStr.Append("' escape '/'");
                                     }
                                     else
                                     {
@@ -106,7 +106,7 @@ namespace ExamManager.MonitorM
                                 theSQLWhereStr.Append(string.Format("{0}", formatInput(filter)));
                                 if ("!".Equals(theTailStr))
                                 {
-                                    theSQLWhereStr.Append("' ");
+                                    theSQLWhereStr.Append("' escape '/'");
                                 }
                                 else
                                 {
