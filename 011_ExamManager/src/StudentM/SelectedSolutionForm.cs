@@ -201,7 +201,7 @@ namespace ExamManager.StudentM
             if (i > 0)
             {
                 prbTarget.Visible = true;
-                prbTarget.Maximum = i;
+                prbTarget.Maximum = dgvSolution.Rows.Count;
                 prbTarget.Value = 0;
 
                 prbStudent.Visible = true;
