@@ -80,6 +80,16 @@ namespace Enterprise.Tests
                 Assert.Equal("新建", Field<DevComponents.DotNetBar.Metro.MetroToolbar>(plans, "solutionTool").Items.Cast<BaseItem>().First().Text);
                 Assert.Equal("规则", Field<DevComponents.DotNetBar.Metro.MetroToolbar>(plans, "paperTool").Items.Cast<BaseItem>().First().Text);
                 Assert.False(Field<DevComponents.DotNetBar.Metro.MetroToolbar>(plans, "partTool").Visible);
+
+                // A rank-4 teacher outside the part-time group is offered no plans, in both lists.
+                ExamManager.Program._ULSInfo = new TeacherManager.UserLoginStruct { ID = Guid.NewGuid(), Rank = 4, GroupID = Guid.NewGuid() };
+                Call(plans, "GetAllSolution");
+                Assert.Empty(Field<DataGridView>(plans, "dgvSolution").Rows);
+                using (PlanVisibleList hidden = new PlanVisibleList())
+                {
+                    Call(hidden, "GetAllSolution");
+                    Assert.Empty(Field<DataGridView>(hidden, "dgPlanVisibled").Rows);
+                }
             }
         }
 
