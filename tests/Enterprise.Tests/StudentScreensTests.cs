@@ -112,6 +112,26 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ExerciseDialog_CountsEveryChosenStudentForOneTickedPlan()
+        {
+            using (Form list = new Form())
+            using (DataGridView students = new DataGridView { Parent = list, SelectionMode = DataGridViewSelectionMode.FullRowSelect })
+            using (AddExerciseFrm form = new AddExerciseFrm())
+            {
+                list.Show();
+                students.DataSource = Table("STUDENTNUMBER", new object[] { "2024001" }, new object[] { "2024002" }, new object[] { "2024003" });
+                students.SelectAll();
+                form.SelectedStudent = students.SelectedRows;
+                form.GetType().GetMethod("FillSolutionDT", Private).Invoke(form, new object[] { Table("ID,SOLUTIONNAME", new object[] { Guid.NewGuid().ToString(), "练习一" }) });
+                Field<DataGridView>(form, "dgvSolution").Rows[0].Cells["clnCheck"].Value = true;
+                // One plan ticked for three students: the bar moves once per student, then the
+                // assignment reaches for SQL Server, which is absent.
+                Assert.Throws<TargetInvocationException>(() => Raise(form, "btnOK_Click"));
+                Assert.Equal(3, Field<ProgressBar>(form, "prbTarget").Value);
+            }
+        }
+
+        [Fact]
         public void StudentDialog_ShowsTheStudentItEditsAndRefusesAnEmptyNumber()
         {
             Student.StudentInfo info = new Student.StudentInfo();
