@@ -697,9 +697,10 @@ namespace BriraVia.Edit
                         macthStr = System.Text.RegularExpressions.Regex.Replace(macthStr, @"[\*]", "", RegexOptions.IgnoreCase);
                         macthStr = System.Text.RegularExpressions.Regex.Replace(macthStr, @"[/]", "", RegexOptions.IgnoreCase);
                         macthStr = System.Text.RegularExpressions.Regex.Replace(macthStr, @"[']", "", RegexOptions.IgnoreCase);
-                        if (findMax <= int.Parse(macthStr.Trim()))
+                        int tagNo;
+                        if (int.TryParse(macthStr.Trim(), out tagNo) && findMax <= tagNo)
                         {
-                            findMax = int.Parse(macthStr) + 1;
+                            findMax = tagNo + 1;
                         }
                     }
                     switch (_SelectQuestionGroupType)
