@@ -280,18 +280,13 @@ namespace BriraVia.Edit
 			}
 			else
 			{
-				// The Tag is "ADD" only while a brand-new blank is being built, so the duplicate
-				// check does not run when editing an existing blank.
-				if (this.tsbOKSubAnswer.Tag.ToString() == "ADD")
+				foreach (ListViewItem listViewItem in this.lsvSubAnswer.Items)
 				{
-					foreach (ListViewItem listViewItem in this.lsvSubAnswer.Items)
+					if (listViewItem.Text.Replace(" ", "").Equals(text))
 					{
-						if (listViewItem.Text.Replace(" ", "").Equals(text))
-						{
-							MessageBox.Show("多个可用的标准答案在同一个空当中不能重复", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-							result = false;
-							return result;
-						}
+						MessageBox.Show("多个可用的标准答案在同一个空当中不能重复", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+						result = false;
+						return result;
 					}
 				}
 				result = true;
