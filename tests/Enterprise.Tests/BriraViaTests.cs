@@ -143,6 +143,20 @@ namespace Enterprise.Tests
                 Assert.Equal(1f, score);
                 new QuestionGrid().GridFill(saved.Answer, Rtf("Lyon") + "■" + noMath, out report, out score);
                 Assert.Equal(0f, score);
+
+                // The first blank picked, two more added, then the picked one deleted: the rest
+                // grade in their order.
+                Click(blank, "TianKong_Enter");
+                foreach (string city in new[] { "Rome", "Berlin" })
+                {
+                    Click(fill, "tsbCreateAnswer_Click");
+                    BriraVia.Edit.TianKong added = (BriraVia.Edit.TianKong)fill.Controls.Find("pnlTianKong", true)[0].Controls[0];
+                    if (added.AnswerControl().Count == 0) Click(added, "tsbAddAnswer_Click");
+                    Type(added.AnswerControl()[0], city);
+                }
+                Modals.Modal(() => Click(fill, "tsbDeleteAnswer_Click"));
+                new QuestionGrid().GridFill(fill.GetAnswerXML(), Rtf("Rome") + "■" + noMath + "□" + Rtf("Berlin") + "■" + noMath, out report, out score);
+                Assert.Equal(1f, score);
             }
             // An English listening question: its recording goes to the bank with it, and its
             // fill-in answer grades as 004 hands it to the grader (<Answer> items built from the
@@ -191,6 +205,11 @@ namespace Enterprise.Tests
                     float score;
                     new QuestionGrid().GridCustom(right, "<SA><Answer Num='" + custom.GetAttribute("sort").Trim() + "'>Tom &amp; Jerry</Answer></SA>", out report, out score, new List<EnglishItemInfo> { item });
                     Assert.Equal(1f, score);
+
+                    // Pasted answer keys whose last line holds none.
+                    Clipboard.SetText("1.标准答案：D\r\n2.标准答案：B\r\n(完)");
+                    Click(answer, "biPaste_Click");
+                    Assert.Equal(3, answer.Controls.Find("pnlAnswerPanel", true)[0].Controls.OfType<BriraVia.Edit.CustomAnswer>().Count());
                 }
             }
             finally
