@@ -472,14 +472,14 @@ namespace VFProgram.Table
                             try
                             {
                                 // If the cast or format fails, the default string form is used for
-                                // display. The condition always uses the default form inside {^ }.
+                                // display. The condition uses the same form, culture-free, inside {^ }.
                                 rowValue += ((DateTime)dr[dc.ColumnName]).ToString("yyyy/MM/dd HH:mm:ss") + "|";
                             }
                             catch
                             {
                                 rowValue += dr[dc.ColumnName].ToString() + "|";
                             }
-                            whereValue += dc.ColumnName + "={^" + dr[dc.ColumnName] + "} AND ";
+                            whereValue += dc.ColumnName + "={^" + ((DateTime)dr[dc.ColumnName]).ToString("yyyy/MM/dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "} AND ";
                             break;
                     }
                 }
