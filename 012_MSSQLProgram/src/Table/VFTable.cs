@@ -307,10 +307,10 @@ namespace MSSQLProgram.Table
                                         // With 2 decimals recorded, 3.14159 becomes "3.14" both in
                                         // the row value and in ROUND(col,2)=3.14, so both sides
                                         // compare at the same precision.
-                                        rowString = rowString + float.Parse(item[dc.ColumnName].ToString()).ToString("F" + decimallCount[dc.ColumnName.ToUpper()].ToString()) + "|";
+                                        rowString = rowString + double.Parse(item[dc.ColumnName].ToString()).ToString("F" + decimallCount[dc.ColumnName.ToUpper()].ToString()) + "|";
                                         descDataString += "ROUND(" +
                                         dc.ColumnName + "," + decimallCount[dc.ColumnName.ToUpper()].ToString() +
-                                        ")=" + float.Parse(item[dc.ColumnName].ToString()).ToString("F" + decimallCount[dc.ColumnName.ToUpper()].ToString()) + " AND ";
+                                        ")=" + double.Parse(item[dc.ColumnName].ToString()).ToString("F" + decimallCount[dc.ColumnName.ToUpper()].ToString()) + " AND ";
                                     }
                                     else
                                     {
