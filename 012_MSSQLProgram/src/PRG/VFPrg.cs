@@ -10,11 +10,11 @@ namespace MSSQLProgram.PRG
     class VFPrg
     {
         /// <summary>
-        /// Regex patterns marking the start and end of the program part of a file; "." and "*" are
-        /// regex symbols here, not literal text.
+        /// Regex patterns marking the start and end of the program part of a file: a literal "/*"
+        /// followed by Program or End.
         /// </summary>
-        private const string PROGRAM_BEGIN_CODE = "/*.*Program.*";
-        private const string PROGRAM_END_CODE = "/*.*End.*";
+        private const string PROGRAM_BEGIN_CODE = @"/\*.*Program.*";
+        private const string PROGRAM_END_CODE = @"/\*.*End.*";
         /// <summary>
         /// 获取全部PRG且改写为树形结构
         /// </summary>
