@@ -114,7 +114,7 @@ namespace MSSQLProgram.View
 
                 //columnNames
                 sql = string.Format("USE [{0}];SELECT name FROM [sys].[columns] WHERE object_id IN(SELECT id FROM [sys].[sysobjects] WHERE name = '{1}');", SqlText.Identifier(dbname), SqlText.Literal(viewname));
-                tempString = sd.ExecuteSqlGetString(sql);
+                tempString = sd.ExecuteSqlGetRowsString(sql);
                 temp = xmlDoc.CreateNode(XmlNodeType.Element, "ColumnNames", "");
                 xmlatt = xmlDoc.CreateAttribute("value");
                 xmlatt.Value = tempString;
