@@ -94,6 +94,7 @@ namespace MSSQLProgram
                    "IF Exists(SELECT * from sysdatabases WHERE Name = '{0}') \r\n" +
                    "BEGIN \r\nALTER DATABASE[{2}] SET SINGLE_USER WITH ROLLBACK IMMEDIATE; \r\nEXEC master.dbo.sp_detach_db @dbname = N'{0}', @skipchecks = 'false'; \r\nEND \r\n" +
                    "CREATE DATABASE [{2}] ON ( FILENAME = N'{1}' ) FOR ATTACH; ";
+            int attached = 0;
             try
             {
                 // Replaces the field's connection, so the later DBSeparate and its Close use this
@@ -107,12 +108,14 @@ namespace MSSQLProgram
                     string dbname = Path.GetFileNameWithoutExtension(fileName);
                     string sql = string.Format(sqltemplate, SqlText.Literal(dbname), SqlText.Literal(fileName), SqlText.Identifier(dbname));
                     sd.ExecuteTSql(sql);
+                    attached++;
                 }
             }
             catch (Exception ex)
             {
-                // Detaches every listed database, including those attached before the failure, and
-                // does not rethrow.
+                // Keeps only the databases attached before the failure, so the detach leaves a
+                // same-named database of a later file alone, and does not rethrow.
+                Array.Resize(ref mdfList, attached);
                 DBSeparate();
                 System.Windows.Forms.MessageBox.Show("自动附加数据库出现异常\r\n" + ex.Message,
                     "提示", System.Windows.Forms.MessageBoxButtons.OK,
