@@ -47,7 +47,7 @@ namespace MSSQLProgram.Database
                     byte[] Property = (byte[])dr["Property"];
                     XmlNode pointListNode = null;
                     VFXmlCommand.AddPointNode(ref fieldNode, ref xmlDoc, ref pointListNode, "Field");
-                    DBCProperty dp = new DBCProperty(dbcPath, " WHERE Objecttype='Field' ");
+                    DBCProperty dp = new DBCProperty(dbcPath, " WHERE Objecttype='Field' and UPPER(Objectname)='" + dr["Objectname"].ToString().Trim().ToUpper() + "' and Parentid IN (SELECT Objectid FROM " + dbcPath + " WHERE Objecttype='Table' and UPPER(Objectname)='" + tableFileName.ToUpper() + "') ");
                     dp.GetDatabasePropertyStruct(ref Property, PropertyObjectEnum.PTY_Field, ref pointListNode, ref xmlDoc);
                     parentNode.AppendChild(fieldNode);
                 }
@@ -177,7 +177,9 @@ namespace MSSQLProgram.Database
                     byte[] Property = (byte[])dr["Property"];
                     XmlNode pointListNode = null;
                     VFXmlCommand.AddPointNode(ref relationNode, ref xmlDoc, ref pointListNode, "Relation");
-                    DBCProperty dp = new DBCProperty(dbcPath, " WHERE Objecttype='Relation' ");
+                    DataTable childTable = new DataTable();
+                    FileData.OpenFileRecordset(desFolderPath, "SELECT Objectname FROM " + dbcPath + " WHERE Objectid=" + dr["Parentid"].ToString(), ref childTable);
+                    DBCProperty dp = new DBCProperty(dbcPath, " WHERE Objecttype='Relation' and Parentid IN (SELECT Objectid FROM " + dbcPath + " WHERE Objecttype='Table' and UPPER(Objectname)='" + childTable.Rows[0][0].ToString().Trim().ToUpper() + "') ");
                     dp.GetDatabasePropertyStruct(ref Property, PropertyObjectEnum.PTY_Relation, ref pointListNode, ref xmlDoc);
 
                     string rule = dr["RIINFO"].ToString().Trim();
