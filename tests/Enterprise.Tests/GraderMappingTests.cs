@@ -1,3 +1,4 @@
+using System.IO;
 using System.Windows.Forms;
 using DevComponents.Editors;
 using ExamAttribute;
@@ -35,6 +36,24 @@ namespace Enterprise.Tests
                 Pick(py, "Python 3");
                 Assert.Equal(SolutionPwIDE.PWIDE_IDLE, (SolutionPwIDE)sheet.ConditionPwIDE);
             }
+        }
+
+        // A Visual FoxPro code point reads the asked line of the student's .prg ("File name line")
+        // and checks it by text (STR) or by a regex (REX) in VFStruct.GetGrid.
+        [Fact]
+        public void VFCodePointReadsTheAskedLineAndKeepsRegexEscapes()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "vfcode");
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "main.prg"), "x = 5\r\n* Program: sum\r\ny = 2\r\n");
+            float Grade(string type, string code)
+            {
+                string grid = "<Code><Code><Item Score='1' Type='" + type + "'><GetCode>File main.prg 1</GetCode><MainCode>" + code + "</MainCode></Item></Code></Code>";
+                new VFProgram.VFStruct().GetGrid(dir, "<VFGrid><Point SourceProportion='1' name='main' GridCode=\"" + System.Security.SecurityElement.Escape(grid) + "\"/></VFGrid>", out float score, out string report);
+                return score;
+            }
+            Assert.Equal(1f, Grade("STR", "x = 5"));
+            Assert.Equal(1f, Grade("REX", @"x=\d"));
         }
     }
 }
