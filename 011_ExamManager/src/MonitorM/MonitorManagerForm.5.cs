@@ -815,14 +815,12 @@ namespace ExamManager.MonitorM
 
         /// <summary>
         /// Prepares a keyword for LIKE with '/' as the escape character. Quotes, '=', '!', " or "
-        /// and " and " are removed, and '[', '%', '_' and '^' get a '/' prefix. '?' becomes '_'
-        /// first, so it ends up as an escaped literal underscore. Example: "A?b 50%" gives "a/_b
-        /// 50/%", and "x or y" gives "xy".
+        /// and " and " are removed, and '[', '%', '_' and '^' get a '/' prefix. '?' then becomes '_',
+        /// the one-character wildcard. Example: "A?b 50%" gives "a_b 50/%", and "x or y" gives "xy".
         /// </summary>
         private string formatInput(string input)
         {
             input = input.ToLower();
-            input = input.Replace("?", "_");
             input = input.Replace("'", "");
             input = input.Replace(" or ", "");
             input = input.Replace(" and ", "");
@@ -833,6 +831,7 @@ namespace ExamManager.MonitorM
             input = input.Replace("_", "/_");
             input = input.Replace("^", "/^");
             input = input.Replace("!", "/!");
+            input = input.Replace("?", "_");
             input = input.Trim();
             return input;
         }
