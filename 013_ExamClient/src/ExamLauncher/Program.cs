@@ -161,7 +161,7 @@ namespace ExamLauncher
         public static extern int RegisterExamLib();
 
         [DllImport("WPSExamLib.dll", EntryPoint = "DllRegisterServer")]
-        public static extern int RegisterWpsExamLib(string type);
+        public static extern int RegisterWpsExamLib();
 
         /// <summary>
         /// The Win32 SetSystemTime interprets the fields as UTC, not local time.
@@ -328,7 +328,7 @@ namespace ExamLauncher
             {
                 if (File.Exists(Application.StartupPath + "\\WPSExamLib.dll"))
                 {
-                    RegisterWpsExamLib("WPS");
+                    RegisterWpsExamLib();
                 }
             }
             catch (Exception ex6)
