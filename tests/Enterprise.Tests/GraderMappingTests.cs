@@ -10,7 +10,7 @@ namespace Enterprise.Tests
     public class GraderMappingTests
     {
         // The IDE a teacher picks in the plan's answer sheet is stored as the item's position and
-        // cast to SolutionCIDE/SolutionPwIDE (011 PlanManagerForm.2); the 010 graders map their
+        // cast to SolutionCIDE/SolutionPwIDE (011 PlanManagerForm.SolutionAttributes); the 010 graders map their
         // VCExpress, devenv, C-Free and Python 2/3 branches onto those members.
         [Fact]
         public void PlanIdePicksReachTheGradersAsTheirMembers()

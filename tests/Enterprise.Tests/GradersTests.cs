@@ -36,7 +36,7 @@ namespace Enterprise.Tests
             return o;
         }
 
-        // 011's monitor re-grade (MonitorManagerForm.4): the answer is the right option's id (ids
+        // 011's monitor re-grade (MonitorManagerForm.ReportAndGrading): the answer is the right option's id (ids
         // joined by ',' for multiple choice), true/false the all-ones id; the report names the
         // options by letter.
         [Fact]
