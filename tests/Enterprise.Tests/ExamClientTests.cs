@@ -149,7 +149,7 @@ namespace Enterprise.Tests
         {
             Student.StudentInfo student = new Student.StudentInfo();
             ExamSession2.GetStudent(Number, ref student);
-            Set("mLP4kiLQDM", student);
+            Set("currentStudent", student);
             Set("SessionToken", password);
             StudentContext.StudentNumber = Number;
             object[] args = { false, false, main };

@@ -124,7 +124,7 @@ namespace ExamLauncher
         /// <summary>
         /// 登录的考生
         /// </summary>
-        private static Student.StudentInfo mLP4kiLQDM;
+        private static Student.StudentInfo currentStudent;
 
         /// <summary>
         /// 考生试卷的试题 (PrepareExam, LoadPracticeQuestion)
@@ -406,17 +406,17 @@ namespace ExamLauncher
                 {
                     string launchType = "";
                     // Reset first so no field from an earlier value survives when a key is absent.
-                    mLP4kiLQDM = default(Student.StudentInfo);
+                    currentStudent = default(Student.StudentInfo);
                     // TryGetValue sets the out value to null when the key is absent. A null or
                     // unknown type then fails both comparisons and marks the arguments invalid.
                     LaunchParameters.TryGetValue("type", out launchType);
                     // The student number is written straight into ExamState through out and then
-                    // copied into mLP4kiLQDM.
+                    // copied into currentStudent.
                     LaunchParameters.TryGetValue("username", out ExamState.StudentNumber);
-                    mLP4kiLQDM.StudentNumber = ExamState.StudentNumber;
-                    LaunchParameters.TryGetValue("realname", out mLP4kiLQDM.Name);
+                    currentStudent.StudentNumber = ExamState.StudentNumber;
+                    LaunchParameters.TryGetValue("realname", out currentStudent.Name);
                     ExamService.ExamSession2.dtT4pjSvDe(string.Format("{0} -{1},准备进入系统",
-                        mLP4kiLQDM.StudentNumber, mLP4kiLQDM.Name), true);
+                        currentStudent.StudentNumber, currentStudent.Name), true);
 
                     IsLaunchArgsValid = true;
 
@@ -481,7 +481,7 @@ namespace ExamLauncher
                     while (!flag)
                     {
                         ExamState.ClientVersion = Application.ProductVersion;
-                        StudentContext.StudentNumber = mLP4kiLQDM.StudentNumber;
+                        StudentContext.StudentNumber = currentStudent.StudentNumber;
                         try
                         {
                             if (IsExamMode)
@@ -604,7 +604,7 @@ namespace ExamLauncher
                             break;
                         }
 
-                        StudentContext.StudentNumber = mLP4kiLQDM.StudentNumber;
+                        StudentContext.StudentNumber = currentStudent.StudentNumber;
                         try
                         {
                             flag
@@ -675,7 +675,7 @@ namespace ExamLauncher
                         break;
                     }
 
-                    StudentContext.StudentNumber = mLP4kiLQDM.StudentNumber;
+                    StudentContext.StudentNumber = currentStudent.StudentNumber;
                     try
                     {
                         flag
@@ -794,10 +794,10 @@ namespace ExamLauncher
                 {
                     try
                     {
-                        mLP4kiLQDM = default(Student.StudentInfo);
-                        ExamService.ExamSession2.GetStudent(login.StudentNumber, ref mLP4kiLQDM);
+                        currentStudent = default(Student.StudentInfo);
+                        ExamService.ExamSession2.GetStudent(login.StudentNumber, ref currentStudent);
                         SessionToken = login.Password;
-                        ExamService.ExamSession2.dtT4pjSvDe(string.Format("{0} -{1},准备进入系统", mLP4kiLQDM.StudentNumber, mLP4kiLQDM.Name), true);
+                        ExamService.ExamSession2.dtT4pjSvDe(string.Format("{0} -{1},准备进入系统", currentStudent.StudentNumber, currentStudent.Name), true);
                         return true;
                     }
                     catch (Exception ex)
@@ -855,7 +855,7 @@ namespace ExamLauncher
             }
             ExamState.StartTime = startTime;
             nEtDGmKEQa = ExamService.ExamSession2.GetStudentQuestions(paperData);
-            t.LoadExam(mLP4kiLQDM, nEtDGmKEQa);
+            t.LoadExam(currentStudent, nEtDGmKEQa);
             return true;
         }
 
@@ -878,11 +878,11 @@ namespace ExamLauncher
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void StartMonitoring()
         {
-            StudentCommand.StudentBaseInfoCommand.LoginNumber = mLP4kiLQDM.StudentNumber;
-            StudentCommand.StudentBaseInfoCommand.LoginName = mLP4kiLQDM.Name;
+            StudentCommand.StudentBaseInfoCommand.LoginNumber = currentStudent.StudentNumber;
+            StudentCommand.StudentBaseInfoCommand.LoginName = currentStudent.Name;
             Question.Base.PubFuncForDB db = Question.Base.PubFuncForDB.GetSingleObject<Question.Base.PubFuncForDB>();
             db.InfoConnString = ConnectionSettings.InfoConnString;
-            db.StudentNumber = mLP4kiLQDM.StudentNumber;
+            db.StudentNumber = currentStudent.StudentNumber;
             db.SolutionID = ExamState.ExamSolution;
             if (!IsSafeControlEnabled)
             {
@@ -1022,7 +1022,7 @@ namespace ExamLauncher
             if (!IsExamMode)
             {
                 // 练习: the one question, no confirmation
-                main.LoadExam(mLP4kiLQDM, nEtDGmKEQa);
+                main.LoadExam(currentStudent, nEtDGmKEQa);
                 return true;
             }
             string text = isRun ? "继续上次未完成的考试吗？"
