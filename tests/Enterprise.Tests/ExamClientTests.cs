@@ -391,7 +391,7 @@ namespace Enterprise.Tests
             // A practised science question is read with its items.
             Set("PracticeQuestionId", science.ID);
             Assert.True((bool)Call("LoadPracticeQuestion"));
-            Assert.Equal(4, ((List<StudentQuestion>)Launcher.GetField("nEtDGmKEQa", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null))[0].ScienceItems.Count);
+            Assert.Equal(4, ((List<StudentQuestion>)Launcher.GetField("paperQuestions", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null))[0].ScienceItems.Count);
 
             // The student's folder is stored as the session's package, as the teacher unpacks it.
             File.WriteAllBytes(Path.Combine(dir, "package.zip"), (byte[])Row()["StudentContent"]);

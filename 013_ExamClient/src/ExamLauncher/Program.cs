@@ -129,7 +129,7 @@ namespace ExamLauncher
         /// <summary>
         /// 考生试卷的试题 (PrepareExam, LoadPracticeQuestion)
         /// </summary>
-        private static List<ExamClient.StudentQuestion> nEtDGmKEQa;
+        private static List<ExamClient.StudentQuestion> paperQuestions;
 
         [DllImport("user32.dll", EntryPoint = "ShowWindow", CharSet = CharSet.Auto)]
         private static extern int ShowWindow(IntPtr hWnd, int nCmdShow);
@@ -854,8 +854,8 @@ namespace ExamLauncher
                 startTime = DateTime.Now;
             }
             ExamState.StartTime = startTime;
-            nEtDGmKEQa = ExamService.ExamSession2.GetStudentQuestions(paperData);
-            t.LoadExam(currentStudent, nEtDGmKEQa);
+            paperQuestions = ExamService.ExamSession2.GetStudentQuestions(paperData);
+            t.LoadExam(currentStudent, paperQuestions);
             return true;
         }
 
@@ -867,7 +867,7 @@ namespace ExamLauncher
             ExamService.ExamSession2.GetQuestion(PracticeQuestionId, question);
             question.Type = question.Info.Type;
             question.Group = question.Info.Group;
-            nEtDGmKEQa = new List<ExamClient.StudentQuestion> { question };
+            paperQuestions = new List<ExamClient.StudentQuestion> { question };
             return question.Info.QuestionID != Guid.Empty;
         }
 
@@ -1022,7 +1022,7 @@ namespace ExamLauncher
             if (!IsExamMode)
             {
                 // 练习: the one question, no confirmation
-                main.LoadExam(currentStudent, nEtDGmKEQa);
+                main.LoadExam(currentStudent, paperQuestions);
                 return true;
             }
             string text = isRun ? "继续上次未完成的考试吗？"
@@ -1088,7 +1088,7 @@ namespace ExamLauncher
             // second login) are kept as the student left them.
             string folder = ExamService.ExamSession2.StudentFolder;
             Directory.CreateDirectory(folder);
-            foreach (ExamClient.StudentQuestion question in nEtDGmKEQa)
+            foreach (ExamClient.StudentQuestion question in paperQuestions)
             {
                 foreach (Question.QuestionFileInfo file in question.Files)
                 {
@@ -1132,7 +1132,7 @@ namespace ExamLauncher
             // Starts at -1, before any valid list index.
             CurrentQuestionIndex = -1;
             AccessKey = "YOUR_ACCESS_KEY";
-            nEtDGmKEQa = new List<ExamClient.StudentQuestion>();
+            paperQuestions = new List<ExamClient.StudentQuestion>();
             PendingQuestionIds = new List<string>();
             SessionToken = "";
             IsLocalMode = true;
