@@ -415,7 +415,7 @@ namespace ExamLauncher
                     LaunchParameters.TryGetValue("username", out ExamState.StudentNumber);
                     currentStudent.StudentNumber = ExamState.StudentNumber;
                     LaunchParameters.TryGetValue("realname", out currentStudent.Name);
-                    ExamService.ExamSession2.dtT4pjSvDe(string.Format("{0} -{1},准备进入系统",
+                    ExamService.ExamSession2.WriteLog(string.Format("{0} -{1},准备进入系统",
                         currentStudent.StudentNumber, currentStudent.Name), true);
 
                     IsLaunchArgsValid = true;
@@ -797,7 +797,7 @@ namespace ExamLauncher
                         currentStudent = default(Student.StudentInfo);
                         ExamService.ExamSession2.GetStudent(login.StudentNumber, ref currentStudent);
                         SessionToken = login.Password;
-                        ExamService.ExamSession2.dtT4pjSvDe(string.Format("{0} -{1},准备进入系统", currentStudent.StudentNumber, currentStudent.Name), true);
+                        ExamService.ExamSession2.WriteLog(string.Format("{0} -{1},准备进入系统", currentStudent.StudentNumber, currentStudent.Name), true);
                         return true;
                     }
                     catch (Exception ex)

@@ -47,7 +47,7 @@ namespace ExamService
         /// <summary>
         /// 记录操作日志 (write false leaves it out)
         /// </summary>
-        public static void dtT4pjSvDe(string text, bool write)
+        public static void WriteLog(string text, bool write)
         {
             if (write)
             {
