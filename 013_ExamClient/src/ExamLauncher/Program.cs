@@ -490,7 +490,7 @@ namespace ExamLauncher
                                 // unfinishedExams is filled whatever the returned flag is. Each
                                 // entry is shown on its own line, e.g. ids A and B give
                                 // "<A>\r\n<B>\r\n".
-                                flag = ExamService.ExamSession2.Fymp8cYKrM(ref unfinishedExams);
+                                flag = ExamService.ExamSession2.HasUnsubmittedSession(ref unfinishedExams);
                                 if (unfinishedExams.Count > 0)
                                 {
                                     string text3 = "";

@@ -59,7 +59,7 @@ namespace ExamService
         /// 参数启动的考试: true when the student has a session in ExamState.ExamSolution that is not
         /// submitted yet. On the server, unfinished receives the student's other exams not submitted.
         /// </summary>
-        public static bool Fymp8cYKrM(ref List<string> unfinished)
+        public static bool HasUnsubmittedSession(ref List<string> unfinished)
         {
             SessionInfo si = LoadSession();
             if (!IsLocal)
