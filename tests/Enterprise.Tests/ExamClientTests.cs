@@ -154,7 +154,7 @@ namespace Enterprise.Tests
             StudentContext.StudentNumber = Number;
             object[] args = { false, false, main };
             using (new Modals { Messages = boxes })
-                return ExamSession2.HS6pk6KDEW() && (bool)Call("PrepareExam", args) ? main : null;
+                return ExamSession2.SelectStudentExam() && (bool)Call("PrepareExam", args) ? main : null;
         }
 
         ExamMainForm Open(params Q[] questions)

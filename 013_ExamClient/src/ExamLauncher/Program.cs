@@ -594,7 +594,7 @@ namespace ExamLauncher
 
                     ExamClient.Examing.ExamMainForm examMainForm3 = new ExamClient.Examing.ExamMainForm();
                     // Leaving with flag false after a cancelled login keeps isRemove false. A
-                    // failed HS6pk6KDEW check or a failed PrepareExam leaves flag false, so the
+                    // failed SelectStudentExam check or a failed PrepareExam leaves flag false, so the
                     // login window is shown again.
                     while (!flag)
                     {
@@ -608,7 +608,7 @@ namespace ExamLauncher
                         try
                         {
                             flag
-                                = ExamService.ExamSession2.HS6pk6KDEW();
+                                = ExamService.ExamSession2.SelectStudentExam();
                             if (flag)
                             {
                                 flag = Program.PrepareExam(
@@ -679,7 +679,7 @@ namespace ExamLauncher
                     try
                     {
                         flag
-                            = ExamService.ExamSession2.HS6pk6KDEW();
+                            = ExamService.ExamSession2.SelectStudentExam();
                         if (flag)
                         {
                             flag = Program.PrepareExam(

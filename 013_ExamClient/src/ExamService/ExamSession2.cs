@@ -84,7 +84,7 @@ namespace ExamService
         /// waiting or running as ExamState.ExamSolution; false, after telling the student, when there
         /// is none.
         /// </summary>
-        public static bool HS6pk6KDEW()
+        public static bool SelectStudentExam()
         {
             ExamState.StudentNumber = StudentContext.StudentNumber;
             ExamSession es = Sessions();
