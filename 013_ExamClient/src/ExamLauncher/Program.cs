@@ -530,7 +530,7 @@ namespace ExamLauncher
                             else
                             {
                                 flag
-                                    = ExamService.ExamSession2.XROpJX0Byd();
+                                    = ExamService.ExamSession2.PracticeQuestionExists();
                                 if (flag)
                                 {
                                     flag = LoadPracticeQuestion();

@@ -72,7 +72,7 @@ namespace ExamService
         /// <summary>
         /// 练习: whether the question to practise exists.
         /// </summary>
-        public static bool XROpJX0Byd()
+        public static bool PracticeQuestionExists()
         {
             StudentQuestion sq = new StudentQuestion();
             GetQuestion(Program.PracticeQuestionId, sq);
