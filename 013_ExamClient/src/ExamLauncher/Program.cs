@@ -278,8 +278,7 @@ namespace ExamLauncher
             // These are Office major versions. With WordOptionsKeyFormat, "15" gives
             // Software\Microsoft\Office\15.0\Word\Options under HKCU.
             string[] array = new string[4] { "12", "14", "15", "16" };
-            string[] array2 = array;
-            foreach (string version in array2)
+            foreach (string version in array)
             {
                 // Each version has its own try, so a failure for one still lets the others be
                 // written.
@@ -581,8 +580,7 @@ namespace ExamLauncher
                 {
                     DevComponents.DotNetBar.StyleManager.Style = DevComponents.DotNetBar.eStyle.OfficeMobile2014;
                     IsRemoteMode = true;
-                    string[] array3 = args;
-                    foreach (string arg in array3)
+                    foreach (string arg in args)
                     {
                         // The switch is honoured at any position in args and compared after
                         // ToUpper.
@@ -657,8 +655,7 @@ namespace ExamLauncher
                     return;
                 }
 
-                string[] array4 = args;
-                foreach (string arg in array4)
+                foreach (string arg in args)
                 {
                     if (arg.ToUpper() == "-HAPPPY")
                     {
