@@ -57,11 +57,11 @@ namespace ExamManager.MonitorM
 
                                 if (theOneStr == "=") //精确匹配
                                 {
-                                    theSQLWhereStr.Append(string.Format(" {0} = '{1}' ", ((TokenEditor)tok).Tag.ToString(), formatInput(theStr[i])));
+                                    theSQLWhereStr.Append(string.Format(" {0} = '{1}' ", tok.Tag.ToString(), formatInput(theStr[i])));
                                 }
                                 else
                                 {
-                                    theSQLWhereStr.Append(string.Format(" {0} LIKE ", ((TokenEditor)tok).Tag.ToString()));
+                                    theSQLWhereStr.Append(string.Format(" {0} LIKE ", tok.Tag.ToString()));
                                     if ("!".Equals(theOneStr))
                                     {
                                         theSQLWhereStr.Append("'");
@@ -90,11 +90,11 @@ namespace ExamManager.MonitorM
 
                             if (theOneStr == "=") //精确匹配
                             {
-                                theSQLWhereStr.Append(string.Format(" {0} = '{1}' ", ((TokenEditor)tok).Tag.ToString(), formatInput(filter)));
+                                theSQLWhereStr.Append(string.Format(" {0} = '{1}' ", tok.Tag.ToString(), formatInput(filter)));
                             }
                             else
                             {
-                                theSQLWhereStr.Append(string.Format(" {0} LIKE ", ((TokenEditor)tok).Tag.ToString()));
+                                theSQLWhereStr.Append(string.Format(" {0} LIKE ", tok.Tag.ToString()));
                                 if ("!".Equals(theOneStr))
                                 {
                                     theSQLWhereStr.Append("'");
