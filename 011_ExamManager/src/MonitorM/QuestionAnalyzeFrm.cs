@@ -272,7 +272,7 @@ namespace ExamManager.MonitorM
                     // group and cgroup are overwritten on every pass, so the new class takes the
                     // values of the last listed question.
                     group = (QuestionGroupType) short.Parse(lvi.SubItems[6].Text);
-                    cgroup = (int) int.Parse(lvi.SubItems[7].Text);
+                    cgroup = int.Parse(lvi.SubItems[7].Text);
                     newDiff = float.Parse(group_Diff);
                     // Bounds are inclusive and tested hard, then medium, then easy, so where
                     // ranges overlap the first match wins. A rate in no range keeps the current
