@@ -66,8 +66,7 @@ namespace ExamManager.PlanM
             {
                 System.Text.ASCIIEncoding asciiEncoding = new System.Text.ASCIIEncoding();
                 byte[] byteArray = new byte[] { (byte)asciiCode };
-                string strCharacter = asciiEncoding.GetString(byteArray);
-                return (strCharacter);
+                return asciiEncoding.GetString(byteArray);
             }
             else
             {

@@ -76,8 +76,7 @@ namespace ExamManager.PlanM
             {
                 System.Text.ASCIIEncoding asciiEncoding = new System.Text.ASCIIEncoding();
                 byte[] byteArray = new byte[] { (byte)asciiCode };
-                string strCharacter = asciiEncoding.GetString(byteArray);
-                return (strCharacter);
+                return asciiEncoding.GetString(byteArray);
             }
             else
             { throw new System.Exception("ASCII Code is not valid."); }
