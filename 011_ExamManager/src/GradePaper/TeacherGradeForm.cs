@@ -875,8 +875,7 @@ namespace ExamManager.GradePaper
                         float avgscorecount = (scorexmlcount + handlexmlcount) / 2;
                         string gridreport = "";
                         string rawreport = "";
-                        Guid m_SolutionID1 = m_SolutionID[tscboSolution.SelectedIndex];
-                        session.GetSessionGridReport(m_SolutionID1, sessionid, ref gridreport, ref rawreport);
+                        session.GetSessionGridReport(m_SolutionID[tscboSolution.SelectedIndex], sessionid, ref gridreport, ref rawreport);
                         XmlDocument gridreportxml = new XmlDocument();
                         gridreportxml.XmlResolver = null;
                         // Only one node is added below, so zongScore ends up equal to the rounded
