@@ -138,7 +138,7 @@ namespace TeacherManager
                 sd.AddParameter("@Explain", SqlDbType.VarChar, System.Data.ParameterDirection.Input, fy.Explain);
                 // The initial false is only a placeholder; the value that counts is read back
                 // after ExecuteCommand.
-                sd.AddParameter("@IsHas", SqlDbType.Bit, System.Data.ParameterDirection.Output, (bool)false);
+                sd.AddParameter("@IsHas", SqlDbType.Bit, System.Data.ParameterDirection.Output, false);
 
                 sd.ExecuteCommand();
 
