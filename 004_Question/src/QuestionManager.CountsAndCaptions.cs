@@ -68,9 +68,9 @@ namespace Question
                 // 32767. The incoming Cnt and LckCnt are passed as initial values and are replaced
                 // once the command has run.
                 m_sqlData.AddParameter("@Cnt", SqlDbType.SmallInt, ParameterDirection.Output,
-                    (int)Cnt);
+                    Cnt);
                 m_sqlData.AddParameter("@LckCnt", SqlDbType.SmallInt, ParameterDirection.Output,
-                    (int)LckCnt);
+                    LckCnt);
                 m_sqlData.ExecuteCommand();
                 // The ref arguments are assigned only after ExecuteCommand returns. If it throws,
                 // the caller keeps its previous values.
