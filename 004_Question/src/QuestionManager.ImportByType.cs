@@ -264,7 +264,7 @@ namespace Question
                             anAttributes = falseAnswerDoc.CreateAttribute("SubAnswerCount");
                             // The cell is trimmed before splitting but the pieces are not, and
                             // adjacent separators give empty pieces: "a||b" counts 3.
-                            anAttributes.Value = ((int)strSub.Length).ToString();
+                            anAttributes.Value = strSub.Length.ToString();
                             node1.Attributes.Append(anAttributes);
                             anAttributes = falseAnswerDoc.CreateAttribute("VER");
                             anAttributes.Value = "2";
@@ -958,7 +958,7 @@ namespace Question
                                 anAttributes.Value = dc.ColumnName;
                                 node1.Attributes.Append(anAttributes);
                                 anAttributes = falseAnswerDoc.CreateAttribute("SubAnswerCount");
-                                anAttributes.Value = ((int)strSub.Length).ToString();
+                                anAttributes.Value = strSub.Length.ToString();
                                 node1.Attributes.Append(anAttributes);
                                 anAttributes = falseAnswerDoc.CreateAttribute("VER");
                                 anAttributes.Value = "2";
