@@ -94,8 +94,7 @@ namespace TeacherManager
         {
             get
             {
-                Guid gid = new Guid("{CB03FBEC-8E03-45ED-8769-64A3D0298D0C}");
-                return gid;
+                return new Guid("{CB03FBEC-8E03-45ED-8769-64A3D0298D0C}");
             }
         }
 
@@ -103,8 +102,7 @@ namespace TeacherManager
         {
             get
             {
-                Guid gid = new Guid("{CCE622B6-871B-43F6-8C82-69FF39AB51E1}");
-                return gid;
+                return new Guid("{CCE622B6-871B-43F6-8C82-69FF39AB51E1}");
             }
         }
 
