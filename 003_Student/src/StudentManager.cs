@@ -2919,8 +2919,7 @@ namespace Student
             int index;
             int endIndex;
 
-            var troptionType = qType.ToUpper();
-            switch (troptionType)
+            switch (qType.ToUpper())
             {
                 case "QT_RADIO"://单选
                 case "QT_CHECK"://多选
