@@ -1826,20 +1826,19 @@ namespace Student
                         }
                         else
                         {
-                            float tempdr0011 = Single.Parse(dr["PSSCORE"].ToString());
-                            float tempdr0012 = Single.Parse(dr["CZSCORE"].ToString());
-                            float tempdr002 = totalScore;
-                            float tempdr003 = Single.Parse(dr["HANDLESCORE"].ToString());
+                            float psScore = Single.Parse(dr["PSSCORE"].ToString());
+                            float czScore = Single.Parse(dr["CZSCORE"].ToString());
+                            float handleScore = Single.Parse(dr["HANDLESCORE"].ToString());
                             if (tabQt.Rows.Count > 0 && tabQt.Rows[0]["STATE"].ToString() == "2" & usePSS)
                             {
-                                if (tempdr0011 == -1 && tempdr0012 == -1)
+                                if (psScore == -1 && czScore == -1)
                                 {
-                                    tempdr0011 = 0;
-                                    zcj = tempdr002;
+                                    psScore = 0;
+                                    zcj = totalScore;
                                 }
                                 else if (css.SumScore)
                                 {
-                                    zcj = (tempdr0011 * css.psScale / 100) + (tempdr0012 * css.czScale / 100) + (tempdr002 * css.jkScale / 100);
+                                    zcj = (psScore * css.psScale / 100) + (czScore * css.czScale / 100) + (totalScore * css.jkScale / 100);
                                 }
                                 else if (sss.Used)
                                 {
@@ -1849,11 +1848,11 @@ namespace Student
 
                                     if (dr["REMARK"].ToString().IndexOf("重修") > -1)
                                     {
-                                        zcj = tempdr002;
+                                        zcj = totalScore;
                                     }
-                                    else if (tempdr0011 < psPassScore)
+                                    else if (psScore < psPassScore)
                                     {
-                                        if (tempdr0011 == 0)
+                                        if (psScore == 0)
                                         {
                                             zcj = 0;
                                         }
@@ -1862,18 +1861,18 @@ namespace Student
                                             zcj = secndScore;
                                         }
                                     }
-                                    else if (tempdr002 < jsPassScore)
+                                    else if (totalScore < jsPassScore)
                                     {
-                                        zcj = tempdr002;
+                                        zcj = totalScore;
                                     }
                                     else
                                     {
-                                        zcj = (tempdr002 * js) + (tempdr0011 * ps);
+                                        zcj = (totalScore * js) + (psScore * ps);
                                     }
                                 }
                                 else
                                 {
-                                    zcj = (tempdr002 * js) + (tempdr0011 * ps);
+                                    zcj = (totalScore * js) + (psScore * ps);
                                 }
 
                                 if (sss.Used)
@@ -1887,7 +1886,7 @@ namespace Student
                             }
                             else
                             {
-                                zcj = tempdr002;
+                                zcj = totalScore;
                                 sValues += zcj.ToString("0.00") + ",";
                             }
                         }
