@@ -1209,7 +1209,7 @@ namespace ProgramGrid.CLanguage
                 {
                     //计算比例
 
-                    score=(float)score/ (float)_ProgramFormat.CodeFormat.ProportionCount;
+                    score=score/ (float)_ProgramFormat.CodeFormat.ProportionCount;
                     // bilv takes the normalized score, replacing the count of checks passed.
                     bilv=score;
                 }
