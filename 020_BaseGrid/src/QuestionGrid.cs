@@ -1852,7 +1852,7 @@ namespace BaseGrid
                 Report = Report + new string('=', 36) + "\r\n";
             }
             // An empty list or a total power of 0 gives 0f/0, which is NaN.
-            Score = (float)gainScore / fullPower;
+            Score = gainScore / fullPower;
         }
         #endregion
 
@@ -2983,7 +2983,7 @@ namespace BaseGrid
             string SpeedStr = "";
             if (remainScale > 0)
             {
-                float partScale = ((float)fullSpeedScale * remainScale / 100);
+                float partScale = (fullSpeedScale * remainScale / 100);
                 float tempSpeed = (float)speed / StandardSpeed;
                 // Speed beyond StandardSpeed earns no extra credit. With StandardSpeed 0, any
                 // nonzero speed counts as full speed.
@@ -2996,7 +2996,7 @@ namespace BaseGrid
             string CompletionStr = "";
             if (CompletionScale > 0)
             {
-                CompletionScaleGet = ((float)fullSpeedScale * CompletionScale * schedule) / 100;
+                CompletionScaleGet = (fullSpeedScale * CompletionScale * schedule) / 100;
                 CompletionStr = string.Format("进度：{0}%；完成度得分：{1}分 ；", (schedule * 100).ToString("0.00"), (CompletionScaleGet * SumRealScore).ToString("0.00"));
             }
 
