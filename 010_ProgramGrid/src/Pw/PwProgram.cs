@@ -1425,8 +1425,7 @@ namespace ProgramGrid.Pw
             // Only ASCII spaces between the first and last non-whitespace characters are removed.
             // Edge whitespace is rebuilt as the same number of spaces, so tabs at the ends become
             // spaces: "\ta  b " gives " ab ".
-            string output = string.Format("{0}{1}{2}", new string(' ', preIndex), temp2, new string(' ', endIndex));
-            return output;
+            return string.Format("{0}{1}{2}", new string(' ', preIndex), temp2, new string(' ', endIndex));
         }
         /// <summary>
         /// 代码判分
