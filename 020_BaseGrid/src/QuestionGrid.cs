@@ -3299,16 +3299,14 @@ namespace BaseGrid
                 rtb.Rtf = value;
                 int beginIndex = rtb.Rtf.IndexOf("{", 1);
                 int length = rtb.Rtf.LastIndexOf(@"\par") - beginIndex;
-                string lastRtf = rtb.Rtf.Substring(beginIndex, length);
-                return lastRtf;
+                return rtb.Rtf.Substring(beginIndex, length);
             }
             catch
             {
                 rtb.Text = value;
                 int beginIndex = rtb.Rtf.IndexOf("{", 1);
                 int length = rtb.Rtf.LastIndexOf(@"\par") - beginIndex;
-                string lastRtf = rtb.Rtf.Substring(beginIndex, length);
-                return lastRtf;
+                return rtb.Rtf.Substring(beginIndex, length);
             }
         }
         #endregion
