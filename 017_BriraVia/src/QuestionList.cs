@@ -300,20 +300,19 @@ namespace BriraVia
             set
             {
                 _SelectedQuestionType = value;
-                // Import buttons are enabled by question type whenever the type is assigned. Types
-                // without an enum name are matched by their numeric value.
+                // Import buttons are enabled by question type whenever the type is assigned.
                 biImportExcel.Enabled = ((_SelectedQuestionType == QuestionType.QT_RADIO)
                                          || (_SelectedQuestionType == QuestionType.QT_CHECK)
                                          || (_SelectedQuestionType == QuestionType.QT_YESNO)
                                          || (_SelectedQuestionType == QuestionType.QT_FILL)
                                          || (_SelectedQuestionType == QuestionType.QT_E_WRITE)
                                          || (_SelectedQuestionType == QuestionType.QT_E_WRITING)
-                                         || (int)_SelectedQuestionType == 93
-                                         || (int)_SelectedQuestionType == 94
-                                         || (int)_SelectedQuestionType == 95
-                                         || (int)_SelectedQuestionType == 96
-                                         || (int)_SelectedQuestionType == 97
-                                         || (int)_SelectedQuestionType == 98
+                                         || _SelectedQuestionType == QuestionType.QT_C_DEVELOP
+                                         || _SelectedQuestionType == QuestionType.QT_C_ANALYZE
+                                         || _SelectedQuestionType == QuestionType.QT_C_ZHLS
+                                         || _SelectedQuestionType == QuestionType.QT_C_GLOSSARY
+                                         || _SelectedQuestionType == QuestionType.QT_C_SAQS
+                                         || _SelectedQuestionType == QuestionType.QT_C_FUHETI
                                          || (_SelectedQuestionType == QuestionType.QT_CUSTOM_OPERCTIVE)
                                          || (_SelectedQuestionType == QuestionType.QT_E_WORDS)
                                          || (_SelectedQuestionType == QuestionType.QT_C_SAQFILL)
@@ -332,15 +331,15 @@ namespace BriraVia
                                          || (_SelectedQuestionType == QuestionType.QT_WORD_OPERCTIVE)
                                          || (_SelectedQuestionType == QuestionType.QT_EXCEL_OPERCTIVE)
                                          || (_SelectedQuestionType == QuestionType.QT_PPT_OPERCTIVE)
-                                         || (_SelectedQuestionType == QuestionType.QT_ACCESS_OPERCTIVE) || (int)_SelectedQuestionType == 181 || (int)_SelectedQuestionType == 182);//Excel导入试题
+                                         || (_SelectedQuestionType == QuestionType.QT_ACCESS_OPERCTIVE) || _SelectedQuestionType == QuestionType.QT_BI_INSIDECLASS || _SelectedQuestionType == QuestionType.QT_BI_OUTSIDECLASS);//Excel导入试题
                 biImportFrom.Enabled = (_SelectedQuestionType == QuestionType.QT_RADIO)
                                          || (_SelectedQuestionType == QuestionType.QT_CHECK)
                                          || (_SelectedQuestionType == QuestionType.QT_YESNO)
                                          || (_SelectedQuestionType == QuestionType.QT_FILL)
-                                         || (int)_SelectedQuestionType == 95
-                                         || (int)_SelectedQuestionType == 96
-                                         || (int)_SelectedQuestionType == 97
-                                         || (int)_SelectedQuestionType == 98
+                                         || _SelectedQuestionType == QuestionType.QT_C_ZHLS
+                                         || _SelectedQuestionType == QuestionType.QT_C_GLOSSARY
+                                         || _SelectedQuestionType == QuestionType.QT_C_SAQS
+                                         || _SelectedQuestionType == QuestionType.QT_C_FUHETI
                                          || (_SelectedQuestionType == QuestionType.QT_CUSTOM_OPERCTIVE)
                                          || (_SelectedQuestionType == QuestionType.QT_E_WORDS)
                                          || (_SelectedQuestionType == QuestionType.QT_C_SAQFILL)
@@ -359,7 +358,7 @@ namespace BriraVia
                                          || (_SelectedQuestionType == QuestionType.QT_WORD_OPERCTIVE)
                                          || (_SelectedQuestionType == QuestionType.QT_EXCEL_OPERCTIVE)
                                          || (_SelectedQuestionType == QuestionType.QT_PPT_OPERCTIVE)
-                                         || (_SelectedQuestionType == QuestionType.QT_ACCESS_OPERCTIVE) || (int)_SelectedQuestionType == 181 || (int)_SelectedQuestionType == 182;//从无线端知识库添加试题
+                                         || (_SelectedQuestionType == QuestionType.QT_ACCESS_OPERCTIVE) || _SelectedQuestionType == QuestionType.QT_BI_INSIDECLASS || _SelectedQuestionType == QuestionType.QT_BI_OUTSIDECLASS;//从无线端知识库添加试题
                 // QuestionCouldExportExcel also gates the selected-node export in ToolboxState.
                 biExportAllNodes.Enabled = QuestionCouldExportExcel(_SelectedQuestionType);
                 // LoginerIsAdmin has to be set before SelectedQuestionType. Otherwise this
@@ -389,12 +388,12 @@ namespace BriraVia
                 qtype == QuestionType.QT_PPT_OPERCTIVE ||
                 qtype == QuestionType.QT_ACCESS_OPERCTIVE ||
                 qtype == QuestionType.QT_VBNET_PROCEDURE
-                || (int)qtype == 94
-                || (int)qtype == 95
-                || (int)qtype == 96
-                || (int)qtype == 97
-                || (int)qtype == 98
-                || qtype == QuestionType.QT_PROCEDURE_FILL || (int)qtype == 181 || (int)qtype == 182;
+                || qtype == QuestionType.QT_C_ANALYZE
+                || qtype == QuestionType.QT_C_ZHLS
+                || qtype == QuestionType.QT_C_GLOSSARY
+                || qtype == QuestionType.QT_C_SAQS
+                || qtype == QuestionType.QT_C_FUHETI
+                || qtype == QuestionType.QT_PROCEDURE_FILL || qtype == QuestionType.QT_BI_INSIDECLASS || qtype == QuestionType.QT_BI_OUTSIDECLASS;
         }
 
         public void FillTeahcer()
