@@ -139,7 +139,7 @@ namespace BriraVia
             try
             {
                 QuestionManager qm = new QuestionManager(_ExamDataConnectionString);
-                QuestionContentType qct = (QuestionContentType)(short)SelectQuestionContentType;
+                QuestionContentType qct = (QuestionContentType)SelectQuestionContentType;
                 bool noClass = SelectClassID.Equals(new Guid(Solution.Paper.NullClassIDValue));
                 switch (_Mode)
                 {

@@ -1140,7 +1140,7 @@ namespace BriraVia
             m_QI.QuestionDNA = "";
             // The combo index maps one to one onto QuestionContentType. LoadBaseAttribute applies
             // the same mapping in the other direction.
-            m_QI.ContentType = (QuestionContentType)((short)cboContentType.SelectedIndex);
+            m_QI.ContentType = (QuestionContentType)cboContentType.SelectedIndex;
             m_QI.Knowledge = tbKnow.Text.Trim();
             m_QI.Ana = topicQAnalyze.Rtf;
         }

@@ -91,7 +91,7 @@ namespace BriraVia.Edit
             tempFormat.ProportionCount = this.GetGridItemProportionCount();
 
             //结果配置
-            tempFormat.ResultFormat.CheckStyle = (ResultCheckStyle)(short)this.tscbResultStyle.SelectedIndex;
+            tempFormat.ResultFormat.CheckStyle = (ResultCheckStyle)this.tscbResultStyle.SelectedIndex;
             tempFormat.ResultFormat.ProportionCount = this.GetResultProportionCount();
             tempFormat.ResultFormat.ResultFileName = this.txtResultFileName.Text;
             if (this.cbResultShell.Checked)
