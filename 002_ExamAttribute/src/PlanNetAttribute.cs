@@ -811,6 +811,15 @@ namespace ExamAttribute
         }
 
         /// <summary>
+        /// Whether host is already listed under its whole name, case aside. FindItemWithText's
+        /// short form matches by prefix, and its long form throws on an empty list.
+        /// </summary>
+        private static bool HostListed(ListView list, string host)
+        {
+            return list.Items.Count > 0 && list.FindItemWithText(host, false, 0, false) != null;
+        }
+
+        /// <summary>
         /// 添加禁止机器名
         /// </summary>
         /// <param name="sender"></param>
@@ -824,7 +833,7 @@ namespace ExamAttribute
                 return;
             }
             //阻止添加重复HOST
-            if (lvNoHostList.Items.Count == 0 || lvNoHostList.FindItemWithText(tbHostName.Text, false, 0, false) == null)
+            if (!HostListed(lvNoHostList, tbHostName.Text))
             {
                 ListViewItem Item = new ListViewItem();
                 Item.Text = tbHostName.Text;
@@ -846,7 +855,7 @@ namespace ExamAttribute
                 return;
             }
             //阻止添加重复HOST
-            if (lvYesHostList.Items.Count == 0 || lvYesHostList.FindItemWithText(tbHostName.Text, false, 0, false) == null)
+            if (!HostListed(lvYesHostList, tbHostName.Text))
             {
                 ListViewItem Item = new ListViewItem();
                 Item.Text = tbHostName.Text;
@@ -927,7 +936,7 @@ namespace ExamAttribute
                         while ((txt = sr.ReadLine()) != null)
                         {
                             //阻止添加重复HOST
-                            if (!txt.Trim().Equals("") && (lvNoHostList.Items.Count == 0 || lvNoHostList.FindItemWithText(txt, false, 0, false) == null))
+                            if (!txt.Trim().Equals("") && !HostListed(lvNoHostList, txt))
                             {
                                 ListViewItem Item = new ListViewItem();
                                 Item.Text = txt;
@@ -996,7 +1005,7 @@ namespace ExamAttribute
                         while ((txt = sr.ReadLine()) != null)
                         {
                             //阻止添加重复HOST
-                            if (!txt.Trim().Equals("") && (lvYesHostList.Items.Count == 0 || lvYesHostList.FindItemWithText(txt, false, 0, false) == null))
+                            if (!txt.Trim().Equals("") && !HostListed(lvYesHostList, txt))
                             {
                                 ListViewItem Item = new ListViewItem();
                                 Item.Text = txt;
