@@ -272,9 +272,6 @@ namespace Question
                                 // Counts saved questions, not rows, so a failed group does not
                                 // advance it.
                                 questionIndex++;
-                                answerList.Clear();
-                                answerXml = "<list>";
-                                qi.ContentText = "";
                             }
                             else if (info == "")
                             {
@@ -283,15 +280,12 @@ namespace Question
                         }
                         catch (Exception e)
                         {
-                            // Clears the group's state so the next group does not inherit this
-                            // one's pairs or text.
-                            answerList.Clear();
-                            answerXml = "<list>";
-                            qi.ContentText = "";
                             info = e.Message;
                         }
                         finally
                         {
+                            // Clears the group's state, saved or not, so the next group does not
+                            // inherit this one's pairs or text.
                             answerList.Clear();
                             answerXml = "<list>";
                             qi.ContentText = "";
