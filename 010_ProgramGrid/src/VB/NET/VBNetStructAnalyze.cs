@@ -430,61 +430,58 @@ namespace ProgramGrid.VB.NET
                                     // subs sit one level lower under each control node.
                                     if (node.Name.Equals("Event"))
                                     {
-                                        if (node.Name.Equals("Event"))
+                                        try
                                         {
-                                            try
+                                            if(node.Attributes["EventFullName"].Value.ToUpper ().Equals(EventFullName.ToUpper()))
                                             {
-                                                if(node.Attributes["EventFullName"].Value.ToUpper ().Equals(EventFullName.ToUpper()))
+                                                // The expected code is a list of fragments joined by
+                                                // '|', and every fragment must be found (AND). A
+                                                // fragment containing " % " is split on '%', and any
+                                                // one alternative is enough (OR). For example, "Dim
+                                                // a|MsgBox % Print" needs "DIM A" and also either
+                                                // "MSGBOX" or "PRINT". All matching is a
+                                                // case-insensitive substring test on the student's
+                                                // code.
+                                                string[] condi = EventCode.Split(new char[]{'|'});
+                                                int check = 0;
+                                                foreach(string c in condi)
                                                 {
-                                                    // The expected code is a list of fragments joined by
-                                                    // '|', and every fragment must be found (AND). A
-                                                    // fragment containing " % " is split on '%', and any
-                                                    // one alternative is enough (OR). For example, "Dim
-                                                    // a|MsgBox % Print" needs "DIM A" and also either
-                                                    // "MSGBOX" or "PRINT". All matching is a
-                                                    // case-insensitive substring test on the student's
-                                                    // code.
-                                                    string[] condi = EventCode.Split(new char[]{'|'});
-                                                    int check = 0;
-                                                    foreach(string c in condi)
+                                                    // The test is for " % " with spaces, at an index
+                                                    // above 0. A bare '%' inside a fragment, or a
+                                                    // fragment that starts with " % ", is matched
+                                                    // literally as plain text.
+                                                    if(c.IndexOf (" % ")  > 0 )
                                                     {
-                                                        // The test is for " % " with spaces, at an index
-                                                        // above 0. A bare '%' inside a fragment, or a
-                                                        // fragment that starts with " % ", is matched
-                                                        // literally as plain text.
-                                                        if(c.IndexOf (" % ")  > 0 )
+                                                        string[] branchCondi = c.Split(new char[] { '%' });
+                                                        foreach (string bc in branchCondi)
                                                         {
-                                                            string[] branchCondi = c.Split(new char[] { '%' });
-                                                            foreach (string bc in branchCondi)
-                                                            {
-                                                                if (node.Attributes["EventCode"].Value.ToUpper().Contains (bc.Trim().ToUpper()))
-                                                                {
-                                                                    check += 1;
-                                                                    break;
-                                                                }
-                                                            }    
-                                                        }
-                                                        else
-                                                        {
-                                                            if (node.Attributes["EventCode"].Value.ToUpper().Contains(c.Trim().ToUpper()))
+                                                            if (node.Attributes["EventCode"].Value.ToUpper().Contains (bc.Trim().ToUpper()))
                                                             {
                                                                 check += 1;
+                                                                break;
                                                             }
+                                                        }    
+                                                    }
+                                                    else
+                                                    {
+                                                        if (node.Attributes["EventCode"].Value.ToUpper().Contains(c.Trim().ToUpper()))
+                                                        {
+                                                            check += 1;
                                                         }
                                                     }
-                                                    StudentCode = node.Attributes["EventCode"].Value;
-                                                    // The method returns at the first event whose full
-                                                    // name matches, even if a later event of the same
-                                                    // name would match better. It reports false when any
-                                                    // fragment is missing.
-                                                    return check == condi.Length;
-                                                }                                            
-                                                 
-                                            }
-                                            catch
-                                            {
-                                                return false;
-                                            }
+                                                }
+                                                StudentCode = node.Attributes["EventCode"].Value;
+                                                // The method returns at the first event whose full
+                                                // name matches, even if a later event of the same
+                                                // name would match better. It reports false when any
+                                                // fragment is missing.
+                                                return check == condi.Length;
+                                            }                                            
+                                             
+                                        }
+                                        catch
+                                        {
+                                            return false;
                                         }
                                     }
                                     else
