@@ -113,6 +113,7 @@ namespace ExamManager.MonitorM
                 }
             }
 
+            string stateName = (cboState.SelectedIndex == 0 ? "待考" : cboState.SelectedIndex == 1 ? "考试" : "完成");
             //若待转换考生包括考试状态考生，则处理
             if (_ExamGuidList.Count > 0)
             {
@@ -121,7 +122,7 @@ namespace ExamManager.MonitorM
                 // refer to a different list afterwards.
                 ExamSession.UpdateStateList(Program._Confige.InfoConnString, m_SolutionID, ref _ExamGuidList, (short)cboState.SelectedIndex);
                 Program.SLog.uEvent = "转换状态";
-                Program.SLog.uContent = "考试状态转换为" + (cboState.SelectedIndex == 0 ? "待考" : cboState.SelectedIndex == 1 ? "考试" : "完成") + _Elist;
+                Program.SLog.uContent = "考试状态转换为" + stateName + _Elist;
                 UserLogM.LogSync(Program._Confige.InfoConnString, Program.SLog);
             }
 
@@ -137,7 +138,7 @@ namespace ExamManager.MonitorM
                     ExamSession.UpdateSessionLeftTimeList(Program._Confige.InfoConnString,this.m_SolutionID,this._OverGuidList,(long)iitValue.Value);
                 }
                 Program.SLog.uEvent = "考试延时";
-                Program.SLog.uContent = "考试状态转换为" + (cboState.SelectedIndex == 0 ? "待考" : cboState.SelectedIndex == 1 ? "考试" : "完成") + _Olist + "并延时" + iitValue.Value + "分钟";
+                Program.SLog.uContent = "考试状态转换为" + stateName + _Olist + "并延时" + iitValue.Value + "分钟";
                 UserLogM.LogSync(Program._Confige.InfoConnString, Program.SLog);
             }
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
