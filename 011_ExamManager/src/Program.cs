@@ -113,11 +113,6 @@ namespace ExamManager
         [DllImport("WPSExamLib.dll", EntryPoint = "DllRegisterServer")]
         private static extern int WpsDllRegisterServer();
 
-        public static int DllRegisterServer(string wps)
-        {
-            return WpsDllRegisterServer();
-        }
-
         [DllImport("Kernel32.dll")]
         public static extern void SetSystemTime(SystemTime st);//设置系统时间调用的WINDOWS上的实现方法 
 
@@ -200,7 +195,7 @@ namespace ExamManager
             {
                 if (File.Exists(Application.StartupPath + "\\WPSExamLib.dll"))
                 {
-                    DllRegisterServer("WPS");
+                    WpsDllRegisterServer();
                 }
             }
             catch (Exception error)
