@@ -415,9 +415,6 @@ namespace TeacherManager
                 }
             }
             }
-            catch (Exception)
-            {
-            }
             finally
             {
                 SqlD.CloseProcessUI();

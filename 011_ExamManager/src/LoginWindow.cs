@@ -41,16 +41,18 @@ namespace ExamManager
                 return;
             }
             UserLoginManager tULM = new UserLoginManager(Program._Confige.InfoConnString);
+            bool isLogin;
             try
             {
                 tULM.CheckAdminUser();
+                isLogin = tULM.UserLogin(ref uls);
             }
             catch (Exception ex)
             {
                 MessageBox.Show("无法连接服务器，请检查数据库设置。\r\n原因：" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            if (tULM.UserLogin(ref uls))
+            if (isLogin)
             {
                 Program._ULSInfo = uls;
                 this.DialogResult = DialogResult.OK;

@@ -93,10 +93,10 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void Login_ClosesItsProgressWindowWhenTheServerFails()
+        public void Login_ReportsTheServerFaultAndClosesItsProgressWindow()
         {
             UserLoginStruct uls = new UserLoginStruct { LoginName = "t01", LoginPassword = "x" };
-            Assert.False(new UserLoginManager(NoServer).UserLogin(ref uls));
+            Assert.ThrowsAny<Exception>(() => new UserLoginManager(NoServer).UserLogin(ref uls));
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.Text == "请稍候");
         }
 
