@@ -523,12 +523,23 @@ namespace ProgramGrid.CPP
                 psf.CreateNoWindow = true;
                 ps.StartInfo = psf;
                 ps.Start();
-                // WaitForExit without a timeout blocks until the batch file and the program have
-                // finished.
-                ps.WaitForExit();
+                // The run gets at most 3 s, as in the C grader. Killing the batch does not stop
+                // the program it started, so processes named ProgramName are also killed; kill
+                // failures, such as a process that has already exited, are ignored.
+                ps.WaitForExit(3000);
                 if (!ps.HasExited) { ps.Kill(); }
                 ps.Close();
                 ps.Dispose();
+                try
+                {
+                    foreach (Process p in Process.GetProcessesByName(ProgramName ?? ""))
+                    {
+                        p.Kill();
+                    }
+                }
+                catch
+                {
+                }
 
                 if (File.Exists(RunBat))
                 {
