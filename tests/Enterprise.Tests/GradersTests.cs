@@ -392,6 +392,19 @@ namespace Enterprise.Tests
             Assert.Equal(0.25f, score);
         }
 
+        // A VB6 key item that names a sub (SubName=) is matched by its FullName like an event.
+        [Fact]
+        public void VB6SubItem_IsMatchedByItsFullName()
+        {
+            File.WriteAllText(Path.Combine(_dir, "Project1.vbp"), "Type=Exe\r\nForm=Form1.frm\r\n");
+            File.WriteAllText(Path.Combine(_dir, "Form1.frm"), "VERSION 5.00\r\nBegin VB.Form Form1 \r\nEnd\r\nPrivate Sub Form_Load()\r\n    Me.Caption = \"Hi\"\r\nEnd Sub\r\n");
+            ProgramGrid.VBLanguage.VBStructAnalyze grader = new ProgramGrid.VBLanguage.VBStructAnalyze { ProjectPath = _dir };
+            float score;
+            grader.CheckProjectSturct("<GridCode><SCode SourceProportion=\"1\" FullName=\"Private Sub Form_Load()\">#Begin\r\nProjectFile=" + Path.Combine(_dir, "Project1.vbp")
+                + "\r\nFileName=Form1.frm\r\nSubName=Form_Load\r\nEventCode=Me.Caption = &quot;Hi&quot;\r\n#End</SCode></GridCode>", out score);
+            Assert.Equal(1f, score);
+        }
+
         // A Python answer's code check: docstrings are left out, the code between them is checked.
         [Fact]
         public void PythonCode_ChecksTheCodeBetweenDocstrings()

@@ -143,7 +143,7 @@ namespace ProgramGrid.VBLanguage
                     // graded as a control.
                     if(eventFullName!=null||funcFullName!=null||subFullName!=null)
                     {
-                        if ( CheckEvent(ref stuProject, projectFile, fileName, eventFullName, eventCode,out studentData))
+                        if ( CheckEvent(ref stuProject, projectFile, fileName, eventFullName ?? funcFullName ?? subFullName, eventCode,out studentData))
                         {
                             Score += float.Parse(node.Attributes["SourceProportion"].Value);
                             isSame = "\t正确";
