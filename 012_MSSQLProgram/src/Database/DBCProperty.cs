@@ -231,9 +231,11 @@ namespace MSSQLProgram.Database
                 case 43:
                     ReadStringValue(ref Property, Index, out OverIndex, ref parentNode, ref xmlDoc, ",");
                     break;
+                case 35:
                 case 54:
                 case 55:
                 case 56:
+                case 77:
                     ReadStringValue(ref Property, Index, out OverIndex, ref parentNode, ref xmlDoc, "");
                     break;
 
