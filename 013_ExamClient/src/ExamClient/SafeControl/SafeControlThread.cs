@@ -133,8 +133,8 @@ namespace ExamClient.SafeControl
         /// </summary>
         public void CheckSafe()
         {
-            // The USB check runs first. When the local IP is listed it stays in its polling loop
-            // until StopThread is set, so the soft-keyboard handling below runs only after that.
+            // The USB check runs first. When the local IP is listed it makes one pass over the
+            // drives per call, so the soft-keyboard handling below runs on every call too.
             if (this.blCheckUSB)
             {
                 this.DisableUSB("SYSTEM\\CurrentControlSet\\Services\\USBSTOR");
@@ -190,7 +190,7 @@ namespace ExamClient.SafeControl
                     string studname = stuinfo.Name;
                     bool blCloseUsb = false;
                     bool lockComputer = false;
-                    while (!this.blStopThread)
+                    if (!this.blStopThread)
                     {
                         string a = "";
                         // Each pass queries all disk drives through WMI; only models containing
@@ -250,7 +250,7 @@ namespace ExamClient.SafeControl
                         }
                         Thread.Sleep(500);
                         // While a drive is flagged, a lock command naming it goes out after every
-                        // pass, roughly every half second plus closing time.
+                        // pass, that is on every call.
                         if (lockComputer)
                         {
                             StudentCommand.ErrLockCommand comm = new StudentCommand.ErrLockCommand();
