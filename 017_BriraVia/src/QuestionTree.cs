@@ -813,8 +813,15 @@ namespace BriraVia
                                 // converted to client coordinates before GetNodeAt can hit-test.
                                 this.m_dropNodePosition = this.tvwClass.PointToClient(m_dropNodePosition);
                                 TreeNode DropLocationNode = this.tvwClass.GetNodeAt(this.m_dropNodePosition);
-                                // A drop on the moving node itself or on one of its direct
-                                // children does not move the node in the tree.
+                                // A drop on the moving node itself or anywhere under it moves
+                                // nothing, so no parent is stored either.
+                                for (TreeNode UnderNode = DropLocationNode; UnderNode != null; UnderNode = UnderNode.Parent)
+                                {
+                                    if (UnderNode == MovingNode)
+                                    {
+                                        return;
+                                    }
+                                }
                                 if ((DropLocationNode != null) && (DropLocationNode.Parent != MovingNode) && (DropLocationNode != MovingNode))
                                 {
                                     // A TreeNode can be in only one collection at a time, so it is
@@ -865,6 +872,13 @@ namespace BriraVia
                                     this.m_dropNodePosition.Y = e.Y;
                                     this.m_dropNodePosition = this.tvwClass.PointToClient(m_dropNodePosition);
                                     TreeNode DropLocationNode = this.tvwClass.GetNodeAt(this.m_dropNodePosition);
+                                    for (TreeNode UnderNode = DropLocationNode; UnderNode != null; UnderNode = UnderNode.Parent)
+                                    {
+                                        if (UnderNode == MovingNode)
+                                        {
+                                            return;
+                                        }
+                                    }
                                     // With no node under the cursor, the ownership check below
                                     // still uses the selected node's info.
                                     if (DropLocationNode != null)

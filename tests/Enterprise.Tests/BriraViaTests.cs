@@ -218,6 +218,46 @@ namespace Enterprise.Tests
             }
         }
 
+        // The class tree as 011's question bank hosts it for an administrator: a class dropped on
+        // another moves under it, and its new parent goes to the bank, which the test has none
+        // of (the failed store shows as a toast on the form).
+        [Fact]
+        public void ClassTree_ADroppedClassMovesOnlyOutsideItsOwnBranch()
+        {
+            using (Form host = new Form())
+            {
+                QuestionTree classes = new QuestionTree { ExamDataConnectionString = Absent, CurrentTeacher = Guid.NewGuid(), AdminUser = true, NodeCanDrag = true, Dock = DockStyle.Fill };
+                host.Controls.Add(classes);
+                host.Show();
+                TreeView tree = classes.NodeTV;
+                Func<string, TreeNode> node = name => new TreeNode(name) { Name = Guid.NewGuid().ToString(), Tag = new ClassificationInfoStruct { name = name, nodeowner = classes.CurrentTeacher } };
+                TreeNode unit = node("单元"), lesson = node("课"), part = node("节");
+                unit.Nodes.Add(lesson);
+                lesson.Nodes.Add(part);
+                // Opened before it joins the tree, which would load a class's children from the bank.
+                unit.ExpandAll();
+                tree.Nodes.Add(unit);
+                tree.SelectedNode = unit;
+                // Drops moving onto the middle of onto (confirmed), and tells whether a parent was stored.
+                Func<TreeNode, TreeNode, bool> drop = (moving, onto) =>
+                {
+                    foreach (Label toast in host.Controls.OfType<Label>().ToList()) toast.Dispose();
+                    var at = tree.RectangleToScreen(onto.Bounds);
+                    Modals.Modal(() => typeof(QuestionTree).GetMethod("tvwClass_DragDrop", Any).Invoke(classes, new object[] { tree,
+                        new DragEventArgs(new DataObject(moving), 0, at.X + at.Width / 2, at.Y + at.Height / 2, DragDropEffects.Move, DragDropEffects.Move) }));
+                    return host.Controls.OfType<Label>().Any(l => l.Text.StartsWith("修改父分类失败"));
+                };
+
+                // Onto its own child or grandchild: nothing moves, nothing is stored.
+                Assert.False(drop(unit, lesson));
+                Assert.False(drop(unit, part));
+                Assert.Same(unit, tree.Nodes.Cast<TreeNode>().Single());
+                Assert.Same(lesson, part.Parent);
+                Assert.True(drop(part, unit));
+                Assert.Same(unit, part.Parent);
+            }
+        }
+
         // The Windows-operation panel reads back the file the setting program wrote
         // (ControlUI\<Name>.xml beside the program) as points; the checked points are the
         // question's answer, which grades that same file as fully right. A VB6 form question's
