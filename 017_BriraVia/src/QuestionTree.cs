@@ -789,7 +789,7 @@ namespace BriraVia
                     if (tvwClass.SelectedNode.Tag != null)
                     {
                         // Administrators may drop anywhere. Other users need to own both the
-                        // selected node and the drop target.
+                        // dragged node and the drop target.
                         if (this.isAdmin)//如果是管理员可以随便拖动节点
                         {
                             TreeNode MovingNode = null; //只移动一个
@@ -849,8 +849,8 @@ namespace BriraVia
                         }
                         else //如果不是管理员，则只能移动自己创建的子节点
                         {
-                            //判断新的父节点是不是自己所创建的分类，如果是则移动
-                            ClassificationInfoStruct cisSelectNodeParent = (ClassificationInfoStruct)tvwClass.SelectedNode.Tag;
+                            //判断拖动的节点是不是自己所创建的分类，如果是则移动
+                            ClassificationInfoStruct cisSelectNodeParent = (ClassificationInfoStruct)((TreeNode)e.Data.GetData(typeof(System.Windows.Forms.TreeNode))).Tag;
                             if (cisSelectNodeParent.nodeowner.Equals(this._CurrentCreater))
                             {
                                 TreeNode MovingNode = null; //只移动一个
@@ -880,7 +880,7 @@ namespace BriraVia
                                         }
                                     }
                                     // With no node under the cursor, the ownership check below
-                                    // still uses the selected node's info.
+                                    // still uses the dragged node's info.
                                     if (DropLocationNode != null)
                                     {
                                         cisSelectNodeParent = (ClassificationInfoStruct)DropLocationNode.Tag;

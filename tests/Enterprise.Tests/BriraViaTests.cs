@@ -255,6 +255,13 @@ namespace Enterprise.Tests
                 Assert.Same(lesson, part.Parent);
                 Assert.True(drop(part, unit));
                 Assert.Same(unit, part.Parent);
+
+                // A teacher with their own class selected may not drag another teacher's class.
+                TreeNode theirs = new TreeNode("他人") { Name = Guid.NewGuid().ToString(), Tag = new ClassificationInfoStruct { nodeowner = Guid.NewGuid() } };
+                tree.Nodes.Add(theirs);
+                classes.AdminUser = false;
+                Assert.False(drop(theirs, unit));
+                Assert.Null(theirs.Parent);
             }
         }
 
