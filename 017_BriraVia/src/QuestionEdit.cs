@@ -1624,11 +1624,11 @@ namespace BriraVia
                 case Question.QuestionType.QT_PROCEDURE_ERROR:
                 case Question.QuestionType.QT_VB_ERROR:
                 case Question.QuestionType.QT_VBNET_ERROR:
+                case Question.QuestionType.QT_CPP_ERROR:
                     InitializeProgramFullUI(true);
                     sideProgramFull.Text = "程序改错";
                     break;
                 case Question.QuestionType.QT_CPPPROGRAM_ERROR:
-                case Question.QuestionType.QT_CPP_ERROR:
                     InitializeProErrorUI();
                     sideProgramFull.Text = "程序改错";
                     break;

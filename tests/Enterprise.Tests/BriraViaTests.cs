@@ -265,6 +265,18 @@ namespace Enterprise.Tests
             }
         }
 
+        // A C++ 程序改错 question shows the blank editor that its answer is loaded into and saved from.
+        [Fact]
+        public void CppErrorQuestion_ShowsTheEditorItsAnswerIsSavedFrom()
+        {
+            using (Form host = new Form())
+            {
+                QuestionEdit editor = Open(host, QuestionType.QT_CPP_ERROR, QuestionGroupType.QGT_CPLUS);
+                Assert.True(Field<DevComponents.DotNetBar.BaseItem>(editor, "sideProgramFull").Visible);
+                Assert.False(Field<DevComponents.DotNetBar.BaseItem>(editor, "sideProError").Visible);
+            }
+        }
+
         // The Windows-operation panel reads back the file the setting program wrote
         // (ControlUI\<Name>.xml beside the program) as points; the checked points are the
         // question's answer, which grades that same file as fully right. A VB6 form question's
