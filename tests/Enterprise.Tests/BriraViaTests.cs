@@ -277,6 +277,42 @@ namespace Enterprise.Tests
             }
         }
 
+        // A stored HTML question's folders (zipped as adding a folder zips it) export unpacked:
+        // the exam folder into the chosen folder.
+        [Fact]
+        public void FolderQuestion_ExportedFoldersAreUnpackedIntoTheTarget()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "folderfiles");
+            string site = Path.Combine(root, "site"), exam = Path.Combine(root, "exam"), other = Path.Combine(root, "other");
+            foreach (string dir in new[] { site, exam, other }) Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(site, "index.html"), "<html/>");
+            try
+            {
+                Assert.True(Encryption.Compress.ZipComress.ZipFile(site, Path.Combine(root, "site.zip"), "ZIP_PASSWORD"));
+                byte[] zip = File.ReadAllBytes(Path.Combine(root, "site.zip")), content = null;
+                Encryption.Compress.ZipComress.CompressByteArray(ref zip, ref content);
+                List<QuestionFileInfo> stored = new List<QuestionFileInfo>
+                {
+                    new QuestionFileInfo { FileType = FileCategory.FC_EXAMFILE, FileName = "site", FileContent = content },
+                    new QuestionFileInfo { FileType = FileCategory.FC_OTHERFILE, FileName = "pages", FileContent = content }
+                };
+                using (Form host = new Form())
+                {
+                    QuestionEdit editor = Open(host, QuestionType.QT_HTML_OPERCTIVE, QuestionGroupType.QGT_FRONTPAGE);
+                    BriraVia.Edit.OtherFile files = Field<BriraVia.Edit.OtherFile>(editor, "otfSource");
+                    files.SetFileList(ref stored);
+                    string path, name;
+                    using (new Modals { Folder = exam }) Assert.True(files.ExportExamFile(out path, out name));
+                    foreach (string dir in new[] { exam })
+                        Assert.Equal(new[] { "index.html" }, Directory.GetFileSystemEntries(dir).Select(Path.GetFileName));
+                }
+            }
+            finally
+            {
+                Directory.Delete(root, true);
+            }
+        }
+
         // The Windows-operation panel reads back the file the setting program wrote
         // (ControlUI\<Name>.xml beside the program) as points; the checked points are the
         // question's answer, which grades that same file as fully right. A VB6 form question's

@@ -463,7 +463,7 @@ namespace BriraVia.Edit
                         byte[] fileByte = null;
                         Encryption.Compress.ZipComress.DeCompressByteArray(ref info.FileContent, ref fileByte);
 
-                        DiskIO.FileSystem.CreateFile(filePath + "\\" + info.FileName, ref fileByte);
+                        DiskIO.FileSystem.CreateFile(filePath + "\\" + info.FileName + (OpenSelectedFile ? "" : ".zip"), ref fileByte);
                         if (!OpenSelectedFile)
                         {
                             Encryption.Compress.ZipComress.UNZipFile(fileDlg.SelectedPath, filePath + "\\" + fileName + ".zip", "ZIP_PASSWORD");
