@@ -278,7 +278,7 @@ namespace Enterprise.Tests
         }
 
         // A stored HTML question's folders (zipped as adding a folder zips it) export unpacked:
-        // the exam folder into the chosen folder.
+        // the exam folder into the chosen folder, the other folder into the given path.
         [Fact]
         public void FolderQuestion_ExportedFoldersAreUnpackedIntoTheTarget()
         {
@@ -303,7 +303,8 @@ namespace Enterprise.Tests
                     files.SetFileList(ref stored);
                     string path, name;
                     using (new Modals { Folder = exam }) Assert.True(files.ExportExamFile(out path, out name));
-                    foreach (string dir in new[] { exam })
+                    files.ExportOtherFile(other, "其它文件");
+                    foreach (string dir in new[] { exam, other })
                         Assert.Equal(new[] { "index.html" }, Directory.GetFileSystemEntries(dir).Select(Path.GetFileName));
                 }
             }

@@ -488,10 +488,10 @@ namespace BriraVia.Edit
                     byte[] fileByte = null;
                     Encryption.Compress.ZipComress.DeCompressByteArray(ref info.FileContent, ref fileByte);
 
-                    DiskIO.FileSystem.CreateFile(filePath + "\\" + info.FileName, ref fileByte);
+                    DiskIO.FileSystem.CreateFile(filePath + "\\" + (OpenSelectedFile ? info.FileName : fileName + ".zip"), ref fileByte);
                     if (!OpenSelectedFile)
                     {
-                        Encryption.Compress.ZipComress.UNZipFile(fBld.SelectedPath, filePath + "\\" + fileName + ".zip", "ZIP_PASSWORD");
+                        Encryption.Compress.ZipComress.UNZipFile(filePath, filePath + "\\" + fileName + ".zip", "ZIP_PASSWORD");
                         System.IO.File.Delete(filePath + "\\" + fileName + ".zip");
                     }
                 }
@@ -513,11 +513,11 @@ namespace BriraVia.Edit
                     byte[] fileByte = null;
                     Encryption.Compress.ZipComress.DeCompressByteArray(ref info.FileContent, ref fileByte);
 
-                    DiskIO.FileSystem.CreateFile(filePath + "\\" + info.FileName, ref fileByte);
+                    DiskIO.FileSystem.CreateFile(filePath + "\\" + (OpenSelectedFile ? info.FileName : fileName + ".zip"), ref fileByte);
                     inFileName = info.FileName;
                     if (!OpenSelectedFile)
                     {
-                        Encryption.Compress.ZipComress.UNZipFile(fBld.SelectedPath, filePath + "\\" + fileName + ".zip", "ZIP_PASSWORD");
+                        Encryption.Compress.ZipComress.UNZipFile(filePath, filePath + "\\" + fileName + ".zip", "ZIP_PASSWORD");
                         System.IO.File.Delete(filePath + "\\" + fileName + ".zip");
                     }
                 }
