@@ -1049,8 +1049,8 @@ namespace ExamManager.PlanM
                         }
                         else
                         {
-                            // Custom-group questions are filed under their CustomGroup key instead
-                            // of the type name.
+                            // Custom-group questions of these types are filed under their type name
+                            // too: FillQType registers the CustomGroup key for QT_CUSTOM_OPERCTIVE only.
                             if (qi.Group == QuestionGroupType.QGT_CUSTOM) //自定义题目时
                             {
                                 using (RichTextBox tempArticle = new RichTextBox())
@@ -1069,7 +1069,7 @@ namespace ExamManager.PlanM
                                     path.Append(qi.QuestionID.ToString() + ".rtf");
                                     tempArticle.SaveFile(path.ToString());
 
-                                    AddQuestion(path.ToString(), qi.CustomGroup.ToString());
+                                    AddQuestion(path.ToString(), typeCode);
                                 }
                             }
                             else
