@@ -143,12 +143,16 @@ namespace Enterprise.Tests
             Program._ULSInfo = Admin();
             using (MainUI ui = new MainUI())
             {
-                // The saved solution-category choice shows again.
+                // The saved solution-category choice and a cleared report password show again.
                 Program._GlobalSet["CLIENTSOLUTIONCATEGORY"] = "True";
+                Program._GlobalSet["ENCODEPWD"] = "";
                 bool category = false;
-                Assert.Equal(new[] { "SysSetting" }, Modal(() => ClickItem(ui, "biSysSetting"), d => category = Find<DevComponents.DotNetBar.Controls.SwitchButton>(d, "sbSolutionCategory").Value));
+                string pwd = null;
+                Assert.Equal(new[] { "SysSetting" }, Modal(() => ClickItem(ui, "biSysSetting"), d => { category = Find<DevComponents.DotNetBar.Controls.SwitchButton>(d, "sbSolutionCategory").Value; pwd = Find<Control>(d, "tbEncodePwd").Text; }));
                 Program._GlobalSet.Remove("CLIENTSOLUTIONCATEGORY");
+                Program._GlobalSet.Remove("ENCODEPWD");
                 Assert.True(category);
+                Assert.Equal("", pwd);
                 Assert.Equal(new[] { "ConfigForm" }, Modal(() => ClickItem(ui, "biConfige")));
             }
         }

@@ -145,7 +145,8 @@ namespace ExamManager.SystemConfige
 
 
         /// <summary>
-        /// An absent or empty entry leaves its control at the designer default. Text that
+        /// An absent or empty entry leaves its control at the designer default; the password only
+        /// when absent, as a saved empty one shows empty. Text that
         /// bool.Parse cannot read throws; it accepts "true" or "false" in any letter case.
         /// </summary>
         private void SysSetting_Load(object sender, EventArgs e)
@@ -190,8 +191,7 @@ namespace ExamManager.SystemConfige
                 sbSolutionCategory.Value = bool.Parse(value);
             }
 
-            Program._GlobalSet.TryGetValue(EncodePwd.Name.ToUpper(), out value);
-            if (!String.IsNullOrEmpty(value))
+            if (Program._GlobalSet.TryGetValue(EncodePwd.Name.ToUpper(), out value))
             {
                 tbEncodePwd.Text = value;
             }
