@@ -352,6 +352,12 @@ namespace ExamManager.MonitorM
             string sVSInfo = "", sRight = "";
             oAgent.GetVS(ref sVSInfo);
             XmlDocument oDoc = new XmlDocument { XmlResolver = null };
+            // Other users' rights are the Subject text of their purview.
+            if (!UserLoginManager.AdminID.Equals(Program._ULSInfo.ID))
+            {
+                oDoc.LoadXml(Program._ULSInfo.Content);
+                sRight = oDoc.SelectSingleNode("Purview/Subject").InnerText;
+            }
             // sVSInfo must be XML with an slList element. LoadXml or the loop below throws
             // otherwise, and nothing in this method catches it.
             oDoc.LoadXml(sVSInfo);
