@@ -1949,6 +1949,7 @@ namespace ExamManager.QuestionM
                     break;
                 case QuestionGroupType.QGT_JAVA:
                     LoadProgramQuestionType(lvg, "");
+                    LoadFUHEQuestionType(lvg, "");
                     break;
 
                 case QuestionGroupType.QGT_VISUALBASIC6:
