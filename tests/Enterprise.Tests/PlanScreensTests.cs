@@ -279,6 +279,25 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void BeforeExamPackageExportThatFailsBeforeTheExportEndsInAMessage()
+        {
+            using (PlanManagerForm plans = new PlanManagerForm())
+            using (Modals modals = new Modals { OnForm = f => f.AcceptButton.PerformClick() })
+            {
+                Assert.NotEqual(IntPtr.Zero, plans.Handle);
+                DataGridView grid = Field<DataGridView>(plans, "dgvSolution");
+                grid.DataSource = Table("ID:System.Guid,Num:System.Int16,SOLUTIONNAME,USEMODE,ISSTARTED,CREATER,CREATETIME:System.DateTime,LASTEDITTIME:System.DateTime",
+                    new object[] { Guid.NewGuid(), (short)0, "期末", "考试模式", "停止", "admin", DateTime.Now, DateTime.Now });
+                grid.Rows[0].Selected = true;
+                Call(plans, "biExport_Click", plans, EventArgs.Empty);
+                // The plan's options are read from the server, which is not there.
+                System.Threading.Thread export = Field<System.Threading.Thread>(plans, "m_ExportThread");
+                while (export.IsAlive) Application.DoEvents();
+                Assert.StartsWith("导出过程中出现异常", modals.Messages.Single());
+            }
+        }
+
+        [Fact]
         public void BeforeExamPackageHoldsThePlanForTheLocalReaders()
         {
             Guid planID = Guid.NewGuid(), q1 = Guid.NewGuid(), q2 = Guid.NewGuid(), cls = Guid.NewGuid();

@@ -166,7 +166,19 @@ namespace ExamManager.PlanM
                     {
                         m_ExportThread.Abort();
                     }
-                    m_ExportThread = new System.Threading.Thread(StarExportData);
+                    // A failure outside the export's own catch (the grid, the plan's options) is
+                    // reported as the export's errors are: a message, and the bar hidden.
+                    m_ExportThread = new System.Threading.Thread(() =>
+                    {
+                        try
+                        {
+                            StarExportData();
+                        }
+                        catch (Exception ex)
+                        {
+                            sm_ExportError((ex.InnerException ?? ex).Message);
+                        }
+                    });
                     m_ExportThread.Start();
                 }
             }
@@ -179,28 +191,35 @@ namespace ExamManager.PlanM
         {
             #region 获取方案系统配置
             Solution.SolutionEntity ssVO = new Solution.SolutionEntity();
-            ssVO.id = new Guid(dgvSolution.SelectedRows[0].Cells["ID"].Value.ToString());
-            ssVO.creater = dgvSolution.SelectedRows[0].Cells["CREATER"].Value.ToString();
-            ssVO.createTime = (DateTime)dgvSolution.SelectedRows[0].Cells["CREATETIME"].Value;
-            ssVO.lasteditTime = (DateTime)dgvSolution.SelectedRows[0].Cells["LASTEDITTIME"].Value;
-            ssVO.solutionName = dgvSolution.SelectedRows[0].Cells["SOLUTIONNAME"].Value.ToString();
-            ssVO.useMode = 0;
-            // int.Parse throws if the Num cell is not a plain integer.
-            ssVO.CourseNum = int.Parse(dgvSolution.SelectedRows[0].Cells["Num"].Value.ToString());
-            // Exam mode maps to 1 and homework mode to 2; every other mode, the lab mode included,
-            // exports as 0.
-            switch (dgvSolution.SelectedRows[0].Cells["USEMODE"].Value.ToString())
+            // The grid is read on the UI thread, so the plan exported is the one selected when the
+            // export started.
+            int paperCount = 0;
+            this.Invoke(new MethodInvoker(delegate
             {
-                case "考试模式":
-                    ssVO.useMode = 1;
-                    break;
-                case "作业模式":
-                    ssVO.useMode = 2;
-                    break;
-                default:
-                    ssVO.useMode = 0;
-                    break;
-            }
+                ssVO.id = new Guid(dgvSolution.SelectedRows[0].Cells["ID"].Value.ToString());
+                ssVO.creater = dgvSolution.SelectedRows[0].Cells["CREATER"].Value.ToString();
+                ssVO.createTime = (DateTime)dgvSolution.SelectedRows[0].Cells["CREATETIME"].Value;
+                ssVO.lasteditTime = (DateTime)dgvSolution.SelectedRows[0].Cells["LASTEDITTIME"].Value;
+                ssVO.solutionName = dgvSolution.SelectedRows[0].Cells["SOLUTIONNAME"].Value.ToString();
+                ssVO.useMode = 0;
+                // int.Parse throws if the Num cell is not a plain integer.
+                ssVO.CourseNum = int.Parse(dgvSolution.SelectedRows[0].Cells["Num"].Value.ToString());
+                // Exam mode maps to 1 and homework mode to 2; every other mode, the lab mode included,
+                // exports as 0.
+                switch (dgvSolution.SelectedRows[0].Cells["USEMODE"].Value.ToString())
+                {
+                    case "考试模式":
+                        ssVO.useMode = 1;
+                        break;
+                    case "作业模式":
+                        ssVO.useMode = 2;
+                        break;
+                    default:
+                        ssVO.useMode = 0;
+                        break;
+                }
+                paperCount = dgvPaper.Rows.Count;
+            }));
             Solution.SolutionManage sm = new Solution.SolutionManage(Program._Confige.InfoConnString);
             sm.GetSolutionOptionEntity(ref ssVO);
             #endregion
@@ -218,7 +237,7 @@ namespace ExamManager.PlanM
             Sm_Pr.ExportOver += new Solution.OverExportEventHandler(sm_ExportOver);
             Sm_Pr.ExportError += new Solution.ErrorExportEventHadler(sm_ExportError);
             Sm_Pr.ExportBeforeExamData(Program._Confige.QuesConnString, Program._Confige.InfoConnString, this.SQLiteConnStr,
-                ssVO, Application.StartupPath, path, fileName, dgvPaper.Rows.Count);
+                ssVO, Application.StartupPath, path, fileName, paperCount);
 
             #endregion
         }
