@@ -300,6 +300,7 @@ namespace ExamManager.MonitorM
         private void BuildScoreQuestionReport(ref Worksheet studentListSheet, ref Worksheet questionListSheet, DataTable sDT)
         {
             int rowIndex = 2;
+            this.qIDRow.Clear();
             prbProgress.Visible = true;
             prbProgress.Maximum = sDT.Rows.Count;
             prbProgress.Value = 0;
@@ -837,7 +838,6 @@ namespace ExamManager.MonitorM
                 qSheet.Cells["J1"].Value = "试题方差";
                 qSheet.Cells["K1"].Value = "试题区分度";
                 int iQRowIndex = 1;
-                this.qIDRow.Clear();
                 foreach (XmlNode answerNode in gridDoc.SelectSingleNode("answerpaper"))
                 {
                     string score = "0";
@@ -874,9 +874,10 @@ namespace ExamManager.MonitorM
                         prefix = ((prefix == 0) ? 65 : (prefix + 1));
                         column = 65;
                     }
-                    iQRowIndex++;
-                    // The first question goes to row 2 of the question sheet. qscore is the
-                    // question's full marks. Both values are parsed with the current culture.
+                    // A question not yet on the question sheet goes to its next free row, the first
+                    // to row 2. qscore is the question's full marks. Both values are parsed with
+                    // the current culture.
+                    iQRowIndex = this.qIDRow.Count + 2;
                     this.BuildQuestionListReportSheet(ref qSheet, qID, float.Parse(answerNode.Attributes["qscore"].Value), float.Parse(score), iQRowIndex);
                 }
             }
