@@ -1049,49 +1049,25 @@ namespace ExamManager.PlanM
                         }
                         else
                         {
-                            // Custom-group questions of these types are filed under their type name
-                            // too: FillQType registers the CustomGroup key for QT_CUSTOM_OPERCTIVE only.
-                            if (qi.Group == QuestionGroupType.QGT_CUSTOM) //自定义题目时
+                            // Custom-group questions are filed under their type name too: FillQType
+                            // registers the CustomGroup key for QT_CUSTOM_OPERCTIVE only.
+                            using (RichTextBox tempArticle = new RichTextBox())
                             {
-                                using (RichTextBox tempArticle = new RichTextBox())
+                                tempArticle.Select(0, 0);
+                                tempArticle.SelectedText = "题号：" + qi.QuestionNumber.ToString() + "\t\t\t本题：" + score + " 分\r\n";
+                                //题干内容
+                                tempArticle.Select(tempArticle.Rtf.Length, 0);
+                                tempArticle.SelectedRtf = qi.Content;
+
+                                path.Append("\\" + PaperID.ToString() + "\\examfile\\");
+                                if (!Directory.Exists(path.ToString()))
                                 {
-                                    tempArticle.Select(0, 0);
-                                    tempArticle.SelectedText = "题号：" + qi.QuestionNumber.ToString() + "\t\t\t本题：" + score + " 分\r\n";
-                                    //题干内容
-                                    tempArticle.Select(tempArticle.Rtf.Length, 0);
-                                    tempArticle.SelectedRtf = qi.Content;
-
-                                    path.Append("\\" + PaperID.ToString() + "\\examfile\\");
-                                    if (!Directory.Exists(path.ToString()))
-                                    {
-                                        Directory.CreateDirectory(path.ToString());
-                                    }
-                                    path.Append(qi.QuestionID.ToString() + ".rtf");
-                                    tempArticle.SaveFile(path.ToString());
-
-                                    AddQuestion(path.ToString(), typeCode);
+                                    Directory.CreateDirectory(path.ToString());
                                 }
-                            }
-                            else
-                            {
-                                using (RichTextBox tempArticle = new RichTextBox())
-                                {
-                                    tempArticle.Select(0, 0);
-                                    tempArticle.SelectedText = "题号：" + qi.QuestionNumber.ToString() + "\t\t\t本题：" + score + " 分\r\n";
-                                    //题干内容
-                                    tempArticle.Select(tempArticle.Rtf.Length, 0);
-                                    tempArticle.SelectedRtf = qi.Content;
+                                path.Append(qi.QuestionID.ToString() + ".rtf");
+                                tempArticle.SaveFile(path.ToString());
 
-                                    path.Append("\\" + PaperID.ToString() + "\\examfile\\");
-                                    if (!Directory.Exists(path.ToString()))
-                                    {
-                                        Directory.CreateDirectory(path.ToString());
-                                    }
-                                    path.Append(qi.QuestionID.ToString() + ".rtf");
-                                    tempArticle.SaveFile(path.ToString());
-
-                                    AddQuestion(path.ToString(), typeCode);
-                                }
+                                AddQuestion(path.ToString(), typeCode);
                             }
                         }
                         #endregion
