@@ -2199,7 +2199,10 @@ namespace BriraVia
                         break;
                     case Question.QuestionType.QT_PROCEDURE_APPLY:
                         vfpSetting.ResultPath=otfSource.GetResultfileFile()[0];
-                        vfpSetting.SourcePath = otfSource.GetTempFilePath() + "\\" + otfSource.GetExamFileName()[0];
+                        if (otfSource.GetExamFileName().Length != 0)
+                        {
+                            vfpSetting.SourcePath = otfSource.GetTempFilePath() + "\\" + otfSource.GetExamFileName()[0];
+                        }
                         vfpSetting.ClearOldInfo();
                         vfpSetting.LoadVFStruct();
                         break;

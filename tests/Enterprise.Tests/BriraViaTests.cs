@@ -314,6 +314,35 @@ namespace Enterprise.Tests
             }
         }
 
+        // A VF question's stored result folder, with no exam file yet: adding another file
+        // refreshes the structure from the result alone, and its analysis tells what it lacks.
+        [Fact]
+        public void VFQuestion_AFileAddedBeforeTheExamFileRefreshesTheStructure()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "vfresult"), result = Path.Combine(root, "result");
+            Directory.CreateDirectory(result);
+            File.WriteAllText(Path.Combine(result, "main.prg"), "? 1");
+            try
+            {
+                Assert.True(Encryption.Compress.ZipComress.ZipFile(result, Path.Combine(root, "result.zip"), "ZIP_PASSWORD"));
+                byte[] zip = File.ReadAllBytes(Path.Combine(root, "result.zip")), content = null;
+                Encryption.Compress.ZipComress.CompressByteArray(ref zip, ref content);
+                List<QuestionFileInfo> stored = new List<QuestionFileInfo> { new QuestionFileInfo { FileType = FileCategory.FC_RESULTFILE, FileName = "result", FileContent = content } };
+                using (Form host = new Form())
+                using (Modals modals = new Modals())
+                {
+                    QuestionEdit editor = Open(host, QuestionType.QT_PROCEDURE_APPLY, QuestionGroupType.QGT_VISUALFOXPRO9);
+                    Field<BriraVia.Edit.OtherFile>(editor, "otfSource").SetFileList(ref stored);
+                    editor.GetType().GetMethod("otfSource_FileUpdateEvent", Any).Invoke(editor, new object[] { "notes.txt", "notes.txt", FileCategory.FC_OTHERFILE, MediaCategory.MC_NONE });
+                    Assert.StartsWith("分析VF工程出现异常", Assert.Single(modals.Messages));
+                }
+            }
+            finally
+            {
+                Directory.Delete(root, true);
+            }
+        }
+
         // The Windows-operation panel reads back the file the setting program wrote
         // (ControlUI\<Name>.xml beside the program) as points; the checked points are the
         // question's answer, which grades that same file as fully right. A VB6 form question's
