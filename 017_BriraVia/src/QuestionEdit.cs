@@ -2490,10 +2490,11 @@ namespace BriraVia
                     {
                         tempValue = kdItem.kdAttValue;
                         // A value written as ".5" appears as "0.5" in the description. Values that
-                        // already contain "0.5" are left unchanged.
+                        // already contain "0.5" are left unchanged, and so is a ".5" after a digit
+                        // ("1.5").
                         if (tempValue.IndexOf("0.5") == -1 && tempValue.IndexOf(".5") > -1)
                         {
-                            tempValue = kdItem.kdAttValue.Replace(".5", "0.5");
+                            tempValue = System.Text.RegularExpressions.Regex.Replace(kdItem.kdAttValue, @"(?<!\d)\.5", "0.5");
                         }
                         // When the loop ends, examFileName holds the exam file of the group's last
                         // point. That is the value column 11 receives.

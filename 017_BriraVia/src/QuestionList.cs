@@ -1737,8 +1737,9 @@ namespace BriraVia
                     {
                         strKD = oid.kdAttValue;
                         // A value written as ".5" is shown as "0.5". The replacement is skipped
-                        // when the text already contains "0.5", so that value is not touched.
-                        if (strKD.IndexOf("0.5") == -1 && strKD.IndexOf(".5") > -1) strKD = oid.kdAttValue.Replace(".5", "0.5");
+                        // when the text already contains "0.5", so that value is not touched, and
+                        // a ".5" after a digit ("1.5") stays as it is.
+                        if (strKD.IndexOf("0.5") == -1 && strKD.IndexOf(".5") > -1) strKD = System.Text.RegularExpressions.Regex.Replace(oid.kdAttValue, @"(?<!\d)\.5", "0.5");
                         nameFiles = oid.examFilename;
                         if (myNum > 1)
                         {
