@@ -190,6 +190,19 @@ namespace Enterprise.Tests
                 Assert.Equal(1, report.GetRow(7).GetCell(10).NumericCellValue);
                 Assert.Equal("STDEV(总成绩!I2:I4)", report.GetRow(4).GetCell(9).CellFormula);
             }
+
+            // The question sheet reads each session's answers from the server, which is absent here.
+            scores.Columns.Add("ID", typeof(Guid));
+            foreach (DataRow row in scores.Rows) row["ID"] = Guid.NewGuid();
+            using (ExportStudentScoreReportForm form = new ExportStudentScoreReportForm())
+            using (Modals modals = new Modals { Folder = _dir })
+            {
+                form.sourceDT = scores;
+                Field<CheckBox>(form, "cbStatistics").Checked = false;
+                Field<CheckBox>(form, "cbQuestion").Checked = true;
+                form.GetType().GetMethod("BuildReportFile", Private).Invoke(form, null);
+                Assert.StartsWith("保存失败：", Assert.Single(modals.Messages));
+            }
         }
 
         [Fact]

@@ -156,9 +156,8 @@ namespace ExamManager.MonitorM
                     {
                         Directory.CreateDirectory(path);
                     }
-                    // A failure in any workbook is only written to the console, and the workbooks
-                    // after it are skipped. The message at the end of the method is shown in
-                    // either case.
+                    // A failure in any workbook skips the workbooks after it and is shown instead
+                    // of the message at the end of the method.
                     try
                     {
                         Worksheet sheet = null;
@@ -215,6 +214,8 @@ namespace ExamManager.MonitorM
                     catch (Exception ex)
                     {
                         Console.WriteLine(ex.Message + ex.StackTrace);
+                        MessageBox.Show("保存失败：" + ex.Message);
+                        return;
                     }
                 }
                 MessageBox.Show("保存成功，位置：" + folderBrowserDialog.SelectedPath);
