@@ -978,7 +978,15 @@ namespace ExamManager.MonitorM
                 sheet.Cells["A" + row].Value = dataRow["StudentNumber"].ToString();
                 sheet.Cells["B" + row].Value = dataRow["Name"];
                 sheet.Cells["C" + row].Value = dataRow["College"];
-                sheet.Cells["D" + row].Value = dataRow["Faculty"];
+                // As in the score list, a table without a Faculty column gives it as Faulty.
+                try
+                {
+                    sheet.Cells["D" + row].Value = dataRow["Faculty"];
+                }
+                catch
+                {
+                    sheet.Cells["D" + row].Value = dataRow["Faulty"];
+                }
                 sheet.Cells["E" + row].Value = dataRow["Class"];
                 DataAccessLayer.SqlData sqlData = new DataAccessLayer.SqlData();
                 sqlData.CustomConnecionString = Program._Confige.InfoConnString;
