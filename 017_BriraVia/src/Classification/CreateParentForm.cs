@@ -33,7 +33,7 @@ namespace BriraVia.Classification
         }
 
         /// <summary>
-        /// 私有分类
+        /// 公开分类: stored as the class's isPrivate, where true (1) opens it to every teacher
         /// </summary>
         public bool Private
         {
@@ -80,7 +80,7 @@ namespace BriraVia.Classification
             chkPrivate.Size = new Size(200, 23);
             chkPrivate.Name = "chkPrivate";
             chkPrivate.TabIndex = 1;
-            chkPrivate.Text = "私有分类（仅本人可见）";
+            chkPrivate.Text = "公开分类（所有教师可见）";
             // btnOK
             btnOK.Location = new Point(182, 112);
             btnOK.Size = new Size(80, 28);
