@@ -737,9 +737,8 @@ namespace Question
         }
 
         /// <summary>
-        /// This is the chapter-aware dispatch. The two matching types fall through to a break here,
-        /// so ImportUnitPeiduiQuestion is never reached from this switch. The Windows types are
-        /// also ignored.
+        /// This is the chapter-aware dispatch. The two matching types go to ImportUnitPeiduiQuestion.
+        /// The Windows types are ignored.
         /// </summary>
         public void ImportUnitQuestion(ref DataTable dt, QuestionInfo qi, string fileDir, TreeView tv)
         {
@@ -786,6 +785,7 @@ namespace Question
                     break;
                 case QuestionType.QT_PEIDUIRADIO:
                 case QuestionType.QT_PEIDUICHECK:
+                    ImportUnitPeiduiQuestion(ref dt, qi, tv);
                     break;
                 case QuestionType.QT_OFFICE_OPERCTIVE:
                 case QuestionType.QT_WORD_OPERCTIVE:
