@@ -2435,7 +2435,7 @@ namespace Student
                             {
                                 if (!(subStr(qNode.Attributes["qtype"].Value).Equals(prepQType)))
                                 {
-                                    prepQType = qNode.Attributes["qtype"].Value;
+                                    prepQType = subStr(qNode.Attributes["qtype"].Value);
                                     count = 1;
                                 }
                                 string typeNumName = subStr(qNode.Attributes["qtype"].Value + " 第 " + count.ToString() + " 题");
