@@ -48,11 +48,11 @@ namespace ExamClient.Typing
         /// </summary>
         public string TestContent { set { typingCodeMain.TestContent = value; } }
         /// <summary>
-        /// TypingAnswer and TypingContent both read and write the same typed-text string on the
-        /// control.
+        /// TypingAnswer reads and writes the typed text on the control; TypingContent is the text
+        /// to be typed, the control's TestContent.
         /// </summary>
         public string TypingAnswer { get { return typingCodeMain.TypingContent; } set { typingCodeMain.TypingContent = value; } }
-        public string TypingContent { get { return typingCodeMain.TypingContent; } set { typingCodeMain.TypingContent = value; } }
+        public string TypingContent { get { return typingCodeMain.TestContent; } set { typingCodeMain.TestContent = value; } }
         public int SecondCount { get { return typingCodeMain.SecondCount; } set { typingCodeMain.SecondCount = value; } }
         /// <summary>
         /// This reads the entry one past the typed length. The typed text must stay short enough
