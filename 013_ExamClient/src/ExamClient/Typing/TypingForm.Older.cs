@@ -55,8 +55,7 @@ namespace ExamClient.Typing
         public string TypingContent { get { return typingCodeMain.TestContent; } set { typingCodeMain.TestContent = value; } }
         public int SecondCount { get { return typingCodeMain.SecondCount; } set { typingCodeMain.SecondCount = value; } }
         /// <summary>
-        /// This reads the entry one past the typed length. The typed text must stay short enough
-        /// for that index to fall inside the array sized by TestContent.
+        /// The total seconds counted since the timer started, whatever the typed length.
         /// </summary>
         public int Second { get { return typingCodeMain.Second; } set { typingCodeMain.Second = value; } }
         public int Rate { get { return typingCodeMain.Rate; } set { typingCodeMain.Rate = value; } }
@@ -259,6 +258,7 @@ namespace ExamClient.Typing
         IntPtr HideWd = (IntPtr)0;
         LayoutEntry[] TypingCodeArray = null;
         int m_iStrNumber = 0;
+        int m_iSecond = 0;
         int curPos = 0;
         int curLine = 0;
         int curHeight = 0;
@@ -375,10 +375,9 @@ namespace ExamClient.Typing
         /// </summary>
         public int Second
         {
-            // The slot is keyed by the typed length. For example, with 12 characters typed this
-            // reads slot 13, so the slot moves as the text grows.
-            get { return TypingCodeArray[sTypingContent.Length + 1]._iSecond; }
-            set { TypingCodeArray[sTypingContent.Length + 1]._iSecond = value; }
+            // The total is kept apart from the entries, so it does not move as the text grows.
+            get { return m_iSecond; }
+            set { m_iSecond = value; }
         }
 
         /// <summary>
@@ -678,11 +677,10 @@ namespace ExamClient.Typing
 
         private void timerSecond_Tick(object sender, EventArgs e)
         {
-            // PauseSecond stops only the current entry's count. The total in the slot after the
-            // typed text keeps rising.
+            // PauseSecond stops only the current entry's count. The total keeps rising.
             if (!m_bPauseSecond)
                 TypingCodeArray[m_iStrNumber]._iSecond++;
-            TypingCodeArray[sTypingContent.Length + 1]._iSecond++;
+            m_iSecond++;
 
             if (this.TypingInfoEvent != null)
                 this.TypingInfoEvent(TypingCodeArray[m_iStrNumber]._iRate, TypingCodeArray[m_iStrNumber]._iSpeed, TypingCodeArray[m_iStrNumber]._iSecond, m_iStrNumber == iSpliteCount);
