@@ -1475,15 +1475,26 @@ namespace ProgramGrid.Pw
             startInfo.CreateNoWindow = true;
             p.StartInfo = startInfo;
             p.Start();
-            // WaitForExit without a timeout blocks until the batch file ends, so a student program
-            // that never exits stalls grading.
-            p.WaitForExit();
+            // The run gets at most 30 s. Killing the batch does not stop the interpreter it
+            // started, so processes named python are also killed; kill failures, such as a
+            // process that has already exited, are ignored.
+            p.WaitForExit(30000);
             if (!p.HasExited)
             {
                 p.Kill();
             }
             p.Close();
             p.Dispose();
+            try
+            {
+                foreach (Process pyProcess in Process.GetProcessesByName("python"))
+                {
+                    pyProcess.Kill();
+                }
+            }
+            catch
+            {
+            }
             //批处理文件和临时输入文件如果存在则删除，保持长时间运行不会积压垃圾
             if (File.Exists(CallerPath))
             {
