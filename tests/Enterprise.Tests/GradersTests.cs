@@ -390,6 +390,12 @@ namespace Enterprise.Tests
             // A blank with two accepted answers that both match scores once.
             new QuestionGrid().GridProgramFill(answer.Replace("</y></x><x", "</y><y Model=\"包含\">※i※ + ※s※</y></x><x"), QuestionGroupType.QGT_JAVA, _dir, file, out score, out report, false);
             Assert.Equal(0.25f, score);
+            // A numbered Python fill-in: item n is the line after the comment that holds n as a
+            // number, not the first comment holding one of its digits.
+            file = Path.Combine(_dir, "sum.py");
+            File.WriteAllText(file, "# 12 numbers\r\ns = 0\r\n# 1\r\ns = s + 1\r\n");
+            new ProgramGrid.Pw.PwProgram().GridFill(file, "<ProgramAnswer><x Proportion=\"1\"><y Model=\"绝对\">s = s + 1</y></x></ProgramAnswer>", out score, out report, true);
+            Assert.Equal(1f, score);
         }
 
         // A VB6 key item that names a sub (SubName=) is matched by its FullName like an event.
